@@ -1,0 +1,22 @@
+using System.Drawing;
+using Grasshopper.GUI.Base;
+
+namespace ArchiCAD.Attributes
+{
+    public partial class AC_Composite : AC_Attr<Params.AC_Composite>
+	{
+		#region Properties
+		public override Bitmap Icon						{ get { return Resources.Resources.Input_Param_Composite_Icon; } }
+		#endregion
+
+		#region Overridden
+		/// <summary>
+		/// Only forwards to the base click handling.
+		/// </summary>
+		protected override void OnClick()
+		{
+			base.OnClick();
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,22 @@
+using System.Drawing;
+using Grasshopper.GUI.Base;
+
+namespace ArchiCAD.Attributes
+{
+    public sealed partial class AC_Layer : AC_Attr<Params.AC_Layer>
+	{
+		#region Properties
+		public override Bitmap Icon						{ get { return Resources.Resources.Input_Param_Layer_Icon; } }
+		#endregion
+
+		#region Overridden
+		/// <summary>
+		/// Only forwards to the base click handling.
+		/// </summary>
+		protected override void OnClick()
+		{
+			base.OnClick();
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,64 @@
+using System.Drawing;
+using System.Linq;
+
+using ArchiCAD.Base;
+using ArchiCAD.Dialogs;
+using ArchiCAD.Params;
+using ArchiCAD.Resources;
+using ArchiCAD.Types;
+
+using Grasshopper;
+
+namespace ArchiCAD.Attributes
+{
+    /// <summary>
+    /// An AC_Attr class defines the user interface. This includes message boxes, pop-up windows, menus, buttons, and so on. Any AC_AttributeAttributes that
+    /// are part of a component are called when that component is shown on the Grasshopper Canvas.
+    /// </summary>
+    public sealed class AC_Layer : AC_Attr<Params.AC_Layer>
+    {
+        /// <summary>
+        /// The icon of the AC_Layer parameter.
+        /// </summary>
+        public override Bitmap Icon => Resources.Resources.Input_Param_Layer_Icon;
+
+        /// <summary>
+        /// AC_Layer constructor
+        /// </summary>
+        /// <param name="Owner">the owner component</param>
+        public AC_Layer (Params.AC_Layer Owner) : base (Owner)
+        {
+            PerformLayout ();
+        }
+
+        /// <summary>
+        /// Async void because the click handler cannot be awaited; an exception escaping here is
+        /// not caught by the caller.
+        /// </summary>
+        protected override async void OnClick ()
+        {
+            var Attrs = await AC_AttributeManager.Instance.GetAttributesAsync(typeof(Base.AC_Layer));
+            // A null list leaves the stored layer untouched and skips the picker.
+            if (Attrs != null)
+            {
+                var AcAttrs = Attrs.OfType<Base.AC_Layer> ().ToList ();
+                // With no layer stored yet, null is passed so the picker opens with nothing
+                // marked.
+                var Active = Owner.AcAttribute != null ? Owner.AcAttribute.Value : null;
+                AC_Layer_Selector dlg = new AC_Layer_Selector (AcAttrs, Active);
+
+                var result = await dlg.ShowAsync ();
+
+                // Any result other than Cancel counts as a pick, so the selection is stored.
+                if (result != AC_Selector_Result.Cancel)
+                {
+                    Owner.AcAttribute = new Types.AC_Layer(dlg.Selected);
+                    // Recomputes the definition so downstream components see the new layer.
+                    Owner.ExpireSolution (true);
+                }
+            }
+
+            base.OnClick ();
+        }
+    }
+}

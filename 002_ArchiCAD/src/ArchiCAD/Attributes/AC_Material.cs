@@ -1,0 +1,49 @@
+using ArchiCAD.Base;
+using ArchiCAD.Dialogs;
+using ArchiCAD.Params;
+using ArchiCAD.Resources;
+using System.Drawing;
+using System.Linq;
+
+
+namespace ArchiCAD.Attributes;
+
+
+/// <summary>
+/// Canvas widget for a surface parameter; clicking opens a picker over surfaces loaded from the
+/// design application.
+/// </summary>
+public sealed class AC_Material : AC_Attr<Params.AC_Material>
+{
+    public override Bitmap Icon => Resources.Resources.Input_Param_Surface_Icon;
+
+    public AC_Material(Params.AC_Material owner) : base(owner)
+    {
+        PerformLayout( );
+    }
+
+    protected async override void OnClick( )
+    {
+        var Attributes = await AC_AttributeManager.Instance.GetAttributesAsync(typeof(Base.AC_Material));
+
+        // On a null list no picker opens and the value is kept.
+        if( Attributes != null )
+        {
+            var items = Attributes.OfType<Base.AC_Material>( ).ToList( );
+
+            var selector = new AC_Material_Selector(items, Owner.AcAttribute?.Value);
+
+            AC_Selector_Result result = await selector.ShowAsync( );
+
+            // Any result except Cancel stores the pick and expires the solution so downstream
+            // components recompute.
+            if( result != AC_Selector_Result.Cancel )
+            {
+                Owner.AcAttribute = new(selector.Selected);
+                Owner.ExpireSolution(true);
+            }
+        }
+
+        base.OnClick( );
+    }
+}

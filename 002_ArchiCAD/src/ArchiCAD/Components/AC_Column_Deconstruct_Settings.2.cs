@@ -1,0 +1,53 @@
+using System;
+using System.Drawing;
+using ArchiCAD.Resources;
+using GH_IO.Serialization;
+using GH_IO.Types;
+
+namespace ArchiCAD.Components
+{
+    /// <summary>
+    /// Column settings deconstruct component, saved under its own version key.
+    /// </summary>
+    public sealed class AC_Column_Deconstruct_Settings : AC_Deconstruct_SettingsComponent
+    {
+        public AC_Column_Deconstruct_Settings()
+          : base(
+            Resources.Resources.AC_Decons_Column_Settings_Comp_Name,
+            Resources.Resources.AC_Decons_Column_Settings_Comp_NickName,
+            Resources.Resources.AC_Decons_Column_Settings_Comp_Description,
+            Resources.Resources.AC_ARCHICAD,
+            Resources.Resources.AC_Deconstruct_Settings)
+        {
+            mVersion = new GH_Version(1, 0, 0);
+        }
+
+        protected override Bitmap Icon => Resources.Resources.Settings_Column_General_extract;
+
+        public override Guid ComponentGuid => new Guid("{FF8FC8F0-D40B-4210-A029-447873FEC4D4}");
+
+        public override bool Read(GH_IReader reader)
+        {
+            try
+            {
+                // If the version key is missing, Read returns false and the base read never runs,
+                // so the key is checked before any other data.
+                reader.GetVersion("AC_ColumnDeconsSettingsComponent");
+            }
+            catch (NullReferenceException)
+            {
+                return false;
+            }
+
+            return base.Read(reader);
+        }
+
+        public override bool Write(GH_IWriter writer)
+        {
+            // The key written here must stay equal to the one read above.
+            writer.SetVersion("AC_ColumnDeconsSettingsComponent", mVersion);
+
+            return base.Write(writer);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Drawing;
+using ArchiCAD.Resources;
+using GH_IO.Serialization;
+using GH_IO.Types;
+
+namespace ArchiCAD.Components
+{
+    /// <summary>
+    /// Morph settings deconstruct component, saved under its own version key.
+    /// </summary>
+    public sealed class AC_Deconstruct_Morph_Settings : AC_Deconstruct_SettingsComponent
+    {
+        public AC_Deconstruct_Morph_Settings()
+          : base(
+            Resources.Resources.AC_Decons_Morph_Settings_Comp_Name,
+            Resources.Resources.AC_Decons_Morph_Settings_Comp_NickName,
+            Resources.Resources.AC_Decons_Morph_Settings_Comp_Description,
+            Resources.Resources.AC_ARCHICAD,
+            Resources.Resources.AC_Deconstruct_Settings)
+        {
+            mVersion = new GH_Version(1, 0, 0);
+        }
+
+        protected override Bitmap Icon => Resources.Resources.Settings_Morph_extract;
+
+        public override Guid ComponentGuid => new Guid("{F0C1C0D7-E787-4C14-B10F-1BC2023891DD}");
+
+        public override bool Read(GH_IReader reader)
+        {
+            try
+            {
+                // If the version key is missing, Read returns false and the base read never runs.
+                reader.GetVersion("AC_MorphDeconstructSettingsComponent");
+            }
+            catch (NullReferenceException)
+            {
+                return false;
+            }
+
+            return base.Read(reader);
+        }
+
+        public override bool Write(GH_IWriter writer)
+        {
+            // The key written here must match the one read above.
+            writer.SetVersion("AC_MorphDeconstructSettingsComponent", mVersion);
+
+            return base.Write(writer);
+        }
+    }
+}

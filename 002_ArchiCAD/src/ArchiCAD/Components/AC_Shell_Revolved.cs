@@ -1,0 +1,122 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Resources;
+
+using Grasshopper.Kernel;
+using Grasshopper.Kernel.Types;
+using System.Net.Http;
+using Newtonsoft.Json;
+using Rhino;
+using Rhino.DocObjects;
+using Rhino.Collections;
+using Rhino.Geometry;
+using GH_IO.Types;
+using GH_IO.Serialization;
+
+namespace ArchiCAD.Components
+{
+    /// <summary>
+    /// Component for a revolved shell element; it differs from AC_Elem only in labels, icon, GUID
+    /// and version tag.
+    /// </summary>
+    public sealed class AC_Shell_Revolved : AC_Elem
+    {
+        public AC_Shell_Revolved()
+        : base(Resources.Resources.AC_Shell_Rev_Comp_Name,
+                 Resources.Resources.AC_Shell_Rev_Comp_NickName,
+                 Resources.Resources.AC_Shell_Rev_Comp_Description,
+            Resources.Resources.AC_ARCHICAD,
+            Resources.Resources.AC_Design)
+        {
+
+            // Saved under "AC_RevolvedShellComponent" so later builds can detect which layout a
+            // file was saved with.
+            this.mVersion = new GH_Version(1, 0, 0);
+
+        }
+        protected override System.Drawing.Bitmap Icon
+        {
+            get { return Resources.Resources.RevolvedSmall; }
+        }
+        /// <summary>
+        /// Saved documents look the component up by this GUID, so it must stay fixed.
+        /// </summary>
+        public override Guid ComponentGuid
+        {
+            get { return new Guid("{C67474B8-C30A-4958-9138-74F35DF07832}"); }
+        }
+
+        /// <summary>
+        /// Relabels inputs 1 to 3 and output 0, so those parameters must already exist when this
+        /// runs.
+        /// </summary>
+        public override void AddedToDocument(GH_Document document)
+        {
+            // First, update input parameters ...
+            Params.Input[1].Name = Resources.Resources.AC_Shell_Rev_Comp_IParam1_Name;
+            Params.Input[1].NickName = Grasshopper.CentralSettings.CanvasFullNames ? Resources.Resources.AC_Shell_Rev_Comp_IParam1_Name : Resources.Resources.AC_Shell_Rev_Comp_IParam1_NickName;
+            Params.Input[1].Description = Resources.Resources.AC_Shell_Rev_Comp_IParam1_Description;
+
+            Params.Input[2].Name = Resources.Resources.AC_Shell_Rev_Comp_IParam2_Name;
+            Params.Input[2].NickName = Grasshopper.CentralSettings.CanvasFullNames ? Resources.Resources.AC_Shell_Rev_Comp_IParam2_Name : Resources.Resources.AC_Shell_Rev_Comp_IParam2_NickName;
+            Params.Input[2].Description = Resources.Resources.AC_Shell_Rev_Comp_IParam2_Description;
+
+
+            Params.Input[3].Name = Resources.Resources.AC_Shell_Rev_Comp_IParam3_Name;
+            Params.Input[3].NickName = Grasshopper.CentralSettings.CanvasFullNames ? Resources.Resources.AC_Shell_Rev_Comp_IParam3_Name : Resources.Resources.AC_Shell_Rev_Comp_IParam3_NickName;
+            Params.Input[3].Description = Resources.Resources.AC_Shell_Rev_Comp_IParam3_Description;
+            // ... and finally, output parameters.
+            Params.Output[0].Name = Resources.Resources.AC_Shell_Rev_Comp_OParam1_Name;
+            Params.Output[0].NickName = Grasshopper.CentralSettings.CanvasFullNames ? Resources.Resources.AC_Shell_Rev_Comp_OParam1_Name : Resources.Resources.AC_Shell_Rev_Comp_OParam1_NickName;
+            Params.Output[0].Description = Resources.Resources.AC_Shell_Rev_Comp_OParam1_Description;
+
+            // Then call the baseclass method.
+            base.AddedToDocument(document);
+        }
+
+        /// <summary>
+        /// Reading the new elements (to maintain the backwards compatibility)
+        /// </summary>
+        public override bool Read(GH_IReader reader)
+        {
+            try
+            {
+                // A file saved without this tag throws NullReferenceException, and the catch below
+                // reads that as an old version.
+                GH_Version VersionInForm = reader.GetVersion("AC_RevolvedShellComponent");
+
+                if (VersionInForm.major == 1)
+                {
+                    //new Version, so nothing new to add
+                }
+
+            }
+            catch (Exception ex)
+            {
+                // Only the missing-tag exception is swallowed; anything else propagates.
+                if (ex.GetType() == typeof(NullReferenceException))
+                {
+                    //old version, so nothing new to add
+                }
+                else
+                {
+                    throw;
+                }
+            }
+
+            return base.Read(reader);
+        }
+
+        /// <summary>
+        /// Writing the saving elements
+        /// </summary>
+        public override bool Write(GH_IWriter writer)
+        {
+            // The key must stay identical to the one Read looks up.
+            writer.SetVersion("AC_RevolvedShellComponent", this.mVersion);
+            return base.Write(writer);
+        }
+
+    }
+}

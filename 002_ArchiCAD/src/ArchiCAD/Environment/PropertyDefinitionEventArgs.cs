@@ -1,0 +1,18 @@
+using ArchiCAD.Model;
+using System;
+using System.Collections.Generic;
+
+namespace ArchiCAD.Environment
+{
+    /// <summary>
+    /// Carries the ids of property definitions affected by a change.
+    /// </summary>
+    public class PropertyDefinitionEventArgs : EventArgs
+    {
+        /// <summary>
+        /// The sequence is stored as given, not copied.
+        /// </summary>
+        public IEnumerable<ObjectId> PropertyDefintionIds { get; }
+        public PropertyDefinitionEventArgs(IEnumerable<ObjectId> propertyDefintionIds) => this.PropertyDefintionIds = propertyDefintionIds;
+    }
+}

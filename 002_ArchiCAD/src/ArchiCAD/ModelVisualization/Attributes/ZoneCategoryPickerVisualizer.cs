@@ -1,0 +1,32 @@
+using Eto.Drawing;
+using ArchiCAD.Model;
+using ArchiCAD.Model.Attributes;
+using ArchiCAD.Resources;
+
+namespace ArchiCAD.ModelVisualization.Attributes
+{
+    /// <summary>
+    /// Zone categories draw without pens.
+    /// </summary>
+    public sealed class ZoneCategoryPickerVisualizer : GeneralVisualizer<ZoneCategory>, IPickerVisualizer
+    {
+        public string Name => DataValue.Name;
+        public ObjectId Id => DataValue.Id;
+
+        public ZoneCategoryPickerVisualizer(ZoneCategory attribute) : base(attribute) { }
+
+        /// <summary>
+        /// Returns a new bitmap on every call. The caller owns it and must dispose it.
+        /// </summary>
+        public Image RenderImage(Size size)
+        {
+            var bitmap = new Bitmap(size, PixelFormat.Format32bppRgba);
+            using (var graphics = new Graphics(bitmap))
+            {
+                AttributeDrawer.Draw(DataValue, graphics, new RectangleF(PointF.Empty, size));
+            }
+
+            return bitmap;
+        }
+    }
+}

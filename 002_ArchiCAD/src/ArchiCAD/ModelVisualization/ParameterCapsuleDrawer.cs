@@ -1,0 +1,103 @@
+using System.Collections.Generic;
+using System.Linq;
+using ArchiCAD.Environment;
+using ArchiCAD.Resources;
+using source = System.Drawing;
+using Font = System.Drawing.Font;
+using Pen = System.Drawing.Pen;
+using graphics = System.Drawing.Graphics;
+using rect = System.Drawing.Rectangle;
+using sorect = System.Drawing.RectangleF;
+
+namespace ArchiCAD.ModelVisualization
+{
+    /// <summary>
+    /// Sizing and drawing helpers for the small text and icon capsules shown on canvas nodes.
+    /// Measuring and drawing share the same font and offsets, so the two must change together.
+    /// </summary>
+    public static class ParameterCapsuleDrawer
+    {
+        /// <summary>
+        /// Left margin in pixels before the first image, and the unit of padding used in capsule
+        /// width sums.
+        /// </summary>
+        public const float Offset = 4;
+
+        public static source.SizeF MeasureCapsuleContent(string text)
+        {
+            return MeasureCapsuleContent(text, new List<source.Image>());
+        }
+
+        public static source.SizeF MeasureCapsuleContent(string text, source.Image image)
+        {
+            return MeasureCapsuleContent(text, new List<source.Image> {image});
+        }
+
+        /// <summary>
+        /// A null or empty image list measures as text only, with 8 pixels of horizontal padding
+        /// added. That padding is 4 pixels on each side and matches the -3 inset used when drawing
+        /// the text.
+        /// </summary>
+        public static source.SizeF MeasureCapsuleContent(string text, IEnumerable<source.Image> images)
+        {
+            source.SizeF textWidth = Environment.Environment.FontProvider.MeasureString(text);
+            if (images == null || !images.Any())
+                return textWidth + new source.SizeF(8, 0);
+
+            // Example: two 16-pixel images and 50-pixel text give 16 + 16 + 50 + 12 = 94, where 12
+            // is Offset times three.
+            float width = images.Sum(image => image.Width) + textWidth.Width + Offset * 3;
+            // Height is the taller of the tallest image and the text, so a large icon grows the
+            // capsule.
+            float height = System.Math.Max(images.Max(image => image.Height), textWidth.Height);
+            return new source.SizeF(width, height);
+        }
+
+        public static void DrawText(string text, graphics graphics, sorect bounds)
+        {
+            // The text is inset 3 pixels on each side and centred both ways within the bounds.
+            graphics.DrawString(text, Environment.Environment.FontProvider.StandardFont, new source.SolidBrush(source.Color.Black), source.RectangleF.Inflate(bounds, -3, 0), new source.StringFormat { LineAlignment = source.StringAlignment.Center, Alignment = source.StringAlignment.Center });
+        }
+
+        /// <summary>
+        /// Images are drawn left to right from Offset with no gap between them, each centred
+        /// vertically. The text is then centred in the space that remains to the right.
+        /// </summary>
+        public static void DrawImagesAndText(IEnumerable<source.Image> images, string text, graphics graphics, sorect bounds)
+        {
+            float currentX = Offset;
+            foreach (var image in images)
+            {
+                // The vertical position uses float division, so an odd height difference lands on
+                // a half pixel.
+                graphics.DrawImage(image, bounds.X + currentX, (bounds.Y + (bounds.Height - image.Height) / 2));
+                currentX += image.Width;
+            }
+            graphics.DrawString(text, Environment.Environment.FontProvider.StandardFont, new source.SolidBrush(source.Color.Black), new sorect(bounds.X + currentX, bounds.Y, bounds.Width - currentX, bounds.Height), new source.StringFormat { LineAlignment = source.StringAlignment.Center, Alignment = source.StringAlignment.Center });
+        }
+
+        public static void DrawImageAndText(source.Image image, string text, graphics graphics, sorect bounds)
+        {
+            DrawImagesAndText(new List<source.Image> {image}, text, graphics, bounds);
+        }
+
+        public static void DrawMissingImageAndText(graphics graphics, sorect imageRect, sorect textRect)
+        {
+            // The question-mark box is inset 4 pixels horizontally and 3 vertically so it sits
+            // inside the image slot.
+            DrawMissingImage(graphics, source.RectangleF.Inflate(imageRect, -4, -3));
+            DrawText(Resources.Resources.AC_Model_Visualization_Missing, graphics, textRect);
+        }
+
+        public static void DrawNotConnectedImage(graphics graphics, sorect imageRect)
+        {
+            DrawMissingImage(graphics, source.RectangleF.Inflate(imageRect, -4, -3));
+        }
+
+        public static void DrawMissingImage(graphics graphics, sorect bounds)
+        {
+            graphics.DrawRectangle(new Pen(source.Color.Black), rect.Truncate(bounds));
+            graphics.DrawString("?", Environment.Environment.FontProvider.StandardFont, new source.SolidBrush(source.Color.Black), bounds, new source.StringFormat { Alignment = source.StringAlignment.Center, LineAlignment = source.StringAlignment.Center });
+        }
+    }
+}

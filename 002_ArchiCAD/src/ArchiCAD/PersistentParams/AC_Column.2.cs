@@ -1,0 +1,35 @@
+using Grasshopper.Kernel;
+using System;
+using ArchiCAD.Base;
+using Types = ArchiCAD.Types;
+using System.Drawing;
+using Grasshopper.Kernel.Data;
+using Resources = ArchiCAD.Resources.Resources;
+
+namespace ArchiCAD.PersistentParams
+{
+    /// <summary>
+    /// If you require any further hints about the development of Grasshopper components within the Rhino3D framework, refer to the following example components:
+    /// https://github.com/mcneel/grasshopper/blob/5c77fba3fba230a0b7e9eea2bd9c36da6da25a41/Grasshopper.ExampleComponents
+    /// </summary>
+    public class AC_Column : AC_PersistentGeometryParam<Types.AC_Column>
+    {
+        /// <summary>
+        /// Column parameter; it is not sealed, unlike most element parameters, so it can be
+        /// subclassed.
+        /// </summary>
+        public AC_Column() : base(Resources.AC_Column_PersistentParam_Name, Resources.AC_Column_PersistentParam_NickName, Resources.AC_Column_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        {
+        }
+
+        protected override Bitmap Icon => Resources.AC_Column_PersistentParam_Icon; //Bmp
+        /// <summary>
+        /// A stable id that saved definitions rely on; changing it breaks existing files.
+        /// </summary>
+        public override Guid ComponentGuid => new Guid("{92397A13-7E7C-4FA5-96DA-1395FC85B3DD}");
+        /// <summary>
+        /// Element kind the base uses to tell this parameter apart from other element kinds.
+        /// </summary>
+        public override AC_Elem_Type ParamType => AC_Elem_Type.AC_Column;
+    }
+}

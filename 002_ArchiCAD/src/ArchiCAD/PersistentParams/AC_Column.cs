@@ -1,0 +1,86 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Grasshopper.GUI.HTML;
+using ArchiCAD.Base;
+using ArchiCAD.Resources;
+using Types=ArchiCAD.Types;
+
+namespace ArchiCAD.PersistentParams {
+
+    /// <summary>
+    /// Persistent parameter holding column elements. The ComponentGuid must stay fixed so saved
+    /// files still resolve to this type.
+    /// </summary>
+    public class AC_Column : AC_Elem<Types.AC_Column> {
+
+        #region Properties
+
+        protected override Bitmap Icon {
+            get {
+                return ImageResources.AC_Column_PersistentParam_Icon;
+            }
+        }
+
+        public override Guid ComponentGuid {
+            get {
+                return new Guid("{92397A13-7E7C-4FA5-96DA-1395FC85B3DD}");
+            }
+        }
+
+        public override AC_Elem_Type ParamType {
+            get {
+                return AC_Elem_Type.Column;
+            }
+        }
+
+        #endregion
+
+        #region Constructor
+
+        public AC_Column() : base(Resources.Resources.AC_Column_PersistentParam_Name,
+                                  Resources.Resources.AC_Column_PersistentParam_NickName,
+                                  Resources.Resources.AC_Column_PersistentParam_Description,
+                                  Resources.Resources.AC_ARCHICAD,
+                                  Resources.Resources.AC_Parameters) { }
+
+        #endregion
+
+
+        #region IGH_InstanceDescription
+
+        /// <summary>
+        /// Help page built from resource strings: a title, a description and two remarks.
+        /// </summary>
+        protected override string HtmlHelp_Source() {
+            GH_HtmlFormatter formatter = new GH_HtmlFormatter(this);
+
+            formatter.Title = Resources.Resources.AC_Column_PersistentParam_Html_Title;
+            formatter.Description = Resources.Resources.AC_Column_PersistentParam_Html_Description;
+
+            formatter.AddRemark(Resources.Resources.AC_Column_PersistentParam_Html_Remark1);
+            formatter.AddRemark(Resources.Resources.AC_Column_PersistentParam_Html_Remark2);
+            return formatter.HtmlFormat();
+        }
+
+        #endregion
+
+
+        #region Menu
+
+        /// <summary>
+        /// The context menu items for setting one or many values open the base class prompt
+        /// handlers.
+        /// </summary>
+        protected override ToolStripMenuItem Menu_CustomMultiValueItem() {
+            return new ToolStripMenuItem(Resources.Resources.AC_Column_PersistentParam_Set_Multiple, null, PromptPluralHandler);
+        }
+
+        protected override ToolStripMenuItem Menu_CustomSingleValueItem() {
+            return new ToolStripMenuItem(Resources.Resources.AC_Column_PersistentParam_Set_One, null, PromptSingularHandler);
+        }
+
+        #endregion
+    }
+
+}

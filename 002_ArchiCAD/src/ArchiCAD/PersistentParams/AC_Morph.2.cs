@@ -1,0 +1,35 @@
+using Grasshopper.Kernel;
+using System;
+using ArchiCAD.Base;
+using Types = ArchiCAD.Types;
+using System.Drawing;
+using Grasshopper.Kernel.Data;
+using Resources = ArchiCAD.Resources.Resources;
+
+namespace ArchiCAD.PersistentParams
+{
+    /// <summary>
+    /// If you require any further hints about the development of Grasshopper components within the Rhino3D framework, refer to the following example components:
+    /// https://github.com/mcneel/grasshopper/blob/5c77fba3fba230a0b7e9eea2bd9c36da6da25a41/Grasshopper.ExampleComponents
+    /// </summary>
+    public sealed class AC_Morph : AC_PersistentGeometryParam<Types.AC_Morph>
+    {
+        /// <summary>
+        /// Morph parameter; the base handles geometry, and this class supplies only its identity
+        /// and resources.
+        /// </summary>
+        public AC_Morph() : base(Resources.AC_Morph_PersistentParam_Name, Resources.AC_Morph_PersistentParam_NickName, Resources.AC_Morph_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        {
+        }
+
+        protected override Bitmap Icon => Resources.AC_Morph_PersistentParam_Icon; //Bmp
+        /// <summary>
+        /// A stable id that saved definitions rely on; changing it breaks existing files.
+        /// </summary>
+        public override Guid ComponentGuid => new Guid("{AB0AB654-D192-4E60-98B2-24C0465E5127}");
+        /// <summary>
+        /// Element kind the base uses to tell this parameter apart from other element kinds.
+        /// </summary>
+        public override AC_Elem_Type ParamType => AC_Elem_Type.AC_Morph;
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Drawing;
+using Grasshopper.Kernel;
+
+using ArchiCAD.Types;
+using ArchiCAD.Resources;
+
+namespace ArchiCAD.PersistentParams
+{
+    #region AC_Railing_InnerPost_Settings (SettingsParam)
+
+    /// <summary>
+    /// Grasshopper parameter for inner post settings; all behaviour is inherited from
+    /// AC_SettingsParam.
+    /// </summary>
+    public sealed class AC_Railing_InnerPost_Settings : AC_SettingsParam<Types.AC_Railing_InnerPost_Settings>
+    {
+        /// <summary>
+        /// Saved scripts find this parameter by this GUID, so changing it breaks loading of
+        /// existing files.
+        /// </summary>
+        public override Guid ComponentGuid { get { return new Guid("F332C800-2419-4055-946B-0D05AF2688A6"); } }
+        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+
+        public AC_Railing_InnerPost_Settings()
+            : base(Resources.Resources.AC_Settings_Railing_InnerPost_Param_Name, Resources.Resources.AC_Settings_Railing_InnerPost_Param_Nickname, Resources.Resources.AC_Settings_Railing_InnerPost_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)
+        { }
+    }
+
+    #endregion // AC_Railing_InnerPost_Settings (SettingsParam)
+}

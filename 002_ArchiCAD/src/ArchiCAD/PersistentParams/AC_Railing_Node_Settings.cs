@@ -1,0 +1,30 @@
+using System;
+using System.Drawing;
+using Grasshopper.Kernel;
+
+using ArchiCAD.Types;
+using ArchiCAD.Resources;
+
+namespace ArchiCAD.PersistentParams
+{
+    #region AC_Railing_Node_Settings (SettingsParam)
+
+    /// <summary>
+    /// Grasshopper parameter for node settings; all behaviour is inherited from AC_SettingsParam.
+    /// </summary>
+    public sealed class AC_Railing_Node_Settings : AC_SettingsParam<Types.AC_Railing_Node_Settings>
+    {
+        /// <summary>
+        /// Saved scripts find this parameter by this GUID, so changing it breaks loading of
+        /// existing files.
+        /// </summary>
+        public override Guid ComponentGuid { get { return new Guid("32620105-EF76-4EB8-A003-628604E8D8AF"); } }
+        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+
+        public AC_Railing_Node_Settings()
+            : base(Resources.Resources.AC_Settings_Railing_Node_Param_Name, Resources.Resources.AC_Settings_Railing_Node_Param_Nickname, Resources.Resources.AC_Settings_Railing_Node_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)
+        { }
+    }
+
+    #endregion // AC_Railing_Node_Settings (SettingsParam)
+}

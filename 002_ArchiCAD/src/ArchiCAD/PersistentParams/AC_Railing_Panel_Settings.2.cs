@@ -1,0 +1,37 @@
+using System;
+using System.Drawing;
+
+using ArchiCAD.Types;
+using ArchiCAD.Resources;
+
+namespace ArchiCAD.PersistentParams
+{
+
+    /// <summary>
+    /// Settings slot for railing panels. Its labels and category come from resources, so the text
+    /// can change without touching code.
+    /// </summary>
+    public sealed class AC_Railing_Panel_Settings : AC_SettingsParam<ArchiCAD.Types.AC_Railing_Panel_Settings>
+    {
+        public AC_Railing_Panel_Settings() :
+            base(
+                Resources.Resources.AC_Settings_Railing_Panel_Param_Name,
+                Resources.Resources.AC_Settings_Railing_Panel_Param_Nickname,
+                Resources.Resources.AC_Settings_Railing_Panel_Param_Description,
+                Resources.Resources.AC_ARCHICAD,
+                Resources.Resources.AC_Setting_Params)
+        { }
+
+        public override Guid ComponentGuid
+        {
+            // Saved documents find this slot by this GUID. Changing it orphans the slot in
+            // existing files.
+            get { return new Guid("{284FBB0C-FD9C-48E4-983E-BCD734561CAB}"); }
+        }
+        protected override Bitmap Icon
+        {
+            get { return Resources.Resources.ErrorIcon; }
+        }
+
+    }
+}

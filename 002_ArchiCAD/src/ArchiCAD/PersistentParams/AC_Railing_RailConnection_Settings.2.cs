@@ -1,0 +1,37 @@
+using System;
+using System.Drawing;
+
+using ArchiCAD.Types;
+using ArchiCAD.Resources;
+
+namespace ArchiCAD.PersistentParams
+{
+
+    /// <summary>
+    /// Settings slot for connections between railing rails. Its labels and category come from
+    /// resources, so the text can change without touching code.
+    /// </summary>
+    public sealed class AC_Railing_RailConnection_Settings : AC_SettingsParam<ArchiCAD.Types.AC_Railing_RailConnection_Settings>
+    {
+        public AC_Railing_RailConnection_Settings() :
+            base(
+                Resources.Resources.AC_Settings_Railing_RailConnection_Param_Name,
+                Resources.Resources.AC_Settings_Railing_RailConnection_Param_Nickname,
+                Resources.Resources.AC_Settings_Railing_RailConnection_Param_Description,
+                Resources.Resources.AC_ARCHICAD,
+                Resources.Resources.AC_Setting_Params)
+        { }
+
+        public override Guid ComponentGuid
+        {
+            // Saved documents find this slot by this GUID. Changing it orphans the slot in
+            // existing files.
+            get { return new Guid("{7A95A1A1-5CAF-4A38-A704-536D5E4B6D6E}"); }
+        }
+        protected override Bitmap Icon
+        {
+            get { return Resources.Resources.ErrorIcon; }
+        }
+
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Drawing;
+using Grasshopper.Kernel;
+
+using ArchiCAD.Types;
+using ArchiCAD.Resources;
+
+namespace ArchiCAD.PersistentParams
+{
+    #region AC_Railing_RailConnection_Settings (SettingsParam)
+
+    /// <summary>
+    /// Grasshopper parameter for rail connection settings; all behaviour is inherited from
+    /// AC_SettingsParam.
+    /// </summary>
+    public sealed class AC_Railing_RailConnection_Settings : AC_SettingsParam<Types.AC_Railing_RailConnection_Settings>
+    {
+        /// <summary>
+        /// Saved scripts find this parameter by this GUID, so changing it breaks loading of
+        /// existing files.
+        /// </summary>
+        public override Guid ComponentGuid { get { return new Guid("7A95A1A1-5CAF-4A38-A704-536D5E4B6D6E"); } }
+        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+
+        public AC_Railing_RailConnection_Settings()
+            : base(Resources.Resources.AC_Settings_Railing_RailConnection_Param_Name, Resources.Resources.AC_Settings_Railing_RailConnection_Param_Nickname, Resources.Resources.AC_Settings_Railing_RailConnection_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)
+        { }
+    }
+
+    #endregion // AC_Railing_RailConnection_Settings (SettingsParam)
+}

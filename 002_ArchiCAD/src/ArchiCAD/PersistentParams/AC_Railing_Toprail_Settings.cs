@@ -1,0 +1,31 @@
+using System;
+using System.Drawing;
+using Grasshopper.Kernel;
+
+using ArchiCAD.Types;
+using ArchiCAD.Resources;
+
+namespace ArchiCAD.PersistentParams
+{
+    #region AC_Railing_Toprail_Settings (SettingsParam)
+
+    /// <summary>
+    /// Grasshopper parameter for toprail settings; all behaviour is inherited from
+    /// AC_SettingsParam.
+    /// </summary>
+    public sealed class AC_Railing_Toprail_Settings : AC_SettingsParam<Types.AC_Railing_Toprail_Settings>
+    {
+        /// <summary>
+        /// Saved scripts find this parameter by this GUID, so changing it breaks loading of
+        /// existing files.
+        /// </summary>
+        public override Guid ComponentGuid { get { return new Guid("C8D3FB83-EDAC-42B5-944C-DAF3F87ABA92"); } }
+        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+
+        public AC_Railing_Toprail_Settings()
+            : base(Resources.Resources.AC_Settings_Railing_Toprail_Param_Name, Resources.Resources.AC_Settings_Railing_Toprail_Param_Nickname, Resources.Resources.AC_Settings_Railing_Toprail_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)
+        { }
+    }
+
+    #endregion // AC_Railing_Toprail_Settings (SettingsParam)
+}

@@ -1,0 +1,35 @@
+using Grasshopper.Kernel;
+using System;
+using ArchiCAD.Base;
+using Types = ArchiCAD.Types;
+using System.Drawing;
+using Grasshopper.Kernel.Data;
+using Resources = ArchiCAD.Resources.Resources;
+
+namespace ArchiCAD.PersistentParams
+{
+    /// <summary>
+    /// If you require any further hints about the development of Grasshopper components within the Rhino3D framework, refer to the following example components:
+    /// https://github.com/mcneel/grasshopper/blob/5c77fba3fba230a0b7e9eea2bd9c36da6da25a41/Grasshopper.ExampleComponents
+    /// </summary>
+    public sealed class AC_Shell : AC_PersistentGeometryParam<Types.AC_Shell>
+    {
+        /// <summary>
+        /// Shell parameter; the base handles geometry, and this class supplies only its identity
+        /// and resources.
+        /// </summary>
+        public AC_Shell() : base(Resources.AC_Shell_PersistentParam_Name, Resources.AC_Shell_PersistentParam_NickName, Resources.AC_Shell_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        {
+        }
+
+        protected override Bitmap Icon => Resources.AC_Shell_PersistentParam_Icon; //Bmp
+        /// <summary>
+        /// A stable id that saved definitions rely on; changing it breaks existing files.
+        /// </summary>
+        public override Guid ComponentGuid => new Guid("{9923871E-54AB-4CF1-B0A2-E44C3F0EC850}");
+        /// <summary>
+        /// Element kind the base uses to tell this parameter apart from other element kinds.
+        /// </summary>
+        public override AC_Elem_Type ParamType => AC_Elem_Type.AC_Shell;
+    }
+}

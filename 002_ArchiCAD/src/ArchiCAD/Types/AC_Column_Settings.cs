@@ -1,0 +1,21 @@
+using Grasshopper.Kernel.Types;
+using ArchiCAD.Base;
+using ArchiCAD.Resources;
+using JetBrains.Annotations;
+
+namespace ArchiCAD.Types
+{
+    /// <summary>
+    /// Wraps Base.AC_Column_Settings; the constructor with an argument wraps existing settings.
+    /// </summary>
+    public sealed class AC_Column_Settings : AC_Settings<Base.AC_Column_Settings>
+    {
+        public AC_Column_Settings () { }
+
+        public AC_Column_Settings ( Base.AC_Column_Settings settings  ) : base ( settings ) { }
+
+        public override string TypeDescription => Resources.Resources.AC_Settings_Column_Type_Description;
+        public override string TypeName => Resources.Resources.AC_Settings_Column_Type_Name;
+
+    }
+}

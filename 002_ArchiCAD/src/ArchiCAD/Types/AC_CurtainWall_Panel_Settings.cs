@@ -1,0 +1,33 @@
+using Grasshopper.Kernel.Types;
+using ArchiCAD.Base;
+using ArchiCAD.Resources;
+using JetBrains.Annotations;
+
+namespace ArchiCAD.Types
+{
+    /// <summary>
+    /// Wraps Base.AC_CurtainWall_Panel_Settings as GDL settings.
+    /// </summary>
+    public sealed class AC_CurtainWall_Panel_Settings : AC_GDL_Settings<Base.AC_CurtainWall_Panel_Settings>
+    {
+        public AC_CurtainWall_Panel_Settings () { }
+
+        public AC_CurtainWall_Panel_Settings ( Base.AC_CurtainWall_Panel_Settings settings ) : base ( settings ) { }
+
+        public override string TypeDescription => Resources.Resources.AC_Settings_CurtainWall_Panel_Type_Description;
+        public override string TypeName => Resources.Resources.AC_Settings_CurtainWall_Panel_Type_Name;
+
+        /// <summary>
+        /// Accepts a bare Base.AC_CurtainWall_Panel_Settings directly as the value; any other
+        /// source, null included, is left to the base cast.
+        /// </summary>
+        public override bool CastFrom ( object source )
+        {
+            if ( source is Base.AC_CurtainWall_Panel_Settings ) {
+                Value = ( Base.AC_CurtainWall_Panel_Settings ) source;
+                return true;
+            }
+            return base.CastFrom ( source );
+        }
+    }
+}

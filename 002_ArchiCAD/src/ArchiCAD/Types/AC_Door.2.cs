@@ -1,0 +1,39 @@
+using JetBrains.Annotations;
+
+using Grasshopper.Kernel;
+using Grasshopper.Kernel.Types;
+
+using Rhino;
+using Rhino.Geometry;
+
+using ArchiCAD.Base;
+using ArchiCAD.Resources;
+
+namespace ArchiCAD.Types
+{
+    /// <summary>
+    /// Wraps a Base.AC_Door element; it goes through AC_Elem_GDL.
+    /// </summary>
+    public sealed class AC_Door : AC_Elem_GDL<Base.AC_Door>
+    {
+        public AC_Door () { }
+
+        public override string TypeDescription => Resources.Resources.AC_Door_Type_Name;
+        public override string TypeName => Resources.Resources.AC_Door_Type_Description;
+
+        /// <summary>
+        /// Nulls the cached meshes and breps so they are rebuilt from the current element, then
+        /// lets the base clear its state.
+        /// </summary>
+        protected override void ClearAcCaches ()
+        {
+            // Only touches the caches when geometry was loaded.
+            if ( IsAcGeometryLoaded ) {
+                mMeshes = null;
+                mBreps = null;
+            }
+
+            base.ClearAcCaches ();
+        }
+    }
+}

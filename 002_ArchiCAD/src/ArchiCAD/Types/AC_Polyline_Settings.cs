@@ -1,0 +1,20 @@
+using Grasshopper.Kernel.Types;
+using ArchiCAD.Base;
+using ArchiCAD.Resources;
+using JetBrains.Annotations;
+
+namespace ArchiCAD.Types
+{
+    /// <summary>
+    /// Wraps Base.AC_Polyline_Settings; the constructor with an argument wraps existing settings.
+    /// </summary>
+    public sealed class AC_Polyline_Settings : AC_Settings<Base.AC_Polyline_Settings>
+    {
+        public AC_Polyline_Settings () { }
+
+        public AC_Polyline_Settings ( Base.AC_Polyline_Settings settings  ) : base ( settings ) { }
+
+        public override string TypeDescription => Resources.Resources.AC_Settings_Polyline_Type_Description;
+        public override string TypeName => Resources.Resources.AC_Settings_Polyline_Type_Name;
+    }
+}

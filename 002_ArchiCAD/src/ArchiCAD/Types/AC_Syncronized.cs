@@ -1,0 +1,12 @@
+namespace ArchiCAD.Types
+{
+    /// <summary>
+    /// Members are listed in the order an element moves through synchronization.
+    /// </summary>
+    public enum AC_Syncronized
+    {
+        Not_Synchronized,
+        Synchronizing,
+        Synchronized,
+    }
+}

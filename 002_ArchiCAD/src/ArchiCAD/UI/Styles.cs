@@ -1,0 +1,70 @@
+using Eto;
+using Eto.Forms;
+using Eto.Wpf;
+using Eto.Wpf.Forms.Cells;
+using Eto.Wpf.Forms.Controls;
+using WpfControlBase = System.Windows.Controls.Control;
+
+namespace ArchiCAD.UI
+{
+    /// <summary>
+    /// Named styles resolve to WPF handlers; Init must run before any control using these names is
+    /// created.
+    /// </summary>
+    public static class Styles
+    {
+        /// <summary>
+        /// Null on other platforms, so cells there get no style instead of an unregistered name.
+        /// </summary>
+        public static string BorderlessCellStyle { get; } = Platform.Instance.IsWpf ? "BorderlessCellStyle" : null;
+
+        /// <summary>
+        /// Reuses the DefaultGridStyle registration, which forces the vertical scroll bar on plain
+        /// grids; null outside WPF.
+        /// </summary>
+        public static string VisibleVerticalScrollBarStyle { get; } = Platform.Instance.IsWpf ? "DefaultGridStyle" : null;
+
+        public static string DefaultGridStyle { get; } = "DefaultGridStyle";
+
+        public static string AttributePickerTreeStyle { get; } = "AttributePickerTreeStyle";
+
+        public static string AttributePickerToogleButtonStyle { get; } = "AttributePickerToogleButtonStyle";
+        
+        public static string AttributePickerButtonStyle { get; } = "AttributePickerButtonStyle";
+        
+        public static void Init()
+        {
+            Style.Add<ICellHandler>(BorderlessCellStyle, handler =>
+            {
+                // Zero cell border plus no focus visual keeps the focused or selected cell from
+                // drawing its own outline.
+                System.Windows.Style style = new System.Windows.Style(typeof(System.Windows.Controls.DataGridCell));
+                style.Setters.Add(new System.Windows.Setter(
+                  WpfControlBase.BorderThicknessProperty, new System.Windows.Thickness(0)));
+                style.Setters.Add(new System.Windows.Setter(
+                  System.Windows.FrameworkElement.FocusVisualStyleProperty, null));
+                handler.Control.CellStyle = style;
+            });
+
+            Style.Add<ToggleButtonHandler>(AttributePickerToogleButtonStyle, handler =>
+            {
+                handler.Control.Padding = new System.Windows.Thickness(0);
+            });
+            
+            Style.Add<TreeGridViewHandler>(AttributePickerTreeStyle, handler =>
+            {
+                handler.Control.VerticalScrollBarVisibility = System.Windows.Controls.ScrollBarVisibility.Visible;
+            });
+
+            Style.Add<ButtonHandler>(AttributePickerButtonStyle, handler =>
+            {
+                handler.Control.Padding = new System.Windows.Thickness(0);
+            });
+
+            Style.Add<GridViewHandler>(DefaultGridStyle, handler =>
+            {
+                handler.Control.VerticalScrollBarVisibility = System.Windows.Controls.ScrollBarVisibility.Visible;
+            });
+        }
+    }
+}

@@ -1,0 +1,12 @@
+    namespace ArchiCAD.Model.Attributes
+{
+    /// <summary>
+    /// Possible kinds of line type.
+    /// </summary>
+    public enum LineCategory
+    {
+        SolidLine,
+        DashedLine,
+        SymbolLine
+    }
+}

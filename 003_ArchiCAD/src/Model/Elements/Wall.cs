@@ -1,0 +1,19 @@
+using System.Numerics;
+using ArchiCAD.Json;
+using ArchiCAD.Json.Converters;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
+using ArchiCAD.Metadata;
+using ArchiCAD.Model.Attributes;
+using ArchiCAD.Model.Database;
+
+#nullable enable
+namespace ArchiCAD.Model.Elements;
+
+/// <summary>
+/// Carries no data; used as a type marker, for example in composite availability.
+/// </summary>
+[CommandObject(Type = "Wall", Name = "wall")]
+public sealed class Wall
+{
+}
