@@ -10,7 +10,6 @@ using ArchiCAD.Json;
 
 using ArchiCAD.Json.Converters;
 using ArchiCAD.Metadata;
-using ArchiCAD.Utilities;
 
 namespace ArchiCAD.Model
 {

@@ -3,7 +3,7 @@ using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using ArchiCAD.Model.Attributes.LineType;
+using static ArchiCAD.Model.Attributes.LineType;
 
 namespace ArchiCAD.Json.Converters
 {

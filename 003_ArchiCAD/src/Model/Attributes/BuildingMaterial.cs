@@ -13,9 +13,9 @@ namespace ArchiCAD.Model.Attributes;
 /// </summary>
 [JsonObject(MemberSerialization.OptIn)]
 [JsonConverter(typeof(CommandObjectConverter<BuildingMaterial>))]
-[TypeInformation(Name = "BuildingMaterial_Name", Description = "BuildingMaterial_Description")]
-[CommandObject(Type = "BuildingMaterial", Name = "buildingMaterialAttribute")]
-[Queryable(QueryName = "API.GetBuildingMaterialAttributes", Descriptor = typeof(AttributeQueryDescriptor))]
+[TypeInformation("BuildingMaterial_Name", "BuildingMaterial_Description")]
+[CommandObject("BuildingMaterial", "buildingMaterialAttribute")]
+[Queryable("API.GetBuildingMaterialAttributes", typeof(AttributeQueryDescriptor))]
 public sealed class BuildingMaterial : GeneralAttribute
 {
     /// <summary>

@@ -15,9 +15,9 @@ namespace ArchiCAD.Model.Attributes;
 /// </summary>
 [JsonObject(MemberSerialization.OptIn)]
 [JsonConverter(typeof(CommandObjectConverter<Composite>))]
-[TypeInformation(Name = "Composite_Name", Description = "Composite_Description")]
-[CommandObject(Type = "Composite", Name = "compositeAttribute")]
-[Queryable(QueryName = "API.GetCompositeAttributes", Descriptor = typeof(AttributeQueryDescriptor))]
+[TypeInformation("Composite_Name", "Composite_Description")]
+[CommandObject("Composite", "compositeAttribute")]
+[Queryable("API.GetCompositeAttributes", typeof(AttributeQueryDescriptor))]
 public sealed class Composite : GeneralAttribute
 {
     /// <summary>

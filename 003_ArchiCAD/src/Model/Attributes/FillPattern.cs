@@ -12,9 +12,9 @@ namespace ArchiCAD.Model.Attributes;
 /// </summary>
 [JsonObject(MemberSerialization.OptIn)]
 [JsonConverter(typeof(CommandObjectConverter<FillPattern>))]
-[TypeInformation(Name = "FillPattern_Name", Description = "FillPattern_Description")]
-[CommandObject(Type = "Fill", Name = "fillAttribute")]
-[Queryable(QueryName = "API.GetFillAttributes", Descriptor = typeof(AttributeQueryDescriptor))]
+[TypeInformation("FillPattern_Name", "FillPattern_Description")]
+[CommandObject("Fill", "fillAttribute")]
+[Queryable("API.GetFillAttributes", typeof(AttributeQueryDescriptor))]
 public sealed class FillPattern : GeneralAttribute
 {
     /// <summary>

@@ -20,6 +20,11 @@ namespace ArchiCAD.Model.Attributes
         
     {
         /// <summary>
+        /// An item of a line type: a <see cref="DashItem"/> or a <see cref="LineItem"/>.
+        /// </summary>
+        public interface ILineItem {}
+
+        /// <summary>
         /// This class defines a specific dash item.
         /// </summary>
         [JsonObject(MemberSerialization.OptIn)]

@@ -13,7 +13,7 @@ namespace ArchiCAD.Model.Elements;
 /// <summary>
 /// Carries no data; used only as a type marker.
 /// </summary>
-[CommandObject(Type = "Beam", Name = "beam")]
+[CommandObject("Beam", "beam")]
 public sealed class Beam
 {
 }

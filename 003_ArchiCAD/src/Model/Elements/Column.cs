@@ -13,7 +13,7 @@ namespace ArchiCAD.Model.Elements;
 /// <summary>
 /// Carries no data; used only as a type marker.
 /// </summary>
-[CommandObject(Type = "Column", Name = "column")]
+[CommandObject("Column", "column")]
 public sealed class Column
 {
 }

@@ -16,8 +16,8 @@ namespace ArchiCAD.Model.Elements
     [System.Serializable]
     [JsonObject(MemberSerialization.OptIn)]
     [JsonConverter(typeof(CommandObjectConverter<HotlinkModule>))]
-    [ArchiCAD.Metadata.Serializable(Name = "HotlinkModule")]
-    [CommandObject(Type = "HotlinkModule", Name = "hotlinkModule")]
+    [ArchiCAD.Metadata.Serializable("HotlinkModule")]
+    [CommandObject("HotlinkModule", "hotlinkModule")]
     public class HotlinkModule
     {
         /// <summary>

@@ -14,7 +14,7 @@ namespace ArchiCAD.Model.Elements;
 /// <summary>
 /// Carries no data; marks roof availability for composites.
 /// </summary>
-[CommandObject(Type = "Roof", Name = "roof")]
+[CommandObject("Roof", "roof")]
 public sealed class Roof
 {
 }

@@ -13,7 +13,7 @@ namespace ArchiCAD.Model.Elements;
 /// <summary>
 /// Carries no data; marks shell availability for composites.
 /// </summary>
-[CommandObject(Type = "Shell", Name = "shell")]
+[CommandObject("Shell", "shell")]
 public sealed class Shell
 {
 }

@@ -13,7 +13,7 @@ namespace ArchiCAD.Model.Elements;
 /// <summary>
 /// Carries no data; marks slab availability for composites.
 /// </summary>
-[CommandObject(Type = "Slab", Name = "slab")]
+[CommandObject("Slab", "slab")]
 public sealed class Slab
 {
 }

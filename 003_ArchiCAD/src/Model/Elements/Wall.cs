@@ -13,7 +13,7 @@ namespace ArchiCAD.Model.Elements;
 /// <summary>
 /// Carries no data; used as a type marker, for example in composite availability.
 /// </summary>
-[CommandObject(Type = "Wall", Name = "wall")]
+[CommandObject("Wall", "wall")]
 public sealed class Wall
 {
 }

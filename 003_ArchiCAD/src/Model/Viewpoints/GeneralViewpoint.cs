@@ -14,8 +14,8 @@ namespace ArchiCAD.Model.Viewpoints;
 /// so two viewpoints can compare as 0 yet be unequal.
 /// </summary>
 [JsonObject(MemberSerialization.OptIn)]
-[TypeInformation(Name = "GeneralViewpoint_Name", Description = "GeneralViewpoint_Description")]
-[ArchiCAD.Metadata.Serializable(Name = "AC_NavItemData")]
+[TypeInformation("GeneralViewpoint_Name", "GeneralViewpoint_Description")]
+[ArchiCAD.Metadata.Serializable("AC_NavItemData")]
 public abstract class GeneralViewpoint : IObject, IComparable, IEquatable<GeneralViewpoint?>
 {
     [JsonProperty(PropertyName = "prefix", Required = Required.Always)]

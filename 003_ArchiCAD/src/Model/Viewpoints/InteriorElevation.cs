@@ -12,8 +12,8 @@ namespace ArchiCAD.Model.Viewpoints;
 /// </summary>
 [JsonObject(MemberSerialization.OptIn)]
 [JsonConverter(typeof(CommandObjectConverter<InteriorElevation>))]
-[CommandObject(Type = "InteriorElevationItem", Name = "interiorElevationNavigatorItem")]
-[Queryable(QueryName = "API.GetInteriorElevationNavigatorItems", Descriptor = typeof(ViewpointQueryDescriptor))]
+[CommandObject("InteriorElevationItem", "interiorElevationNavigatorItem")]
+[Queryable("API.GetInteriorElevationNavigatorItems", typeof(ViewpointQueryDescriptor))]
 public sealed class InteriorElevation : GeneralViewpoint
 {
     /// <summary>

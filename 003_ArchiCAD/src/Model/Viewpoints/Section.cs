@@ -12,8 +12,8 @@ namespace ArchiCAD.Model.Viewpoints;
 /// </summary>
 [JsonObject(MemberSerialization.OptIn)]
 [JsonConverter(typeof(CommandObjectConverter<Section>))]
-[CommandObject(Type = "SectionItem", Name = "sectionNavigatorItem")]
-[Queryable(QueryName = "API.GetSectionNavigatorItems", Descriptor = typeof(ViewpointQueryDescriptor))]
+[CommandObject("SectionItem", "sectionNavigatorItem")]
+[Queryable("API.GetSectionNavigatorItems", typeof(ViewpointQueryDescriptor))]
 public sealed class Section : GeneralViewpoint
 {
     /// <summary>

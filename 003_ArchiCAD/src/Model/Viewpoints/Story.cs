@@ -12,9 +12,9 @@ namespace ArchiCAD.Model.Viewpoints;
 /// </summary>
 [JsonObject(MemberSerialization.OptIn)]
 [JsonConverter(typeof(CommandObjectConverter<Story>))]
-[TypeInformation(Name = "Story_Name", Description = "Story_Description")]
-[CommandObject(Type = "StoryItem", Name = "storyNavigatorItem")]
-[Queryable(QueryName = "API.GetStoryNavigatorItems", Descriptor = typeof(ViewpointQueryDescriptor))]
+[TypeInformation("Story_Name", "Story_Description")]
+[CommandObject("StoryItem", "storyNavigatorItem")]
+[Queryable("API.GetStoryNavigatorItems", typeof(ViewpointQueryDescriptor))]
 public sealed class Story : GeneralViewpoint, IComparable
 {
     [JsonProperty(PropertyName = "floorNumber", Required = Required.Always)]

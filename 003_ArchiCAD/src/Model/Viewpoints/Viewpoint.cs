@@ -9,7 +9,6 @@ using Newtonsoft.Json.Linq;
 using ArchiCAD.Json;
 using ArchiCAD.Json.Converters;
 using ArchiCAD.Metadata;
-using ArchiCAD.Utilities;
 
 namespace ArchiCAD.Model.Viewpoints
 {

@@ -12,8 +12,8 @@ namespace ArchiCAD.Model.Viewpoints;
 /// </summary>
 [JsonObject(MemberSerialization.OptIn)]
 [JsonConverter(typeof(CommandObjectConverter<Worksheet>))]
-[CommandObject(Type = "WorksheetItem", Name = "worksheetNavigatorItem")]
-[Queryable(QueryName = "API.GetWorksheetNavigatorItems", Descriptor = typeof(ViewpointQueryDescriptor))]
+[CommandObject("WorksheetItem", "worksheetNavigatorItem")]
+[Queryable("API.GetWorksheetNavigatorItems", typeof(ViewpointQueryDescriptor))]
 public sealed class Worksheet : GeneralViewpoint
 {
     /// <summary>

@@ -1,0 +1,7 @@
+// The example host (being written).
+internal static class Program
+{
+	private static void Main(string[] args)
+	{
+	}
+}
