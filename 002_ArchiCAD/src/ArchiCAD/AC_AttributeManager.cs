@@ -7,6 +7,16 @@ using ArchiCAD.Base;
 using ArchiCAD.Commands;
 
 namespace ArchiCAD {
+    public class AC_AttributeEventArgs : EventArgs {
+        private readonly IAC_Attr mAttribute;
+
+        public IAC_Attr Attribute => mAttribute;
+
+        public AC_AttributeEventArgs(IAC_Attr attribute) {
+            mAttribute = attribute;
+        }
+    }
+
     /// <summary>
     /// Helper class to manage AC_Attributes
     /// </summary>

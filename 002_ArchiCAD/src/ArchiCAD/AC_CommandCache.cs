@@ -117,7 +117,7 @@ namespace ArchiCAD
                 // Create command and call it
                 var command = (IAC_Command) System.Activator.CreateInstance(typeof(TC), input.ToList());
 
-                var output = (System.Collections.Generic.IEnumerable<IAC_Elem>)await AC_CommandProcessor.Instance.ExecuteCommand(command);
+                var output = (System.Collections.Generic.IEnumerable<Base.IAC_Elem>)await AC_CommandProcessor.Instance.ExecuteCommand(command);
 
                 // Assign submeshes to their corresponding type instance
                 for (int i = 0; i < output.Count(); i++)

@@ -221,7 +221,7 @@ namespace ArchiCAD
 			ConnectionStatus.Set(isConnected ? string.Empty : Resources.Resources.Connection_Error);
 			SendConnectionChangedEvent();
 			// Solutions are expired so components recompute against the new connection state.
-			AC_DocumentManager.Instance.ExpireActiveDocumentSolution(expireInactive: true);
+			AC_DocumentManager.Instance.ExpireActiveDocumentSolution(recompute: true);
 			if (IsConnected)
 			{
 				AC_EventManager.Instance.Start();

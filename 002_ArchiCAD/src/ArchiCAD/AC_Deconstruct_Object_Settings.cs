@@ -25,7 +25,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.Settings_Object_extract;
+                    return Resources.ImageResources.Settings_Object_extract;
                 }
             }
 

@@ -25,7 +25,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.Settings_PolyLine_extract;
+                    return Resources.ImageResources.Settings_PolyLine_extract;
                 }
             }
 

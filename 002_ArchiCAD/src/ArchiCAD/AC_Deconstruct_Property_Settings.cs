@@ -21,7 +21,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.Settings_Property_extract;
+                    return Resources.ImageResources.Settings_Property_extract;
                 }
             }
 
@@ -79,7 +79,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.Settings_Roof_extract;
+                    return Resources.ImageResources.Settings_Roof_extract;
                 }
             }
 
@@ -126,7 +126,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.Settings_ExtrudedShell_extract;
+                    return Resources.ImageResources.Settings_ExtrudedShell_extract;
                 }
             }
 
@@ -173,7 +173,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.Settings_RevolvedShell_General_extract;
+                    return Resources.ImageResources.Settings_RevolvedShell_General_extract;
                 }
             }
 
@@ -220,7 +220,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.Settings_RuledShell_extract;
+                    return Resources.ImageResources.Settings_RuledShell_extract;
                 }
             }
 
@@ -267,7 +267,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.Settings_Slab_extract;
+                    return Resources.ImageResources.Settings_Slab_extract;
                 }
             }
 
@@ -314,7 +314,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.Settings_Stair_extract;
+                    return Resources.ImageResources.Settings_Stair_extract;
                 }
             }
 
@@ -361,7 +361,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.Settings_Railing_extract;
+                    return Resources.ImageResources.Settings_Railing_extract;
                 }
             }
 
@@ -408,7 +408,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.ErrorIcon;
+                    return Resources.ImageResources.ErrorIcon;
                 }
             }
 
@@ -455,7 +455,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.Settings_Spline_extract;
+                    return Resources.ImageResources.Settings_Spline_extract;
                 }
             }
 
@@ -502,7 +502,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.Settings_Wall_extract;
+                    return Resources.ImageResources.Settings_Wall_extract;
                 }
             }
 
@@ -549,7 +549,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.Settings_Window_extract;
+                    return Resources.ImageResources.Settings_Window_extract;
                 }
             }
 
@@ -596,7 +596,7 @@ namespace ArchiCAD
             {
                 get
                 {
-                    return Resources.Resources.Settings_Zone_extract;
+                    return Resources.ImageResources.Settings_Zone_extract;
                 }
             }
 

@@ -1,7 +1,6 @@
 using ArchiCAD;
 using ArchiCAD.Base;
 using ArchiCAD.Commands;
-using ArchiCAD.Logger;
 using Rhino;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,5 @@
 using ArchiCAD.Base;
 using ArchiCAD.Commands;
-using ArchiCAD.Connection;
-using ArchiCAD.Logger;
 using Rhino;
 using System;
 using System.Windows.Forms;

@@ -43,6 +43,14 @@ namespace ArchiCAD
         public static Double AngleTolerance => ModelSettings.ModelAngleToleranceRadians;
         public static Double Tolerance => ModelSettings.ModelAbsoluteTolerance;
         public const Double Eps = 0.00001;
+
+        /// <summary>
+        /// Power of the scale factor for values exchanged with the application: lengths use 1.
+        /// </summary>
+        public static class ConnectionToReInfo
+        {
+            public const int DoubleReturnType = 1;
+        }
         public static Color Material => AC_DocumentManager.Instance.ActiveDocument.PreviewColour;
         public static Double ScaleFactor => 1.0 / AC_Utility.Geometry.GetScaleFactor();
         public static Assembly RhinoAssembly => mRhinoAssembly ?? (mRhinoAssembly = Assembly.GetAssembly(typeof (RhinoApp)));

@@ -20,3 +20,10 @@ namespace ArchiCAD
         API_ParFlg_Hidden = 128
     }
 }
+
+namespace ArchiCAD.Components
+{
+    public interface IAC_Component : IAC_Connection
+    {
+    }
+}

@@ -16,6 +16,13 @@ namespace ArchiCAD
 		public PelbeRenInfo ()
 		{
 		}
+		public static string CommandVersion {
+			get {
+				if (string.IsNullOrEmpty (PelbeRenInfo.mVersion))
+					PelbeRenInfo.mVersion = typeof (PelbeRenInfo).Assembly.GetName ().Version.ToString ();
+				return PelbeRenInfo.mVersion;
+			}
+		}
 		public override string AuthorContact {
 			get {
 				// Author details are read from the assembly file's version resource at the
@@ -34,7 +41,7 @@ namespace ArchiCAD
 			get { return Resources.Resources.PelbeRenInfo_Description_Provides_live_connection_with_BELRITRO_ARCHICAD; }
 		}
 		public override Bitmap Icon {
-			get { return Resources.Resources.ACIcon; }
+			get { return ImageResources.ACIcon; }
 		}
 		public override Guid Id {
 			// The identifier must stay constant, since the host uses it to recognise this plugin

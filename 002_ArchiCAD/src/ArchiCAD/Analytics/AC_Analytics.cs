@@ -38,7 +38,7 @@ namespace ArchiCAD.Analytics
                 { "t", Resources.Resources.AC_Analytics_Default_Event },
                 { "tid", Resources.Resources.AC_Analytics_Default_TrackingId },
                 { "uid", AC_Utility.RhinoUserId },
-                { "ul", new CultureInfo(ApplicationSettings.AppearanceSettings.LanguageIdentifier).Name.ToLower() },
+                { "ul", new CultureInfo(Rhino.ApplicationSettings.AppearanceSettings.LanguageIdentifier).Name.ToLower() },
                 { "v", Resources.Resources.AC_Analytics_Default_Version }
             };
 

@@ -85,9 +85,9 @@ namespace ArchiCAD.Attributes
 			AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
 		}
 
-		private void OnConnectionChanged(object sender, AC_ConnectionChangedEventArgs args)
+		private void OnConnectionChanged(object sender, ConnectionChangedEventArgs args)
 		{
-			mState = args.ConnectionState ? AC_AttributeState.AC_Changeable : AC_AttributeState.AC_Locked;
+			mState = args.IsConnected ? AC_AttributeState.AC_Changeable : AC_AttributeState.AC_Locked;
 		}
 
 		protected override void Layout()

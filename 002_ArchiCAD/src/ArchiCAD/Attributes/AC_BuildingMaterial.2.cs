@@ -6,7 +6,7 @@ namespace ArchiCAD.Attributes
     public sealed partial class AC_BuildingMaterial : AC_Attr<Params.AC_BuildingMaterial>
 	{
 		#region Properties
-		public override Bitmap Icon						{ get { return Resources.Resources.Input_Param_BMaterial_Icon; } }
+		public override Bitmap Icon						{ get { return Resources.ImageResources.Input_Param_BMaterial_Icon; } }
 		#endregion
 
 		#region Overridden

@@ -16,7 +16,7 @@ namespace ArchiCAD.Attributes;
 /// </summary>
 public sealed class AC_BuildingMaterial : AC_Attr<Params.AC_BuildingMaterial>
 {
-    public override Bitmap Icon => Resources.Resources.Input_Param_BMaterial_Icon;
+    public override Bitmap Icon => ImageResources.Input_Param_BMaterial_Icon;
 
     public AC_BuildingMaterial(Params.AC_BuildingMaterial owner) : base(owner)
     {

@@ -6,7 +6,7 @@ namespace ArchiCAD.Attributes
     public partial class AC_Composite : AC_Attr<Params.AC_Composite>
 	{
 		#region Properties
-		public override Bitmap Icon						{ get { return Resources.Resources.Input_Param_Composite_Icon; } }
+		public override Bitmap Icon						{ get { return Resources.ImageResources.Input_Param_Composite_Icon; } }
 		#endregion
 
 		#region Overridden

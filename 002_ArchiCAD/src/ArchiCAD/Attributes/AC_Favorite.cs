@@ -17,7 +17,7 @@ namespace ArchiCAD.Attributes
     /// </summary>
     public class AC_Favorite : AC_Attribute_Input<ArchiCAD.Params.AC_Favorite>
     {
-        public override Bitmap Icon => ArchiCAD.Resources.Resources.Input_Param_Favorites_Icon;
+        public override Bitmap Icon => ArchiCAD.Resources.ImageResources.Input_Param_Favorites_Icon;
 
         public AC_Favorite(ArchiCAD.Params.AC_Favorite owner) : base(owner)
         {

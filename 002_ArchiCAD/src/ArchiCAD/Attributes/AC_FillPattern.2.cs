@@ -6,7 +6,7 @@ namespace ArchiCAD.Attributes
     public sealed partial class AC_FillPattern : AC_Attr<Params.AC_FillPattern>
 	{
 		#region Properties
-		public override Bitmap Icon						{ get { return Resources.Resources.Input_Param_FillPattern_Icon; } }
+		public override Bitmap Icon						{ get { return Resources.ImageResources.Input_Param_FillPattern_Icon; } }
 		#endregion
 
 		#region Overridden

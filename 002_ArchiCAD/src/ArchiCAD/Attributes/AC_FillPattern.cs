@@ -15,7 +15,7 @@ namespace ArchiCAD.Attributes;
 /// </summary>
 public sealed class AC_FillPattern : AC_Attr<Params.AC_FillPattern>
 {
-    public override Bitmap Icon => Resources.Resources.Input_Param_FillPattern_Icon;
+    public override Bitmap Icon => ImageResources.Input_Param_FillPattern_Icon;
 
     public AC_FillPattern(Params.AC_FillPattern owner) : base(owner)
     {

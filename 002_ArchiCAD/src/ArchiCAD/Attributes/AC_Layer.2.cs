@@ -6,7 +6,7 @@ namespace ArchiCAD.Attributes
     public sealed partial class AC_Layer : AC_Attr<Params.AC_Layer>
 	{
 		#region Properties
-		public override Bitmap Icon						{ get { return Resources.Resources.Input_Param_Layer_Icon; } }
+		public override Bitmap Icon						{ get { return Resources.ImageResources.Input_Param_Layer_Icon; } }
 		#endregion
 
 		#region Overridden

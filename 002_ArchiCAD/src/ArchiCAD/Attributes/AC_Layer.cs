@@ -20,7 +20,7 @@ namespace ArchiCAD.Attributes
         /// <summary>
         /// The icon of the AC_Layer parameter.
         /// </summary>
-        public override Bitmap Icon => Resources.Resources.Input_Param_Layer_Icon;
+        public override Bitmap Icon => ImageResources.Input_Param_Layer_Icon;
 
         /// <summary>
         /// AC_Layer constructor

@@ -6,7 +6,7 @@ namespace ArchiCAD.Attributes
     public partial class AC_LineType : AC_Attr<Params.AC_LineType>
 	{
 		#region Properties
-		public override Bitmap Icon						{ get { return Resources.Resources.Input_Param_LineType_Icon; } }
+		public override Bitmap Icon						{ get { return Resources.ImageResources.Input_Param_LineType_Icon; } }
 		#endregion
 
 		#region Overridden

@@ -20,7 +20,7 @@ namespace ArchiCAD.Attributes
         /// <summary>
         /// The icon of the AC_LineType parameter.
         /// </summary>
-        public override Bitmap Icon => Resources.Resources.Input_Param_LineType_Icon;
+        public override Bitmap Icon => ImageResources.Input_Param_LineType_Icon;
 
         /// <summary>
         /// AC_LineType constructor.

@@ -11,7 +11,7 @@ namespace ArchiCAD.Attributes
     public sealed partial class AC_Material : AC_Attr<Params.AC_Material>
 	{
 		#region Properties
-		public override Bitmap Icon						{ get { return Resources.Resources.Input_Param_Surface_Icon; } }
+		public override Bitmap Icon						{ get { return Resources.ImageResources.Input_Param_Surface_Icon; } }
 		#endregion
 
 		#region Overridden

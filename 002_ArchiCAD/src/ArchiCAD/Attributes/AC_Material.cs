@@ -15,7 +15,7 @@ namespace ArchiCAD.Attributes;
 /// </summary>
 public sealed class AC_Material : AC_Attr<Params.AC_Material>
 {
-    public override Bitmap Icon => Resources.Resources.Input_Param_Surface_Icon;
+    public override Bitmap Icon => ImageResources.Input_Param_Surface_Icon;
 
     public AC_Material(Params.AC_Material owner) : base(owner)
     {

@@ -14,7 +14,7 @@ namespace ArchiCAD.Attributes
 		/// <summary>
 		/// Navigator attribute with no input grip, as inherited from the input base.
 		/// </summary>
-		public override Bitmap Icon						{ get { return Resources.Resources.Input_Param_Viewpoint_Icon; } }
+		public override Bitmap Icon						{ get { return Resources.ImageResources.Input_Param_Viewpoint_Icon; } }
 		#endregion
 
 		#region Overridden

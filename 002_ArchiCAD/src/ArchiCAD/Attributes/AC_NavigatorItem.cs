@@ -4,7 +4,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using ArchiCAD.Base;
-using ArchiCAD.Communication;
 using ArchiCAD.Dialogs;
 using ArchiCAD.Params;
 using ArchiCAD.Resources;
@@ -17,7 +16,7 @@ namespace ArchiCAD.Attributes
     /// </summary>
     public sealed class AC_NavigatorItem : AC_Attribute_Input<ArchiCAD.Params.AC_NavigatorItem>
     {
-        public override Bitmap Icon => ArchiCAD.Resources.Resources.Input_Param_Viewpoint_Icon;
+        public override Bitmap Icon => ArchiCAD.Resources.ImageResources.Input_Param_Viewpoint_Icon;
 
         public AC_NavigatorItem(ArchiCAD.Params.AC_NavigatorItem owner) : base(owner)
         {

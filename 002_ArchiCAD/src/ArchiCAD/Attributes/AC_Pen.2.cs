@@ -6,7 +6,7 @@ namespace ArchiCAD.Attributes
     public sealed partial class AC_Pen : AC_Attr<Params.AC_Pen>
 	{
 		#region Properties
-		public override Bitmap Icon						{ get { return Resources.Resources.Input_Param_Pen_Icon; } }
+		public override Bitmap Icon						{ get { return Resources.ImageResources.Input_Param_Pen_Icon; } }
 		#endregion
 
 		#region Overridden

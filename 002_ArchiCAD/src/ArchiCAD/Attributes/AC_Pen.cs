@@ -20,7 +20,7 @@ namespace ArchiCAD.Attributes
         /// <summary>
         /// The icon of the AC_Pen parameter.
         /// </summary>
-        public override Bitmap Icon => Resources.Resources.Input_Param_Pen_Icon;
+        public override Bitmap Icon => ImageResources.Input_Param_Pen_Icon;
 
         /// <summary>
         /// AC_Pen constructor

@@ -11,7 +11,7 @@ namespace ArchiCAD.Attributes
     public partial class AC_Profile : AC_Attr<Params.AC_Profile>
 	{
 		#region Properties
-		public override Bitmap Icon						{ get { return Resources.Resources.Input_Param_Profile_Icon; } }
+		public override Bitmap Icon						{ get { return Resources.ImageResources.Input_Param_Profile_Icon; } }
 		#endregion
 
 		#region Overridden

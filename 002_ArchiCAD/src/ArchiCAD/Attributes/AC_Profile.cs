@@ -12,7 +12,7 @@ namespace ArchiCAD.Attributes
     /// </summary>
     public class AC_Profile : AC_Attr<ArchiCAD.Params.AC_Profile>
     {
-        public override System.Drawing.Bitmap Icon => ArchiCAD.Resources.Resources.Input_Param_Profile_Icon;
+        public override System.Drawing.Bitmap Icon => ArchiCAD.Resources.ImageResources.Input_Param_Profile_Icon;
 
         public AC_Profile(ArchiCAD.Params.AC_Profile owner) : base(owner) { PerformLayout(); }
 

@@ -14,7 +14,7 @@ namespace ArchiCAD.Attributes
 		/// <summary>
 		/// Story attribute with no input grip, as inherited from the input base.
 		/// </summary>
-		public override Bitmap Icon						{ get { return Resources.Resources.Input_Param_StoryPlane_Icon; } }
+		public override Bitmap Icon						{ get { return Resources.ImageResources.Input_Param_StoryPlane_Icon; } }
 		#endregion
 
 		#region Overridden

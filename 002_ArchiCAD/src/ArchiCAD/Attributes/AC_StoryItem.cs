@@ -25,7 +25,7 @@ namespace ArchiCAD.Attributes
 		/// <summary>
 		/// Returns component icon (for indicate in Grasshopper)
 		/// </summary>
-		public override Bitmap Icon => Input_Param_StoryPlane_Icon;
+		public override Bitmap Icon => ImageResources.Input_Param_StoryPlane_Icon;
 		#endregion
 
 		#region Constructors

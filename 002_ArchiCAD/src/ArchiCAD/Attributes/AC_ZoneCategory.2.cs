@@ -6,7 +6,7 @@ namespace ArchiCAD.Attributes
     public sealed partial class AC_ZoneCategory : AC_Attr<Params.AC_ZoneCategory>
 	{
 		#region Properties
-		public override Bitmap Icon { get { return Resources.Resources.Input_Param_ZoneCat_Icon; } }
+		public override Bitmap Icon { get { return Resources.ImageResources.Input_Param_ZoneCat_Icon; } }
 		#endregion
 
 		#region Overridden

@@ -16,7 +16,7 @@ namespace ArchiCAD.Attributes;
 /// </summary>
 public sealed class AC_ZoneCategory : AC_Attr<Params.AC_ZoneCategory>
 {
-    public override Bitmap Icon => Resources.Resources.Input_Param_ZoneCat_Icon;
+    public override Bitmap Icon => ImageResources.Input_Param_ZoneCat_Icon;
 
     public AC_ZoneCategory(Params.AC_ZoneCategory owner) : base(owner)
     {

@@ -1,7 +1,5 @@
 #region Using Directives
 
-using ArchiCAD.Controller.Enumerators;
-using ArchiCAD.Controller.Execution;
 using ArchiCAD.Model.Attributes;
 using ArchiCAD.Model.Database;
 using ArchiCAD.Resources;

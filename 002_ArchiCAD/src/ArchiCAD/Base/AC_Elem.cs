@@ -77,6 +77,14 @@ namespace ArchiCAD.Base
         }
 
         /// <summary>
+        /// Nothing is read at this level; derived elements read their own items first.
+        /// </summary>
+        public virtual bool Read(GH_IO.Serialization.GH_IReader reader)
+        {
+            return true;
+        }
+
+        /// <summary>
         /// All preview methods return null rather than throwing when Preview is missing or cannot
         /// be read, so callers must check for null.
         /// </summary>

@@ -133,7 +133,7 @@ namespace ArchiCAD.Base
             if (Preview.Box == null)
                 return base.GenerateMeshPreview();
 
-            var mesh = Mesh.CreateFromBox(CreateBox(), 1, 1, 1);
+            var mesh = Rhino.Geometry.Mesh.CreateFromBox(CreateBox(), 1, 1, 1);
             return new List<MeshPreview> { new MeshPreview (mesh, new AC_DisplayMaterial(AC_Utility.Material)) };
         }
 

@@ -163,6 +163,14 @@ namespace ArchiCAD.Base
     }
 
     /// <summary>
+    /// Deep copy, so settings holding the copy do not share its parameters.
+    /// </summary>
+    public AC_LibPart Clone()
+    {
+      return AC_Utility.Object.Clone(this);
+    }
+
+    /// <summary>
     /// Get a library parameter's value by name.
     /// </summary>
     /// <param name="name">The library parameter's name.</param>

@@ -48,7 +48,7 @@ namespace ArchiCAD.Base
         {
             get
             {
-                var tmp = Coordinate.ToGH();
+                var tmp = Metrics.Converter.ToGH(Coordinate);
                 return tmp.IsValid ? tmp : (Point3d?)null;
             }
         }
@@ -123,7 +123,7 @@ namespace ArchiCAD.Base
         public AC_Object(Point3d point) : base()
         {
             // Converted with ToAC so the stored value matches the units used in JSON.
-            this.Coordinate = point.ToAC();
+            this.Coordinate = Metrics.Converter.ToAC(point);
         }
         #endregion
 
@@ -161,7 +161,7 @@ namespace ArchiCAD.Base
                 return base.GenerateMeshPreview();
 
             var box = CreateBox();
-            var mesh = Mesh.CreateFromBox(box, 1, 1, 1);
+            var mesh = Rhino.Geometry.Mesh.CreateFromBox(box, 1, 1, 1);
 
             return new List<MeshPreview> { new MeshPreview(mesh, new AC_DisplayMaterial(AC_Utility.Material)) };
         }

@@ -108,23 +108,23 @@ namespace ArchiCAD.Base
                 }
                 if (CollectionType == PropertyCollectionType.Property_SingleChoiceEnumerationCollectionType || CollectionType == PropertyCollectionType.Property_MultipleChoiceEnumerationCollectionType)
                 {
-                    return ArchiCAD.Resources.Resources.AC_PropertySelector_PropertyType_Option_Set;
+                    return ArchiCAD.Resources.Resources.PropertyDefinitionTypeName_OptionSet;
                 }
                 if (ValueType == VariantType.Property_IntegerValueType)
                 {
-                    return ArchiCAD.Resources.Resources.AC_PropertySelector_PropertyType_Integer;
+                    return ArchiCAD.Resources.Resources.PropertyDefinitionTypeName_Integer;
                 }
                 if (ValueType == VariantType.Property_RealValueType)
                 {
-                    return ArchiCAD.Resources.Resources.AC_PropertySelector_PropertyType_Number;
+                    return ArchiCAD.Resources.Resources.PropertyDefinitionTypeName_Number;
                 }
                 if (ValueType == VariantType.Property_BooleanValueType)
                 {
-                    return ArchiCAD.Resources.Resources.AC_PropertySelector_PropertyType_True_False;
+                    return ArchiCAD.Resources.Resources.PropertyDefinitionTypeName_Boolean;
                 }
                 if (ValueType == VariantType.Property_StringValueType)
                 {
-                    return ArchiCAD.Resources.Resources.AC_PropertySelector_PropertyType_General;
+                    return ArchiCAD.Resources.Resources.PropertyDefinitionTypeName_String;
                 }
                 return "";
             }

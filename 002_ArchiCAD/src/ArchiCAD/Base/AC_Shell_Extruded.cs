@@ -61,7 +61,7 @@ namespace ArchiCAD.Base
         {
             get
             {
-                var tmp = ExtrusionDirection.ToGH();
+                var tmp = Metrics.Converter.ToGH(ExtrusionDirection);
                 return tmp.IsValid ? tmp : (Vector3d?)null;
             }
         }
@@ -77,7 +77,7 @@ namespace ArchiCAD.Base
                 try
                 {
                     var basePlane = AC_Utility.Geometry.ConvertToGh(BasePlane);
-                    var dir = ShapeDirection.ToGH();
+                    var dir = Metrics.Converter.ToGH(ShapeDirection);
                     basePlane.Transform(Transform.Rotation(
                         basePlane.XAxis, new Vector3d(dir.X, dir.Y, 0), basePlane.Origin));
                     // Throws if ExtrusionVector is null; the catch below turns that into a null
@@ -192,8 +192,8 @@ namespace ArchiCAD.Base
             workingPlaneCurve.Transform(Transform.ChangeBasis(Plane.WorldXY, workingPlane));
             // Only the length is kept; direction is implied by the plane. Example: vector (0,0,3)
             // gives local direction (0,0,-3) before unit conversion.
-            this.ExtrusionDirection = new Vector3d(0, 0, -vector.Length.ToAC());
-            this.StartPoint = workingPlaneCurve.PointAtStart.ToAC();
+            this.ExtrusionDirection = new Vector3d(0, 0, -Metrics.Converter.ToAC(vector.Length));
+            this.StartPoint = Metrics.Converter.ToAC(workingPlaneCurve.PointAtStart);
             // The identity direction (1,0) means no extra turn of the X axis when Curve rebuilds
             // the profile.
             this.ShapeDirection = new Vector2d(1, 0);

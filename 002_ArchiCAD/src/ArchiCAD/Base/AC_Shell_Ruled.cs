@@ -137,7 +137,7 @@ namespace ArchiCAD.Base
                 return new ArchiCAD.Model.Settings.Shell_Ruled
                 {
                     Flipped = IsFlipped,
-                    Thickness = (Geometry.ConvertToGh(scale: 1, length: Thickness)),
+                    Thickness = (Geometry.ConvertToGh(Thickness, 1)),
                     IsSmoothMethod = IsSmoothMethod,
                     Composite = Composite,
                     BuildingMaterial = BuildingMaterial,
@@ -160,7 +160,7 @@ namespace ArchiCAD.Base
                 IsFlipped = value.Flipped;
                 // This is the reverse of the conversion in the getter, so a get followed by a set
                 // keeps the same thickness.
-                Thickness = (Geometry.ConvertToAc(scale: 1, length: value.Thickness));
+                Thickness = (Geometry.ConvertToAc(value.Thickness, 1));
                 Composite = value.Composite;
                 BuildingMaterial = value.BuildingMaterial;
                 IsSmoothMethod = value.IsSmoothMethod;

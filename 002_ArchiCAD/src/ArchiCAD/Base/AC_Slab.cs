@@ -94,7 +94,7 @@ namespace ArchiCAD.Base
                 {
                     SlabType = StructureType,
                     EdgeAngle = EdgeAngle,
-                    Thickness = Geometry.ConvertToGh(scale: 1, length: Thickness),
+                    Thickness = Geometry.ConvertToGh(Thickness, 1),
                     ReferencePlane = ReferencePlane,
                     Composite = Composite,
                     BuildingMaterial = BuildingMaterial,
@@ -115,7 +115,7 @@ namespace ArchiCAD.Base
                 EdgeAngle = value.EdgeAngle;
                 // This is the reverse conversion of the getter, so the stored thickness stays in
                 // the BIM application's units.
-                Thickness = Geometry.ConvertToAc(scale: 1, length: value.Thickness);
+                Thickness = Geometry.ConvertToAc(value.Thickness, 1);
                 ReferencePlane = value.ReferencePlane;
                 Composite = value.Composite;
                 BuildingMaterial = value.BuildingMaterial;

@@ -1,7 +1,7 @@
 using Grasshopper.Kernel;
 using System;
-using AC_Utility = ArchiCAD.Base.AC_Utility;
-using AC_GH = ArchiCAD.Goo;
+using AC_Utility = ArchiCAD.AC_Utility;
+using AC_GH = ArchiCAD.Types;
 
 namespace ArchiCAD.Base
 {

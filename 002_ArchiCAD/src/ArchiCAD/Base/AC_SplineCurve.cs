@@ -3,7 +3,7 @@ using Rhino.DocObjects;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using AC_Utility = ArchiCAD.Base.AC_Utility;
+using AC_Utility = ArchiCAD.AC_Utility;
 using Curve = Rhino.Geometry.Curve;
 using NurbsCurve = Rhino.Geometry.NurbsCurve;
 

@@ -1,7 +1,7 @@
 using Rhino.Geometry;
 using System;
-using AC_GH = ArchiCAD.Goo;
-using AC_Utility = ArchiCAD.Base.AC_Utility;
+using AC_GH = ArchiCAD.Types;
+using AC_Utility = ArchiCAD.AC_Utility;
 
 namespace ArchiCAD.Base
 {

@@ -141,7 +141,7 @@ namespace ArchiCAD.Base
                 return new Text
                 {
                     FontName = FontName,
-                    FontSize = Geometry.ConvertToGh(scale: 1, length: FontSize),
+                    FontSize = Geometry.ConvertToGh(FontSize, 1),
                     FontPenId = FontPenId,
                     FontStyle = FontStyle,
                     Alignment = Alignment,
@@ -166,7 +166,7 @@ namespace ArchiCAD.Base
                 FontName = value.FontName;
                 // This is the reverse of the getter's conversion, so the font size is stored in
                 // the BIM application's units.
-                FontSize = Geometry.ConvertToAc(scale: 1, length: value.FontSize);
+                FontSize = Geometry.ConvertToAc(value.FontSize, 1);
                 FontPenId = value.FontPenId;
                 FontStyle = value.FontStyle;
                 Alignment = value.Alignment;

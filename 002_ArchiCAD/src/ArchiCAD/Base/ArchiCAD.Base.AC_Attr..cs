@@ -1,8 +1,6 @@
 using System;
 
-using ArchiCAD.Commands.Errors;
 using Rhino.Geometry;
-using Rhino.Runtime;
 
 namespace ArchiCAD.Base
 {

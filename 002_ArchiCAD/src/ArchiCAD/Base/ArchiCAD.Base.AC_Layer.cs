@@ -106,22 +106,22 @@ namespace ArchiCAD.Base
         private Bitmap CreateAttributePreview()
         {
             // Height is the taller of the two icons.
-            int height = Resources.Resources.Input_Layer_Hidden.Height > Resources.Resources.Input_Layer_Locked.Height ? Resources.Resources.Input_Layer_Hidden.Height : Resources.Resources.Input_Layer_Locked.Height;
+            int height = ImageResources.Input_Layer_Hidden.Height > ImageResources.Input_Layer_Locked.Height ? ImageResources.Input_Layer_Hidden.Height : ImageResources.Input_Layer_Locked.Height;
             // Width is both icons plus 2, which leaves one pixel of margin on each side because
             // drawing starts at offset 1.
-            int width = Resources.Resources.Input_Layer_Hidden.Width + Resources.Resources.Input_Layer_Locked.Width + 2;
+            int width = ImageResources.Input_Layer_Hidden.Width + ImageResources.Input_Layer_Locked.Width + 2;
 
             Bitmap target = new Bitmap(width, height);
             using (Graphics context = Graphics.FromImage(target))
             {
                 int offset = 1;
 
-                context.DrawImage(IsHidden ? Resources.Resources.Input_Layer_Hidden : Resources.Resources.Input_Layer_Visible, new Point(offset, 0));
+                context.DrawImage(IsHidden ? ImageResources.Input_Layer_Hidden : ImageResources.Input_Layer_Visible, new Point(offset, 0));
                 // Advances by the hidden-icon width even when the visible icon is drawn, which
                 // assumes both share a width.
-                offset += Resources.Resources.Input_Layer_Hidden.Width;
+                offset += ImageResources.Input_Layer_Hidden.Width;
 
-                context.DrawImage(IsLocked ? Resources.Resources.Input_Layer_Locked : Resources.Resources.Input_Layer_UnLocked, new Point(offset, 0));
+                context.DrawImage(IsLocked ? ImageResources.Input_Layer_Locked : ImageResources.Input_Layer_UnLocked, new Point(offset, 0));
             }
             return target;
         }

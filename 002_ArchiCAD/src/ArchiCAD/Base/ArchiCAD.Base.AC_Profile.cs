@@ -196,14 +196,14 @@ namespace ArchiCAD.Base
 
         private Bitmap CreateAttributePreview()
         {
-            int height = Resources.Resources.Input_Param_Wall.Height;
+            int height = ImageResources.Input_Param_Wall.Height;
             int width = 0;
 
             // Wall and beam each add their width plus 3 and column adds 1, so the total covers the
             // 1-pixel start offset and the 2-pixel gaps.
-            width += mIsWall ? Resources.Resources.Input_Param_Wall.Width + 3 : 0;
-            width += mIsBeam ? Resources.Resources.Input_Param_Beam.Width + 3 : 0;
-            width += mIsColumn ? Resources.Resources.Input_Param_Colu.Width + 1 : 0;
+            width += mIsWall ? ImageResources.Input_Param_Wall.Width + 3 : 0;
+            width += mIsBeam ? ImageResources.Input_Param_Beam.Width + 3 : 0;
+            width += mIsColumn ? ImageResources.Input_Param_Colu.Width + 1 : 0;
 
             if (width != 0)
             {
@@ -214,19 +214,19 @@ namespace ArchiCAD.Base
 
                     if (mIsWall)
                     {
-                        context.DrawImage(Resources.Resources.Input_Param_Wall, new Point(offset, 0));
-                        offset += Resources.Resources.Input_Param_Wall.Width + 2;
+                        context.DrawImage(ImageResources.Input_Param_Wall, new Point(offset, 0));
+                        offset += ImageResources.Input_Param_Wall.Width + 2;
                     }
                     // Drawn in wall, column, beam order, which differs from the order of the width
                     // sum; only the total width matters.
                     if (mIsColumn)
                     {
-                        context.DrawImage(Resources.Resources.Input_Param_Colu, new Point(offset, 0));
-                        offset += Resources.Resources.Input_Param_Colu.Width + 2;
+                        context.DrawImage(ImageResources.Input_Param_Colu, new Point(offset, 0));
+                        offset += ImageResources.Input_Param_Colu.Width + 2;
                     }
                     if (mIsBeam)
                     {
-                        context.DrawImage(Resources.Resources.Input_Param_Beam, new Point(offset, 0));
+                        context.DrawImage(ImageResources.Input_Param_Beam, new Point(offset, 0));
                     }
                 }
                 return target;

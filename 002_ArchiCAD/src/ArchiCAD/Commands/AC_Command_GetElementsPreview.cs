@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using ArchiCAD.ConnectionHandler;
 using ArchiCAD.Model.Geometry;
-using ArchiCAD.Setting;
-using ArchiCAD.Utility;
 using Newtonsoft.Json;
 
 namespace ArchiCAD.Commands {

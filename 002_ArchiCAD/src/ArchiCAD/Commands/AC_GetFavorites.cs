@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using ArchiCAD.ConnectionHandler;
 using ArchiCAD.Model.Common;
-using ArchiCAD.Utility;
 using Newtonsoft.Json;
 
 namespace ArchiCAD.Commands {

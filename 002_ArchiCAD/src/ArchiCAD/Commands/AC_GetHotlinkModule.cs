@@ -1,10 +1,8 @@
 using System;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
-using ArchiCAD.ConnectionHandler;
 using ArchiCAD.Environment;
 using ArchiCAD.Model.Elements;
-using ArchiCAD.Utility;
 
 namespace ArchiCAD.Commands {
 

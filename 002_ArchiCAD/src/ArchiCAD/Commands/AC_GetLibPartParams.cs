@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using ArchiCAD.Base;
-using ArchiCAD.ConnectionHandler;
-using ArchiCAD.Utility;
 
 namespace ArchiCAD.Commands {
 

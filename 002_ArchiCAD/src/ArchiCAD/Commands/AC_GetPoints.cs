@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using ArchiCAD.Base;
-using ArchiCAD.ConnectionHandler;
-using ArchiCAD.Framework;
-using ArchiCAD.Utility;
 
 namespace ArchiCAD.Commands {
 

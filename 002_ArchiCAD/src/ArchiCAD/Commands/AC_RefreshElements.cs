@@ -4,9 +4,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using ArchiCAD.Base;
-using ArchiCAD.ConnectionHandler;
-using ArchiCAD.Setting;
-using ArchiCAD.Utility;
 
 namespace ArchiCAD.Commands {
 

@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
-using ArchiCAD.ConnectionHandler;
 using ArchiCAD.Events;
-using ArchiCAD.Utility;
 
 namespace ArchiCAD.Commands {
 

@@ -4,10 +4,11 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Drawing;
-using IO = System.IO;
 
 namespace ArchiCAD.Commands
 {
+    using IO = System.IO;
+
     /// <summary>
     /// Creates a concrete instance of an object using the Create method.
     /// </summary>

@@ -23,7 +23,7 @@ namespace ArchiCAD.Components
 									  Resources.Resources.AC_ARCHICAD, 
 									  Resources.Resources.AC_Reshape) { mVersion = new GH_Version(1, 0, 0); }
 
-		protected override Bitmap Icon					{ get { return Resources.Resources.AddPolygon; } }
+		protected override Bitmap Icon					{ get { return ImageResources.AddPolygon; } }
 		public override Guid ComponentGuid				{ get { return new Guid("{8123AC73-2B7E-47B0-B53C-B6F403E70393}");	} }
 
         public override void AddedToDocument(GH_Document document)

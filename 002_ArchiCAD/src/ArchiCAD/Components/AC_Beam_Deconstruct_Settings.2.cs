@@ -22,7 +22,7 @@ namespace ArchiCAD.Components
             mVersion = new GH_Version(1, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Beam_General_extract;
+        protected override Bitmap Icon => ImageResources.Settings_Beam_General_extract;
 
         public override Guid ComponentGuid => new Guid("{DF832489-A3B9-4909-9418-6C955B50A605}");
 

@@ -9,7 +9,7 @@ namespace ArchiCAD.Components
 	public sealed class AC_Beam_Settings_V1 : AC_StructuralSettingsComponent
 	{
 		protected override System.Drawing.Bitmap Icon {
-			get { return Resources.Resources.Settings_Beam_General; }
+			get { return Resources.ImageResources.Settings_Beam_General; }
 		}
 
 		public override Guid ComponentGuid {
@@ -67,7 +67,7 @@ namespace ArchiCAD.Components
 			}
 
 			public override Bitmap Icon {
-				get { return Resources.Resources.Settings_Beam_Profile; }
+				get { return Resources.ImageResources.Settings_Beam_Profile; }
 			}
 
 			public override string Name {
@@ -90,7 +90,7 @@ namespace ArchiCAD.Components
 			}
 
 			public override Bitmap Icon {
-				get { return Resources.Resources.AC_Beam_Settings_Comp_Rectangular_Icon; }
+				get { return Resources.ImageResources.AC_Beam_Settings_Comp_Rectangular_Icon; }
 			}
 
 			public override string Name {

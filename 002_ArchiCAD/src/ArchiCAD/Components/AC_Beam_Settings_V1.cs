@@ -22,6 +22,7 @@ namespace ArchiCAD.Components
     using GH_Version = GH_IO.Types.GH_Version;
     using ToolStripDropDown = System.Windows.Forms.ToolStripDropDown;
     using ToolStripMenuItem = System.Windows.Forms.ToolStripMenuItem;
+    using Resources = ArchiCAD.Resources.Resources;
 
     /// <summary>
     /// Represents a GH Component that describes a beam's settings, such as beam type (rectangular or profile), geometric dimensions and optionally the name, material, structural function and property values of the beam.

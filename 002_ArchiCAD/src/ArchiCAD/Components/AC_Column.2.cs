@@ -26,7 +26,7 @@ namespace ArchiCAD.Components
 		{
 			get
 			{
-				return Resources.Resources.Column;
+				return Resources.ImageResources.Column;
 			}
 		}
 

@@ -22,7 +22,7 @@ namespace ArchiCAD.Components
             mVersion = new GH_Version(1, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Column_General_extract;
+        protected override Bitmap Icon => ImageResources.Settings_Column_General_extract;
 
         public override Guid ComponentGuid => new Guid("{FF8FC8F0-D40B-4210-A029-447873FEC4D4}");
 

@@ -6,7 +6,7 @@ namespace ArchiCAD.Components
 	public sealed class AC_Column_Settings : AC_StructuralSettingsComponent
 	{
 		protected override System.Drawing.Bitmap Icon {
-			get { return Resources.Resources.Settings_Column_General; }
+			get { return Resources.ImageResources.Settings_Column_General; }
 		}
 
 		public override System.Guid ComponentGuid {
@@ -50,7 +50,7 @@ namespace ArchiCAD.Components
 			}
 
 			public override Bitmap Icon {
-				get { return Resources.Resources.AC_Column_Settings_Comp_Circular_Icon; }
+				get { return Resources.ImageResources.AC_Column_Settings_Comp_Circular_Icon; }
 			}
 
 			public override string Name {
@@ -73,7 +73,7 @@ namespace ArchiCAD.Components
 			}
 
 			public override Bitmap Icon {
-				get { return Resources.Resources.AC_Column_Settings_Comp_Profile_Icon; }
+				get { return Resources.ImageResources.AC_Column_Settings_Comp_Profile_Icon; }
 			}
 
 			public override string Name {
@@ -96,7 +96,7 @@ namespace ArchiCAD.Components
 			}
 
 			public override Bitmap Icon {
-				get { return Resources.Resources.AC_Column_Settings_Comp_Rectangular_Icon; }
+				get { return Resources.ImageResources.AC_Column_Settings_Comp_Rectangular_Icon; }
 			}
 
 			public override string Name {

@@ -5,8 +5,7 @@ namespace ArchiCAD.Components
     using ArchiCAD.Types;
     using ArchiCAD;
     using ArchiCAD.Resources;
-    using ArchiCAD.Resources.GrasshopperParams;
-    using ArchiCAD.Resources.GrasshopperParams.UnitParams;
+    using Resources = ArchiCAD.Resources;
     using ArchiCAD.Helpers;
     using System;
     using System.Drawing;

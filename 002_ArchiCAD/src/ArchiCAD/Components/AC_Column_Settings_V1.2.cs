@@ -9,7 +9,7 @@ namespace ArchiCAD.Components
 	public sealed class AC_Column_Settings_V1 : AC_StructuralSettingsComponent
 	{
 		protected override System.Drawing.Bitmap Icon {
-			get { return Resources.Resources.Settings_Column_General; }
+			get { return Resources.ImageResources.Settings_Column_General; }
 		}
 
 		public override Guid ComponentGuid {
@@ -66,7 +66,7 @@ namespace ArchiCAD.Components
 			}
 
 			public override Bitmap Icon {
-				get { return Resources.Resources.AC_Column_Settings_Comp_Circular_Icon; }
+				get { return Resources.ImageResources.AC_Column_Settings_Comp_Circular_Icon; }
 			}
 
 			public override string Name {
@@ -89,7 +89,7 @@ namespace ArchiCAD.Components
 			}
 
 			public override Bitmap Icon {
-				get { return Resources.Resources.AC_Column_Settings_Comp_Profile_Icon; }
+				get { return Resources.ImageResources.AC_Column_Settings_Comp_Profile_Icon; }
 			}
 
 			public override string Name {
@@ -112,7 +112,7 @@ namespace ArchiCAD.Components
 			}
 
 			public override Bitmap Icon {
-				get { return Resources.Resources.AC_Column_Settings_Comp_Rectangular_Icon; }
+				get { return Resources.ImageResources.AC_Column_Settings_Comp_Rectangular_Icon; }
 			}
 
 			public override string Name {

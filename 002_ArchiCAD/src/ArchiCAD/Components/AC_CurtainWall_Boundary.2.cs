@@ -25,7 +25,7 @@ namespace ArchiCAD.Components
 		{
 			get
 			{
-				return Resources.Resources.CWBoundary;
+				return Resources.ImageResources.CWBoundary;
 			}
 		}
 

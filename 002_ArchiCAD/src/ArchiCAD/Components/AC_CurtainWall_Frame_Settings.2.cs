@@ -13,7 +13,7 @@ namespace ArchiCAD.Components
 	{
 		#region Protected Properties
 
-		protected override Bitmap Icon => Resources.Resources.Settings_CWFrame_General;
+		protected override Bitmap Icon => Resources.ImageResources.Settings_CWFrame_General;
 		#endregion
 
 		#region Public Properties
@@ -69,7 +69,7 @@ namespace ArchiCAD.Components
 			/// </summary>
 			public override Guid Guid => new Guid("2C96F55B-83E4-47D8-8831-F2F8D7A5F186");
 
-			public override Bitmap Icon => Resources.Resources.Settings_CWFrame_Buttglazed;
+			public override Bitmap Icon => Resources.ImageResources.Settings_CWFrame_Buttglazed;
 
 			public override string Name => Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_ButtGlazed_Name;
 
@@ -82,7 +82,7 @@ namespace ArchiCAD.Components
 
 			public override Guid Guid => new Guid("FAE41D17-CCF7-4E4F-9906-7A5054E9A2BB");
 
-			public override Bitmap Icon => Resources.Resources.Settings_CWFrame_LibPart;
+			public override Bitmap Icon => Resources.ImageResources.Settings_CWFrame_LibPart;
 
 			public override string Name => Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_Gdl_Name;
 
@@ -95,7 +95,7 @@ namespace ArchiCAD.Components
 
 			public override Guid Guid => new Guid("0F590C23-577D-4AFD-AAAE-7C14B73696B1");
 
-			public override Bitmap Icon => Resources.Resources.Settings_CWFrame_Generic;
+			public override Bitmap Icon => Resources.ImageResources.Settings_CWFrame_Generic;
 
 			public override string Name => Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_Generic_Name;
 
@@ -108,7 +108,7 @@ namespace ArchiCAD.Components
 
 			public override Guid Guid => new Guid("2ECACFFA-03BD-4ACE-9B4D-E6E76448E527");
 
-			public override Bitmap Icon => Resources.Resources.Settings_CWFrame_Invisible;
+			public override Bitmap Icon => Resources.ImageResources.Settings_CWFrame_Invisible;
 
 			public override string Name => Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_Invisible_Name;
 

@@ -13,6 +13,8 @@ using Attributes = ArchiCAD.PersistentParameters.Attributes;
 
 namespace ArchiCAD.Components
 {
+  using Resources = ArchiCAD.Resources.Resources;
+
   [System.Obsolete]
   public sealed class AC_CurtainWall_Frame_Settings_V1 : AC_StructuralSettingsComponent
   {

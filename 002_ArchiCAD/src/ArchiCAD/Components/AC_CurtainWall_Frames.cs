@@ -15,10 +15,11 @@ using Grasshopper.Kernel.Parameters;
 using Grasshopper.Kernel.Types;
 using Rhino.Geometry;
 using ImageResources = ArchiCAD.Resources.ImageResources;
-using Resources = ArchiCAD.Resources.Resources;
 
 namespace ArchiCAD.Components
 {
+    using Resources = ArchiCAD.Resources.Resources;
+
     public sealed class AC_CurtainWall_Frames : AC_Elem
     {
 

@@ -13,7 +13,7 @@ namespace ArchiCAD.Components
 	{
 		#region Protected Properties
 
-		protected override Bitmap Icon => Resources.Resources.Settings_CWPanel_Generic;
+		protected override Bitmap Icon => Resources.ImageResources.Settings_CWPanel_Generic;
 		#endregion
 
 		#region Public Properties
@@ -68,7 +68,7 @@ namespace ArchiCAD.Components
 
 			public override Guid Guid => new Guid("{5D2B343B-FFA2-48A7-BF61-96D3397AFC5F}");
 
-			public override Bitmap Icon => Resources.Resources.Settings_CWPanel_LibPart;
+			public override Bitmap Icon => Resources.ImageResources.Settings_CWPanel_LibPart;
 
 			public override string Name => Resources.Resources.AC_CurtainWall_Panel_Settings_Comp_Gdl_Name;
 
@@ -81,7 +81,7 @@ namespace ArchiCAD.Components
 
 			public override Guid Guid => new Guid("{EE478A0A-5678-4D0B-8762-1083E43C0288}");
 
-			public override Bitmap Icon => Resources.Resources.Settings_CWPanel_Generic;
+			public override Bitmap Icon => Resources.ImageResources.Settings_CWPanel_Generic;
 
 			public override string Name => Resources.Resources.AC_CurtainWall_Panel_Settings_Comp_Generic_Name;
 

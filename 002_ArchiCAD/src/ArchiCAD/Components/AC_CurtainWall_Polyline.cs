@@ -25,7 +25,7 @@ namespace ArchiCAD.Components
 		{
 			get
 			{
-				return Resources.Resources.CWPolyLine;
+				return Resources.ImageResources.CWPolyLine;
 			}
 		}
 

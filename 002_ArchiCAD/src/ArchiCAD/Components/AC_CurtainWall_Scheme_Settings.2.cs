@@ -28,7 +28,7 @@ namespace ArchiCAD.Components
 
 		#region Protected Properties
 
-		protected override Bitmap Icon => Resources.Resources.Settings_CWScheme;
+		protected override Bitmap Icon => Resources.ImageResources.Settings_CWScheme;
 
 		#endregion Protected Properties
 

@@ -26,7 +26,7 @@ namespace ArchiCAD.Components
             mVersion = new GH_Version(1, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_CurtainWall_extract;
+        protected override Bitmap Icon => ImageResources.Settings_CurtainWall_extract;
 
         public override Guid ComponentGuid => new Guid("{8CCE283F-454F-440E-A83D-B63977EBF31F}");
 
@@ -70,7 +70,7 @@ namespace ArchiCAD.Components
             mVersion = new GH_Version(1, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_CWFrame_extract;
+        protected override Bitmap Icon => ImageResources.Settings_CWFrame_extract;
 
         public override Guid ComponentGuid => new Guid("{71789819-9AC5-4C0E-A42E-A566EEC1A2FD}");
 
@@ -113,7 +113,7 @@ namespace ArchiCAD.Components
             mVersion = new GH_Version(1, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_CWPanel_extract;
+        protected override Bitmap Icon => ImageResources.Settings_CWPanel_extract;
 
         public override Guid ComponentGuid => new Guid("{C86823EF-5BBA-4FA2-B933-DD3C2178E8CD}");
 
@@ -156,7 +156,7 @@ namespace ArchiCAD.Components
             mVersion = new GH_Version(1, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_CWScheme_extract;
+        protected override Bitmap Icon => ImageResources.Settings_CWScheme_extract;
 
         public override Guid ComponentGuid => new Guid("{892C98EB-8932-43E6-9B6F-302CE3E5F0B2}");
 

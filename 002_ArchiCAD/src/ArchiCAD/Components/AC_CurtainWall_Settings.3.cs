@@ -27,7 +27,7 @@ namespace ArchiCAD.Components
 		}
 
 		protected override System.Drawing.Bitmap Icon {
-			get { return Resources.Resources.Settings_CurtainWall; }
+			get { return Resources.ImageResources.Settings_CurtainWall; }
 		}
 
 		public override System.Guid ComponentGuid {

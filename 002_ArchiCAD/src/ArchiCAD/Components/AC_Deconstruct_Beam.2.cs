@@ -22,7 +22,7 @@ namespace ArchiCAD.Components
                  Resources.Resources.AC_Deconstruct)
         { mVersion = new GH_Version(1, 0, 0); }
 
-        protected override Bitmap Icon { get { return Resources.Resources.Beam_deco; } }
+        protected override Bitmap Icon { get { return Resources.ImageResources.Beam_deco; } }
 
         public override Guid ComponentGuid => new Guid("{FF788DC3-88B8-499B-9214-EAF8A89BAE74}");
 

@@ -22,7 +22,7 @@ namespace ArchiCAD.Components
                  Resources.Resources.AC_Deconstruct)
         { mVersion = new GH_Version(1, 0, 0); }
 
-        protected override Bitmap Icon { get { return Resources.Resources.Column_deco; } }
+        protected override Bitmap Icon { get { return Resources.ImageResources.Column_deco; } }
 
         public override Guid ComponentGuid => new Guid("{8CF806E9-E6FD-40A7-868D-1F057D165084}");
 

@@ -22,7 +22,7 @@ namespace ArchiCAD.Components
                  Resources.Resources.AC_Deconstruct)
         { mVersion = new GH_Version(1, 0, 0); }
 
-        protected override Bitmap Icon { get { return Resources.Resources.CW_deco; } }
+        protected override Bitmap Icon { get { return Resources.ImageResources.CW_deco; } }
 
         public override Guid ComponentGuid => new Guid("{BBBB41DC-EAE1-4F8E-8B57-26961B3FF79F}");
 

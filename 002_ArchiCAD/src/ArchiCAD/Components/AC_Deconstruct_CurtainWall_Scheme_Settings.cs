@@ -18,7 +18,7 @@ namespace ArchiCAD.Components {
 		private readonly GH_Version mVersion;
 
 		override protected Bitmap Icon {
-			get { return Resources.Resources.Settings_CWScheme_extract; }
+			get { return ImageResources.Settings_CWScheme_extract; }
 		}
 
 		override public Guid ComponentGuid {

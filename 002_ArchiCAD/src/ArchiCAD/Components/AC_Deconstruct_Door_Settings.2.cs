@@ -23,7 +23,7 @@ namespace ArchiCAD.Components
             mVersion = new GH_Version(1, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Door_extract;
+        protected override Bitmap Icon => ImageResources.Settings_Door_extract;
 
         public override Guid ComponentGuid => new Guid("{8786FF0C-B8D6-4F35-BD68-0B70A1D66508}");
 

@@ -38,7 +38,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Door_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Door_deco;
 
         /// <summary>
         /// Component Guid
@@ -111,7 +111,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.ExShell_deco_blue;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.ExShell_deco_blue;
 
         /// <summary>
         /// Component Guid
@@ -180,7 +180,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Fill_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Fill_deco;
 
         /// <summary>
         /// Component Guid
@@ -245,7 +245,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Fill_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Fill_deco;
 
         /// <summary>
         /// Component Guid
@@ -308,7 +308,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Mesh_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Mesh_deco;
 
         /// <summary>
         /// Component Guid
@@ -370,7 +370,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Morph_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Morph_deco;
 
         /// <summary>
         /// Component Guid
@@ -430,7 +430,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.ACObject_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.ACObject_deco;
 
         /// <summary>
         /// Component Guid
@@ -490,7 +490,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Curve2D_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Curve2D_deco;
 
         /// <summary>
         /// Component Guid
@@ -551,7 +551,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.RevolvedSmall_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.RevolvedSmall_deco;
 
         /// <summary>
         /// Component Guid
@@ -614,7 +614,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.PlaneRoof_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.PlaneRoof_deco;
 
         /// <summary>
         /// Component Guid
@@ -677,7 +677,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.PlaneRoof_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.PlaneRoof_deco;
 
         /// <summary>
         /// Component Guid
@@ -739,7 +739,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.RuledSmall_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.RuledSmall_deco;
 
         /// <summary>
         /// Component Guid
@@ -802,7 +802,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Slab_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Slab_deco;
 
         /// <summary>
         /// Component Guid
@@ -867,7 +867,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Slab_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Slab_deco;
 
         /// <summary>
         /// Component Guid
@@ -928,7 +928,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Stair_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Stair_deco;
 
         /// <summary>
         /// Component Guid
@@ -988,7 +988,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Railing_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Railing_deco;
 
         /// <summary>
         /// Component Guid
@@ -1048,7 +1048,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Spline_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Spline_deco;
 
         /// <summary>
         /// Component Guid
@@ -1108,7 +1108,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Wall_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Wall_deco;
 
         /// <summary>
         /// Component Guid
@@ -1168,7 +1168,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Window_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Window_deco;
 
         /// <summary>
         /// Component Guid
@@ -1234,7 +1234,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override of Icon property
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Zone_deco;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Zone_deco;
 
         /// <summary>
         /// Component Guid

@@ -22,7 +22,7 @@ namespace ArchiCAD.Components
             mVersion = new GH_Version(1, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Mesh_extract;
+        protected override Bitmap Icon => ImageResources.Settings_Mesh_extract;
 
         public override Guid ComponentGuid => new Guid("{00E70444-B200-4605-A213-B6BF01641A52}");
 

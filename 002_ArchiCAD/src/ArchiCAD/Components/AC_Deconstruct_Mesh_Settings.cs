@@ -19,6 +19,8 @@ using System;
 
 namespace ArchiCAD.Components
 {
+	using Resources = ArchiCAD.Resources.Resources;
+
 	#region Class
 
 	/// <summary>

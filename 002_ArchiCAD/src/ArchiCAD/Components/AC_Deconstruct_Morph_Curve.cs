@@ -24,7 +24,7 @@ namespace ArchiCAD.Components
 		/// <summary>
 		/// Gets the icon to indicate this component in the UI.
 		/// </summary>
-		protected override Bitmap Icon => Morph_deco;
+		protected override Bitmap Icon => ImageResources.Morph_deco;
 		/// <summary>
 		/// Gets the unique ID for this component. Do not change this ID after release.
 		/// </summary>

@@ -22,7 +22,7 @@ namespace ArchiCAD.Components
             mVersion = new GH_Version(1, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Morph_extract;
+        protected override Bitmap Icon => ImageResources.Settings_Morph_extract;
 
         public override Guid ComponentGuid => new Guid("{F0C1C0D7-E787-4C14-B10F-1BC2023891DD}");
 

@@ -20,6 +20,8 @@ using GH_IO.Serialization;
 
 namespace ArchiCAD.Components
 {
+	using Resources = ArchiCAD.Resources.Resources;
+
 	#region Class
 
 	/// <summary>

@@ -18,6 +18,8 @@ using AC_Utility = ArchiCAD.Utility;
 
 namespace ArchiCAD.Components
 {
+	using Resources = ArchiCAD.Resources.Resources;
+
 	#region Class
 
 	/// <summary>

@@ -30,7 +30,7 @@ namespace ArchiCAD.Components
 
         // Data
 
-        protected override Bitmap Icon { get { return Resources.Resources.Door; } }
+        protected override Bitmap Icon { get { return ImageResources.Door; } }
 
         /// <summary>
         /// This GUID ties saved definitions to this component; changing it orphans every placed

@@ -23,7 +23,7 @@ namespace ArchiCAD.Components
 
 		protected override Bitmap Icon
 		{
-			get { return Resources.Resources.Door_Point; }
+			get { return Resources.ImageResources.Door_Point; }
 		}
 
 		public override Guid ComponentGuid
@@ -84,7 +84,7 @@ namespace ArchiCAD.Components
 
 		protected override Bitmap Icon
 		{
-			get { return Resources.Resources.Door_Point; }
+			get { return Resources.ImageResources.Door_Point; }
 		}
 
 		public override Guid ComponentGuid

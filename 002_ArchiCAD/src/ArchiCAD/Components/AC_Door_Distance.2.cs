@@ -28,7 +28,7 @@ namespace ArchiCAD.Components
 		{
 			get
 			{
-				return Resources.Resources.Door_Distance;
+				return Resources.ImageResources.Door_Distance;
 			}
 		}
 

@@ -34,7 +34,7 @@ namespace ArchiCAD.Components
 
 		#region Protected Properties
 
-		protected override Bitmap Icon => Resources.Resources.Settings_Door_General;
+		protected override Bitmap Icon => Resources.ImageResources.Settings_Door_General;
 
 		#endregion
 

@@ -21,7 +21,7 @@ namespace ArchiCAD.Components
 
 		protected override Bitmap Icon
 		{
-			get { return Resources.Resources.Component_Hatch; }
+			get { return Resources.ImageResources.Component_Hatch; }
 		}
 
 		public override Guid ComponentGuid
@@ -105,7 +105,7 @@ namespace ArchiCAD.Components
 
         protected override Bitmap Icon
         {
-            get { return Resources.Resources.Component_Hatch; }
+            get { return Resources.ImageResources.Component_Hatch; }
         }
 
         public override Guid ComponentGuid

@@ -22,7 +22,7 @@ namespace ArchiCAD.Components
             mVersion = new GH_Version(1, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Hatch_extract;
+        protected override Bitmap Icon => ImageResources.Settings_Hatch_extract;
 
         public override Guid ComponentGuid => new Guid("{0808038D-ED65-45FB-A3EE-BA99B4AA99BD}");
 

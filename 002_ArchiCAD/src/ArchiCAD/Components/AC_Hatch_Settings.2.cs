@@ -10,7 +10,7 @@ namespace ArchiCAD.Components
 	/// </summary>
 	public sealed class AC_Hatch_Settings : AC_StructuralSettingsComponent
 	{
-		protected override Bitmap Icon => Resources.Resources.Settings_Hatch_General;
+		protected override Bitmap Icon => Resources.ImageResources.Settings_Hatch_General;
 
 		public override Guid ComponentGuid => new Guid("{F6A5E07A-6A34-4231-AF47-C9D3DDBCEF84}");
 
@@ -56,7 +56,7 @@ namespace ArchiCAD.Components
 
 			public override Guid Guid => new Guid("{9FD38F88-457C-4771-991D-D181CC9E0AB6}");
 
-			public override Bitmap Icon => Resources.Resources.Settings_Hatch_Cover;
+			public override Bitmap Icon => Resources.ImageResources.Settings_Hatch_Cover;
 
 			public override string Name => Resources.Resources.AC_Hatch_Settings_Comp_Cover_Name;
 
@@ -69,7 +69,7 @@ namespace ArchiCAD.Components
 
 			public override Guid Guid => new Guid("{3AB0C3A9-88A0-4FDE-BB28-988534E6B971}");
 
-			public override Bitmap Icon => Resources.Resources.Settings_Hatch_Cut;
+			public override Bitmap Icon => Resources.ImageResources.Settings_Hatch_Cut;
 
 			public override string Name => Resources.Resources.AC_Hatch_Settings_Comp_Cut_Name;
 
@@ -89,7 +89,7 @@ namespace ArchiCAD.Components
 			/// </summary>
 			public override Guid Guid => new Guid("{76390289-6204-4B89-916D-065980BB539D}");
 
-			public override Bitmap Icon => Resources.Resources.Settings_Hatch_CutBuildingMaterial;
+			public override Bitmap Icon => Resources.ImageResources.Settings_Hatch_CutBuildingMaterial;
 
 			public override string Name => Resources.Resources.AC_Hatch_Settings_Comp_CutFill_Name;
 
@@ -102,7 +102,7 @@ namespace ArchiCAD.Components
 
 			public override Guid Guid => new Guid("{42129BBA-40F2-4DC3-BDC4-399FD11A8FB9}");
 
-			public override Bitmap Icon => Resources.Resources.Settings_Hatch_Drafting;
+			public override Bitmap Icon => Resources.ImageResources.Settings_Hatch_Drafting;
 
 			public override string Name => Resources.Resources.AC_Hatch_Settings_Comp_Drafting_Name;
 

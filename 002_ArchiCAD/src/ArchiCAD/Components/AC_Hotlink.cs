@@ -18,6 +18,8 @@ using System.Drawing;
 
 namespace ArchiCAD.Components
 {
+	using Resources = ArchiCAD.Resources.Resources;
+
 	/// <summary>
 	/// Places a hotlink module at a point, with optional hotlink settings that supply mirroring and
 	/// rotation.

@@ -18,6 +18,8 @@ using GH_IO.Types;
 
 namespace ArchiCAD.Components
 {
+    using Resources = ArchiCAD.Resources.Resources;
+
     /// <summary>
     /// Builds a mesh element from a point list, an outline curve, or both, with optional mesh
     /// settings.

@@ -25,7 +25,7 @@ namespace ArchiCAD.Components
 
         protected override Bitmap Icon
         {
-            get { return Resources.Resources.Mesh; }
+            get { return Resources.ImageResources.Mesh; }
         }
 
         public override Guid ComponentGuid
@@ -100,7 +100,7 @@ namespace ArchiCAD.Components
 
         protected override Bitmap Icon
         {
-            get { return Resources.Resources.Mesh; }
+            get { return Resources.ImageResources.Mesh; }
         }
 
         public override Guid ComponentGuid

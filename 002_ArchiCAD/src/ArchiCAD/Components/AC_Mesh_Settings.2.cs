@@ -32,7 +32,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Gets the Bitmap icon of this component.
         /// </summary>
-        protected override System.Drawing.Bitmap Icon { get { return Resources.Settings_Mesh_General; } }
+        protected override System.Drawing.Bitmap Icon { get { return ArchiCAD.Resources.ImageResources.Settings_Mesh_General; } }
 
         /// <summary>
         /// Updates the component from a storage medium.

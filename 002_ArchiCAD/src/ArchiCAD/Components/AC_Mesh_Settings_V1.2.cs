@@ -50,7 +50,7 @@ namespace ArchiCAD.Components
 		{
 			get
 			{
-				return Resources.Settings_Mesh_General;
+				return ArchiCAD.Resources.ImageResources.Settings_Mesh_General;
 			}
 		}
 

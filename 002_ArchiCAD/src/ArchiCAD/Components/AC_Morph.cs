@@ -25,7 +25,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Override a component icon
         /// </summary>
-        protected override Bitmap Icon => Resources.Resources.Morph;
+        protected override Bitmap Icon => Resources.ImageResources.Morph;
 
         /// <summary>
         /// Override a component global unique ID.

@@ -29,7 +29,7 @@ namespace ArchiCAD.Components
         {
             get
             {
-                return Resources.Resources.MorphCurve3;
+                return ImageResources.MorphCurve3;
             }
         }
 

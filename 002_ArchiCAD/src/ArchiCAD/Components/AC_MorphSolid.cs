@@ -27,7 +27,7 @@ namespace ArchiCAD.Components
         {
             get
             {
-                return Resources.Resources.MorphSolid;
+                return ImageResources.MorphSolid;
             }
         }
 

@@ -21,7 +21,7 @@ namespace ArchiCAD.Components
 
         protected override Bitmap Icon
         {
-            get { return Resources.Resources.MorphCurve3; }
+            get { return Resources.ImageResources.MorphCurve3; }
         }
 
         public override Guid ComponentGuid
@@ -98,7 +98,7 @@ namespace ArchiCAD.Components
 
         protected override Bitmap Icon
         {
-            get { return Resources.Resources.MorphSolid; }
+            get { return Resources.ImageResources.MorphSolid; }
         }
 
         public override Guid ComponentGuid

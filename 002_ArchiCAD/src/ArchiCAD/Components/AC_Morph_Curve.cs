@@ -18,6 +18,8 @@ using GH_IO.Types;
 
 namespace ArchiCAD.Components
 {
+    using Resources = ArchiCAD.Resources.Resources;
+
     /// <summary>
     /// Turns a curve into a morph element. A planar closed curve becomes a filled mesh; any other
     /// curve is used as-is.

@@ -29,7 +29,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Gets the Bitmap icon of this component.
         /// </summary>
-        protected override System.Drawing.Bitmap Icon { get { return Resources.MorphSettings; } }
+        protected override System.Drawing.Bitmap Icon { get { return ArchiCAD.Resources.ImageResources.MorphSettings; } }
 
         /// <summary>
         /// Updates the component from a storage medium.

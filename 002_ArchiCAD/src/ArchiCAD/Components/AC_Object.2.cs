@@ -19,7 +19,7 @@ namespace ArchiCAD.Components
 
         protected override Bitmap Icon
         {
-            get { return Resources.Resources.ACObject; }
+            get { return Resources.ImageResources.ACObject; }
         }
 
         public override Guid ComponentGuid

@@ -19,7 +19,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Gets the Bitmap icon of this component.
         /// </summary>
-        protected override System.Drawing.Bitmap Icon { get { return Resources.Settings_Object_General; } }
+        protected override System.Drawing.Bitmap Icon { get { return ArchiCAD.Resources.ImageResources.Settings_Object_General; } }
 
         /// <summary>
         /// Gets the GUID id of this component.
@@ -86,7 +86,7 @@ namespace ArchiCAD.Components
             { get { return new Guid("2C96F55B-83E4-47D8-8831-F2F8D7A5F186"); } }
 
             public override Bitmap Icon
-            { get { return Resources.Settings_Object_CreateNew; } }
+            { get { return ArchiCAD.Resources.ImageResources.Settings_Object_CreateNew; } }
 
             public override string Name
             { get { return Resources.AC_Object_Settings_Comp_Create_Name; } }
@@ -123,7 +123,7 @@ namespace ArchiCAD.Components
             /// </summary>
             public override Guid Guid { get { return new Guid("FAE41D17-CCF7-4E4F-9906-7A5054E9A2BB"); } }
 
-            public override Bitmap Icon { get { return Resources.Settings_Object_UseExisting; } }
+            public override Bitmap Icon { get { return ArchiCAD.Resources.ImageResources.Settings_Object_UseExisting; } }
 
             public override string Name { get { return Resources.AC_Object_Settings_Comp_Use_Name; } }
 

@@ -46,7 +46,7 @@ namespace ArchiCAD.Components
     /// <summary>
     /// Gets the Bitmap icon of this component.
     /// </summary>
-    protected override System.Drawing.Bitmap Icon { get { return Resources.Settings_Object_General; } }
+    protected override System.Drawing.Bitmap Icon { get { return ArchiCAD.Resources.ImageResources.Settings_Object_General; } }
 
     /// <summary>
     /// Adjust parameter nicknames on canvas.

@@ -31,7 +31,7 @@ namespace ArchiCAD.Components
         }
         protected override System.Drawing.Bitmap Icon
         {
-            get { return Resources.Resources.Curve2D; }
+            get { return Resources.ImageResources.Curve2D; }
 
 
 

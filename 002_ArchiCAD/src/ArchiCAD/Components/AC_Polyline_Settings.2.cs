@@ -24,7 +24,7 @@ namespace ArchiCAD.Components
 
         #region Methods
 
-        protected override Bitmap Icon => Resources.Resources.Settings_PolyLine_General;
+        protected override Bitmap Icon => Resources.ImageResources.Settings_PolyLine_General;
 
         public override Guid ComponentGuid => new Guid("{A1DE8B0B-6C6D-41AB-BA77-50B84224019F}");
 

@@ -9,7 +9,7 @@ namespace ArchiCAD.Components
 	{
 		#region Public Properties
 
-		protected override Bitmap Icon => Resources.Resources.Settings_Property;
+		protected override Bitmap Icon => Resources.ImageResources.Settings_Property;
 
 		public override Guid ComponentGuid => new Guid("{800685B0-5461-4F3F-B688-02ECA28194C5}");
 

@@ -24,7 +24,7 @@ namespace ArchiCAD.Components
         { mVersion = new GH_Version(1, 0, 0); }
 
         protected override Bitmap Icon
-        { get { return Resources.Resources.Railing; } }
+        { get { return ImageResources.Railing; } }
 
         public override Guid ComponentGuid
         { get { return new Guid("{88B79311-4168-4F46-A543-23E07AB4C477}"); } }

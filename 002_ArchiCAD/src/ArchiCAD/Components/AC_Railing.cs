@@ -24,7 +24,7 @@ namespace ArchiCAD.Components
 		/// <summary>
 		/// Gets the icon to indicate this component in the UI.
 		/// </summary>
-		protected override Bitmap Icon => Railing;
+		protected override Bitmap Icon => ImageResources.Railing;
 		/// <summary>
 		/// Gets the unique ID for this component. Do not change this ID after release.
 		/// </summary>

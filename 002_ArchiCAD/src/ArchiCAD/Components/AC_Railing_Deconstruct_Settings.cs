@@ -18,7 +18,7 @@ namespace ArchiCAD.Components
 	{
 		private readonly GH_Version mVersion;
 
-		protected override System.Drawing.Bitmap Icon => Resources.Resources.Settings_Railing_extract;
+		protected override System.Drawing.Bitmap Icon => ImageResources.Settings_Railing_extract;
 
 		/// <summary>
 		/// Saved definitions locate the component by this GUID, so it must stay fixed.

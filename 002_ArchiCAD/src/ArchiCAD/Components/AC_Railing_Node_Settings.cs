@@ -31,7 +31,7 @@ namespace ArchiCAD.Components
 
         protected override Bitmap Icon
         {
-            get {return Resources.Resources.ErrorIcon;}
+            get {return Resources.ImageResources.ErrorIcon;}
         }
 
         public override Guid ComponentGuid
@@ -70,8 +70,8 @@ namespace ArchiCAD.Components
             base.AppendAdditionalComponentMenuItems(menu);
             Menu_AppendSeparator(menu);
             var modes = Menu_AppendItem(menu, Resources.Resources.AC_Railing_Node_Settings_Comp_ContextMenu_Tangential_Connection);
-            Menu_AppendItem(modes.DropDown, Resources.Resources.AC_Railing_Node_Settings_Comp_ContextMenu_Automatic, OnAutomaticClicked, Resources.Resources.ErrorIcon, true, StateManager.ActiveState is Automatic);
-            Menu_AppendItem(modes.DropDown, Resources.Resources.AC_Railing_Node_Settings_Comp_ContextMenu_Manual, OnManualClicked, Resources.Resources.ErrorIcon, true, StateManager.ActiveState is Manual);
+            Menu_AppendItem(modes.DropDown, Resources.Resources.AC_Railing_Node_Settings_Comp_ContextMenu_Automatic, OnAutomaticClicked, Resources.ImageResources.ErrorIcon, true, StateManager.ActiveState is Automatic);
+            Menu_AppendItem(modes.DropDown, Resources.Resources.AC_Railing_Node_Settings_Comp_ContextMenu_Manual, OnManualClicked, Resources.ImageResources.ErrorIcon, true, StateManager.ActiveState is Manual);
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace ArchiCAD.Components
 
             public override Bitmap Icon
             {
-                get { return Resources.Resources.ErrorIcon; }
+                get { return Resources.ImageResources.ErrorIcon; }
             }
 
             public override string Name
@@ -263,7 +263,7 @@ namespace ArchiCAD.Components
 
             public override Bitmap Icon
             {
-                get { return Resources.Resources.ErrorIcon; }
+                get { return Resources.ImageResources.ErrorIcon; }
             }
 
             public override string Name

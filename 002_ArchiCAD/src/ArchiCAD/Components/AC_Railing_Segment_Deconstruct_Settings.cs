@@ -27,7 +27,7 @@ namespace ArchiCAD.Components
         /// </summary>
         private readonly GH_Version mVersion;
 
-        protected override Bitmap Icon => Resources.Resources.ErrorIcon;
+        protected override Bitmap Icon => ImageResources.ErrorIcon;
 
         /// <summary>
         /// Saved documents identify the component by this Guid, so changing it stops existing files

@@ -26,7 +26,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Gets the icon of the component
         /// </summary>
-        protected override Bitmap Icon => Resources.Resources.Settings_RailingSegment;
+        protected override Bitmap Icon => ImageResources.Settings_RailingSegment;
 
         /// <summary>
         /// Gets the GUID of the component
@@ -74,13 +74,13 @@ namespace ArchiCAD.Components
             // Each item is enabled and checked only when its type is the active state. Exactly one
             // of the three shows a check at a time.
             Menu_AppendItem(structureMenuItem.DropDown, Resources.Resources.AC_Railing_Segment_Settings_Comp_ContextMenu_Divide_Segment, OnDivide_SegmentClicked,
-                Resources.Resources.Settings_RailingSegment_ContextMenu_Divided, true, StateManager.ActiveState is Divide_Segment);
+                ImageResources.Settings_RailingSegment_ContextMenu_Divided, true, StateManager.ActiveState is Divide_Segment);
 
             Menu_AppendItem(structureMenuItem.DropDown, Resources.Resources.AC_Railing_Segment_Settings_Comp_ContextMenu_Fixed_Length, OnFixed_LengthClicked,
-                Resources.Resources.Settings_RailingSegment_ContextMenu_Fixed, true, StateManager.ActiveState is Fixed_Length);
+                ImageResources.Settings_RailingSegment_ContextMenu_Fixed, true, StateManager.ActiveState is Fixed_Length);
 
             Menu_AppendItem(structureMenuItem.DropDown, Resources.Resources.AC_Railing_Segment_Settings_Comp_ContextMenu_Equally_Distributed, OnEqually_DistributedClicked,
-                Resources.Resources.Settings_RailingSegment_ContextMenu_Equal, true, StateManager.ActiveState is Equally_Distributed);
+                ImageResources.Settings_RailingSegment_ContextMenu_Equal, true, StateManager.ActiveState is Equally_Distributed);
         }
         /// <summary>
         /// Invokation when Structure button in Divide_Segment Segment State is clicked
@@ -169,7 +169,7 @@ namespace ArchiCAD.Components
             /// </summary>
             public override Guid Guid => new Guid("{B0CEBD98-4D99-4620-9EB8-4989053484A3}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_RailingSegment_Divide;
+            public override Bitmap Icon => ImageResources.Settings_RailingSegment_Divide;
 
             /// <summary>
             /// Name of the component
@@ -512,7 +512,7 @@ namespace ArchiCAD.Components
             /// </summary>
             public override Guid Guid => new Guid("{8E60E08E-C3FA-4BD8-BF1E-DD7547007223}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_RailingSegment_Fixed;
+            public override Bitmap Icon => ImageResources.Settings_RailingSegment_Fixed;
 
             /// <summary>
             /// Name of the component
@@ -838,7 +838,7 @@ namespace ArchiCAD.Components
             /// </summary>
             public override Guid Guid => new Guid("{1C1B15BC-2B0C-464E-845F-5C986913D50C}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_RailingSegment_Equal;
+            public override Bitmap Icon => ImageResources.Settings_RailingSegment_Equal;
 
             /// <summary>
             /// Name of the component

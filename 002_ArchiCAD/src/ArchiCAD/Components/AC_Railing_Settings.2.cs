@@ -11,7 +11,7 @@ namespace ArchiCAD.Components
     /// </summary>
     public sealed class AC_Railing_Segment_Settings : AC_StructuralSettingsComponent
     {
-        protected override Bitmap Icon => Resources.Resources.Settings_RailingSegment;
+        protected override Bitmap Icon => ImageResources.Settings_RailingSegment;
 
         public override Guid ComponentGuid => new Guid("{87897156-F9AD-458A-B1D2-8B0DB284AD14}");
 
@@ -50,7 +50,7 @@ namespace ArchiCAD.Components
 
             public override Guid Guid => new Guid("{B0CEBD98-4D99-4620-9EB8-4989053484A3}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_RailingSegment_Divide;
+            public override Bitmap Icon => ImageResources.Settings_RailingSegment_Divide;
 
             public override string Name => Resources.Resources.AC_Railing_Segment_Settings_Comp_Divide_Segment_Name;
 
@@ -63,7 +63,7 @@ namespace ArchiCAD.Components
 
             public override Guid Guid => new Guid("{8E60E08E-C3FA-4BD8-BF1E-DD7547007223}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_RailingSegment_Fixed;
+            public override Bitmap Icon => ImageResources.Settings_RailingSegment_Fixed;
 
             public override string Name => Resources.Resources.AC_Railing_Segment_Settings_Comp_Fixed_Length_Name;
 
@@ -76,7 +76,7 @@ namespace ArchiCAD.Components
 
             public override Guid Guid => new Guid("{1C1B15BC-2B0C-464E-845F-5C986913D50C}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_RailingSegment_Equal;
+            public override Bitmap Icon => ImageResources.Settings_RailingSegment_Equal;
 
             public override string Name => Resources.Resources.AC_Railing_Segment_Settings_Comp_Equally_Distributed_Name;
 
@@ -90,7 +90,7 @@ namespace ArchiCAD.Components
     /// </summary>
     public sealed class AC_Railing_Node_Settings : AC_StructuralSettingsComponent
     {
-        protected override Bitmap Icon => Resources.Resources.ErrorIcon;
+        protected override Bitmap Icon => ImageResources.ErrorIcon;
 
         public override Guid ComponentGuid => new Guid("{8AF8B12B-95E8-4279-A459-BF46E9204BF7}");
 
@@ -125,7 +125,7 @@ namespace ArchiCAD.Components
 
             public override Guid Guid => new Guid("{77F86FF9-F352-482A-883B-7B72369D18DE}");
 
-            public override Bitmap Icon => Resources.Resources.ErrorIcon;
+            public override Bitmap Icon => ImageResources.ErrorIcon;
 
             public override string Name => Resources.Resources.AC_Railing_Node_Settings_Comp_Automatic_Name;
 
@@ -138,7 +138,7 @@ namespace ArchiCAD.Components
 
             public override Guid Guid => new Guid("{BB1AEAAF-C6FE-4983-ADB1-C66F6380C40D}");
 
-            public override Bitmap Icon => Resources.Resources.ErrorIcon;
+            public override Bitmap Icon => ImageResources.ErrorIcon;
 
             public override string Name => Resources.Resources.AC_Railing_Node_Settings_Comp_Manual_Name;
 

@@ -20,7 +20,7 @@ namespace ArchiCAD.Components
         {
             get
             {
-                return ArchiCAD.Resources.Resources.Settings_Railing;
+                return ArchiCAD.Resources.ImageResources.Settings_Railing;
             }
         }
 

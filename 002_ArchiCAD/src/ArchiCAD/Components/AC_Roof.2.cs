@@ -32,7 +32,7 @@ namespace ArchiCAD.Components
         }
         protected override System.Drawing.Bitmap Icon
         {
-            get { return Resources.Resources.PlaneRoof; }
+            get { return Resources.ImageResources.PlaneRoof; }
         }
         /// <summary>
         /// The GUID differs from AC_Roof's, which is how saved documents keep the two roof
@@ -129,7 +129,7 @@ namespace ArchiCAD.Components
         }
         protected override System.Drawing.Bitmap Icon
         {
-            get { return Resources.Resources.PlaneRoof; }
+            get { return Resources.ImageResources.PlaneRoof; }
         }
         public override Guid ComponentGuid
         {

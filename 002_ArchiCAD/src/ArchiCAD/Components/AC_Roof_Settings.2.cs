@@ -14,7 +14,7 @@ namespace ArchiCAD.Components
     {
         #region Methods
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Roof_General;
+        protected override Bitmap Icon => Resources.ImageResources.Settings_Roof_General;
 
         public override Guid ComponentGuid => new Guid("{E53B8EED-03CA-4D2D-89C7-7999AED8D159}");
 
@@ -56,7 +56,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Roof_Settings_Comp_Basic_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_Roof_Basic;
+            public override Bitmap Icon => Resources.ImageResources.Settings_Roof_Basic;
 
             public override Guid Guid => new Guid("{B8FB7A41-1FCD-4D7A-ABD3-A5BCA33A3A1A}");
 
@@ -77,7 +77,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Roof_Settings_Comp_Composite_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_Roof_Composite;
+            public override Bitmap Icon => Resources.ImageResources.Settings_Roof_Composite;
 
             public override Guid Guid => new Guid("{E79EDB51-2F5E-485C-8B76-709AEA3EA8B2}");
 

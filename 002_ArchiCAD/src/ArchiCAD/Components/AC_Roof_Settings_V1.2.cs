@@ -16,7 +16,7 @@ namespace ArchiCAD.Components
     {
         #region Methods
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Roof_General;
+        protected override Bitmap Icon => Resources.ImageResources.Settings_Roof_General;
 
         public override Guid ComponentGuid => new Guid("{CD69188B-8D7B-4CB6-943F-0B465DA90965}");
 
@@ -58,7 +58,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Roof_Settings_Comp_Basic_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_Roof_Basic;
+            public override Bitmap Icon => Resources.ImageResources.Settings_Roof_Basic;
 
             public override Guid Guid => new Guid("{A3700991-1206-47CD-9B3F-59C85B8A52FE}");
 
@@ -75,7 +75,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Roof_Settings_Comp_Composite_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_Roof_Composite;
+            public override Bitmap Icon => Resources.ImageResources.Settings_Roof_Composite;
 
             public override Guid Guid => new Guid("{A146660C-0E4D-432C-AD04-DB2B4372325B}");
 

@@ -37,7 +37,7 @@ namespace ArchiCAD.Components
         }
         protected override System.Drawing.Bitmap Icon
         {
-            get { return Resources.Resources.ExShell; }
+            get { return Resources.ImageResources.ExShell; }
 
 
 

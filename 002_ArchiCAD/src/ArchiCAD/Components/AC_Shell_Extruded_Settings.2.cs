@@ -14,7 +14,7 @@ namespace ArchiCAD.Components
     {
         #region Methods
 
-        protected override Bitmap Icon => Resources.Resources.Settings_ExtrudedShell_General;
+        protected override Bitmap Icon => Resources.ImageResources.Settings_ExtrudedShell_General;
 
         public override Guid ComponentGuid => new Guid("{DD66A67B-E454-4A5C-B4DF-07921A54CF6C}");
 
@@ -56,7 +56,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Shell_Extruded_Settings_Comp_Basic_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_ExtrudedShell_Basic;
+            public override Bitmap Icon => Resources.ImageResources.Settings_ExtrudedShell_Basic;
 
             public override Guid Guid => new Guid("{2C4405D8-B569-4B0D-B4BD-CA6272173C7F}");
 
@@ -73,7 +73,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Shell_Extruded_Settings_Comp_Composite_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_ExtrudedShell_Composite;
+            public override Bitmap Icon => Resources.ImageResources.Settings_ExtrudedShell_Composite;
 
             public override Guid Guid => new Guid("{A6B58DE1-77D0-431A-AA09-B487E0BE2A51}");
 

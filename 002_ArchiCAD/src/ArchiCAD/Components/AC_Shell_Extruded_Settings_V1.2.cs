@@ -16,7 +16,7 @@ namespace ArchiCAD.Components
     {
         #region Methods
 
-        protected override Bitmap Icon => Resources.Resources.Settings_ExtrudedShell_General;
+        protected override Bitmap Icon => Resources.ImageResources.Settings_ExtrudedShell_General;
 
         public override Guid ComponentGuid => new Guid("{937F2E67-9280-4D08-847A-1EB36A553AA2}");
 
@@ -58,7 +58,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Shell_Extruded_Settings_Comp_Basic_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_ExtrudedShell_Basic;
+            public override Bitmap Icon => Resources.ImageResources.Settings_ExtrudedShell_Basic;
 
             public override Guid Guid => new Guid("{1AD1DA43-E692-49B3-9A46-4740873CBAED}");
 
@@ -75,7 +75,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Shell_Extruded_Settings_Comp_Composite_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_ExtrudedShell_Composite;
+            public override Bitmap Icon => Resources.ImageResources.Settings_ExtrudedShell_Composite;
 
             public override Guid Guid => new Guid("{9411F60D-CCB9-4C22-B4BB-D5219893FF13}");
 

@@ -37,7 +37,7 @@ namespace ArchiCAD.Components
         }
         protected override System.Drawing.Bitmap Icon
         {
-            get { return Resources.Resources.RevolvedSmall; }
+            get { return Resources.ImageResources.RevolvedSmall; }
         }
         /// <summary>
         /// Saved documents look the component up by this GUID, so it must stay fixed.

@@ -14,7 +14,7 @@ namespace ArchiCAD.Components
     {
         #region Methods
 
-        protected override Bitmap Icon => Resources.Resources.Settings_RevolvedShell_General;
+        protected override Bitmap Icon => Resources.ImageResources.Settings_RevolvedShell_General;
 
         public override Guid ComponentGuid => new Guid("{51F5FD27-EEE4-422B-8F50-4F9F14984E6F}");
 
@@ -56,7 +56,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Shell_Revolved_Settings_Comp_Basic_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_RevolvedShell_Basic;
+            public override Bitmap Icon => Resources.ImageResources.Settings_RevolvedShell_Basic;
 
             public override Guid Guid => new Guid("{309C9F92-2002-4C05-B713-79CC7FA80346}");
 
@@ -73,7 +73,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Shell_Revolved_Settings_Comp_Composite_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_RevolvedShell_Composite;
+            public override Bitmap Icon => Resources.ImageResources.Settings_RevolvedShell_Composite;
 
             public override Guid Guid => new Guid("{80FCD52D-1C08-49F4-8C18-841B2BA731E7}");
 

@@ -16,7 +16,7 @@ namespace ArchiCAD.Components
     {
         #region Methods
 
-        protected override Bitmap Icon => Resources.Resources.Settings_RevolvedShell_General;
+        protected override Bitmap Icon => Resources.ImageResources.Settings_RevolvedShell_General;
 
         public override Guid ComponentGuid => new Guid("{91155F3E-241E-41C7-B2D6-4D20BDB3FAC1}");
 
@@ -58,7 +58,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Shell_Revolved_Settings_Comp_Basic_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_RevolvedShell_Basic;
+            public override Bitmap Icon => Resources.ImageResources.Settings_RevolvedShell_Basic;
 
             public override Guid Guid => new Guid("{5A7BE49E-08CE-42F3-BC6F-200C542BA0D4}");
 
@@ -75,7 +75,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Shell_Revolved_Settings_Comp_Composite_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_RevolvedShell_Composite;
+            public override Bitmap Icon => Resources.ImageResources.Settings_RevolvedShell_Composite;
 
             public override Guid Guid => new Guid("{AC1A52F8-B95A-43A7-86EC-4F1CA6181219}");
 

@@ -32,7 +32,7 @@ namespace ArchiCAD.Components
         }
         protected override System.Drawing.Bitmap Icon
         {
-            get { return Resources.Resources.RuledSmall; }
+            get { return Resources.ImageResources.RuledSmall; }
 
 
 

@@ -14,7 +14,7 @@ namespace ArchiCAD.Components
     {
         #region Methods
 
-        protected override Bitmap Icon => Resources.Resources.Settings_RuledShell_General;
+        protected override Bitmap Icon => Resources.ImageResources.Settings_RuledShell_General;
 
         public override Guid ComponentGuid => new Guid("{1418E002-9867-4FE7-AECE-C058755E72D6}");
 
@@ -55,7 +55,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Shell_Ruled_Settings_Comp_Basic_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_RuledShell_Basic;
+            public override Bitmap Icon => Resources.ImageResources.Settings_RuledShell_Basic;
 
             public override Guid Guid => new Guid("{70CE22CC-F30A-4A89-AFD4-E870EAE09E4C}");
 
@@ -72,7 +72,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Shell_Ruled_Settings_Comp_Composite_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_RuledShell_Composite;
+            public override Bitmap Icon => Resources.ImageResources.Settings_RuledShell_Composite;
 
             public override Guid Guid => new Guid("{232328C6-28E3-4DFD-BD5E-748E1D8756C4}");
 

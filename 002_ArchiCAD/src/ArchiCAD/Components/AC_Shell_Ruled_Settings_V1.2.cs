@@ -16,7 +16,7 @@ namespace ArchiCAD.Components
     {
         #region Methods
 
-        protected override Bitmap Icon => Resources.Resources.Settings_RuledShell_General;
+        protected override Bitmap Icon => Resources.ImageResources.Settings_RuledShell_General;
 
         public override Guid ComponentGuid => new Guid("{C3C485A2-D527-489F-9D3F-81774761F8E8}");
 
@@ -58,7 +58,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Shell_Ruled_Settings_Comp_Basic_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_RuledShell_Basic;
+            public override Bitmap Icon => Resources.ImageResources.Settings_RuledShell_Basic;
 
             public override Guid Guid => new Guid("{C30E5384-7114-46F9-A8B7-3323D348A82C}");
 
@@ -75,7 +75,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Shell_Ruled_Settings_Comp_Composite_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_RuledShell_Composite;
+            public override Bitmap Icon => Resources.ImageResources.Settings_RuledShell_Composite;
 
             public override Guid Guid => new Guid("{C91E9DC8-C7D1-4416-868F-CF1B6E4E3D35}");
 

@@ -25,7 +25,7 @@ namespace ArchiCAD.Components
         { mVersion = new GH_Version(2, 0, 0); }
 
         protected override Bitmap Icon
-        { get { return Resources.Resources.Slab; } }
+        { get { return ImageResources.Slab; } }
 
         public override Guid ComponentGuid
         { get { return new Guid("{3D8111F8-C531-4B5E-A4C2-EDA63C127DC6}"); } }

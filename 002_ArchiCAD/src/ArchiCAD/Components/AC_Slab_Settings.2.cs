@@ -14,7 +14,7 @@ namespace ArchiCAD.Components
     {
         #region Methods
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Slab_General;
+        protected override Bitmap Icon => Resources.ImageResources.Settings_Slab_General;
 
         public override Guid ComponentGuid => new Guid("{949BBA86-A388-41E0-8AEC-07C74AF10CA8}");
 
@@ -56,7 +56,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Slab_Settings_Comp_Basic_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_Slab_Basic;
+            public override Bitmap Icon => Resources.ImageResources.Settings_Slab_Basic;
 
             public override Guid Guid => new Guid("{93688184-3435-4192-8CB3-944FEB41AE5D}");
 
@@ -73,7 +73,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Slab_Settings_Comp_Composite_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_Slab_Composite;
+            public override Bitmap Icon => Resources.ImageResources.Settings_Slab_Composite;
 
             public override Guid Guid => new Guid("{3737A325-03F1-4653-9641-D10679D7B67D}");
 

@@ -16,7 +16,7 @@ namespace ArchiCAD.Components
     {
         #region Methods
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Slab_General;
+        protected override Bitmap Icon => Resources.ImageResources.Settings_Slab_General;
 
         public override Guid ComponentGuid => new Guid("{40DC7D84-998F-430F-9984-184878A0A4A0}");
 
@@ -57,7 +57,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Slab_Settings_Comp_Basic_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_Slab_Basic;
+            public override Bitmap Icon => Resources.ImageResources.Settings_Slab_Basic;
 
             public override Guid Guid => new Guid("{A0F06EFF-9127-44AF-AC47-342DE675EAD6}");
 
@@ -74,7 +74,7 @@ namespace ArchiCAD.Components
 
             public override string Description => Resources.Resources.AC_Slab_Settings_Comp_Composite_Description;
 
-            public override Bitmap Icon => Resources.Resources.Settings_Slab_Composite;
+            public override Bitmap Icon => Resources.ImageResources.Settings_Slab_Composite;
 
             public override Guid Guid => new Guid("{733B2AB5-C90A-4C72-9C1F-831087B2B0AD}");
 

@@ -30,7 +30,7 @@ namespace ArchiCAD.Components
         }
         protected override System.Drawing.Bitmap Icon
         {
-            get { return Resources.Resources.Slab; }
+            get { return Resources.ImageResources.Slab; }
         }
         /// <summary>
         /// Saved documents locate this component by its GUID, so it must not change.

@@ -24,7 +24,7 @@ namespace ArchiCAD.Components
         { mVersion = new GH_Version(1, 0, 0); }
 
         protected override Bitmap Icon
-        { get { return Resources.Resources.Spline; } }
+        { get { return ImageResources.Spline; } }
 
         public override Guid ComponentGuid
         { get { return new Guid("{081D7A94-4815-4A80-8409-408E5EFEF181}"); } }

@@ -23,7 +23,7 @@ namespace ArchiCAD.Components
         { mVersion = new GH_Version(1, 0, 0); }
 
         protected override Bitmap Icon
-        { get { return Resources.Resources.Stair; } }
+        { get { return ImageResources.Stair; } }
 
         public override Guid ComponentGuid
         { get { return new Guid("{E8386600-4F5F-4A79-B896-69678086EF70}"); } }

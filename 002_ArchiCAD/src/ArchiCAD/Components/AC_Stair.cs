@@ -26,7 +26,7 @@ namespace ArchiCAD.Components
 		/// <summary>
 		/// Gets the icon to indicate this component in the UI.
 		/// </summary>
-		protected override Bitmap Icon => Stair;
+		protected override Bitmap Icon => ImageResources.Stair;
 		/// <summary>
 		/// Gets the unique ID for this component. Do not change this ID after release.
 		/// </summary>

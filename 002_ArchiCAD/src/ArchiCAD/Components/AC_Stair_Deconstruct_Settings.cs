@@ -22,7 +22,7 @@ namespace ArchiCAD.Components
 		/// </summary>
 		private readonly GH_Version mVersion;
 			
-		protected override System.Drawing.Bitmap Icon => Resources.Resources.Settings_Stair_extract;
+		protected override System.Drawing.Bitmap Icon => ImageResources.Settings_Stair_extract;
 
 		/// <summary>
 		/// This GUID identifies the component inside saved definitions. Changing it stops existing

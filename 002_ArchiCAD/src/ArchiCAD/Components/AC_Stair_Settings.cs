@@ -34,7 +34,7 @@ namespace ArchiCAD.Components
 		/// </summary>
 		readonly GH_Version mVersion;
 
-		protected override System.Drawing.Bitmap Icon => Resources.Resources.Settings_Stair;
+		protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Settings_Stair;
 		/// <summary>
 		/// Saved definitions find this component by this GUID, so it must never change.
 		/// </summary>

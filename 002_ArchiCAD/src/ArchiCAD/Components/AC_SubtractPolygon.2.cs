@@ -29,7 +29,7 @@ namespace ArchiCAD.Components
 		{
 			get
 			{
-				return Resources.Resources.SubtractPolygon;
+				return Resources.ImageResources.SubtractPolygon;
 			}
 		}
 

@@ -21,7 +21,7 @@ namespace ArchiCAD.Components
         { mVersion = new GH_Version(1, 0, 0); }
 
         protected override Bitmap Icon
-        { get { return Resources.Resources.Wall; } }
+        { get { return ImageResources.Wall; } }
 
         public override Guid ComponentGuid
         { get { return new Guid("{88165470-380c-4142-993a-715e8e684dcc}"); } }

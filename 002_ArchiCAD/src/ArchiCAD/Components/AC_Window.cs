@@ -30,7 +30,7 @@ namespace ArchiCAD.Components
 
         // Data
 
-        protected override Bitmap Icon { get { return Resources.Resources.Window; } }
+        protected override Bitmap Icon { get { return ImageResources.Window; } }
 
         /// <summary>
         /// This GUID ties saved definitions to this component; changing it orphans every placed

@@ -26,7 +26,7 @@ namespace ArchiCAD.Components
         { mVersion = new GH_Version(1, 0, 0); }
 
         protected override Bitmap Icon
-        { get { return Resources.Resources.Window_Distance; } }
+        { get { return ImageResources.Window_Distance; } }
 
         public override Guid ComponentGuid
         { get { return new Guid("{2AEA1B20-46AA-4818-B111-864EE71D5C6B}"); } }
@@ -87,7 +87,7 @@ namespace ArchiCAD.Components
         { mVersion = new GH_Version(2, 0, 0); }
 
         protected override Bitmap Icon
-        { get { return Resources.Resources.Window_Distance; } }
+        { get { return ImageResources.Window_Distance; } }
 
         public override Guid ComponentGuid
         { get { return new Guid("{219AD860-A319-4C9F-B369-405BEC1D8085}"); } }

@@ -26,7 +26,7 @@ namespace ArchiCAD.Components
         { mVersion = new GH_Version(1, 0, 0); }
 
         protected override Bitmap Icon
-        { get { return Resources.Resources.Window_Point; } }
+        { get { return ImageResources.Window_Point; } }
 
         public override Guid ComponentGuid
         { get { return new Guid("{67C0D34A-8A3D-421D-96A7-B65FCD1F9124}"); } }
@@ -86,7 +86,7 @@ namespace ArchiCAD.Components
         { mVersion = new GH_Version(2, 0, 0); }
 
         protected override Bitmap Icon
-        { get { return Resources.Resources.Window_Point; } }
+        { get { return ImageResources.Window_Point; } }
 
         public override Guid ComponentGuid
         { get { return new Guid("{17E43DB8-4382-4DD4-AF2A-6398553CC055}"); } }

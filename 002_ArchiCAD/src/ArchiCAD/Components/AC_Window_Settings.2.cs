@@ -30,7 +30,7 @@ namespace ArchiCAD.Components
             mVersion = new GH_Version(2, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Window_General;
+        protected override Bitmap Icon => ImageResources.Settings_Window_General;
 
         public override Guid ComponentGuid => new Guid("{C1E22FE2-80EC-46A7-B81E-D50F2A1FF967}");
 

@@ -21,7 +21,7 @@ namespace ArchiCAD.Components
         { mVersion = new GH_Version(1, 0, 0); }
 
         protected override Bitmap Icon
-        { get { return Resources.Resources.Zone; } }
+        { get { return ImageResources.Zone; } }
 
         public override Guid ComponentGuid
         { get { return new Guid("{40848857-B1A5-4EC6-95E5-6F6A487CED90}"); } }

@@ -25,7 +25,7 @@ namespace ArchiCAD.Components {
             mVersion = new GH_Version(1, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Stair;
+        protected override Bitmap Icon => ImageResources.Settings_Stair;
 
         /// <summary>
         /// Saved definitions locate this component by this Guid, so it must never change. A new
@@ -87,7 +87,7 @@ namespace ArchiCAD.Components {
             mVersion = new GH_Version(1, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Railing;
+        protected override Bitmap Icon => ImageResources.Settings_Railing;
 
         public override Guid ComponentGuid => new Guid("{885D4396-FA15-406C-A15F-8185905C8DD7}");
 
@@ -137,7 +137,7 @@ namespace ArchiCAD.Components {
             mVersion = new GH_Version(1, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Zone;
+        protected override Bitmap Icon => ImageResources.Settings_Zone;
 
         public override Guid ComponentGuid => new Guid("{A8ABF4D4-AC58-4EDB-B4D8-386169D60CF7}");
 
@@ -257,7 +257,7 @@ namespace ArchiCAD.Components {
             mVersion = new GH_Version(2, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Zone;
+        protected override Bitmap Icon => ImageResources.Settings_Zone;
 
         public override Guid ComponentGuid => new Guid("{8E88B19E-83F5-4E1D-9D29-8958EE930BE8}");
 
@@ -307,7 +307,7 @@ namespace ArchiCAD.Components {
             mVersion = new GH_Version(1, 0, 0);
         }
 
-        protected override Bitmap Icon => Resources.Resources.Settings_Spline;
+        protected override Bitmap Icon => ImageResources.Settings_Spline;
 
         public override Guid ComponentGuid => new Guid("{74056B98-78F9-4525-AF3D-50CFCA783BFA}");
 
@@ -400,7 +400,7 @@ namespace ArchiCAD.Components {
     /// </remarks>
     [Obsolete]
     public sealed class AC_Wall_Settings_V1 : AC_StructuralSettingsComponent {
-        protected override Bitmap Icon => Resources.Resources.Settings_Wall_General;
+        protected override Bitmap Icon => ImageResources.Settings_Wall_General;
 
         public override Guid ComponentGuid => new Guid("{52085776-E5C7-4F82-8E94-D8BC79BC851B}");
 
@@ -447,7 +447,7 @@ namespace ArchiCAD.Components {
 
             public override Guid Guid => new Guid("{B9619238-DA85-43AB-B0CA-DE2123F4DE1F}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_Wall_Basic;
+            public override Bitmap Icon => ImageResources.Settings_Wall_Basic;
 
             public override string Name => Resources.Resources.AC_Wall_Settings_Comp_BasicSlanted_Name;
 
@@ -459,7 +459,7 @@ namespace ArchiCAD.Components {
 
             public override Guid Guid => new Guid("{55EA42C8-561B-45CD-B17B-9C00A0EB32FD}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_Wall_Basic;
+            public override Bitmap Icon => ImageResources.Settings_Wall_Basic;
 
             public override string Name => Resources.Resources.AC_Wall_Settings_Comp_BasicTrapezoid_Name;
 
@@ -471,7 +471,7 @@ namespace ArchiCAD.Components {
 
             public override Guid Guid => new Guid("{3A4DB8A8-4620-4CB6-8738-C132B7A6E38C}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_Wall_Composite;
+            public override Bitmap Icon => ImageResources.Settings_Wall_Composite;
 
             public override string Name => Resources.Resources.AC_Wall_Settings_Comp_CompositeSlanted_Name;
 
@@ -486,7 +486,7 @@ namespace ArchiCAD.Components {
 
             public override Guid Guid => new Guid("{BD466419-381A-4B20-9593-0AF5D0D5ABF0}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_Wall_Composite;
+            public override Bitmap Icon => ImageResources.Settings_Wall_Composite;
 
             public override string Name => Resources.Resources.AC_Wall_Settings_Comp_CompositeTrapezoid_Name;
 
@@ -498,7 +498,7 @@ namespace ArchiCAD.Components {
 
             public override Guid Guid => new Guid("{1E172F6B-7A5F-47BC-A915-BB62533EB818}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_Wall_Profile;
+            public override Bitmap Icon => ImageResources.Settings_Wall_Profile;
 
             public override string Name => Resources.Resources.AC_Wall_Settings_Comp_Profile_Name;
 
@@ -510,7 +510,7 @@ namespace ArchiCAD.Components {
     /// Represents the ArchiCAD Wall settings in a single component.
     /// </summary>
     public sealed class AC_Wall_Settings : AC_StructuralSettingsComponent {
-        protected override Bitmap Icon => Resources.Resources.Settings_Wall_General;
+        protected override Bitmap Icon => ImageResources.Settings_Wall_General;
 
         public override Guid ComponentGuid => new Guid("{97889B6F-5EAB-4EE9-A243-4E87862AA1ED}");
 
@@ -545,7 +545,7 @@ namespace ArchiCAD.Components {
 
             public override Guid Guid => new Guid("{073007CC-316E-4F04-B1E5-375B4FDD53A1}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_Wall_Basic;
+            public override Bitmap Icon => ImageResources.Settings_Wall_Basic;
 
             public override string Name => Resources.Resources.AC_Wall_Settings_Comp_BasicSlanted_Name;
 
@@ -557,7 +557,7 @@ namespace ArchiCAD.Components {
 
             public override Guid Guid => new Guid("{B8FB9968-A792-4649-AF29-CCAEBC624C04}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_Wall_Basic;
+            public override Bitmap Icon => ImageResources.Settings_Wall_Basic;
 
             public override string Name => Resources.Resources.AC_Wall_Settings_Comp_BasicTrapezoid_Name;
 
@@ -569,7 +569,7 @@ namespace ArchiCAD.Components {
 
             public override Guid Guid => new Guid("{E4A2DDD4-145E-42E6-8E4F-1F1C98300877}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_Wall_Composite;
+            public override Bitmap Icon => ImageResources.Settings_Wall_Composite;
 
             public override string Name => Resources.Resources.AC_Wall_Settings_Comp_CompositeSlanted_Name;
 
@@ -581,7 +581,7 @@ namespace ArchiCAD.Components {
 
             public override Guid Guid => new Guid("{DBD842F6-9E0B-4C98-89FF-BCCDE4F0DF4E}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_Wall_Composite;
+            public override Bitmap Icon => ImageResources.Settings_Wall_Composite;
 
             public override string Name => Resources.Resources.AC_Wall_Settings_Comp_CompositeTrapezoid_Name;
 
@@ -593,7 +593,7 @@ namespace ArchiCAD.Components {
 
             public override Guid Guid => new Guid("{C11D6977-D8BE-4B52-81DF-BEC7C8B8E6B5}");
 
-            public override Bitmap Icon => Resources.Resources.Settings_Wall_Profile;
+            public override Bitmap Icon => ImageResources.Settings_Wall_Profile;
 
             public override string Name => Resources.Resources.AC_Wall_Settings_Comp_Profile_Name;
 

@@ -25,7 +25,7 @@ namespace ArchiCAD.Components
 
         protected override System.Drawing.Bitmap Icon
         {
-            get { return Resources.Resources.Stair_deco; }
+            get { return ImageResources.Stair_deco; }
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace ArchiCAD.Components
 
         protected override System.Drawing.Bitmap Icon
         {
-            get { return Resources.Resources.Railing_deco; }
+            get { return ImageResources.Railing_deco; }
         }
 
         /// <summary>

@@ -187,7 +187,7 @@ namespace ArchiCAD.Dialogs
             this.mPriorityPicture.Size = new System.Drawing.Size(16, 16);
             this.mPriorityPicture.TabIndex = 7;
             this.mPriorityPicture.TabStop = false;
-            this.mPriorityPicture.Image = Resources.Resources.Attr_Selector_BM_Priority;
+            this.mPriorityPicture.Image = ImageResources.Attr_Selector_BM_Priority;
             this.mPriorityPicture.Visible = false;
             // 
             // mFillPicture
@@ -197,7 +197,7 @@ namespace ArchiCAD.Dialogs
             this.mFillPicture.Size = new System.Drawing.Size(16, 16);
             this.mFillPicture.TabIndex = 7;
             this.mFillPicture.TabStop = false;
-            this.mFillPicture.Image = Resources.Resources.Attr_Selector_BM_Fill;
+            this.mFillPicture.Image = ImageResources.Attr_Selector_BM_Fill;
             this.mFillPicture.Visible = false;
             // 
             // mMaterialPicture
@@ -207,7 +207,7 @@ namespace ArchiCAD.Dialogs
             this.mMaterialPicture.Size = new System.Drawing.Size(16, 16);
             this.mMaterialPicture.TabIndex = 7;
             this.mMaterialPicture.TabStop = false;
-            this.mMaterialPicture.Image = Resources.Resources.Attr_Selector_BM_Material;
+            this.mMaterialPicture.Image = ImageResources.Attr_Selector_BM_Material;
             this.mMaterialPicture.Visible = false;
             // 
             // mListView

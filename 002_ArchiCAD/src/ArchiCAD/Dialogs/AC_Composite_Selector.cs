@@ -243,7 +243,7 @@ namespace ArchiCAD.Dialogs
       this.mSizePictureBox.Size = new System.Drawing.Size(14, 14);
       this.mSizePictureBox.TabIndex = 8;
       this.mSizePictureBox.TabStop = false;
-      this.mSizePictureBox.Image = global::ArchiCAD.Resources.Resources.Size_Icon;
+      this.mSizePictureBox.Image = global::ArchiCAD.Resources.ImageResources.Size_Icon;
       this.mSizePictureBox.Visible = false;
       // 
       // mShellPictureBox
@@ -254,7 +254,7 @@ namespace ArchiCAD.Dialogs
       this.mShellPictureBox.Size = new System.Drawing.Size(18, 16);
       this.mShellPictureBox.TabIndex = 7;
       this.mShellPictureBox.TabStop = false;
-      this.mShellPictureBox.Image = global::ArchiCAD.Resources.Resources.Input_Param_Shell;
+      this.mShellPictureBox.Image = global::ArchiCAD.Resources.ImageResources.Input_Param_Shell;
       this.mShellPictureBox.Visible = false;
       // 
       // mIsCorePictureBox
@@ -274,7 +274,7 @@ namespace ArchiCAD.Dialogs
       this.mRoofPictureBox.Size = new System.Drawing.Size(18, 16);
       this.mRoofPictureBox.TabIndex = 4;
       this.mRoofPictureBox.TabStop = false;
-      this.mRoofPictureBox.Image = global::ArchiCAD.Resources.Resources.Input_Param_Roof;
+      this.mRoofPictureBox.Image = global::ArchiCAD.Resources.ImageResources.Input_Param_Roof;
       this.mRoofPictureBox.Visible = false;
       // 
       // mSlabPictureBox
@@ -285,7 +285,7 @@ namespace ArchiCAD.Dialogs
       this.mSlabPictureBox.Size = new System.Drawing.Size(18, 16);
       this.mSlabPictureBox.TabIndex = 4;
       this.mSlabPictureBox.TabStop = false;
-      this.mSlabPictureBox.Image = global::ArchiCAD.Resources.Resources.Input_Param_Slab;
+      this.mSlabPictureBox.Image = global::ArchiCAD.Resources.ImageResources.Input_Param_Slab;
       this.mSlabPictureBox.Visible = false;
       // 
       // mWallPictureBox
@@ -296,7 +296,7 @@ namespace ArchiCAD.Dialogs
       this.mWallPictureBox.Size = new System.Drawing.Size(18, 16);
       this.mWallPictureBox.TabIndex = 4;
       this.mWallPictureBox.TabStop = false;
-      this.mWallPictureBox.Image = global::ArchiCAD.Resources.Resources.Input_Param_Wall;
+      this.mWallPictureBox.Image = global::ArchiCAD.Resources.ImageResources.Input_Param_Wall;
       this.mWallPictureBox.Visible = false;
       // 
       // mPictureBox
@@ -438,7 +438,7 @@ namespace ArchiCAD.Dialogs
       // 
       this.mShellButton.Appearance = System.Windows.Forms.Appearance.Button;
       this.mShellButton.CheckState = System.Windows.Forms.CheckState.Checked;
-      this.mShellButton.Image = global::ArchiCAD.Resources.Resources.RuledSmall;
+      this.mShellButton.Image = global::ArchiCAD.Resources.ImageResources.RuledSmall;
       this.mShellButton.Location = new System.Drawing.Point(118, 11);
       this.mShellButton.Name = "mShellButton";
       this.mShellButton.Size = new System.Drawing.Size(33, 30);
@@ -452,7 +452,7 @@ namespace ArchiCAD.Dialogs
       this.mRoofButton.Appearance = System.Windows.Forms.Appearance.Button;
       this.mRoofButton.Checked = true;
       this.mRoofButton.CheckState = System.Windows.Forms.CheckState.Checked;
-      this.mRoofButton.Image = global::ArchiCAD.Resources.Resources.PolyRoof;
+      this.mRoofButton.Image = global::ArchiCAD.Resources.ImageResources.PolyRoof;
       this.mRoofButton.Location = new System.Drawing.Point(82, 11);
       this.mRoofButton.Name = "mRoofButton";
       this.mRoofButton.Size = new System.Drawing.Size(33, 30);
@@ -466,7 +466,7 @@ namespace ArchiCAD.Dialogs
       this.mSlabButton.Appearance = System.Windows.Forms.Appearance.Button;
       this.mSlabButton.Checked = true;
       this.mSlabButton.CheckState = System.Windows.Forms.CheckState.Checked;
-      this.mSlabButton.Image = global::ArchiCAD.Resources.Resources.Slab;
+      this.mSlabButton.Image = global::ArchiCAD.Resources.ImageResources.Slab;
       this.mSlabButton.Location = new System.Drawing.Point(46, 11);
       this.mSlabButton.Name = "mSlabButton";
       this.mSlabButton.Size = new System.Drawing.Size(33, 30);
@@ -480,7 +480,7 @@ namespace ArchiCAD.Dialogs
       this.mWallButton.Appearance = System.Windows.Forms.Appearance.Button;
       this.mWallButton.Checked = true;
       this.mWallButton.CheckState = System.Windows.Forms.CheckState.Checked;
-      this.mWallButton.Image = global::ArchiCAD.Resources.Resources.Wall;
+      this.mWallButton.Image = global::ArchiCAD.Resources.ImageResources.Wall;
       this.mWallButton.Location = new System.Drawing.Point(10, 11);
       this.mWallButton.Name = "mWallButton";
       this.mWallButton.Size = new System.Drawing.Size(33, 30);
@@ -577,7 +577,7 @@ namespace ArchiCAD.Dialogs
       args.DrawBackground();
       args.DrawFocusRectangle();
 
-      var image = AC_Utility.Image.ScaleImage(args.Index == 0 ? Resources.Resources.ProfileSelector_Preview_Thumbnails: Resources.Resources.ProfileSelector_Preview_List, args.Bounds.Size);
+      var image = AC_Utility.Image.ScaleImage(args.Index == 0 ? Resources.ImageResources.ProfileSelector_Preview_Thumbnails: Resources.ImageResources.ProfileSelector_Preview_List, args.Bounds.Size);
 
       args.Graphics.DrawImage(image, args.Bounds.X, args.Bounds.Y);
     }
@@ -631,10 +631,10 @@ namespace ArchiCAD.Dialogs
 
         switch(args.ColumnIndex)
         {
-          case 1: image = composite.IsWall? Resources.Resources.Input_Param_Wall : null; break;
-          case 2: image = composite.IsSlab ? Resources.Resources.Input_Param_Slab : null; break;
-          case 3: image = composite.IsRoof ? Resources.Resources.Input_Param_Roof : null; break;
-          case 4: image = composite.IsShell ? Resources.Resources.Input_Param_Shell : null; break;
+          case 1: image = composite.IsWall? Resources.ImageResources.Input_Param_Wall : null; break;
+          case 2: image = composite.IsSlab ? Resources.ImageResources.Input_Param_Slab : null; break;
+          case 3: image = composite.IsRoof ? Resources.ImageResources.Input_Param_Roof : null; break;
+          case 4: image = composite.IsShell ? Resources.ImageResources.Input_Param_Shell : null; break;
           
         }
 
@@ -769,7 +769,7 @@ namespace ArchiCAD.Dialogs
         this.mRoofPictureBox.Visible = attr.IsRoof;
         this.mShellPictureBox.Visible = attr.IsShell;
 
-        this.mIsCorePictureBox.Image  = AC_Utility.Image.ScaleImage(attr.IsCore == true ? Resources.Resources.Core : Resources.Resources.NoCore, this.mIsCorePictureBox.ClientSize);
+        this.mIsCorePictureBox.Image  = AC_Utility.Image.ScaleImage(attr.IsCore == true ? Resources.ImageResources.Core : Resources.ImageResources.NoCore, this.mIsCorePictureBox.ClientSize);
 
         this.mSizePictureBox.Visible = true;
       }
@@ -789,11 +789,11 @@ namespace ArchiCAD.Dialogs
       this.mHeaderRoof.Width = (int)(factor.Width * this.mHeaderRoof.Width);
       this.mHeaderShell.Width = (int)(factor.Width * this.mHeaderShell.Width);
 
-      this.mWallPictureBox.Image = AC_Utility.Image.ScaleImage(Resources.Resources.Input_Param_Wall, this.mWallPictureBox.ClientSize);
-      this.mSlabPictureBox.Image = AC_Utility.Image.ScaleImage(Resources.Resources.Input_Param_Slab, this.mSlabPictureBox.ClientSize);
-      this.mShellPictureBox.Image = AC_Utility.Image.ScaleImage(Resources.Resources.Input_Param_Shell, this.mShellPictureBox.ClientSize);
-      this.mRoofPictureBox.Image = AC_Utility.Image.ScaleImage(Resources.Resources.Input_Param_Roof, this.mRoofPictureBox.ClientSize);
-      this.mSizePictureBox.Image = AC_Utility.Image.ScaleImage(Resources.Resources.Size_Icon, this.mSizePictureBox.ClientSize);
+      this.mWallPictureBox.Image = AC_Utility.Image.ScaleImage(Resources.ImageResources.Input_Param_Wall, this.mWallPictureBox.ClientSize);
+      this.mSlabPictureBox.Image = AC_Utility.Image.ScaleImage(Resources.ImageResources.Input_Param_Slab, this.mSlabPictureBox.ClientSize);
+      this.mShellPictureBox.Image = AC_Utility.Image.ScaleImage(Resources.ImageResources.Input_Param_Shell, this.mShellPictureBox.ClientSize);
+      this.mRoofPictureBox.Image = AC_Utility.Image.ScaleImage(Resources.ImageResources.Input_Param_Roof, this.mRoofPictureBox.ClientSize);
+      this.mSizePictureBox.Image = AC_Utility.Image.ScaleImage(Resources.ImageResources.Size_Icon, this.mSizePictureBox.ClientSize);
     }
 
     #endregion

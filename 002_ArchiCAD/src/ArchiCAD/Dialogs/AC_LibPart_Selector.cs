@@ -451,7 +451,7 @@ namespace ArchiCAD.Dialogs
             {
                 Key = Resources.Resources.LibraryPart_Selector_Embedded_Libraries_Text,
                 Text = Resources.Resources.LibraryPart_Selector_Embedded_Libraries_Text,
-                Image = AC_Utility.Image.ToEto( Resources.Resources.LibPart_Selector_EmbeddedLibraries )
+                Image = AC_Utility.Image.ToEto( Resources.ImageResources.LibPart_Selector_EmbeddedLibraries )
             };
             root.Children.Add( builtIn );
 
@@ -459,7 +459,7 @@ namespace ArchiCAD.Dialogs
             {
                 Key = Resources.Resources.LibraryPart_Selector_Linked_Libraries_Text,
                 Text = Resources.Resources.LibraryPart_Selector_Linked_Libraries_Text,
-                Image = AC_Utility.Image.ToEto( Resources.Resources.LibPart_Selector_LinkedLibraries )
+                Image = AC_Utility.Image.ToEto( Resources.ImageResources.LibPart_Selector_LinkedLibraries )
             };
             root.Children.Add( external );
 
@@ -467,7 +467,7 @@ namespace ArchiCAD.Dialogs
             {
                 Key = Resources.Resources.LibraryPart_Selector_BIMcloud_BIMserver_Libraries_Text,
                 Text = Resources.Resources.LibraryPart_Selector_BIMcloud_BIMserver_Libraries_Text,
-                Image = AC_Utility.Image.ToEto( Resources.Resources.LibPart_Selector_TWServerLibraries )
+                Image = AC_Utility.Image.ToEto( Resources.ImageResources.LibPart_Selector_TWServerLibraries )
             };
             root.Children.Add( BIMcloud );
 
@@ -475,7 +475,7 @@ namespace ArchiCAD.Dialogs
             {
                 Key = Resources.Resources.LibraryPart_Selector_Built_In_Libraries,
                 Text = Resources.Resources.LibraryPart_Selector_Built_In_Libraries,
-                Image = AC_Utility.Image.ToEto( Resources.Resources.LibPart_Selector_BuiltInLibraries )
+                Image = AC_Utility.Image.ToEto( Resources.ImageResources.LibPart_Selector_BuiltInLibraries )
             };
             root.Children.Add( builtin );
 
@@ -534,7 +534,7 @@ namespace ArchiCAD.Dialogs
                     IconItem item = new IconItem
                     {
                         Text = libPart.Name,
-                        Image = libPart.Icon != null ? AC_Utility.Image.ResizeImage( libPart.Icon, 64, 64 ) : AC_Utility.Image.ResizeImage(Resources.Resources.ACObjectLarge, 64, 64),
+                        Image = libPart.Icon != null ? AC_Utility.Image.ResizeImage( libPart.Icon, 64, 64 ) : AC_Utility.Image.ResizeImage(Resources.ImageResources.ACObjectLarge, 64, 64),
                         Tag = libPart
                     };
                     // Matching is by Name only; if two parts in one folder share a name, the last
@@ -580,7 +580,7 @@ namespace ArchiCAD.Dialogs
                     {
                         Key = pathParts[0],
                         Text = pathParts[0],
-                        Image = libPart.Category == 3 ? AC_Utility.Image.ToEto( Resources.Resources.Common_Folder_Grey ) : AC_Utility.Image.ToEto( Resources.Resources.Common_Folder_Normal )
+                        Image = libPart.Category == 3 ? AC_Utility.Image.ToEto( Resources.ImageResources.Common_Folder_Grey ) : AC_Utility.Image.ToEto( Resources.ImageResources.Common_Folder_Normal )
                     };
                     parent.Children.Add( newChild );
                     // Re-sorts the siblings by Text after each new folder, so the tree stays

@@ -17,7 +17,7 @@ namespace ArchiCAD.Dialogs
             active = act;
         }
 
-        public Eto.Drawing.Bitmap Status => active ? AC_Utility.Image.ToEto(Resources.Resources.Connected) : AC_Utility.Image.ToEto(Resources.Resources.NotConnected);
+        public Eto.Drawing.Bitmap Status => active ? AC_Utility.Image.ToEto(Resources.ImageResources.Connected) : AC_Utility.Image.ToEto(Resources.ImageResources.NotConnected);
         public string Name => documentItem.DisplayName;
         /// <summary>
         /// Unsaved canvases have no file path, so the column shows an empty string instead of null.

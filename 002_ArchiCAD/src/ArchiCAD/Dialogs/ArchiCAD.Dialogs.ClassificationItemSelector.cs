@@ -64,7 +64,7 @@ namespace ArchiCAD.Dialogs
 			this.mSelectButton.Enabled = false;
 			this.mSelectButton.Location = new System.Drawing.Point(170, 372);
 			this.mSelectButton.Name = "mSelectButton";
-			this.mSelectButton.Text = Resources.Resources.AC_Select_Button;
+			this.mSelectButton.Text = Resources.AC_Select_Button;
 			this.mSelectButton.Size = new System.Drawing.Size(75, 23);
 			this.mSelectButton.TabIndex = 2;
 			this.mSelectButton.UseVisualStyleBackColor = true;
@@ -104,7 +104,7 @@ namespace ArchiCAD.Dialogs
 			//
 			// mName
 			//
-			this.mName.Text = Resources.Resources.AC_PropertySelector_ListView_Column_Name;
+			this.mName.Text = Resources.AC_PropertySelector_ListView_Column_Name;
 			this.mName.Width = 240 - 12;
 			// 
 			// ClassificationSelector

@@ -57,7 +57,7 @@ namespace ArchiCAD.Dialogs
 			this.mSearchPropertyLabel.Name = "mSearchPropertyLabel";
 			this.mSearchPropertyLabel.Size = new System.Drawing.Size(91, 13);
 			this.mSearchPropertyLabel.TabIndex = 1;
-			this.mSearchPropertyLabel.Text = Resources.Resources.AC_PropertySelector_SearchPropertyLabel;
+			this.mSearchPropertyLabel.Text = Resources.AC_PropertySelector_SearchPropertyLabel;
 			// 
 			// mPropertySearchPictureBox
 			// 
@@ -111,7 +111,7 @@ namespace ArchiCAD.Dialogs
 			this.mSelectButton.Name = "SelectButton";
 			this.mSelectButton.Size = new System.Drawing.Size(75, 23);
 			this.mSelectButton.TabIndex = 4;
-			this.mSelectButton.Text = Resources.Resources.AC_OK_Button;
+			this.mSelectButton.Text = Resources.AC_OK_Button;
 			this.mSelectButton.UseVisualStyleBackColor = true;
 			this.mSelectButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.mSelectButton.Enabled = true;
@@ -123,7 +123,7 @@ namespace ArchiCAD.Dialogs
 			this.mCancelButton.Name = "CancelButton";
 			this.mCancelButton.Size = new System.Drawing.Size(75, 23);
 			this.mCancelButton.TabIndex = 3;
-			this.mCancelButton.Text = Resources.Resources.AC_Cancel_Button;
+			this.mCancelButton.Text = Resources.AC_Cancel_Button;
 			this.mCancelButton.UseVisualStyleBackColor = true;
 			this.mCancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			// 

@@ -37,13 +37,13 @@ namespace ArchiCAD.Dialogs
         /// The IfAny icons return null when the flag is off, leaving the list cell blank; each flag
         /// is checked on its own, so several icons can show at once.
         /// </summary>
-        public Bitmap WallIconIfAny => Attrib.IsWall ? AC_Utility.Image.ToEto(Resources.Input_Param_Wall) : null;
+        public Bitmap WallIconIfAny => Attrib.IsWall ? AC_Utility.Image.ToEto(ImageResources.Input_Param_Wall) : null;
 
-        public Bitmap SlabIconIfAny => Attrib.IsSlab ? AC_Utility.Image.ToEto(Resources.Input_Param_Slab) : null;
+        public Bitmap SlabIconIfAny => Attrib.IsSlab ? AC_Utility.Image.ToEto(ImageResources.Input_Param_Slab) : null;
 
-        public Bitmap RoofIconIfAny => Attrib.IsRoof ? AC_Utility.Image.ToEto(Resources.Input_Param_Roof) : null;
+        public Bitmap RoofIconIfAny => Attrib.IsRoof ? AC_Utility.Image.ToEto(ImageResources.Input_Param_Roof) : null;
 
-        public Bitmap ShellIconIfAny => Attrib.IsShell ? AC_Utility.Image.ToEto(Resources.Input_Param_Shell) : null;
+        public Bitmap ShellIconIfAny => Attrib.IsShell ? AC_Utility.Image.ToEto(ImageResources.Input_Param_Shell) : null;
     }
 
     internal class LayerAttributePOCO<T> : AttributePOCO<T> where T : AC_Layer
@@ -55,11 +55,11 @@ namespace ArchiCAD.Dialogs
         /// <summary>
         /// Unlike the IfAny icons, the layer icons always return an image for either state.
         /// </summary>
-        public Bitmap LockIcon => Attrib.IsLocked ? AC_Utility.Image.ToEto(Resources.Input_Layer_Locked) : AC_Utility.Image.ToEto(Resources.Input_Layer_UnLocked);
+        public Bitmap LockIcon => Attrib.IsLocked ? AC_Utility.Image.ToEto(ImageResources.Input_Layer_Locked) : AC_Utility.Image.ToEto(ImageResources.Input_Layer_UnLocked);
 
-        public Bitmap VisibilityIcon => Attrib.IsHidden ? AC_Utility.Image.ToEto(Resources.Input_Layer_Hidden) : AC_Utility.Image.ToEto(Resources.Input_Layer_Visible);
+        public Bitmap VisibilityIcon => Attrib.IsHidden ? AC_Utility.Image.ToEto(ImageResources.Input_Layer_Hidden) : AC_Utility.Image.ToEto(ImageResources.Input_Layer_Visible);
 
-        public Bitmap WireFrameIcon => Attrib.IsForceToWire ? AC_Utility.Image.ToEto(Resources.Input_Layer_Wire) : AC_Utility.Image.ToEto(Resources.Input_Layer_Shaded);
+        public Bitmap WireFrameIcon => Attrib.IsForceToWire ? AC_Utility.Image.ToEto(ImageResources.Input_Layer_Wire) : AC_Utility.Image.ToEto(ImageResources.Input_Layer_Shaded);
 
         /// <summary>
         /// Hides the base Name rather than overriding it, so code holding the object as
@@ -103,7 +103,7 @@ namespace ArchiCAD.Dialogs
         /// </summary>
         public Bitmap FillIconIfAny => this.Attrib.FillPattern.Pattern != 0 ? AC_Utility.Image.ToEto(this.Attrib.FillPattern.CreateImage(24, 16)) : null;
 
-        public Bitmap TextureconIfAny => Attrib.HasTexture ? AC_Utility.Image.ToEto(Resources.HasTexture) : null;
+        public Bitmap TextureconIfAny => Attrib.HasTexture ? AC_Utility.Image.ToEto(ImageResources.HasTexture) : null;
     }
 
     internal class ProfileAttributePOCO<T> : AttributePOCO<T> where T : AC_Profile
@@ -112,11 +112,11 @@ namespace ArchiCAD.Dialogs
         {
         }
 
-        public Bitmap WallIconIfAny => Attrib.IsWall ? AC_Utility.Image.ToEto(Resources.Input_Param_Wall) : null;
+        public Bitmap WallIconIfAny => Attrib.IsWall ? AC_Utility.Image.ToEto(ImageResources.Input_Param_Wall) : null;
 
-        public Bitmap BeamIconIfAny => Attrib.IsBeam ? AC_Utility.Image.ToEto(Resources.Input_Param_Beam) : null;
+        public Bitmap BeamIconIfAny => Attrib.IsBeam ? AC_Utility.Image.ToEto(ImageResources.Input_Param_Beam) : null;
 
-        public Bitmap ColumnIconIfAny => Attrib.IsColumn ? AC_Utility.Image.ToEto(Resources.Input_Param_Colu) : null;
+        public Bitmap ColumnIconIfAny => Attrib.IsColumn ? AC_Utility.Image.ToEto(ImageResources.Input_Param_Colu) : null;
     }
 
     internal class FavoritePOCO

@@ -34,34 +34,34 @@ namespace ArchiCAD.Dialogs
                 switch (mLibparam.Type)
                 {
                     case AC_LibParam_Type.AC_Int:
-                        image = Resources.Resources.par_int;
+                        image = Resources.ImageResources.par_int;
                         break;
                     case AC_LibParam_Type.AC_Length:
-                        image = Resources.Resources.par_len;
+                        image = Resources.ImageResources.par_len;
                         break;
                     case AC_LibParam_Type.AC_Angle:
-                        image = Resources.Resources.par_ang;
+                        image = Resources.ImageResources.par_ang;
                         break;
                     case AC_LibParam_Type.AC_Real:
-                        image = Resources.Resources.par_real;
+                        image = Resources.ImageResources.par_real;
                         break;
                     case AC_LibParam_Type.AC_Line:
-                        image = Resources.Resources.par_line;
+                        image = Resources.ImageResources.par_line;
                         break;
                     case AC_LibParam_Type.AC_Material:
-                        image = Resources.Resources.par_mat;
+                        image = Resources.ImageResources.par_mat;
                         break;
                     case AC_LibParam_Type.AC_FillPat:
-                        image = Resources.Resources.par_fill;
+                        image = Resources.ImageResources.par_fill;
                         break;
                     case AC_LibParam_Type.AC_Pen:
-                        image = Resources.Resources.par_pen;
+                        image = Resources.ImageResources.par_pen;
                         break;
                     case AC_LibParam_Type.AC_Text:
-                        image = Resources.Resources.par_text;
+                        image = Resources.ImageResources.par_text;
                         break;
                     case AC_LibParam_Type.AC_Bool:
-                        image = Resources.Resources.par_bool;
+                        image = Resources.ImageResources.par_bool;
                         break;
                 }
 

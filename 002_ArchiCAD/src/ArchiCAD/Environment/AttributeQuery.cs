@@ -3,11 +3,13 @@ using ArchiCAD.Metadata;
 using ArchiCAD.Model;
 using ArchiCAD.Model.Attributes;
 using Eto.Drawing;
+using Pen = ArchiCAD.Model.Pen;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using static ArchiCAD.Environment.Environment;
 
 namespace ArchiCAD.Environment
 {

@@ -8,6 +8,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ArchiCAD.Notification;
+using ClassificationItem = ArchiCAD.Model.ClassificationItem;
+using ClassificationSystem = ArchiCAD.Model.ClassificationSystem;
+using static ArchiCAD.Environment.Environment;
 
 namespace ArchiCAD.Environment
 {

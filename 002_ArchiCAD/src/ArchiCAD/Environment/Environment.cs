@@ -2,7 +2,6 @@ using ArchiCAD.Commands.Http;
 using ArchiCAD.Model;
 using ArchiCAD.Model.Attributes;
 using ArchiCAD.Model.Database;
-using ArchiCAD.Model.Pen;
 using ArchiCAD.Notification;
 using System;
 using System.Linq;

@@ -1,6 +1,8 @@
 using ArchiCAD.Commands.Http;
 using ArchiCAD.Model;
 using ArchiCAD.Notification;
+using PropertyDefinition = ArchiCAD.Model.PropertyDefinition;
+using PropertyGroup = ArchiCAD.Model.PropertyGroup;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

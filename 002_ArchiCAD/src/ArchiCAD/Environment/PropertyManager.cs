@@ -1,5 +1,9 @@
 using ArchiCAD.Model;
 using ArchiCAD.Notification;
+using ClassificationItem = ArchiCAD.Model.ClassificationItem;
+using ClassificationSystem = ArchiCAD.Model.ClassificationSystem;
+using PropertyDefinition = ArchiCAD.Model.PropertyDefinition;
+using PropertyGroup = ArchiCAD.Model.PropertyGroup;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -10,12 +10,11 @@ using ArchiCAD.Commands.Http;
 using ArchiCAD.Model;
 using ArchiCAD.Model.Database;
 using ArchiCAD.Model.Elements;
-using ArchiCAD.Model.Materials;
-using ArchiCAD.Model.Properties;
 using ArchiCAD.Model.Viewpoints;
 
 using ArchiCAD.Types;
 using ArchiCAD.Metadata;
+using static ArchiCAD.Environment.Environment;
 
 using Eto.Drawing;
 

@@ -10,6 +10,7 @@ using ArchiCAD.Model.Viewpoints;
 
 using ArchiCAD.Metadata;
 using ArchiCAD.Types;
+using static ArchiCAD.Environment.Environment;
 
 namespace ArchiCAD.Environment
 {

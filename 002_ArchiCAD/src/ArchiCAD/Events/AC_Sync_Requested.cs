@@ -1,7 +1,6 @@
 using System;
 using Rhino.Geometry;
 using Grasshopper.Kernel.Geometry;
-using ArchiCAD.Common;
 using System.Runtime.Serialization;
 
 namespace ArchiCAD.Events

@@ -18,16 +18,16 @@ namespace ArchiCAD.Params
         /// Composite input with item access, built from resource strings under the input
         /// subcategory.
         /// </summary>
-        public AC_Composite() : base(Resources.AC_Composite_Param_Name, Resources.AC_Composite_Param_Nickname, Resources.AC_Composite_Param_Description, Resources.AC_ARCHICAD, Resources.AC_Input, GH_ParamAccess.item)
+        public AC_Composite() : base(Resources.Resources.AC_Composite_Param_Name, Resources.Resources.AC_Composite_Param_Nickname, Resources.Resources.AC_Composite_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Input, GH_ParamAccess.item)
         {
             // Message the base shows when the supplied composite cannot be resolved.
-            InvalidErrorMessage = Resources.Missing_Attribute_Param_Warning_Composite;
+            InvalidErrorMessage = Resources.Resources.Missing_Attribute_Param_Warning_Composite;
         }
 
         /// <summary>
         /// Icon shown on the canvas and in the toolbar for this input.
         /// </summary>
-        protected override Bitmap Icon => Resources.Input_Param_Composite;
+        protected override Bitmap Icon => Resources.ImageResources.Input_Param_Composite;
 
         /// <summary>
         /// Grasshopper uses this id to restore saved definitions, so it must never change.

@@ -20,7 +20,7 @@ namespace ArchiCAD.Params
 		{
 			get
 			{
-				return Resources.Resources.Input_Param_Composite;
+				return ImageResources.Input_Param_Composite;
 			}
 		}
 			

@@ -27,7 +27,7 @@ namespace ArchiCAD.Params
 									Resources.Resources.AC_ARCHICAD, 
 									Resources.Resources.AC_Input, GH_ParamAccess.item) {}
 
-		protected override Bitmap Icon				{ get { return Resources.Resources.Input_Param_Favorites; } }
+		protected override Bitmap Icon				{ get { return ImageResources.Input_Param_Favorites; } }
 		public override Guid ComponentGuid			{ get { return new Guid("{268029A5-8CFC-45AB-B52C-FB6803EC4AD8}");	} }
 
 		/// <summary>

@@ -25,7 +25,7 @@ namespace ArchiCAD.Params
 		{
 			get
 			{
-				return ArchiCAD.Resources.Resources.Input_Param_Favorites;
+				return ArchiCAD.Resources.ImageResources.Input_Param_Favorites;
 			}
 		}
 

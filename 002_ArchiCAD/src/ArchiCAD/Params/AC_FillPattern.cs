@@ -16,7 +16,7 @@ namespace ArchiCAD.Params
         // =====================================================================
         protected override Bitmap Icon
         {
-            get { return Resources.Resources.Input_Param_FillPattern; }
+            get { return ImageResources.Input_Param_FillPattern; }
         }
 
         /// <summary>

@@ -17,13 +17,13 @@ namespace ArchiCAD.Params
         /// Input parameter for a single layer, accessed per item; the base takes name, nickname,
         /// description, category and subcategory from resources.
         /// </summary>
-        public AC_Layer() : base(Resources.AC_Layer_Param_Name, Resources.AC_Layer_Param_NickName, Resources.AC_Layer_Param_Description, Resources.AC_ARCHICAD, Resources.AC_Input, GH_ParamAccess.item)
+        public AC_Layer() : base(Resources.Resources.AC_Layer_Param_Name, Resources.Resources.AC_Layer_Param_NickName, Resources.Resources.AC_Layer_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Input, GH_ParamAccess.item)
         {
             // Message the base shows when the supplied layer cannot be resolved.
-            InvalidErrorMessage = Resources.Missing_Attribute_Param_Warning_Layer;
+            InvalidErrorMessage = Resources.Resources.Missing_Attribute_Param_Warning_Layer;
         }
 
-        protected override Bitmap Icon => Resources.Input_Param_Layer;
+        protected override Bitmap Icon => Resources.ImageResources.Input_Param_Layer;
 
         public override Guid ComponentGuid => new Guid("{C5D83526-A7F8-4E6D-AA59-5A11EFF99A16}");
 
@@ -43,14 +43,14 @@ namespace ArchiCAD.Params
             if (AcAttribute.Value != null && AcAttribute.Value.IsHidden)
             {
                 // A hidden layer still passes through; the user only gets a warning.
-                AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, Resources.AC_Layer_Param_Warning_Hidden);
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, Resources.Resources.AC_Layer_Param_Warning_Hidden);
             }
 
             if (AcAttribute.Value != null && AcAttribute.Value.IsLocked)
             {
                 // Checked on its own, so a layer that is both hidden and locked raises two
                 // warnings.
-                AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, Resources.AC_Layer_Param_Warning_Locked);
+                AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, Resources.Resources.AC_Layer_Param_Warning_Locked);
             }
         }
     }

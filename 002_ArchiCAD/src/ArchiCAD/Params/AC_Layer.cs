@@ -22,7 +22,7 @@ namespace ArchiCAD.Params
 		{
 			get
 			{
-				return Resources.Resources.Input_Param_Layer;
+				return ImageResources.Input_Param_Layer;
 			}
 		}
 			

@@ -17,16 +17,16 @@ namespace ArchiCAD.Params
         /// Line type input with item access; unlike the persistent line type parameter, it keeps
         /// its sources.
         /// </summary>
-        public AC_LineType() : base(Resources.AC_LineType_Param_Name, Resources.AC_LineType_Param_Nickname, Resources.AC_LineType_Param_Description, Resources.AC_ARCHICAD, Resources.AC_Input, GH_ParamAccess.item)
+        public AC_LineType() : base(Resources.Resources.AC_LineType_Param_Name, Resources.Resources.AC_LineType_Param_Nickname, Resources.Resources.AC_LineType_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Input, GH_ParamAccess.item)
         {
             // Message the base shows when the supplied line type cannot be resolved.
-            InvalidErrorMessage = Resources.Missing_Attribute_Param_Warning_Line_Type;
+            InvalidErrorMessage = Resources.Resources.Missing_Attribute_Param_Warning_Line_Type;
         }
 
         /// <summary>
         /// Icon shown on the canvas and in the toolbar for this input.
         /// </summary>
-        protected override Bitmap Icon => Resources.Input_Param_LineType;
+        protected override Bitmap Icon => Resources.ImageResources.Input_Param_LineType;
 
         /// <summary>
         /// Grasshopper uses this id to restore saved definitions, so it must never change.

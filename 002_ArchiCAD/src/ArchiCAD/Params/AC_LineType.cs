@@ -20,7 +20,7 @@ namespace ArchiCAD.Params
 		protected override Bitmap Icon
 		{
 			get {
-				return Resources.Resources.Input_Param_LineType;
+				return ImageResources.Input_Param_LineType;
 			}
 		}
 

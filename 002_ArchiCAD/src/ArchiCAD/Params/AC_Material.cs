@@ -16,7 +16,7 @@ namespace ArchiCAD.Params
         // =====================================================================
         protected override Bitmap Icon
         {
-            get { return Resources.Resources.Input_Param_Surface; }
+            get { return ImageResources.Input_Param_Surface; }
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace ArchiCAD.Params
 			this.InvalidErrorMessage = ArchiCAD.Resources.Resources.Missing_Attribute_Param_Warning_Building_Material;
 		}
 
-		protected override Bitmap Icon => ArchiCAD.Resources.Resources.Input_Param_BMaterial;
+		protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Input_Param_BMaterial;
 
 		/// <summary>
 		/// Saved documents find this param by this Guid. Changing it leaves existing files unable
@@ -49,7 +49,7 @@ namespace ArchiCAD.Params
 			this.InvalidErrorMessage = Resources.Resources.Missing_Attribute_Param_Warning_Surface;
 		}
 
-		protected override Bitmap Icon => Resources.Resources.Input_Param_Surface;
+		protected override Bitmap Icon => ImageResources.Input_Param_Surface;
 
 		/// <summary>
 		/// Identity is stored in documents, so it must stay fixed and distinct from the other
@@ -74,7 +74,7 @@ namespace ArchiCAD.Params
 			this.InvalidErrorMessage = Resources.Resources.Missing_Attribute_Param_Warning_Fill_Pattern;
 		}
 
-		protected override Bitmap Icon => Resources.Resources.Input_Param_FillPattern;
+		protected override Bitmap Icon => ImageResources.Input_Param_FillPattern;
 
 		public override Guid ComponentGuid
 		{
@@ -95,7 +95,7 @@ namespace ArchiCAD.Params
 			this.InvalidErrorMessage = Resources.Resources.Missing_Attribute_Param_Warning_ZoneCategory;
 		}
 
-		protected override Bitmap Icon => Resources.Resources.Input_Param_ZoneCat;
+		protected override Bitmap Icon => ImageResources.Input_Param_ZoneCat;
 
 		public override Guid ComponentGuid
 		{

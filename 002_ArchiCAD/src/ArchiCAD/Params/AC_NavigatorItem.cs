@@ -23,7 +23,7 @@ namespace ArchiCAD.Params
         /// </summary>
         private Types.AC_NavigatorItem mNavigatorItem = null;
 
-        protected override Bitmap Icon { get { return Resources.Resources.Input_Param_Viewpoint; } }
+        protected override Bitmap Icon { get { return ImageResources.Input_Param_Viewpoint; } }
         /// <summary>
         /// Saved scripts find this parameter by this GUID, so changing it breaks loading of
         /// existing files.
@@ -47,7 +47,7 @@ namespace ArchiCAD.Params
         /// the handlers stay attached.
         /// </summary>
         public AC_NavigatorItem()
-            : base(new GH_InstanceDescription(Resources.Resources.AC_NavigatorItem_Param_Name, Resources.Resources.AC_NavigatorItem_Param_NickName, Resources.Resources.AC_NavigatorItem_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Input))
+            : base(new GH_InstanceDescription(Resources.Resources.AC_Viewpoint_Param_Name, Resources.Resources.AC_Viewpoint_Param_NickName, Resources.Resources.AC_Viewpoint_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Input))
         {
             AC_NavigatorItemManager.Instance.NavigatorItemCreated += OnNavigatorItemCreated;
             AC_NavigatorItemManager.Instance.NavigatorItemChanged += OnNavigatorItemChanged;

@@ -16,18 +16,18 @@ namespace ArchiCAD.Params
         /// <summary>
         /// Pen input with item access; it is constructed with every source removed.
         /// </summary>
-        public AC_Pen() : base(Resources.AC_Pen_Param_Name, Resources.AC_Pen_Param_NickName, Resources.AC_Pen_Param_Description, Resources.AC_ARCHICAD, Resources.AC_Input, GH_ParamAccess.item)
+        public AC_Pen() : base(Resources.Resources.AC_Pen_Param_Name, Resources.Resources.AC_Pen_Param_NickName, Resources.Resources.AC_Pen_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Input, GH_ParamAccess.item)
         {
             // de 1000 pennen too list afhandelen is bijzonder lastig
             RemoveAllSources();
             // Message the base shows when the supplied pen cannot be resolved.
-            InvalidErrorMessage = Resources.Missing_Attribute_Param_Warning_Pen;
+            InvalidErrorMessage = Resources.Resources.Missing_Attribute_Param_Warning_Pen;
         }
 
         /// <summary>
         /// Icon shown on the canvas and in the toolbar for this input.
         /// </summary>
-        protected override Bitmap Icon => Resources.Input_Param_Pen;
+        protected override Bitmap Icon => Resources.ImageResources.Input_Param_Pen;
 
         /// <summary>
         /// Grasshopper uses this id to restore saved definitions, so it must never change.

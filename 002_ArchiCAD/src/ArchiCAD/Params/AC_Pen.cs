@@ -21,7 +21,7 @@ namespace ArchiCAD.Params
 		{
 			get
 			{
-				return Resources.Resources.Input_Param_Pen;
+				return ImageResources.Input_Param_Pen;
 			}
 		}
 			

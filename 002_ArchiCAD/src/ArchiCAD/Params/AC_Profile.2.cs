@@ -18,16 +18,16 @@ namespace ArchiCAD.Params
         /// Profile input with item access; this one keeps its sources, unlike the persistent
         /// profile parameter.
         /// </summary>
-        public AC_Profile() : base(Resources.AC_Profile_Param_Name, Resources.AC_Profile_Param_Nickname, Resources.AC_Profile_Param_Description, Resources.AC_ARCHICAD, Resources.AC_Input, GH_ParamAccess.item)
+        public AC_Profile() : base(Resources.Resources.AC_Profile_Param_Name, Resources.Resources.AC_Profile_Param_Nickname, Resources.Resources.AC_Profile_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Input, GH_ParamAccess.item)
         {
             // Message the base shows when the supplied profile cannot be resolved.
-            InvalidErrorMessage = Resources.Missing_Attribute_Param_Warning_Profile;
+            InvalidErrorMessage = Resources.Resources.Missing_Attribute_Param_Warning_Profile;
         }
 
         /// <summary>
         /// Icon shown on the canvas and in the toolbar for this input.
         /// </summary>
-        protected override Bitmap Icon => Resources.Input_Param_Profile;
+        protected override Bitmap Icon => Resources.ImageResources.Input_Param_Profile;
 
         /// <summary>
         /// Grasshopper uses this id to restore saved definitions, so it must never change.

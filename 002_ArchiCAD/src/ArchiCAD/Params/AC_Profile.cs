@@ -21,7 +21,7 @@ namespace ArchiCAD.Params
 		{
 			get
 			{
-				return Resources.Resources.Input_Param_Profile;
+				return ImageResources.Input_Param_Profile;
 			}
 		}
 			

@@ -20,7 +20,7 @@ namespace ArchiCAD.Params
 
         protected override Bitmap Icon
         {
-            get { return Resources.Resources.Input_Param_StoryPlane; }
+            get { return ImageResources.Input_Param_StoryPlane; }
         }
 
         public override Guid ComponentGuid
@@ -39,9 +39,9 @@ namespace ArchiCAD.Params
                     case 0:
                         return null;
                     case 1:
-                        return Resources.Resources.Input_Param_StoryPlane_One;
+                        return ImageResources.Input_Param_StoryPlane_One;
                     default:
-                        return Resources.Resources.Input_Param_StoryPlane_More;
+                        return ImageResources.Input_Param_StoryPlane_More;
                 }
             }
         }

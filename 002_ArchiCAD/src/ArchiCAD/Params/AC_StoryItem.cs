@@ -116,7 +116,7 @@ namespace ArchiCAD.Params
 
         #region PUBLIC INTERFACE
 
-        protected override System.Drawing.Bitmap Icon => ArchiCADResources.Input_Param_StoryPlane;
+        protected override System.Drawing.Bitmap Icon => ArchiCAD.Resources.ImageResources.Input_Param_StoryPlane;
 
         public override Guid ComponentGuid => new Guid("{AED5BFDA-F371-4FF6-B384-71418606F8C7}");
 
@@ -129,8 +129,8 @@ namespace ArchiCAD.Params
                 switch (mStoryItems.Count)
                 {
                     case    0:  return null;
-                    case    1:  return ArchiCADResources.Input_Param_StoryPlane_One;
-                    default:    return ArchiCADResources.Input_Param_StoryPlane_More;
+                    case    1:  return ArchiCAD.Resources.ImageResources.Input_Param_StoryPlane_One;
+                    default:    return ArchiCAD.Resources.ImageResources.Input_Param_StoryPlane_More;
                 }
             }
         }

@@ -22,7 +22,7 @@ namespace ArchiCAD.Params
 		{
 			get
 			{
-				return Resources.Resources.Input_Param_ZoneCat;
+				return ImageResources.Input_Param_ZoneCat;
 			}
 		}
 			

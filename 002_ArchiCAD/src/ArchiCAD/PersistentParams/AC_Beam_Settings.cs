@@ -29,6 +29,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{61F38029-CAD5-46E1-A425-4EFF22FEC8D8}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Beam;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Beam;
     }
 }

@@ -17,11 +17,11 @@ namespace ArchiCAD.PersistentParams
         /// The name comes from the type description resource; no access mode or error message is
         /// set here.
         /// </summary>
-        public AC_BuildingMaterial() : base(Resources.AC_BuildingMat_Type_Description, Resources.AC_BuildingMaterial_PersistentParam_Nickname, Resources.AC_BuildingMaterial_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        public AC_BuildingMaterial() : base(Resources.Resources.AC_BuildingMat_Type_Description, Resources.Resources.AC_BuildingMaterial_PersistentParam_Nickname, Resources.Resources.AC_BuildingMaterial_PersistentParam_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
         }
 
-        protected override Bitmap Icon => Resources.Param_BuildingMat;
+        protected override Bitmap Icon => Resources.ImageResources.Param_BuildingMat;
 
         /// <summary>
         /// A stable id that saved definitions rely on; changing it breaks existing files.

@@ -26,7 +26,7 @@ namespace ArchiCAD.PersistentParams
 		{
 			get
 			{
-				return Resources.Resources.Param_BuildingMat;
+				return ImageResources.Param_BuildingMat;
 			}
 		}
 			

@@ -18,11 +18,11 @@ namespace ArchiCAD.PersistentParams
         /// Column parameter; it is not sealed, unlike most element parameters, so it can be
         /// subclassed.
         /// </summary>
-        public AC_Column() : base(Resources.AC_Column_PersistentParam_Name, Resources.AC_Column_PersistentParam_NickName, Resources.AC_Column_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        public AC_Column() : base(Resources.Resources.AC_Column_PersistentParam_Name, Resources.Resources.AC_Column_PersistentParam_NickName, Resources.Resources.AC_Column_PersistentParam_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
         }
 
-        protected override Bitmap Icon => Resources.AC_Column_PersistentParam_Icon; //Bmp
+        protected override Bitmap Icon => Resources.ImageResources.AC_Column_PersistentParam_Icon; //Bmp
         /// <summary>
         /// A stable id that saved definitions rely on; changing it breaks existing files.
         /// </summary>

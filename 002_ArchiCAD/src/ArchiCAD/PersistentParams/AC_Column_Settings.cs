@@ -28,6 +28,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{C7BBA820-45C8-4664-8E1D-756F909C96FF}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Column;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Column;
     }
 }

@@ -17,11 +17,11 @@ namespace ArchiCAD.PersistentParams
         /// <summary>
         /// Built from composite resources under the parameters subcategory.
         /// </summary>
-        public AC_Composite() : base(Resources.AC_Composite_PersistentParam_Name, Resources.AC_Composite_Param_Nickname, Resources.AC_Composite_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        public AC_Composite() : base(Resources.Resources.AC_Composite_PersistentParam_Name, Resources.Resources.AC_Composite_Param_Nickname, Resources.Resources.AC_Composite_PersistentParam_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
         }
 
-        protected override Bitmap Icon => Resources.Param_Composite;
+        protected override Bitmap Icon => Resources.ImageResources.Param_Composite;
 
         /// <summary>
         /// A stable id that saved definitions rely on; keep it fixed.

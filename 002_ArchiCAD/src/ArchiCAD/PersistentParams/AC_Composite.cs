@@ -22,7 +22,7 @@ namespace ArchiCAD.PersistentParams
     public sealed class AC_Composite : AC_Attr<ArchiCAD.Types.AC_Composite>
     {
         #region override defaults
-        protected override Bitmap Icon => Resources.Resources.Param_Composite;
+        protected override Bitmap Icon => Resources.ImageResources.Param_Composite;
         public override Guid ComponentGuid => new Guid("{88116956-A450-4A05-B22E-CEB58B02A7E3}");
         #endregion
 

@@ -18,11 +18,11 @@ namespace ArchiCAD.PersistentParams
         /// Curtain wall parameter; not sealed, and its icon resource is named Curtain rather than
         /// CurtainWall.
         /// </summary>
-        public AC_CurtainWall() : base(Resources.AC_CurtainWall_PersistentParam_Name, Resources.AC_CurtainWall_PersistentParam_NickName, Resources.AC_CurtainWall_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        public AC_CurtainWall() : base(Resources.Resources.AC_CurtainWall_PersistentParam_Name, Resources.Resources.AC_CurtainWall_PersistentParam_NickName, Resources.Resources.AC_CurtainWall_PersistentParam_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
         }
 
-        protected override Bitmap Icon => Resources.AC_Curtain_PersistentParam_Icon;
+        protected override Bitmap Icon => Resources.ImageResources.AC_Curtain_PersistentParam_Icon;
         /// <summary>
         /// A stable id that saved definitions rely on; changing it breaks existing files.
         /// </summary>

@@ -28,6 +28,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{7FC5924C-EA74-44E6-8712-B62123B31645}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_CWFrame;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_CWFrame;
     }
 }

@@ -29,6 +29,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{E33FFE64-FF0F-4EE9-B441-D151C2E8150D}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_CWPanel;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_CWPanel;
     }
 }

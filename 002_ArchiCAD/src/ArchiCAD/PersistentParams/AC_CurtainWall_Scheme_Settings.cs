@@ -29,6 +29,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{439333B0-0057-4C6E-8AD9-CEA17F872913}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_CWScheme;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_CWScheme;
     }
 }

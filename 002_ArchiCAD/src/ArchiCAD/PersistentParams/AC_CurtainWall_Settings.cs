@@ -29,6 +29,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{1B87DE79-EF19-47C6-A2B3-6FCA4CF21CDB}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_CW;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_CW;
     }
 }

@@ -30,7 +30,7 @@ namespace ArchiCAD.PersistentParams
 		#endregion
 
 		#region Properties
-		protected override Bitmap Icon				{ get { return Resources.Resources.AC_Polyline_PersistentParam_Icon;  } }
+		protected override Bitmap Icon				{ get { return ImageResources.AC_Polyline_PersistentParam_Icon;  } }
 		public override Guid ComponentGuid			{ get { return new Guid("{3F07C65C-FC35-402F-AD4F-EE0F00B5B43E}");	  } }
 
 		#endregion

@@ -1,4 +1,3 @@
-using ArchiCAD.GeometricTypes;
 using ArchiCAD.Resources;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;

@@ -27,6 +27,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{19A2515D-E5B3-4EA1-BB5E-0AE08F1C6299}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Door;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Door;
     }
 }

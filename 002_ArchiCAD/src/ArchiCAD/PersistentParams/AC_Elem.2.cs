@@ -19,7 +19,7 @@ namespace ArchiCAD.PersistentParams
         /// Generic element parameter typed on the element interface, so any element type can be
         /// held.
         /// </summary>
-        public AC_Elem() : base("Tdodo", "Tdodo", "Tdodo", Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        public AC_Elem() : base("Tdodo", "Tdodo", "Tdodo", Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
         }
 

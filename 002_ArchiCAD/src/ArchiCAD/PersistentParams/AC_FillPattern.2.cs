@@ -18,11 +18,11 @@ namespace ArchiCAD.PersistentParams
         /// Built from fill pattern resources under the parameters subcategory; no access mode is
         /// passed.
         /// </summary>
-        public AC_FillPattern() : base(Resources.AC_FillPattern_PersistentParam_Name, Resources.AC_FillPattern_PersistentParam_Nickname, Resources.AC_FillPattern_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        public AC_FillPattern() : base(Resources.Resources.AC_FillPattern_PersistentParam_Name, Resources.Resources.AC_FillPattern_PersistentParam_Nickname, Resources.Resources.AC_FillPattern_PersistentParam_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
         }
 
-        protected override Bitmap Icon => Resources.Param_FillPattern;
+        protected override Bitmap Icon => Resources.ImageResources.Param_FillPattern;
 
         /// <summary>
         /// A stable id that saved definitions rely on; changing it breaks existing files.

@@ -23,7 +23,7 @@ namespace ArchiCAD.PersistentParams
     /// </summary>
     public sealed class AC_FillPattern : AC_Attr<Types.AC_FillPattern>
     {
-        protected override Bitmap Icon => Resources.Resources.Param_FillPattern;
+        protected override Bitmap Icon => ImageResources.Param_FillPattern;
 
         /// <summary>
         /// Saved definitions find this parameter by this GUID, so changing it stops existing files

@@ -31,6 +31,6 @@ namespace ArchiCAD.PersistentParams
         /// <summary>
         /// Uses the Param_Settings_Fill icon rather than one named after the class.
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Fill;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Fill;
     }
 }

@@ -17,11 +17,11 @@ namespace ArchiCAD.PersistentParams
         /// <summary>
         /// Built from layer resources under the parameters subcategory.
         /// </summary>
-        public AC_Layer() : base(Resources.AC_Layer_PersistentParam_Name, Resources.AC_Layer_PersistentParam_Nickname, Resources.AC_Layer_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        public AC_Layer() : base(Resources.Resources.AC_Layer_PersistentParam_Name, Resources.Resources.AC_Layer_PersistentParam_Nickname, Resources.Resources.AC_Layer_PersistentParam_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
         }
 
-        protected override Bitmap Icon => Resources.Param_Layer;
+        protected override Bitmap Icon => Resources.ImageResources.Param_Layer;
 
         /// <summary>
         /// A stable id that saved definitions rely on; keep it fixed.

@@ -24,7 +24,7 @@ namespace ArchiCAD.PersistentParams
     /// </summary>
     public sealed class AC_Layer : AC_Attr<Types.AC_Layer>
     {
-        protected override Bitmap Icon => Resources.Resources.Param_Layer;
+        protected override Bitmap Icon => ImageResources.Param_Layer;
 
         /// <summary>
         /// This GUID is how saved definitions recognise the parameter. Changing it orphans existing

@@ -16,12 +16,12 @@ namespace ArchiCAD.PersistentParams
         /// <summary>
         /// Built from line type resources under the parameters subcategory.
         /// </summary>
-        public AC_LineType() : base(Resources.AC_LineType_PersistentParam_Name, Resources.AC_LineType_PersistentParam_Nickname, Resources.AC_LineType_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        public AC_LineType() : base(Resources.Resources.AC_LineType_PersistentParam_Name, Resources.Resources.AC_LineType_PersistentParam_Nickname, Resources.Resources.AC_LineType_PersistentParam_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
             RemoveAllSources(); //de 1000 lijntypen too list afhandelen is bijzonder lastig
         }
 
-        protected override Bitmap Icon => Resources.Param_LineType;
+        protected override Bitmap Icon => Resources.ImageResources.Param_LineType;
 
         /// <summary>
         /// A stable id that saved definitions rely on; keep it fixed.

@@ -22,7 +22,7 @@ namespace ArchiCAD.PersistentParams
     public sealed class AC_LineType : AC_Attr<ArchiCAD.Types.AC_LineType>
     {
         #region override defaults
-        protected override Bitmap Icon => Resources.Resources.Param_LineType;
+        protected override Bitmap Icon => Resources.ImageResources.Param_LineType;
         public override Guid ComponentGuid => new Guid("{D78C5F8A-47CF-40EA-842B-7BB85E250409}");
         #endregion
 

@@ -20,7 +20,7 @@ namespace ArchiCAD.PersistentParams
         {
         }
 
-        protected override Bitmap Icon => Resources.Resources.Param_Surface;
+        protected override Bitmap Icon => Resources.ImageResources.Param_Surface;
 
         /// <summary>
         /// A stable id that saved definitions rely on; changing it breaks existing files.

@@ -26,7 +26,7 @@ namespace ArchiCAD.PersistentParams
 		{
 			get
 			{
-				return Resources.Resources.Param_Surface;
+				return ImageResources.Param_Surface;
 			}
 		}
 		

@@ -28,6 +28,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{8835DBB9-C1FA-4DBC-9010-7D92365232BF}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Mesh;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Mesh;
     }
 }

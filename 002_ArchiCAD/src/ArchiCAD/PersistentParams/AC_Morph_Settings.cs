@@ -27,6 +27,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{DC8D8D56-AB7C-495E-87E8-3CCB6246DFF0}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Morph;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Morph;
     }
 }

@@ -19,7 +19,7 @@ namespace ArchiCAD.PersistentParams
 
         protected override Bitmap Icon
         {
-            get { return Resources.Resources.Param_2DViewpoint; }
+            get { return ImageResources.Param_2DViewpoint; }
         }
 
         public override Guid ComponentGuid

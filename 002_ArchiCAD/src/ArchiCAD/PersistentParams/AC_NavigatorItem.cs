@@ -20,7 +20,7 @@ namespace ArchiCAD.PersistentParams
 {
     public sealed class AC_NavigatorItem : AC_PersistentParam<Types.AC_NavigatorItem>
     {
-        protected override Bitmap Icon { get => Resources.Resources.Param_2DViewpoint; }
+        protected override Bitmap Icon { get => ImageResources.Param_2DViewpoint; }
         public override Guid ComponentGuid { get => new Guid("{8F8BA370-E61E-48D0-925E-87F05B94FCE0}"); }
         /// <summary>
         /// Kept hidden, so the parameter is reached through other components rather than the
@@ -36,9 +36,9 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public AC_NavigatorItem() : base(
             new GH_InstanceDescription(
-                Resources.Resources.AC_NavigatorItem_PersistentParam_Name,
-                Resources.Resources.AC_NavigatorItem_PersistentParam_NickName,
-                Resources.Resources.AC_NavigatorItem_PersistentParam_Description,
+                Resources.Resources.AC_Viewpoint_PersistentParam_Name,
+                Resources.Resources.AC_Viewpoint_PersistentParam_NickName,
+                Resources.Resources.AC_Viewpoint_PersistentParam_Description,
                 Resources.Resources.AC_ARCHICAD,
                 Resources.Resources.AC_Parameters))
         {
@@ -243,19 +243,19 @@ namespace ArchiCAD.PersistentParams
         {
             GH_HtmlFormatter formatter = new GH_HtmlFormatter(this)
             {
-                Title = Resources.Resources.AC_NavigatorItem_PersistentParam_Html_Title,
-                Description = Resources.Resources.AC_NavigatorItem_PersistentParam_Html_Description
+                Title = Resources.Resources.AC_Viewpoint_PersistentParam_Html_Title,
+                Description = Resources.Resources.AC_Viewpoint_PersistentParam_Html_Description
             };
 
-            formatter.AddRemark(Resources.Resources.AC_NavigatorItem_PersistentParam_Html_Remark1,
+            formatter.AddRemark(Resources.Resources.AC_Viewpoint_PersistentParam_Html_Remark1,
                                 GH_HtmlFormatterPalette.Neutral,
                                 GH_HtmlFormatterPalette.Info);
 
-            formatter.AddRemark(Resources.Resources.AC_NavigatorItem_PersistentParam_Html_Remark2,
+            formatter.AddRemark(Resources.Resources.AC_Viewpoint_PersistentParam_Html_Remark2,
                                 GH_HtmlFormatterPalette.Neutral,
                                 GH_HtmlFormatterPalette.Info);
 
-            formatter.AddRemark(Resources.Resources.AC_NavigatorItem_PersistentParam_Html_Remark3,
+            formatter.AddRemark(Resources.Resources.AC_Viewpoint_PersistentParam_Html_Remark3,
                                 GH_HtmlFormatterPalette.Neutral,
                                 GH_HtmlFormatterPalette.Info);
 

@@ -16,7 +16,7 @@ namespace ArchiCAD.PersistentParams
         /// <summary>
         /// No constructor is declared, so the base parameterless constructor supplies the names.
         /// </summary>
-        protected override Bitmap Icon => Resources.ACObjectParam; //Bmp
+        protected override Bitmap Icon => Resources.ImageResources.ACObjectParam; //Bmp
         /// <summary>
         /// A stable id that saved definitions rely on; keep it fixed.
         /// </summary>

@@ -27,6 +27,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{0A0051E8-B434-48C8-95B6-25BAF829B616}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Object;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Object;
     }
 }

@@ -16,11 +16,11 @@ namespace ArchiCAD.PersistentParams
         /// <summary>
         /// Built from pen resources under the parameters subcategory.
         /// </summary>
-        public AC_Pen() : base(Resources.AC_Pen_PersistentParam_Name, Resources.AC_Pen_PersistentParam_Nickname, Resources.AC_Pen_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        public AC_Pen() : base(Resources.Resources.AC_Pen_PersistentParam_Name, Resources.Resources.AC_Pen_PersistentParam_Nickname, Resources.Resources.AC_Pen_PersistentParam_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
         }
 
-        protected override Bitmap Icon => Resources.Param_Pen;
+        protected override Bitmap Icon => Resources.ImageResources.Param_Pen;
 
         /// <summary>
         /// A stable id that saved definitions rely on; keep it fixed.

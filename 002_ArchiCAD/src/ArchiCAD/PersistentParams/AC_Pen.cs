@@ -24,7 +24,7 @@ namespace ArchiCAD.PersistentParams
     /// </summary>
     public sealed class AC_Pen : AC_Attr<Types.AC_Pen>
     {
-        protected override Bitmap Icon => Resources.Resources.Param_Pen;
+        protected override Bitmap Icon => ImageResources.Param_Pen;
 
         /// <summary>
         /// Saved definitions reference this parameter by this GUID, so it has to remain unchanged.

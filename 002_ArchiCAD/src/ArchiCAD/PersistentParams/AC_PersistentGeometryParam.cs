@@ -1,6 +1,5 @@
 using ArchiCAD.Base;
 using ArchiCAD.Commands;
-using ArchiCAD.GeometricTypes;
 using ArchiCAD.Resources;
 using ArchiCAD.Types;
 using Grasshopper.Kernel;

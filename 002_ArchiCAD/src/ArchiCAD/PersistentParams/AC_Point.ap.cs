@@ -29,7 +29,7 @@ namespace ArchiCAD.PersistentParams
 		#endregion
 
 		#region Properties
-		protected override Bitmap Icon				{ get { return Resources.Resources.ACPoint; } }
+		protected override Bitmap Icon				{ get { return ImageResources.ACPoint; } }
 		public override Guid ComponentGuid			{ get { return new Guid("{3088C7B9-1C82-4316-8932-956879807557}"); } }
 
 		#endregion

@@ -17,7 +17,6 @@ using System.Windows.Forms;
 namespace ArchiCAD.PersistentParams
 {
     using ParamType = Types.AC_Point;
-    using AC_Utility = ArchiCAD.Utility.AC_Utility;
 
     /// <summary>
     /// Point parameter that is filled by picking points in the application. Collected points are

@@ -18,11 +18,11 @@ namespace ArchiCAD.PersistentParams
         /// Polyline parameter; its display name comes from the 2D curve ToString resource, not a
         /// persistent-parameter name.
         /// </summary>
-        public AC_Polyline() : base(Resources.AC_Polyline_ToString__2D_Curve, Resources.AC_Polyline_PersistentParam_NickName, Resources.AC_Polyline_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        public AC_Polyline() : base(Resources.Resources.AC_Polyline_ToString__2D_Curve, Resources.Resources.AC_Polyline_PersistentParam_NickName, Resources.Resources.AC_Polyline_PersistentParam_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
         }
 
-        protected override Bitmap Icon => Resources.AC_Polyline_PersistentParam_Icon; //Bmp
+        protected override Bitmap Icon => Resources.ImageResources.AC_Polyline_PersistentParam_Icon; //Bmp
         /// <summary>
         /// A stable id that saved definitions rely on; changing it breaks existing files.
         /// </summary>

@@ -27,6 +27,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{F129B3DC-A1C5-418A-B6D5-ABFCF41CB900}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Polyline;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Polyline;
     }
 }

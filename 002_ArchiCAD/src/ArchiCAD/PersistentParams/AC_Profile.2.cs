@@ -16,12 +16,12 @@ namespace ArchiCAD.PersistentParams
         /// <summary>
         /// Built from profile resources under the parameters subcategory.
         /// </summary>
-        public AC_Profile() : base(Resources.AC_Profile_PersistentParam_Name, Resources.AC_Profile_PersistentParam_Nickname, Resources.AC_Profile_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        public AC_Profile() : base(Resources.Resources.AC_Profile_PersistentParam_Name, Resources.Resources.AC_Profile_PersistentParam_Nickname, Resources.Resources.AC_Profile_PersistentParam_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
             RemoveAllSources(); //de 1000 profiels too list afhandelen is bijzonder lastig
         }
 
-        protected override Bitmap Icon => Resources.Param_Profile4;
+        protected override Bitmap Icon => Resources.ImageResources.Param_Profile4;
 
         /// <summary>
         /// A stable id that saved definitions rely on; keep it fixed.

@@ -22,7 +22,7 @@ namespace ArchiCAD.PersistentParams
     public sealed class AC_Profile : AC_Attr<ArchiCAD.Types.AC_Profile>
     {
         #region override defaults
-        protected override Bitmap Icon => Resources.Resources.Param_Profile4;
+        protected override Bitmap Icon => Resources.ImageResources.Param_Profile4;
         public override Guid ComponentGuid => new Guid("{8A891FBF-FC7F-4A64-AB28-721A5B8B48C6}");
         #endregion
 

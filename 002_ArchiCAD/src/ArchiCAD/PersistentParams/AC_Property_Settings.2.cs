@@ -28,6 +28,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{82B61E9B-D5B3-4395-B2B1-1FB7E4534C4F}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Property;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Property;
     }
 }

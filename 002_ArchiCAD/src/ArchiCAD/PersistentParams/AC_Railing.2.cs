@@ -24,7 +24,7 @@ namespace ArchiCAD.PersistentParams
             Resources.Resources.AC_Parameters)
         { }
 
-        protected override Bitmap Icon => Resources.Resources.Param_Railing;
+        protected override Bitmap Icon => ImageResources.Param_Railing;
 
         /// <summary>
         /// Saved definitions find this param by this GUID. It must stay fixed and must not be

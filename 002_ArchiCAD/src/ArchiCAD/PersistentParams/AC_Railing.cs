@@ -23,7 +23,7 @@ namespace ArchiCAD.PersistentParams
     public sealed class AC_Railing : AC_Elem<ArchiCAD.Types.AC_Railing>
     {
         #region override defaults
-        protected override Bitmap Icon => Resources.Resources.Param_Railing;
+        protected override Bitmap Icon => ImageResources.Param_Railing;
         public override Guid ComponentGuid => new Guid("{83984308-46FB-4383-8CA1-7ABA1D28A822}");
 
         /// <summary>

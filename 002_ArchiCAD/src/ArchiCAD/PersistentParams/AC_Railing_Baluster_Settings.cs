@@ -30,7 +30,7 @@ namespace ArchiCAD.PersistentParams
         }
         protected override Bitmap Icon
         {
-            get { return Resources.Resources.ErrorIcon; }
+            get { return ImageResources.ErrorIcon; }
         }
 
     }

@@ -20,7 +20,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("F0654AFE-6449-4BDE-A972-A426F8FED7B8"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_HandrailConnection_Settings()
             : base(Resources.Resources.AC_Settings_Railing_HandrailConnection_Param_Name, Resources.Resources.AC_Settings_Railing_HandrailConnection_Param_Nickname, Resources.Resources.AC_Settings_Railing_HandrailConnection_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

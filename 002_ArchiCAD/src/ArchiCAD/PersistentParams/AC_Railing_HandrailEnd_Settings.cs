@@ -20,7 +20,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("6849DE4F-EF48-4213-9750-5635575E5682"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_HandrailEnd_Settings()
             : base(Resources.Resources.AC_Settings_Railing_HandrailEnd_Param_Name, Resources.Resources.AC_Settings_Railing_HandrailEnd_Param_Nickname, Resources.Resources.AC_Settings_Railing_HandrailEnd_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

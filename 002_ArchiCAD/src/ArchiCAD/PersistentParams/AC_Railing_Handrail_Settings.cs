@@ -20,7 +20,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("414DA32A-21B1-4E82-9F3A-A496A9E0B21B"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_Handrail_Settings()
             : base(Resources.Resources.AC_Settings_Railing_Handrail_Param_Name, Resources.Resources.AC_Settings_Railing_Handrail_Param_Nickname, Resources.Resources.AC_Settings_Railing_Handrail_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

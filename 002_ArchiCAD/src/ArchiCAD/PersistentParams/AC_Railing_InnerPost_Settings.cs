@@ -20,7 +20,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("F332C800-2419-4055-946B-0D05AF2688A6"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_InnerPost_Settings()
             : base(Resources.Resources.AC_Settings_Railing_InnerPost_Param_Name, Resources.Resources.AC_Settings_Railing_InnerPost_Param_Nickname, Resources.Resources.AC_Settings_Railing_InnerPost_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

@@ -19,7 +19,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("32620105-EF76-4EB8-A003-628604E8D8AF"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_Node_Settings()
             : base(Resources.Resources.AC_Settings_Railing_Node_Param_Name, Resources.Resources.AC_Settings_Railing_Node_Param_Nickname, Resources.Resources.AC_Settings_Railing_Node_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

@@ -19,7 +19,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("284FBB0C-FD9C-48E4-983E-BCD734561CAB"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_Panel_Settings()
             : base(Resources.Resources.AC_Settings_Railing_Panel_Param_Name, Resources.Resources.AC_Settings_Railing_Panel_Param_Nickname, Resources.Resources.AC_Settings_Railing_Panel_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

@@ -20,7 +20,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("FF7795D8-7A2A-41AC-92DC-9B68BA058BBA"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_Pattern_Settings()
             : base(Resources.Resources.AC_Settings_Railing_Pattern_Param_Name, Resources.Resources.AC_Settings_Railing_Pattern_Param_Nickname, Resources.Resources.AC_Settings_Railing_Pattern_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

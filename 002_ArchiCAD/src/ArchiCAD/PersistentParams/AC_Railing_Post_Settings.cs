@@ -19,7 +19,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("69EEBB9D-0D0B-4E6B-BCF9-1D78AC9B6569"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_Post_Settings()
             : base(Resources.Resources.AC_Settings_Railing_Post_Param_Name, Resources.Resources.AC_Settings_Railing_Post_Param_Nickname, Resources.Resources.AC_Settings_Railing_Post_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

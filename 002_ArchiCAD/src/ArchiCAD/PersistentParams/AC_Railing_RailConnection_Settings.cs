@@ -20,7 +20,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("7A95A1A1-5CAF-4A38-A704-536D5E4B6D6E"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_RailConnection_Settings()
             : base(Resources.Resources.AC_Settings_Railing_RailConnection_Param_Name, Resources.Resources.AC_Settings_Railing_RailConnection_Param_Nickname, Resources.Resources.AC_Settings_Railing_RailConnection_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

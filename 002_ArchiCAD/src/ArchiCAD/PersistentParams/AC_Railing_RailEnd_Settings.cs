@@ -20,7 +20,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("8DA97AA8-0D30-4ECD-818F-E04BC06A282F"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_RailEnd_Settings()
             : base(Resources.Resources.AC_Settings_Railing_RailEnd_Param_Name, Resources.Resources.AC_Settings_Railing_RailEnd_Param_Nickname, Resources.Resources.AC_Settings_Railing_RailEnd_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

@@ -19,7 +19,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("5AAEE3C0-5363-4574-B5EF-FD4BE0B7494A"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_Rail_Settings()
             : base(Resources.Resources.AC_Settings_Railing_Rail_Param_Name, Resources.Resources.AC_Settings_Railing_Rail_Param_Nickname, Resources.Resources.AC_Settings_Railing_Rail_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

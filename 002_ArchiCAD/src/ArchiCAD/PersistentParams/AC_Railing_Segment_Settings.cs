@@ -20,7 +20,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("185EA22A-48B8-4132-8772-74F0B6F6993F"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_Segment_Settings()
             : base(Resources.Resources.AC_Settings_Railing_Segment_Param_Name, Resources.Resources.AC_Settings_Railing_Segment_Param_Nickname, Resources.Resources.AC_Settings_Railing_Segment_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

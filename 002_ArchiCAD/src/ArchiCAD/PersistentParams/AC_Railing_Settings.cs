@@ -27,6 +27,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{8278C144-D188-44FC-A985-1C23035EA9D7}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Railing;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Railing;
     }
 }

@@ -20,7 +20,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("65A80D3D-7740-4C7C-9EAF-FE42F530A69D"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_ToprailConnection_Settings()
             : base(Resources.Resources.AC_Settings_Railing_ToprailConnection_Param_Name, Resources.Resources.AC_Settings_Railing_ToprailConnection_Param_Nickname, Resources.Resources.AC_Settings_Railing_ToprailConnection_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

@@ -20,7 +20,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("B0D01B7F-33A8-4E4E-A86C-1F11AE129E4F"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_ToprailEnd_Settings()
             : base(Resources.Resources.AC_Settings_Railing_ToprailEnd_Param_Name, Resources.Resources.AC_Settings_Railing_ToprailEnd_Param_Nickname, Resources.Resources.AC_Settings_Railing_ToprailEnd_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

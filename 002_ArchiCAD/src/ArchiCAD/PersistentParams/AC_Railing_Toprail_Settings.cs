@@ -20,7 +20,7 @@ namespace ArchiCAD.PersistentParams
         /// existing files.
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("C8D3FB83-EDAC-42B5-944C-DAF3F87ABA92"); } }
-        override protected Bitmap Icon { get { return Resources.Resources.ErrorIcon; } }
+        override protected Bitmap Icon { get { return ImageResources.ErrorIcon; } }
 
         public AC_Railing_Toprail_Settings()
             : base(Resources.Resources.AC_Settings_Railing_Toprail_Param_Name, Resources.Resources.AC_Settings_Railing_Toprail_Param_Nickname, Resources.Resources.AC_Settings_Railing_Toprail_Param_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Setting_Params)

@@ -26,7 +26,7 @@ namespace ArchiCAD.PersistentParams
             Resources.Resources.AC_Parameters)
         { }
 
-        protected override Bitmap Icon => Resources.Resources.AC_Shell_PersistentParam_Icon;
+        protected override Bitmap Icon => ImageResources.AC_Shell_PersistentParam_Icon;
 
         /// <summary>
         /// Persisted GUID. Saved definitions depend on it staying exactly this value.

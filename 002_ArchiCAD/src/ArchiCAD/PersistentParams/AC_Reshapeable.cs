@@ -22,7 +22,7 @@ namespace ArchiCAD.PersistentParams
     public sealed class AC_Reshapeable : AC_Elem<ArchiCAD.Types.IAC_Reshapeable>
     {
         #region override defaults
-        protected override Bitmap Icon => Resources.Resources.AC_Shell_PersistentParam_Icon;
+        protected override Bitmap Icon => ImageResources.AC_Shell_PersistentParam_Icon;
         public override Guid ComponentGuid => new Guid("{D83818F7-21F6-4FAD-BE50-4F54B9322BBF}");
 
         public override GH_Exposure Exposure => GH_Exposure.hidden;
@@ -46,7 +46,7 @@ namespace ArchiCAD.PersistentParams
         /// <summary>
         /// An interface cannot be constructed, so no default instance exists; callers get null.
         /// </summary>
-        protected override IAC_Reshapeable InstantiateT()
+        protected override Types.IAC_Reshapeable InstantiateT()
         {
             return null;
         }

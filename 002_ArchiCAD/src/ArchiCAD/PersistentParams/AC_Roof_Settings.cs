@@ -27,6 +27,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{898BD58B-19AC-4B79-A593-8B5E05801FCB}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Roof;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Roof;
     }
 }

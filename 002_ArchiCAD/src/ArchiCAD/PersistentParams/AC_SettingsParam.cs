@@ -20,7 +20,7 @@ namespace ArchiCAD.PersistentParams
             base(new GH_InstanceDescription(name, nickname, description, category, subcategory))
         { }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Settings_Param_General;
+        protected override System.Drawing.Bitmap Icon => Resources.ImageResources.Settings_Param_General;
 
         /// <summary>
         /// Guid.Empty is not a usable identity. Every concrete subclass shown here overrides it

@@ -18,11 +18,11 @@ namespace ArchiCAD.PersistentParams
         /// Shell parameter; the base handles geometry, and this class supplies only its identity
         /// and resources.
         /// </summary>
-        public AC_Shell() : base(Resources.AC_Shell_PersistentParam_Name, Resources.AC_Shell_PersistentParam_NickName, Resources.AC_Shell_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        public AC_Shell() : base(Resources.Resources.AC_Shell_PersistentParam_Name, Resources.Resources.AC_Shell_PersistentParam_NickName, Resources.Resources.AC_Shell_PersistentParam_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
         }
 
-        protected override Bitmap Icon => Resources.AC_Shell_PersistentParam_Icon; //Bmp
+        protected override Bitmap Icon => Resources.ImageResources.AC_Shell_PersistentParam_Icon; //Bmp
         /// <summary>
         /// A stable id that saved definitions rely on; changing it breaks existing files.
         /// </summary>

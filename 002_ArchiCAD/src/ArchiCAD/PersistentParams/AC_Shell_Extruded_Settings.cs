@@ -27,6 +27,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{5CC0AF80-3FFD-47F4-AD8B-344947FAC29C}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_ShellExtr;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_ShellExtr;
     }
 }

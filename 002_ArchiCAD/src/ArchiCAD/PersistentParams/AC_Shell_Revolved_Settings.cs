@@ -28,6 +28,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{EE31EAB5-0F8D-4728-88F8-FF03A6E51AE4}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_ShellRev;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_ShellRev;
     }
 }

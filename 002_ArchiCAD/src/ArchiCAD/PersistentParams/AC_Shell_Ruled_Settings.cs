@@ -31,6 +31,6 @@ namespace ArchiCAD.PersistentParams
         /// Uses the generic Param_Settings_Shell icon, while the extruded and revolved variants use
         /// their own.
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Shell;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Shell;
     }
 }

@@ -17,11 +17,11 @@ namespace ArchiCAD.PersistentParams
         /// Slab parameter; the base handles geometry, and this class supplies only its identity and
         /// resources.
         /// </summary>
-        public AC_Slab() : base(Resources.AC_Slab_PersistentParam_Name, Resources.AC_Slab_PersistentParam_NickName, Resources.AC_Slab_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        public AC_Slab() : base(Resources.Resources.AC_Slab_PersistentParam_Name, Resources.Resources.AC_Slab_PersistentParam_NickName, Resources.Resources.AC_Slab_PersistentParam_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
         }
 
-        protected override Bitmap Icon => Resources.AC_Slab_PersistentParam_Icon; //Bmp
+        protected override Bitmap Icon => Resources.ImageResources.AC_Slab_PersistentParam_Icon; //Bmp
         /// <summary>
         /// A stable id that saved definitions rely on; changing it breaks existing files.
         /// </summary>

@@ -27,6 +27,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{B8FBE758-CA0B-47C4-86FA-A25652877C0B}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Slab;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Slab;
     }
 }

@@ -24,7 +24,7 @@ namespace ArchiCAD.PersistentParams
             Resources.Resources.AC_Parameters)
         { }
 
-        protected override Bitmap Icon => Resources.Resources.AC_Spline_PersistentParam_Icon;
+        protected override Bitmap Icon => ImageResources.AC_Spline_PersistentParam_Icon;
 
         /// <summary>
         /// Persisted identity of the param. Editing it orphans existing definitions that reference

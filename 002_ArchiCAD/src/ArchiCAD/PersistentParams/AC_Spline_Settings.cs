@@ -27,6 +27,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{EE68BBBA-A623-43A7-8B40-5E7CBA18EC92}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Spline;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Spline;
     }
 }

@@ -24,7 +24,7 @@ namespace ArchiCAD.PersistentParams
             Resources.Resources.AC_Parameters)
         { }
 
-        protected override Bitmap Icon => Resources.Resources.Param_Stair;
+        protected override Bitmap Icon => ImageResources.Param_Stair;
 
         /// <summary>
         /// Grasshopper matches saved definitions by this GUID, so changing it breaks reloading. A

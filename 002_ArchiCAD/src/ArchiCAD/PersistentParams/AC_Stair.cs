@@ -22,7 +22,7 @@ namespace ArchiCAD.PersistentParams
     public sealed class AC_Stair : AC_Elem<ArchiCAD.Types.AC_Stair>
     {
         #region override defaults
-        protected override Bitmap Icon => Resources.Resources.Param_Stair;
+        protected override Bitmap Icon => ImageResources.Param_Stair;
         public override Guid ComponentGuid => new Guid("{EAAEEFBA-B053-42DF-A6CD-02641F08D1AF}");
 
         /// <summary>

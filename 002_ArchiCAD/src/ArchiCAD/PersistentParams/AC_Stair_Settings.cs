@@ -27,6 +27,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{F889850F-F856-4B87-B8FC-EB76AB820906}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Stair;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Stair;
     }
 }

@@ -32,6 +32,6 @@ namespace ArchiCAD.PersistentParams
         /// Shows ErrorIcon on the canvas. Every other settings param shown here uses a
         /// Param_Settings_* image instead.
         /// </summary>
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.ErrorIcon;
+        protected override System.Drawing.Bitmap Icon => ImageResources.ErrorIcon;
     }
 }

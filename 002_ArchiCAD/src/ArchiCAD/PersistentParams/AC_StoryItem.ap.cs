@@ -21,7 +21,7 @@ namespace ArchiCAD.PersistentParams
     /// </summary>
     public sealed class AC_StoryItem : AC_PersistentParam<Types.AC_StoryItem>
     {
-		protected override Bitmap Icon				{ get { return Resources.Resources.Param_Story; } }
+		protected override Bitmap Icon				{ get { return ImageResources.Param_Story; } }
 		public override Guid ComponentGuid			{ get { return new Guid("{82FBC29B-7C1C-4EBD-AC54-822C848E4433}"); } }
 		public override bool IconCapableUI			{ get { return false; } }
 

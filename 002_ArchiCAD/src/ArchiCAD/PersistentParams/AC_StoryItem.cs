@@ -29,7 +29,7 @@ namespace ArchiCAD.PersistentParams
 		{
 			get
 			{
-				return ArchiCAD.Resources.Resources.Param_Story;
+				return ArchiCAD.Resources.ImageResources.Param_Story;
 			}
 		}
 

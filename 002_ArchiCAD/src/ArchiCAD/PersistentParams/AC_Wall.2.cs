@@ -23,7 +23,7 @@ namespace ArchiCAD.PersistentParams
            Resources.Resources.AC_WallPersistentGeometryParam_AC_WallPersistentGeometryParam_Parameters)
         { }
 
-        protected override Bitmap Icon => Resources.Resources.AC_Wall_PersistentParam_Icon;
+        protected override Bitmap Icon => ImageResources.AC_Wall_PersistentParam_Icon;
 
         /// <summary>
         /// Fixed identity used by Grasshopper when it reads saved files. It must never change once

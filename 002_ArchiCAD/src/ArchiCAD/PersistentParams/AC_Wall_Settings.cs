@@ -27,6 +27,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{607BFD80-0513-4A8B-AF99-2D60867B6DE8}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Wall;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Wall;
     }
 }

@@ -24,7 +24,7 @@ namespace ArchiCAD.PersistentParams
             Resources.Resources.AC_Parameters)
         { }
 
-        protected override Bitmap Icon => Resources.Resources.AC_Window_PersistentParam_Icon;
+        protected override Bitmap Icon => ImageResources.AC_Window_PersistentParam_Icon;
 
         /// <summary>
         /// Grasshopper reconnects saved window params through this GUID, so it must remain

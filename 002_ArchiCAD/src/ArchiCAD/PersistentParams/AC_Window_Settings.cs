@@ -27,6 +27,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{B835DA0B-35FC-4674-B954-D51211A2B928}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Window;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Window;
     }
 }

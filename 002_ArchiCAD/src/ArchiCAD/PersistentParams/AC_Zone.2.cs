@@ -24,7 +24,7 @@ namespace ArchiCAD.PersistentParams
             Resources.Resources.AC_Parameters)
         { }
 
-        protected override Bitmap Icon => Resources.Resources.ZoneParam;
+        protected override Bitmap Icon => ImageResources.ZoneParam;
 
         /// <summary>
         /// Saved files reload this param by this GUID. It must stay constant and be unique among

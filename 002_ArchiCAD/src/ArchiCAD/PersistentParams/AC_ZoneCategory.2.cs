@@ -17,11 +17,11 @@ namespace ArchiCAD.PersistentParams
         /// Built from zone category resources under the parameters subcategory; no access mode is
         /// passed.
         /// </summary>
-        public AC_ZoneCategory() : base(Resources.AC_ZoneCategory_PersistentParam_Name, Resources.AC_ZoneCategory_PersistentParam_Nickname, Resources.AC_ZoneCategory_PersistentParam_Description, Resources.AC_ARCHICAD, Resources.AC_Parameters)
+        public AC_ZoneCategory() : base(Resources.Resources.AC_ZoneCategory_PersistentParam_Name, Resources.Resources.AC_ZoneCategory_PersistentParam_Nickname, Resources.Resources.AC_ZoneCategory_PersistentParam_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
         }
 
-        protected override Bitmap Icon => Resources.ZoneParam;
+        protected override Bitmap Icon => Resources.ImageResources.ZoneParam;
 
         /// <summary>
         /// A stable id that saved definitions rely on; changing it breaks existing files.

@@ -25,7 +25,7 @@ namespace ArchiCAD.PersistentParams
     /// </summary>
     public sealed class AC_ZoneCategory : AC_Attr<Types.AC_ZoneCategory>
     {
-        protected override Bitmap Icon => Resources.Resources.ZoneParam;
+        protected override Bitmap Icon => ImageResources.ZoneParam;
 
         /// <summary>
         /// Saved definitions identify this parameter by this GUID. It must stay fixed, or existing

@@ -27,6 +27,6 @@ namespace ArchiCAD.PersistentParams
         /// </summary>
         public override Guid ComponentGuid { get { return new Guid("{6788EF83-5301-4269-A3F7-3D9B427136C8}"); } }
 
-        protected override System.Drawing.Bitmap Icon => Resources.Resources.Param_Settings_Zone;
+        protected override System.Drawing.Bitmap Icon => ImageResources.Param_Settings_Zone;
     }
 }

@@ -459,5 +459,46 @@ namespace ArchiCAD.Resources
 		internal static Bitmap Settings_Beam_ContextMenu_StartCut_Horizontal => Resource(nameof(Settings_Beam_ContextMenu_StartCut_Horizontal));
 		internal static Bitmap Settings_Beam_ContextMenu_StartCut_Vertical => Resource(nameof(Settings_Beam_ContextMenu_StartCut_Vertical));
 		internal static Bitmap Util_Beam_Column_Sorter => Resource(nameof(Util_Beam_Column_Sorter));
+
+		internal static Bitmap Door => Resource(nameof(Door));
+		internal static Bitmap Favorites_InnerPost => Resource(nameof(Favorites_InnerPost));
+		internal static Bitmap Favorites_Railing => Resource(nameof(Favorites_Railing));
+		internal static Bitmap Favorites_RailingBaluster => Resource(nameof(Favorites_RailingBaluster));
+		internal static Bitmap Favorites_RailingHandrail => Resource(nameof(Favorites_RailingHandrail));
+		internal static Bitmap Favorites_RailingNode => Resource(nameof(Favorites_RailingNode));
+		internal static Bitmap Favorites_RailingPanel => Resource(nameof(Favorites_RailingPanel));
+		internal static Bitmap Favorites_RailingPost => Resource(nameof(Favorites_RailingPost));
+		internal static Bitmap Favorites_RailingRail => Resource(nameof(Favorites_RailingRail));
+		internal static Bitmap Favorites_RailingSegment => Resource(nameof(Favorites_RailingSegment));
+		internal static Bitmap Favorites_RailingToprail => Resource(nameof(Favorites_RailingToprail));
+		internal static Bitmap Favorites_RailingToprailConnection => Resource(nameof(Favorites_RailingToprailConnection));
+		internal static Bitmap Favorites_RailingToprailEnd => Resource(nameof(Favorites_RailingToprailEnd));
+		internal static Bitmap Favorites_Stair => Resource(nameof(Favorites_Stair));
+		internal static Bitmap Favorites_StairRiser => Resource(nameof(Favorites_StairRiser));
+		internal static Bitmap Favorites_StairTread => Resource(nameof(Favorites_StairTread));
+		internal static Bitmap Favorites_Stair_Flight => Resource(nameof(Favorites_Stair_Flight));
+		internal static Bitmap Favorites_Stair_Landing => Resource(nameof(Favorites_Stair_Landing));
+		internal static Bitmap Favorites_Stair_StringerFlight => Resource(nameof(Favorites_Stair_StringerFlight));
+		internal static Bitmap Favorites_Stair_StringerLanding => Resource(nameof(Favorites_Stair_StringerLanding));
+		internal static Bitmap Param_Railing => Resource(nameof(Param_Railing));
+		internal static Bitmap Param_Settings_Railing => Resource(nameof(Param_Settings_Railing));
+		internal static Bitmap Param_Settings_Stair => Resource(nameof(Param_Settings_Stair));
+		internal static Bitmap Param_Stair => Resource(nameof(Param_Stair));
+		internal static Bitmap Railing => Resource(nameof(Railing));
+		internal static Bitmap Railing_deco => Resource(nameof(Railing_deco));
+		internal static Bitmap Settings_Railing => Resource(nameof(Settings_Railing));
+		internal static Bitmap Settings_RailingSegment => Resource(nameof(Settings_RailingSegment));
+		internal static Bitmap Settings_RailingSegment_ContextMenu_Divided => Resource(nameof(Settings_RailingSegment_ContextMenu_Divided));
+		internal static Bitmap Settings_RailingSegment_ContextMenu_Equal => Resource(nameof(Settings_RailingSegment_ContextMenu_Equal));
+		internal static Bitmap Settings_RailingSegment_ContextMenu_Fixed => Resource(nameof(Settings_RailingSegment_ContextMenu_Fixed));
+		internal static Bitmap Settings_RailingSegment_Divide => Resource(nameof(Settings_RailingSegment_Divide));
+		internal static Bitmap Settings_RailingSegment_Equal => Resource(nameof(Settings_RailingSegment_Equal));
+		internal static Bitmap Settings_RailingSegment_Fixed => Resource(nameof(Settings_RailingSegment_Fixed));
+		internal static Bitmap Settings_Railing_extract => Resource(nameof(Settings_Railing_extract));
+		internal static Bitmap Settings_Stair => Resource(nameof(Settings_Stair));
+		internal static Bitmap Settings_Stair_extract => Resource(nameof(Settings_Stair_extract));
+		internal static Bitmap Stair => Resource(nameof(Stair));
+		internal static Bitmap Stair_deco => Resource(nameof(Stair_deco));
+		internal static Bitmap Window => Resource(nameof(Window));
   }
 }

@@ -117,6 +117,23 @@ namespace ArchiCAD.Types
             }
         }
 
+        public override BoundingBox GetBoundingBox(Transform xform)
+        {
+            // Throws because the wrapped element has no geometry that can be transformed on this
+            // side.
+            throw new NotSupportedException();
+        }
+
+        public override IGH_GeometricGoo Morph(SpaceMorph xmorph)
+        {
+            throw new NotSupportedException();
+        }
+
+        public override IGH_GeometricGoo Transform(Transform xform)
+        {
+            throw new NotSupportedException();
+        }
+
         public override object ScriptVariable()
         {
             return Value;

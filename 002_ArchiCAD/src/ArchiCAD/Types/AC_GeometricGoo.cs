@@ -17,7 +17,7 @@ namespace ArchiCAD.Types
     /// Base for element wrappers that have viewport geometry; validity means the element carries a
     /// non-empty Guid.
     /// </summary>
-    public abstract class AC_GeometricGoo<T> : GH_GeometricGoo<T>, IAC_GeometricGoo where T : class, IAC_Elem
+    public abstract class AC_GeometricGoo<T> : GH_GeometricGoo<T>, IAC_GeometricGoo where T : class, Base.IAC_Elem
     {
         protected BoundingBox mBoundingBox;
 
@@ -83,7 +83,7 @@ namespace ArchiCAD.Types
         }
 
         #region IAC_GeometricGoo interface
-        public IAC_Elem EmitAcGeometry()
+        public Base.IAC_Elem EmitAcGeometry()
         {
             return Value;
         }
@@ -91,7 +91,7 @@ namespace ArchiCAD.Types
         /// <summary>
         /// The cast throws if the element is not of type T. Preview is built only on request.
         /// </summary>
-        public bool LoadAcGeometry(IAC_Elem geometry, bool calcPreview)
+        public bool LoadAcGeometry(Base.IAC_Elem geometry, bool calcPreview)
         {
             this.Value = (T)geometry;
             if (calcPreview)

@@ -1,40 +1,95 @@
-using ArchiCAD.Base;
-using ArchiCAD.Resources;
+using System;
+using System.Collections.Generic;
 
-namespace ArchiCAD.Types {
-	/// <summary>
-	/// Wrapper for <see cref="ArchiCAD.Base.AC_NavigatorItem"/>.
-	/// </summary>
-	public sealed class AC_NavigatorItem : AC_Goo<ArchiCAD.Base.AC_NavigatorItem> {
-		public AC_NavigatorItem() {
-		}
+using Grasshopper.Kernel.Types;
+using GH_IO.Serialization;
 
-		public AC_NavigatorItem(ArchiCAD.Base.AC_NavigatorItem elem) : base(elem) {
-		}
+namespace ArchiCAD
+{
+	namespace Types
+	{
+		public sealed class AC_NavigatorItem : AC_Goo<Base.AC_NavigatorItem>
+		{
+			public AC_NavigatorItem()
+			{ }
+			public AC_NavigatorItem(Base.AC_NavigatorItem elem) : base(elem)
+			{ }
 
-		/// <inheritdoc />
-		public override string TypeDescription => Resources.Resources.AC_NavigatorItem_Type_Description;
+			#region Casting
+			/// <summary>
+			/// Try to cast Source into Value.
+			/// </summary>
+			/// <param name="source">Source value.</param>
+			/// <returns>true on success; false otherwise.</returns>
+			public override bool CastFrom(object source)
+			{
+				if(source is Base.AC_NavigatorItem)
+				{
+					Value = ((Base.AC_NavigatorItem) source);
+					return true;
+				}
 
-		/// <inheritdoc />
-		public override string TypeName => Resources.Resources.AC_NavigatorItem_Type_Name;
-
-		/// <inheritdoc />
-		public override bool CastFrom(object source) {
-			// A bare native navigator item is stored by reference so it can be passed in without
-			// wrapping first.
-			if (source is ArchiCAD.Base.AC_NavigatorItem) {
-				this.Value = (ArchiCAD.Base.AC_NavigatorItem) source;
-				return true;
+				return base.CastFrom(source);
 			}
+			#endregion
+			#region GhMethods
+			/// <summary>
+			/// Create a shallow duplicate of the current object.
+			/// </summary>
+			/// <returns>A new IGH_Goo object that is the duplicate of the original.</returns>
+			public override IGH_Goo Duplicate()
+			{
+				return new AC_NavigatorItem(CloneValue());
+			}
+			public override string ToString()
+			{
+				if(Value == null)
+				{ return string.Empty; }
 
-			return base.CastFrom(source);
-		}
-
-		/// <inheritdoc />
-		public override string ToString() {
-			// Shows the id and name separated by a space, for example "1.2 Ground"; an empty
-			// wrapper shows an empty string.
-			return this.Value != null ? $"{this.Value.UiId} {this.Value.Name}" : string.Empty;
+				return Value.UiId + " " + Value.Name;
+			}
+			#endregion
+			#region Dictionary
+				#region Override
+				public override string TypeDescription { get { return Resources.Resources.AC_NavigatorItem_Type_Description; } }
+				public override string TypeName { get { return Resources.Resources.AC_NavigatorItem_Type_Name; } }
+				#endregion
+			#endregion
+			#region Serialization
+			public override bool Read(GH_IReader reader)
+			{
+				try
+				{
+					if(reader.GetVersion("AC_NavigatorItem").major == 1)
+					{
+						Value = new Base.AC_NavigatorItem();
+						Value.Read(reader);
+					}
+					else
+					{
+						var byteData = reader.GetByteArray("AC_NavItemData");
+						Value = (Base.AC_NavigatorItem) AC_Utility.Object.Deserialize_File(byteData);
+					}
+				}
+				catch(Exception e)
+				{
+					if(e.GetType() != typeof(NullReferenceException))
+					{ throw; }
+					else
+					{ return false; }
+				}
+				return base.Read(reader);
+			}
+			public override bool Write(GH_IWriter writer)
+			{
+				if(Value != null)
+				{
+					writer.SetVersion("AC_NavigatorItem", new GH_IO.Types.GH_Version(Value.Version.Major , Value.Version.Minor , Value.Version.Revision));
+					writer.SetByteArray("AC_NavItemData" , AC_Utility.Object.Serialize_File(Value));
+				}
+				return base.Write(writer);
+			}
+			#endregion
 		}
 	}
 }

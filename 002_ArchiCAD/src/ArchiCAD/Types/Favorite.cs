@@ -1,5 +1,4 @@
 using System;
-using Model=ArchiCAD.Model.Common;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
@@ -7,6 +6,7 @@ using ArchiCAD.Resources;
 
 namespace ArchiCAD.Types
 {
+    using Model=ArchiCAD.Model.Common;
     /// <summary>
     /// Wraps favourite settings, which Settings&lt;T&gt; can cast from.
     /// </summary>

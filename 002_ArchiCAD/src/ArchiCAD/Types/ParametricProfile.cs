@@ -1,5 +1,4 @@
 using System;
-using Model = ArchiCAD.Model.Attributes;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
@@ -8,6 +7,7 @@ using ArchiCAD.Resources;
 
 namespace ArchiCAD.Types
 {
+    using Model = ArchiCAD.Model.Attributes;
     /// <summary>
     /// Profile wrapper that also accepts a plain profile or a profile reference and wraps it.
     /// </summary>

@@ -1,4 +1,3 @@
-using Model=ArchiCAD.Model.Geometry;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
@@ -6,6 +5,7 @@ using ArchiCAD.Resources;
 
 namespace ArchiCAD.Types
 {
+    using Model=ArchiCAD.Model.Geometry;
     /// <summary>
     /// Holds a 3D preview model.
     /// </summary>

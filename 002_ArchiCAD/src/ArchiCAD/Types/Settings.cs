@@ -1,5 +1,4 @@
 using System;
-using Model = ArchiCAD.Model.Settings;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
@@ -7,6 +6,7 @@ using ArchiCAD.Resources;
 
 namespace ArchiCAD.Types
 {
+    using Model = ArchiCAD.Model.Settings;
     /// <summary>
     /// Settings wrapper that can be built from a compatible favourite.
     /// </summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ArchiCAD.Collection;
-using ArchiCAD.Communication.Http;
 using ArchiCAD.Json.Converters;
 using ArchiCAD.Metadata;
 using ArchiCAD.Model;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ArchiCAD.Communication.Http;
 using ArchiCAD.Json.Converters;
 using ArchiCAD.Model;
 using Newtonsoft.Json;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using ArchiCAD.Communication.Http;
 using ArchiCAD.Json.Converters;
 using ArchiCAD.Model;
 using Newtonsoft.Json;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ArchiCAD.Communication.Http;
 using ArchiCAD.Json.Converters;
 using ArchiCAD.Model;
 using Newtonsoft.Json;

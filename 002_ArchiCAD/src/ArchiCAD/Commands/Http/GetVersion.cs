@@ -1,5 +1,4 @@
 using System;
-using ArchiCAD.Communication.Http;
 using Newtonsoft.Json;
 
 namespace ArchiCAD.Commands.Http

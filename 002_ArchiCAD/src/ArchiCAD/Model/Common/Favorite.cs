@@ -11,7 +11,7 @@ namespace ArchiCAD.Model.Common
     /// A preset identified by name and element type. It is stored either through JSON opt-in
     /// members or through ISerializable.
     /// </summary>
-    [Serializable]
+    [System.Serializable]
     [JsonObject(MemberSerialization.OptIn)]
     [TypeInformation("AC_Favorite_Type_Name", "AC_Favorite_Type_Description")]
     public sealed class Favorite : IEquatable<Favorite>, IComparable<Favorite>, ISerializable

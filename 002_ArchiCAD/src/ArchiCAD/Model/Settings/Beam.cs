@@ -1,6 +1,5 @@
 using System;
 using ArchiCAD.Base;
-using ArchiCAD.Json.Converters;
 using ArchiCAD.Metadata;
 using ArchiCAD.Metrics;
 using ArchiCAD.Model.Attributes;
@@ -10,7 +9,7 @@ using Newtonsoft.Json;
 
 namespace ArchiCAD.Model.Settings
 {
-    [Serializable]
+    [System.Serializable]
     [TypeInformation("AC_Settings_Beam_Type_Name", "AC_Settings_Beam_Type_Description")]
     public sealed class Beam : GeneralSettings
     {

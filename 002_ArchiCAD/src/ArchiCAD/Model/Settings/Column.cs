@@ -8,7 +8,7 @@ using ArchiCAD.Model.Database;
 
 namespace ArchiCAD.Model.Settings
 {
-	[Serializable]
+	[System.Serializable]
 	[TypeInformation("AC_Settings_Column_Type_Name", "AC_Settings_Column_Type_Description")]
 	public sealed class Column: GeneralSettings
 	{

@@ -3,15 +3,14 @@ using System;
 using ArchiCAD.Base;
 using ArchiCAD.Metadata;
 
-using ArchiCAD.AC_Utility;
-using Geometry = ArchiCAD.AC_Utility.Geometry;
 
 namespace ArchiCAD.Model.Settings
 {
+  using Geometry = ArchiCAD.AC_Utility.Geometry;
   /// <summary>
   /// Curtain wall settings; Scheme is stored as given and is not validated here.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   [TypeInformation("AC_Settings_CurtainWall_Type_Name",
                    "AC_Settings_CurtainWall_Type_Description")]
   public sealed class CurtainWall : GeneralSettings

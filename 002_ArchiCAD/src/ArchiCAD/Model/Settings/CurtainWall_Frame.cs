@@ -4,7 +4,7 @@ using ArchiCAD.Metadata;
 using ArchiCAD.Base;
 namespace ArchiCAD.Model.Settings
 {
-	[Serializable]
+	[System.Serializable]
 	[TypeInformation("AC_Settings_CurtainWall_Frame_Type_Name",
 		"AC_Settings_CurtainWall_Frame_Type_Description")]
 	public sealed class CurtainWall_Frame: GeneralSettings

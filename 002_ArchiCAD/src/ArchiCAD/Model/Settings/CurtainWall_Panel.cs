@@ -5,7 +5,7 @@ using ArchiCAD.Base;
 
 namespace ArchiCAD.Model.Settings
 {
-	[Serializable]
+	[System.Serializable]
 	[TypeInformation("AC_Settings_CurtainWall_Panel_Type_Name",
 		"AC_Settings_CurtainWall_Panel_Type_Description")]
 	public sealed class CurtainWall_Panel: GeneralSettings

@@ -5,7 +5,6 @@ using System.Linq;
 using ArchiCAD.Base;
 using ArchiCAD.Metadata;
 
-using ArchiCAD.AC_Utility;
 using Geometry = ArchiCAD.AC_Utility.Geometry;
 
 namespace ArchiCAD.Model.Settings
@@ -14,7 +13,7 @@ namespace ArchiCAD.Model.Settings
   /// Holds a curtain-wall grid: vertical and horizontal segment patterns, frame and panel classes,
   /// and per-cell index lists that ValidateScheme pads or trims to fit the grid.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   [TypeInformation("AC_Settings_CurtainWall_Scheme_Type_Name",
                    "AC_Settings_CurtainWall_Scheme_Type_Description")]
   public sealed class CurtainWall_Scheme : GeneralSettings

@@ -7,15 +7,14 @@ using ArchiCAD.Base;
 using ArchiCAD.Metadata;
 using ArchiCAD.UI;
 
-using ArchiCAD.AC_Utility;
-using Geometry = ArchiCAD.AC_Utility.Geometry;
 
 namespace ArchiCAD.Model.Settings
 {
+  using Geometry = ArchiCAD.AC_Utility.Geometry;
   /// <summary>
   /// Door placement settings built on a library part.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   [TypeInformation("AC_Settings_Door_Type_Name",
                    "AC_Settings_Door_Type_Description")]
   public sealed class Door : GeneralSettings

@@ -7,7 +7,6 @@ using ArchiCAD.Base;
 using ArchiCAD.Metadata;
 using ArchiCAD.UI;
 
-using ArchiCAD.AC_Utility;
 using Geometry = ArchiCAD.AC_Utility.Geometry;
 
 using ArchiCAD.Model.Attributes;
@@ -18,7 +17,7 @@ namespace ArchiCAD.Model.Settings
   /// <summary>
   /// Hatch settings; some getters hide stored values depending on FillType and ShowOutline.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   [TypeInformation("AC_Settings_Hatch_Type_Name",
                    "AC_Settings_Hatch_Type_Description")]
   public sealed class Hatch : GeneralSettings

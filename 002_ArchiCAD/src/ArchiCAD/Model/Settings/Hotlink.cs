@@ -8,7 +8,7 @@ namespace ArchiCAD.Model.Settings
   /// <summary>
   /// Hotlink placement options with no validation; nullable members may be left unset.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   [TypeInformation("AC_Settings_Hotlink_Type_Name",
                    "AC_Settings_Hotlink_Type_Description")]
   public sealed class Hotlink : GeneralSettings

@@ -7,18 +7,17 @@ using ArchiCAD.Base;
 using ArchiCAD.Metadata;
 using ArchiCAD.UI;
 
-using ArchiCAD.AC_Utility;
-using Geometry = ArchiCAD.AC_Utility.Geometry;
 
 using ArchiCAD.Model.Attributes;
 using ArchiCAD.Model.Database;
 
 namespace ArchiCAD.Model.Settings
 {
+  using Geometry = ArchiCAD.AC_Utility.Geometry;
   /// <summary>
   /// Mesh settings with a checked body structure, material and height.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   [TypeInformation("AC_Settings_Mesh_Type_Name",
                    "AC_Settings_Mesh_Type_Description")]
   public sealed class Mesh : GeneralSettings

@@ -15,7 +15,7 @@ namespace ArchiCAD.Model.Settings
   /// <summary>
   /// Morph settings that hold only a building material.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   [TypeInformation("AC_Settings_Morph_Type_Name",
                    "AC_Settings_Morph_Type_Description")]
   public sealed class Morph : GeneralSettings

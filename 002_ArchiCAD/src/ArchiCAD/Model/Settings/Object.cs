@@ -8,7 +8,6 @@ using Rhino.Geometry;
 using ArchiCAD.Metadata;
 using ArchiCAD.UI;
 
-using ArchiCAD.AC_Utility;
 using Geometry = ArchiCAD.AC_Utility.Geometry;
 
 using ArchiCAD.Base;
@@ -18,7 +17,7 @@ namespace ArchiCAD.Model.Settings
   /// <summary>
   /// Object placement settings with a rotation angle and library part.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   [TypeInformation("AC_Settings_Object_Type_Name",
                    "AC_Settings_Object_Type_Description")]
   public sealed class Object : GeneralSettings

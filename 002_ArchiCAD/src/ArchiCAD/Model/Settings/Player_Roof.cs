@@ -6,7 +6,7 @@ namespace ArchiCAD.Model.Settings
 {
   using Rhino.Geometry;
 
-  using AC_Utility;
+  using Geometry = ArchiCAD.AC_Utility.Geometry;
   using Attributes;
   using Base;
   using Common;
@@ -18,7 +18,7 @@ namespace ArchiCAD.Model.Settings
   /// Settings for a roof. Invalid input is not stored: the setter leaves the previous value in
   /// place and adds an error to RuntimeMessages.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   [TypeInformation(nameof(Resources.Resources.AC_Settings_Roof_Type_Name), nameof(Resources.Resources.AC_Settings_Roof_Type_Description))]
   public sealed class Roof : GeneralSettings
   {
@@ -111,7 +111,7 @@ namespace ArchiCAD.Model.Settings
         // The value arrives in radians and is checked in degrees. It must lie in 1..179 degrees.
         if (value.HasValue)
         {
-          double deg = value.ToDegrees().Value;
+          double deg = AC_Utility.Math.ToDegrees(value).Value;
           // A value within 1e-05 degrees of zero is also accepted, so zero passes while 0.5
           // degrees is rejected.
           if (deg < 1.0 || deg > 179.0)
@@ -179,7 +179,7 @@ namespace ArchiCAD.Model.Settings
   /// This is the base for all element settings. Attribute setters log errors, but the three integer
   /// category setters throw instead.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   public abstract class GeneralSettings : ISettings
   {
     #region Fields

@@ -15,7 +15,7 @@ namespace ArchiCAD.Model.Settings
   /// <summary>
   /// Polyline settings: line type, line category and pen.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   [TypeInformation("AC_Settings_Polyline_Type_Name",
                    "AC_Settings_Polyline_Type_Description")]
   public sealed class Polyline : GeneralSettings

@@ -3,7 +3,7 @@ using System;
 // ReSharper disable once CheckNamespace
 namespace ArchiCAD.Model.Settings
 {
-  using AC_Utility;
+  using Geometry = ArchiCAD.AC_Utility.Geometry;
   using Attributes;
   using Base;
   using Database;
@@ -12,7 +12,7 @@ namespace ArchiCAD.Model.Settings
   /// This is the shared base for shell settings. ModelType decides which of BuildingMaterial or
   /// Composite the getters expose.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   public abstract class Shell : GeneralSettings
   {
     #region Version

@@ -3,7 +3,6 @@ using System;
 // ReSharper disable once CheckNamespace
 namespace ArchiCAD.Model.Settings
 {
-  using AC_Utility;
   using Base;
   using Metadata;
 
@@ -11,7 +10,7 @@ namespace ArchiCAD.Model.Settings
   /// Settings for an extruded shell. All three tilt and distortion angles arrive in radians and
   /// must lie in 1..179 degrees inclusive.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   [TypeInformation(nameof(Resources.Resources.AC_Settings_Shell_Extruded_Type_Name), nameof(Resources.Resources.AC_Settings_Shell_Extruded_Type_Description))]
   public sealed class Shell_Extruded : Shell
   {
@@ -41,7 +40,7 @@ namespace ArchiCAD.Model.Settings
       {
         if (value.HasValue)
         {
-          double deg = value.ToDegrees().Value;
+          double deg = AC_Utility.Math.ToDegrees(value).Value;
           // Unlike the roof edge angle, zero is not exempt here, so 0 is rejected.
           if (deg < 1.0 || deg > 179.0)
           {
@@ -61,7 +60,7 @@ namespace ArchiCAD.Model.Settings
       {
         if (value.HasValue)
         {
-          double deg = value.ToDegrees().Value;
+          double deg = AC_Utility.Math.ToDegrees(value).Value;
           // A rejected value leaves the previous angle in place and logs an error.
           if (deg < 1.0 || deg > 179.0)
           {
@@ -81,7 +80,7 @@ namespace ArchiCAD.Model.Settings
       {
         if (value.HasValue)
         {
-          double deg = value.ToDegrees().Value;
+          double deg = AC_Utility.Math.ToDegrees(value).Value;
           // The bounds are the same as for the beginning tilt. Exactly 1 and 179 degrees are
           // accepted.
           if (deg < 1.0 || deg > 179.0)

@@ -5,11 +5,10 @@ namespace ArchiCAD.Model.Settings
 {
   using Rhino.Geometry;
 
-  using AC_Utility;
   using Base;
   using Metadata;
 
-  [Serializable]
+  [System.Serializable]
   [TypeInformation(nameof(Resources.Resources.AC_Settings_Shell_Revolved_Type_Name), nameof(Resources.Resources.AC_Settings_Shell_Revolved_Type_Description))]
   public sealed class Shell_Revolved : Shell
   {
@@ -40,7 +39,7 @@ namespace ArchiCAD.Model.Settings
         // Null skips validation, so it clears the angle and then still resets the vector below.
         if (value != null)
         {
-          var deg = value.ToDegrees().Value;
+          var deg = AC_Utility.Math.ToDegrees(value).Value;
           // This is an open range: 0 and 180 degrees are rejected, but 0.5 degrees is accepted.
           if (deg <= 0.0 || deg >= 180.0)
           {
@@ -70,7 +69,7 @@ namespace ArchiCAD.Model.Settings
       {
         if (value.HasValue)
         {
-          double deg = value.ToDegrees().Value;
+          double deg = AC_Utility.Math.ToDegrees(value).Value;
           // The revolution angle may be anywhere in 0..360 degrees inclusive.
           if (deg < 0.0 || deg > 360.0)
           {

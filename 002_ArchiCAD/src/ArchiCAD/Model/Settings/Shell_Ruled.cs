@@ -8,7 +8,7 @@ namespace ArchiCAD.Model.Settings
   /// <summary>
   /// Settings for a ruled shell. Null means the smooth-method flag is left unset.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   [TypeInformation(nameof(Resources.Resources.AC_Settings_Shell_Ruled_Type_Name), nameof(Resources.Resources.AC_Settings_Shell_Ruled_Type_Description))]
   public sealed class Shell_Ruled : Shell
   {

@@ -5,7 +5,7 @@ namespace ArchiCAD.Model.Settings
 {
   using Rhino.Geometry;
 
-  using AC_Utility;
+  using Geometry = ArchiCAD.AC_Utility.Geometry;
   using Attributes;
   using Base;
   using Database;
@@ -15,7 +15,7 @@ namespace ArchiCAD.Model.Settings
   /// Settings for a slab. Which reference-plane values are valid depends on SlabType at the moment
   /// ReferencePlane is set.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   [TypeInformation(nameof(Resources.Resources.AC_Settings_Slab_Type_Name), nameof(Resources.Resources.AC_Settings_Slab_Type_Description))]
   public sealed class Slab : GeneralSettings
   {
@@ -102,7 +102,7 @@ namespace ArchiCAD.Model.Settings
       {
         if (value.HasValue)
         {
-          var deg = value.ToDegrees().Value;
+          var deg = AC_Utility.Math.ToDegrees(value).Value;
           // The value arrives in radians and must lie in 1..179 degrees. Unlike the roof, zero is
           // not accepted.
           if (deg < 1.0 || deg > 179.0)

@@ -12,7 +12,7 @@ namespace ArchiCAD.Model.Settings
   /// Settings for a spline. Only the line type and line category are validated. The pen id and
   /// flags are stored as given.
   /// </summary>
-  [Serializable]
+  [System.Serializable]
   [TypeInformation(nameof(Resources.Resources.AC_Settings_Spline_Type_Name), nameof(Resources.Resources.AC_Settings_Spline_Type_Description))]
   public sealed class Spline : GeneralSettings
   {

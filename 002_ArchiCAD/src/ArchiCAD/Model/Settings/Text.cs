@@ -2,16 +2,16 @@ using System;
 using System.Drawing;
 using System.Linq;
 
-using ArchiCAD.AC_Utility;
 using ArchiCAD.Base;
 using ArchiCAD.Metadata;
 
 namespace ArchiCAD.Model.Settings {
+    using Geometry = ArchiCAD.AC_Utility.Geometry;
     /// <summary>
     /// Settings are nullable so an unset value stays distinct from zero; every rejected setter logs
     /// a runtime message and keeps the previous value instead of throwing.
     /// </summary>
-    [Serializable]
+    [System.Serializable]
     [TypeInformation("AC_Settings_Text_Type_Name", "AC_Settings_Text_Type_Description")]
     public sealed class Text : GeneralSettings {
         private bool? mAlwaysReadable;

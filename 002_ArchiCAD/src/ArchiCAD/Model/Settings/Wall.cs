@@ -1,18 +1,18 @@
 using System;
 using System.Numerics;
 
-using ArchiCAD.AC_Utility;
 using ArchiCAD.Base;
 using ArchiCAD.Metadata;
 using ArchiCAD.Model.Attributes;
 using ArchiCAD.Model.Database;
 
 namespace ArchiCAD.Model.Settings {
+    using Geometry = ArchiCAD.AC_Utility.Geometry;
     /// <summary>
     /// Structure-dependent getters return null unless StructureType matches, but the underlying
     /// value is kept, so switching StructureType back restores it.
     /// </summary>
-    [Serializable]
+    [System.Serializable]
     [TypeInformation("AC_Settings_Wall_Type_Name", "AC_Settings_Wall_Type_Description")]
     public sealed class Wall : GeneralSettings {
         private Ref<BuildingMaterial> mBuildingMaterial;

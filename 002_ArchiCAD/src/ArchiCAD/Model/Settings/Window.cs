@@ -1,13 +1,13 @@
 using System;
 using System.Numerics;
-using ArchiCAD.AC_Utility;
 using ArchiCAD.Base;
 using ArchiCAD.Metadata;
 using ArchiCAD.Model.Attributes;
 using ArchiCAD.Model.Database;
 
 namespace ArchiCAD.Model.Settings {
-    [Serializable]
+    using Geometry = ArchiCAD.AC_Utility.Geometry;
+    [System.Serializable]
     [TypeInformation("AC_Settings_Window_Type_Name", "AC_Settings_Window_Type_Description")]
     public sealed class Window : GeneralSettings {
         private int? mAnchorPoint;

@@ -4,7 +4,6 @@ using Grasshopper.Kernel;
 using Grasshopper.GUI.Canvas;
 using ArchiCAD.ModelVisualization;
 using ArchiCAD.ModelVisualization.Attributes;
-using ArchiCAD.Communication;
 using ArchiCAD.Types;
 using ArchiCAD.Model.Attributes;
 using ArchiCAD.Environment;

@@ -7,7 +7,6 @@ using Grasshopper.GUI.HTML;
 using ArchiCAD.Environment;
 using ArchiCAD.ModelVisualization.Attributes;
 using ArchiCAD.ModelVisualization;
-using ArchiCAD.Communication;
 using ArchiCAD.Parameters;
 using ArchiCAD.Resources;
 using Attributes = ArchiCAD.Parameters.Attributes.RenderingAttributes;

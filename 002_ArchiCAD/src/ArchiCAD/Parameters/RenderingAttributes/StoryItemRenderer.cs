@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using ArchiCAD.Environment;
 using ArchiCAD.UI;
-using ArchiCAD.UI.ParameterRender;
 using ArchiCAD.Parameters;
 using ArchiCAD.ModelVisualization;
 using ArchiCAD.Model.Viewpoints;

@@ -3,10 +3,8 @@ using ArchiCAD.Environment;
 using ArchiCAD.Types;
 using ArchiCAD.ModelVisualization;
 using System.Threading.Tasks;
-using ArchiCAD.Parameters.Viewpoints;
 using ArchiCAD.Parameters;
 using ArchiCAD.UI;
-using ArchiCAD.UI.ParameterRender;
 using Attributes = ArchiCAD.Parameters.Attributes.RenderingAttributes;
 using GH_IO.Serialization;
 

@@ -8,7 +8,6 @@ using Grasshopper.GUI.HTML;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Attributes;
 using Grasshopper.Kernel.Data;
-using ArchiCAD.Communication.Json.Requests;
 using ArchiCAD.Model;
 using ArchiCAD.Model.Attributes;
 using ArchiCAD.ModelVisualization.Attributes;

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ArchiCAD.Environment;
-using ArchiCAD.Environment.Utility;
 using ArchiCAD.Model;
 using ArchiCAD.Model.Attributes;
 using ArchiCAD.ModelVisualization;
@@ -10,7 +9,6 @@ using ArchiCAD.ModelVisualization.Attributes;
 using GH_IO.Serialization;
 using Grasshopper.GUI;
 using Grasshopper.GUI.Canvas;
-using Attribute = ArchiCAD.Model.Attributes.Attribute;
 
 namespace ArchiCAD.Parameters.Attributes.RenderingAttributes
 {

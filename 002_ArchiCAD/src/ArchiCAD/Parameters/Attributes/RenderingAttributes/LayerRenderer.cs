@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Threading.Tasks;
 using ArchiCAD.Environment;
-using ArchiCAD.Environment.Utility;
 using ArchiCAD.Model.Attributes;
 using ArchiCAD.ModelVisualization;
 using ArchiCAD.ModelVisualization.Attributes;

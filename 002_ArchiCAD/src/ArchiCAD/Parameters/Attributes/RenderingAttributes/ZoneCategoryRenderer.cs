@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using ArchiCAD.Environment;
-using ArchiCAD.Environment.Utility;
 using ArchiCAD.Model.Attributes;
 using ArchiCAD.ModelVisualization;
 using ArchiCAD.ModelVisualization.Attributes;

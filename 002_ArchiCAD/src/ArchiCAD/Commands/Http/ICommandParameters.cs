@@ -1,0 +1,9 @@
+namespace ArchiCAD.Commands.Http
+{
+    /// <summary>
+    /// Marks the parameters object a command sends.
+    /// </summary>
+    public interface ICommandParameters
+    {
+    }
+}

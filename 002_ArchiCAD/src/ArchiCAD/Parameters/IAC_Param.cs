@@ -1,0 +1,6 @@
+namespace ArchiCAD.Parameters
+{
+	public interface IAC_Param
+	{
+	}
+}

@@ -1,0 +1,76 @@
+// Stand-in for the Grasshopper host's help page formatter: a title, a description and remarks written out as HTML.
+using System.Collections.Generic;
+using System.Net;
+using System.Text;
+
+namespace Grasshopper.GUI.HTML
+{
+	public enum GH_HtmlFormatterPalette
+	{
+		None,
+		Standard,
+		Normal,
+		Neutral,
+		Text,
+		Document,
+		Padding,
+		Remarks,
+		Surplus,
+		Pale,
+		LightColor,
+		DullHicontrast,
+		HeaderCool,
+		Info,
+		Success,
+		Warning,
+		Danger,
+		Error,
+		InvalidFatal,
+		Black,
+		Gray,
+		Grey,
+		Red,
+		Green,
+		Blue,
+		Chocolate,
+		Peru,
+		SandyBrown
+	}
+
+	public class GH_HtmlFormatter
+	{
+		private readonly List<string> mRemarks = new List<string>();
+
+		public string Title { get; set; }
+		public string Description { get; set; }
+
+		public void AddRemark(string remark)
+		{
+			AddRemark(remark, GH_HtmlFormatterPalette.Standard, GH_HtmlFormatterPalette.Standard);
+		}
+
+		public void AddRemark(string remark, GH_HtmlFormatterPalette palette)
+		{
+			AddRemark(remark, palette, GH_HtmlFormatterPalette.Standard);
+		}
+
+		public void AddRemark(string remark, GH_HtmlFormatterPalette palette, GH_HtmlFormatterPalette textPalette)
+		{
+			mRemarks.Add("<div class=\"" + palette + " " + textPalette + "\">" + WebUtility.HtmlEncode(remark) + "</div>");
+		}
+
+		public string HtmlFormat()
+		{
+			var html = new StringBuilder();
+			html.Append("<html><head><title>").Append(WebUtility.HtmlEncode(Title)).Append("</title></head><body>");
+			html.Append("<h1>").Append(WebUtility.HtmlEncode(Title)).Append("</h1>");
+			html.Append("<p>").Append(WebUtility.HtmlEncode(Description)).Append("</p>");
+			foreach (string remark in mRemarks)
+			{
+				html.Append(remark);
+			}
+			html.Append("</body></html>");
+			return html.ToString();
+		}
+	}
+}

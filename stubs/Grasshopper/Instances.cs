@@ -1,0 +1,10 @@
+// Stand-in for the Grasshopper host: the host's single instances (the document server).
+using Grasshopper.Kernel;
+
+namespace Grasshopper
+{
+	public static partial class Instances
+	{
+		public static GH_DocumentServer DocumentServer { get; } = new GH_DocumentServer();
+	}
+}

@@ -1,0 +1,166 @@
+// Stand-in for the Grasshopper host: a component, which solves its inputs into its outputs.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GH_IO.Serialization;
+using Grasshopper.Kernel.Attributes;
+
+namespace Grasshopper.Kernel
+{
+	public interface IGH_Component : IGH_ActiveObject
+	{
+		GH_ComponentParamServer Params { get; }
+		string Message { get; set; }
+	}
+
+	public abstract partial class GH_Component : GH_ActiveObject, IGH_Component
+	{
+		protected GH_Component(string name, string nickname, string description, string category, string subCategory)
+			: base(new GH_InstanceDescription(name, nickname, description, category, subCategory))
+		{
+			Params = new GH_ComponentParamServer(this);
+			RegisterInputParams(new GH_InputParamManager(this));
+			RegisterOutputParams(new GH_OutputParamManager(this));
+		}
+
+		public GH_ComponentParamServer Params { get; }
+		public string Message { get; set; }
+
+		#region registration
+		protected abstract void RegisterInputParams(GH_InputParamManager pManager);
+		protected abstract void RegisterOutputParams(GH_OutputParamManager pManager);
+		#endregion
+
+		#region solution
+		protected abstract void SolveInstance(IGH_DataAccess DA);
+
+		protected virtual void BeforeSolveInstance()
+		{
+		}
+
+		protected virtual void AfterSolveInstance()
+		{
+		}
+
+		public override void CollectData()
+		{
+			if (Phase != GH_SolutionPhase.Failed) Phase = GH_SolutionPhase.Collecting;
+			foreach (var input in Params.Input)
+				input.CollectData();
+			if (Phase != GH_SolutionPhase.Failed) Phase = GH_SolutionPhase.Collected;
+		}
+
+		/// <summary>
+		/// Runs SolveInstance once per iteration over the inputs, unless the phase was already marked failed.
+		/// </summary>
+		public override void ComputeData()
+		{
+			if (Phase == GH_SolutionPhase.Failed) return;
+			Phase = GH_SolutionPhase.Computing;
+
+			var missing = Params.Input.FirstOrDefault(p => !p.Optional && p.VolatileDataCount == 0);
+			if (missing != null)
+			{
+				AddRuntimeMessage(GH_RuntimeMessageLevel.Warning, "Input parameter " + missing.NickName + " failed to collect data");
+			}
+			else
+			{
+				BeforeSolveInstance();
+				new GH_DataAccess(this).Run(da =>
+				{
+					try
+					{
+						SolveInstance(da);
+					}
+					catch (Exception e)
+					{
+						AddRuntimeMessage(GH_RuntimeMessageLevel.Error, e.Message);
+					}
+				});
+				AfterSolveInstance();
+			}
+
+			foreach (var output in Params.Output)
+				output.CollectData();
+			Phase = RuntimeMessageLevel == GH_RuntimeMessageLevel.Error ? GH_SolutionPhase.Failed : GH_SolutionPhase.Computed;
+		}
+
+		/// <summary>
+		/// The messages of the component and of its parameters.
+		/// </summary>
+		public override IList<string> RuntimeMessages(GH_RuntimeMessageLevel level)
+		{
+			var messages = base.RuntimeMessages(level);
+			foreach (var param in Params)
+				foreach (var message in param.RuntimeMessages(level))
+					messages.Add(message);
+			return messages;
+		}
+
+		public override void ClearData()
+		{
+			base.ClearData();
+			foreach (var param in Params)
+				param.ClearData();
+		}
+
+		protected override void ExpireDownStreamObjects()
+		{
+			foreach (var output in Params.Output)
+				foreach (var recipient in output.Recipients.ToList())
+					recipient.ExpireSolution(false);
+		}
+		#endregion
+
+		#region attributes
+		public override void CreateAttributes()
+		{
+			m_attributes = new GH_ComponentAttributes(this);
+		}
+		#endregion
+
+		#region menus
+		public override bool AppendMenuItems(ToolStripDropDown menu)
+		{
+			AppendAdditionalComponentMenuItems(menu);
+			return true;
+		}
+
+		protected virtual void AppendAdditionalComponentMenuItems(ToolStripDropDown menu)
+		{
+		}
+		#endregion
+
+		#region serialization
+		/// <summary>
+		/// Writes the component and each of its parameters into a chunk of its own.
+		/// </summary>
+		public override bool Write(GH_IWriter writer)
+		{
+			base.Write(writer);
+			for (int i = 0; i < Params.Input.Count; i++)
+				Params.Input[i].Write(writer.CreateChunk("param_input", i));
+			for (int i = 0; i < Params.Output.Count; i++)
+				Params.Output[i].Write(writer.CreateChunk("param_output", i));
+			return true;
+		}
+
+		public override bool Read(GH_IReader reader)
+		{
+			base.Read(reader);
+			for (int i = 0; i < Params.Input.Count; i++)
+			{
+				var chunk = reader.FindChunk("param_input", i);
+				if (chunk != null) Params.Input[i].Read(chunk);
+			}
+			for (int i = 0; i < Params.Output.Count; i++)
+			{
+				var chunk = reader.FindChunk("param_output", i);
+				if (chunk != null) Params.Output[i].Read(chunk);
+			}
+			return true;
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,87 @@
+// Stand-in for the Grasshopper host: drawing previews in the model viewports and baking into the model.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using Rhino;
+using Rhino.Display;
+using Rhino.DocObjects;
+using Rhino.Geometry;
+
+namespace Grasshopper.Kernel
+{
+	/// <summary>
+	/// What a preview is drawn with.
+	/// </summary>
+	public interface IGH_PreviewArgs
+	{
+		DisplayPipeline Display { get; }
+		Color WireColour { get; }
+		Color WireColour_Selected { get; }
+		DisplayMaterial ShadeMaterial { get; }
+		DisplayMaterial ShadeMaterial_Selected { get; }
+		int DefaultCurveThickness { get; }
+		MeshingParameters MeshingParameters { get; }
+	}
+
+	public interface IGH_PreviewObject
+	{
+		bool Hidden { get; set; }
+		bool IsPreviewCapable { get; }
+		BoundingBox ClippingBox { get; }
+		void DrawViewportWires(IGH_PreviewArgs args);
+		void DrawViewportMeshes(IGH_PreviewArgs args);
+	}
+
+	public interface IGH_BakeAwareObject
+	{
+		bool IsBakeCapable { get; }
+		void BakeGeometry(RhinoDoc doc, List<Guid> obj_ids);
+		void BakeGeometry(RhinoDoc doc, ObjectAttributes att, List<Guid> obj_ids);
+	}
+
+	public class GH_PreviewWireArgs
+	{
+		public GH_PreviewWireArgs(DisplayPipeline pipeline, Color color, int thickness)
+		{
+			Pipeline = pipeline;
+			Color = color;
+			Thickness = thickness;
+		}
+
+		public DisplayPipeline Pipeline { get; }
+		public Color Color { get; }
+		public int Thickness { get; }
+	}
+
+	public class GH_PreviewMeshArgs
+	{
+		public GH_PreviewMeshArgs(DisplayPipeline pipeline, DisplayMaterial material, MeshingParameters meshing)
+		{
+			Pipeline = pipeline;
+			Material = material;
+			MeshingParameters = meshing;
+		}
+
+		public DisplayPipeline Pipeline { get; }
+		public DisplayMaterial Material { get; }
+		public MeshingParameters MeshingParameters { get; }
+	}
+
+	/// <summary>
+	/// Goo that draws itself.
+	/// </summary>
+	public interface IGH_PreviewData
+	{
+		BoundingBox ClippingBox { get; }
+		void DrawViewportWires(GH_PreviewWireArgs args);
+		void DrawViewportMeshes(GH_PreviewMeshArgs args);
+	}
+
+	/// <summary>
+	/// Goo that adds itself to a model document.
+	/// </summary>
+	public interface IGH_BakeAwareData
+	{
+		bool BakeGeometry(RhinoDoc doc, ObjectAttributes att, out Guid obj_guid);
+	}
+}

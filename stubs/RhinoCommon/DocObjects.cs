@@ -1,0 +1,87 @@
+// Stand-in for RhinoCommon (the CAD host's API): document objects, their attributes and the object and group tables.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Rhino.Geometry;
+
+namespace Rhino.DocObjects
+{
+    public class ObjectAttributes
+    {
+        public string Name { get; set; }
+        public int LayerIndex { get; set; }
+
+        public ObjectAttributes Duplicate() => (ObjectAttributes)MemberwiseClone();
+    }
+
+    public class RhinoObject
+    {
+        internal RhinoObject(Guid id, GeometryBase geometry, ObjectAttributes attributes)
+        {
+            Id = id;
+            Geometry = geometry;
+            Attributes = attributes;
+        }
+
+        public Guid Id { get; }
+        public GeometryBase Geometry { get; }
+        public ObjectAttributes Attributes { get; }
+    }
+}
+
+namespace Rhino.DocObjects.Tables
+{
+    /// <summary>The document's objects: each added geometry is copied and kept under a new id.</summary>
+    public class ObjectTable : IEnumerable<RhinoObject>
+    {
+        private readonly List<RhinoObject> mObjects = new List<RhinoObject>();
+
+        internal ObjectTable(RhinoDoc document) { Document = document; }
+
+        public RhinoDoc Document { get; }
+        public int Count => mObjects.Count;
+
+        private Guid Add(GeometryBase geometry, ObjectAttributes attributes)
+        {
+            if (geometry == null)
+                return Guid.Empty;
+            var obj = new RhinoObject(Guid.NewGuid(), geometry.Duplicate(), attributes?.Duplicate() ?? new ObjectAttributes());
+            mObjects.Add(obj);
+            return obj.Id;
+        }
+
+        public Guid AddBrep(Brep brep) => Add(brep, null);
+        public Guid AddBrep(Brep brep, ObjectAttributes attributes) => Add(brep, attributes);
+        public Guid AddCurve(Curve curve) => Add(curve, null);
+        public Guid AddCurve(Curve curve, ObjectAttributes attributes) => Add(curve, attributes);
+        public Guid AddMesh(Mesh mesh) => Add(mesh, null);
+        public Guid AddMesh(Mesh mesh, ObjectAttributes attributes) => Add(mesh, attributes);
+        public Guid AddText(TextEntity text, ObjectAttributes attributes) => Add(text, attributes);
+        public Guid AddPoint(Point3d point) => Add(new Point(point), null);
+        public Guid AddPoint(Point3d point, ObjectAttributes attributes) => Add(new Point(point), attributes);
+
+        public RhinoObject FindId(Guid id) => mObjects.FirstOrDefault(o => o.Id == id);
+
+        public bool Delete(Guid objectId, bool quiet) => mObjects.RemoveAll(o => o.Id == objectId) > 0;
+
+        public IEnumerator<RhinoObject> GetEnumerator() => mObjects.GetEnumerator();
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    /// <summary>The document's groups: each one a list of object ids.</summary>
+    public class GroupTable
+    {
+        private readonly List<List<Guid>> mGroups = new List<List<Guid>>();
+
+        public int Count => mGroups.Count;
+
+        /// <summary>Adds a group of the given objects and returns its index.</summary>
+        public int Add(IEnumerable<Guid> objectIds)
+        {
+            mGroups.Add(objectIds.ToList());
+            return mGroups.Count - 1;
+        }
+
+        public Guid[] GroupMembers(int groupIndex) => mGroups[groupIndex].ToArray();
+    }
+}

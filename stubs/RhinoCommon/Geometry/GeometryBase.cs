@@ -1,0 +1,33 @@
+// Stand-in for RhinoCommon (the CAD host's API): the base of every geometry object.
+using System;
+
+namespace Rhino.Geometry
+{
+    public abstract class GeometryBase : IDisposable
+    {
+        public virtual bool IsValid => true;
+
+        public abstract bool Transform(Transform xform);
+
+        public abstract GeometryBase Duplicate();
+
+        public abstract BoundingBox GetBoundingBox(bool accurate);
+
+        public BoundingBox GetBoundingBox(Transform xform)
+        {
+            var copy = Duplicate();
+            copy.Transform(xform);
+            return copy.GetBoundingBox(true);
+        }
+
+        /// <summary>The box of the geometry in the plane's coordinates.</summary>
+        public BoundingBox GetBoundingBox(Plane plane) => GetBoundingBox(Geometry.Transform.ChangeBasis(Plane.WorldXY, plane));
+
+        public bool Translate(Vector3d translationVector) => Transform(Geometry.Transform.Translation(translationVector));
+        public bool Translate(double x, double y, double z) => Translate(new Vector3d(x, y, z));
+        public bool Rotate(double angleRadians, Vector3d rotationAxis, Point3d rotationCenter) => Transform(Geometry.Transform.Rotation(angleRadians, rotationAxis, rotationCenter));
+        public bool Scale(double scaleFactor) => Transform(Geometry.Transform.Scale(Point3d.Origin, scaleFactor));
+
+        public void Dispose() { }
+    }
+}

@@ -1,0 +1,79 @@
+// Stand-in for RhinoCommon (the CAD host's API): the active document with its units, tolerances and objects.
+using System;
+using Rhino.DocObjects;
+using Rhino.DocObjects.Tables;
+
+namespace Rhino
+{
+    public enum UnitSystem
+    {
+        None = 0,
+        Angstroms = 12,
+        Nanometers = 13,
+        Microns = 1,
+        Millimeters = 2,
+        Centimeters = 3,
+        Decimeters = 14,
+        Meters = 4,
+        Dekameters = 15,
+        Hectometers = 16,
+        Kilometers = 5,
+        Megameters = 17,
+        Gigameters = 18,
+        Microinches = 6,
+        Mils = 7,
+        Inches = 8,
+        Feet = 9,
+        Yards = 19,
+        Miles = 10,
+        PrinterPoint = 20,
+        PrinterPica = 21,
+        NauticalMile = 22,
+        Astronomical = 23,
+        Lightyears = 24,
+        Parsecs = 25,
+    }
+
+    public class DocumentEventArgs : EventArgs
+    {
+        public DocumentEventArgs(RhinoDoc document) { Document = document; }
+
+        public RhinoDoc Document { get; }
+    }
+
+    /// <summary>A model in meters (absolute tolerance 0.001, angle tolerance one degree) until a caller changes it.</summary>
+    public class RhinoDoc
+    {
+        private UnitSystem mModelUnitSystem = UnitSystem.Meters;
+
+        public RhinoDoc()
+        {
+            Objects = new ObjectTable(this);
+            Groups = new GroupTable();
+        }
+
+        public static RhinoDoc ActiveDoc { get; set; } = new RhinoDoc();
+
+        public static event EventHandler<DocumentEventArgs> DocumentPropertiesChanged;
+
+        /// <summary>Setting it raises DocumentPropertiesChanged.</summary>
+        public UnitSystem ModelUnitSystem
+        {
+            get => mModelUnitSystem;
+            set
+            {
+                mModelUnitSystem = value;
+                DocumentPropertiesChanged?.Invoke(this, new DocumentEventArgs(this));
+            }
+        }
+
+        public double ModelAbsoluteTolerance { get; set; } = 0.001;
+        public double ModelAngleToleranceRadians { get; set; } = Math.PI / 180.0;
+        public int DistanceDisplayPrecision { get; set; } = 3;
+
+        public ObjectTable Objects { get; }
+        public GroupTable Groups { get; }
+
+        public ObjectAttributes CreateDefaultAttributes() => new ObjectAttributes();
+    }
+}
