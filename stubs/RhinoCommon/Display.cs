@@ -36,19 +36,16 @@ namespace Rhino.Geometry
     {
         public DimensionStyle ParentDimensionStyle { get; set; }
         public string RichText { get; set; } = string.Empty;
-        public string PlainText => RichText;
         public Font Font { get; set; }
         public bool DrawForward { get; set; }
         public double TextRotationRadians { get; set; }
         public double TextHeight { get; set; } = 1.0;
         public Plane Plane { get; set; } = Plane.WorldXY;
-        public bool IsBold { get; private set; }
-        public bool IsItalic { get; private set; }
-        public bool IsUnderlined { get; private set; }
+        private bool mBold, mItalic, mUnderline;
 
-        public bool SetBold(bool set) { IsBold = set; return true; }
-        public bool SetItalic(bool set) { IsItalic = set; return true; }
-        public bool SetUnderline(bool set) { IsUnderlined = set; return true; }
+        public bool SetBold(bool set) { mBold = set; return true; }
+        public bool SetItalic(bool set) { mItalic = set; return true; }
+        public bool SetUnderline(bool set) { mUnderline = set; return true; }
 
         public override bool Transform(Transform xform)
         {
@@ -69,7 +66,7 @@ namespace Rhino.Geometry
             double width = 0.6 * TextHeight * lines.Max(l => l.Length);
             double height = TextHeight * lines.Length;
             var plane = Plane;
-            plane.Rotate(TextRotationRadians, plane.ZAxis);
+            plane.Rotate(TextRotationRadians, plane.ZAxis, plane.Origin);
             return new BoundingBox(new[] { plane.PointAt(0, 0), plane.PointAt(width, 0), plane.PointAt(width, height), plane.PointAt(0, height) });
         }
     }
@@ -84,37 +81,29 @@ namespace Rhino.Display
         public DisplayMaterial(Material material)
         {
             Diffuse = material.DiffuseColor;
-            Specular = material.SpecularColor;
-            Emission = material.EmissionColor;
             Shine = material.Shine;
             Transparency = material.Transparency;
         }
 
         public DisplayMaterial(Color diffuse) : this() { Diffuse = diffuse; }
 
-        public DisplayMaterial(Color diffuse, double transparency) : this(diffuse) { Transparency = transparency; }
-
         public Color Diffuse { get; set; }
-        public Color Specular { get; set; }
-        public Color Emission { get; set; }
         public double Shine { get; set; }
         public double Transparency { get; set; }
+    }
+
+    public enum PointStyle
+    {
+        Simple = 0,
     }
 
     /// <summary>There is no viewport here: every draw call does nothing.</summary>
     public class DisplayPipeline
     {
         public void DrawMeshShaded(Mesh mesh, DisplayMaterial material) { }
-        public void DrawMeshWires(Mesh mesh, Color color) { }
         public void DrawMeshWires(Mesh mesh, Color color, int thickness) { }
-        public void DrawCurve(Curve curve, Color color) { }
         public void DrawCurve(Curve curve, Color color, int thickness) { }
         public void DrawAnnotation(TextEntity annotation, Color color) { }
-        public void DrawBrepShaded(Brep brep, DisplayMaterial material) { }
-        public void DrawBrepWires(Brep brep, Color color) { }
-        public void DrawBrepWires(Brep brep, Color color, int wireDensity) { }
-        public void DrawPoint(Point3d point, Color color) { }
-        public void DrawLine(Line line, Color color) { }
-        public void DrawLine(Line line, Color color, int thickness) { }
+        public void DrawPoint(Point3d point, PointStyle style, int radius, Color color) { }
     }
 }

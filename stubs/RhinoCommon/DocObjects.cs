@@ -9,7 +9,6 @@ namespace Rhino.DocObjects
     public class ObjectAttributes
     {
         public string Name { get; set; }
-        public int LayerIndex { get; set; }
 
         public ObjectAttributes Duplicate() => (ObjectAttributes)MemberwiseClone();
     }
@@ -54,13 +53,9 @@ namespace Rhino.DocObjects.Tables
         public Guid AddBrep(Brep brep, ObjectAttributes attributes) => Add(brep, attributes);
         public Guid AddCurve(Curve curve) => Add(curve, null);
         public Guid AddCurve(Curve curve, ObjectAttributes attributes) => Add(curve, attributes);
-        public Guid AddMesh(Mesh mesh) => Add(mesh, null);
-        public Guid AddMesh(Mesh mesh, ObjectAttributes attributes) => Add(mesh, attributes);
         public Guid AddText(TextEntity text, ObjectAttributes attributes) => Add(text, attributes);
         public Guid AddPoint(Point3d point) => Add(new Point(point), null);
         public Guid AddPoint(Point3d point, ObjectAttributes attributes) => Add(new Point(point), attributes);
-
-        public RhinoObject FindId(Guid id) => mObjects.FirstOrDefault(o => o.Id == id);
 
         public bool Delete(Guid objectId, bool quiet) => mObjects.RemoveAll(o => o.Id == objectId) > 0;
 
@@ -81,7 +76,5 @@ namespace Rhino.DocObjects.Tables
             mGroups.Add(objectIds.ToList());
             return mGroups.Count - 1;
         }
-
-        public Guid[] GroupMembers(int groupIndex) => mGroups[groupIndex].ToArray();
     }
 }

@@ -14,7 +14,5 @@ namespace Rhino
         public static double ToDegrees(double radians) => radians * (180.0 / Math.PI);
 
         public static bool IsValidDouble(double x) => x != UnsetValue && !double.IsNaN(x) && !double.IsInfinity(x);
-
-        public static bool EpsilonEquals(double x, double y, double epsilon) => Math.Abs(x - y) <= epsilon;
     }
 }

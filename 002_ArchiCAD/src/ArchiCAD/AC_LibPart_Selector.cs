@@ -15,6 +15,7 @@ using ArchiCAD.Resources;
 using Grasshopper;
 using Object = System.Object;
 using ComTypes = System.Runtime.InteropServices.ComTypes;
+using PelbeRen;
 
 #endregion
 
@@ -539,7 +540,7 @@ namespace ArchiCAD
                     this.mInfoLabel.Text = this.parametersEnabled ? Resources.Resources.LibraryPart_Selector_Info_A : Resources.Resources.LibraryPart_Selector_Info_B;
                     this.infoPictureBox.Image = this.parametersEnabled ? ImageResources.WarningIcon : ImageResources.InfoIcon;
                 }
-                else if ((param.Flags & (Int32)AC_LibParamFlags.E_Hidden) == 0 && (param.Flags & (Int32)AC_LibParamFlags.E_HiddenInUI) == 0)
+                else if ((param.Flags & (Int32)LibPart_ParamFlag.API_ParFlg_Hidden) == 0 && (param.Flags & (Int32)LibPart_ParamFlag.API_ParFlg_Disabled) == 0)
                 {
                     // Each Section parameter opens a new group that the rows after it join. Rows
                     // before the first section fall into the General group.

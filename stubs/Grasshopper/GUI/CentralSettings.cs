@@ -1,5 +1,6 @@
 // Stand-in for the Grasshopper host's central settings: the canvas and preview options the plug-in reads.
 using System;
+using Rhino.Display;
 
 namespace Grasshopper
 {
@@ -26,5 +27,7 @@ namespace Grasshopper
 		}
 
 		public static bool PreviewMeshEdges { get; set; }
+
+		public static PointStyle PreviewPointStyle { get; set; }
 	}
 }

@@ -5,6 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using GH_IO.Serialization;
 using Grasshopper.Kernel.Attributes;
+using Rhino;
+using Rhino.DocObjects;
+using Rhino.Geometry;
 
 namespace Grasshopper.Kernel
 {
@@ -14,7 +17,7 @@ namespace Grasshopper.Kernel
 		string Message { get; set; }
 	}
 
-	public abstract partial class GH_Component : GH_ActiveObject, IGH_Component
+	public abstract partial class GH_Component : GH_ActiveObject, IGH_Component, IGH_PreviewObject, IGH_BakeAwareObject
 	{
 		protected GH_Component(string name, string nickname, string description, string category, string subCategory)
 			: base(new GH_InstanceDescription(name, nickname, description, category, subCategory))
@@ -110,6 +113,50 @@ namespace Grasshopper.Kernel
 			foreach (var output in Params.Output)
 				foreach (var recipient in output.Recipients.ToList())
 					recipient.ExpireSolution(false);
+		}
+		#endregion
+
+		#region preview and bake
+		/// <summary>
+		/// A component previews and bakes what its outputs hold.
+		/// </summary>
+		public bool Hidden { get; set; }
+
+		public virtual bool IsPreviewCapable => Params.Output.OfType<IGH_PreviewObject>().Any(p => p.IsPreviewCapable);
+		public virtual bool IsBakeCapable => Params.Output.OfType<IGH_BakeAwareObject>().Any(p => p.IsBakeCapable);
+
+		public virtual BoundingBox ClippingBox
+		{
+			get
+			{
+				var box = BoundingBox.Empty;
+				foreach (var output in Params.Output.OfType<IGH_PreviewObject>())
+					box.Union(output.ClippingBox);
+				return box;
+			}
+		}
+
+		public virtual void DrawViewportWires(IGH_PreviewArgs args)
+		{
+			foreach (var output in Params.Output.OfType<IGH_PreviewObject>().Where(p => !p.Hidden))
+				output.DrawViewportWires(args);
+		}
+
+		public virtual void DrawViewportMeshes(IGH_PreviewArgs args)
+		{
+			foreach (var output in Params.Output.OfType<IGH_PreviewObject>().Where(p => !p.Hidden))
+				output.DrawViewportMeshes(args);
+		}
+
+		public void BakeGeometry(RhinoDoc doc, List<Guid> obj_ids)
+		{
+			BakeGeometry(doc, null, obj_ids);
+		}
+
+		public void BakeGeometry(RhinoDoc doc, ObjectAttributes att, List<Guid> obj_ids)
+		{
+			foreach (var output in Params.Output.OfType<IGH_BakeAwareObject>())
+				output.BakeGeometry(doc, att, obj_ids);
 		}
 		#endregion
 

@@ -14,9 +14,7 @@ namespace Grasshopper.Kernel
 		bool GetData<T>(int index, ref T destination);
 		bool GetData<T>(string name, ref T destination);
 		bool GetDataList<T>(int index, List<T> list);
-		bool GetDataList<T>(string name, List<T> list);
 		bool SetData(int index, object data);
-		bool SetData(string name, object data);
 		bool SetDataList(int index, IEnumerable data);
 		bool SetDataList(string name, IEnumerable data);
 		void AbortComponentSolution();
@@ -121,10 +119,6 @@ namespace Grasshopper.Kernel
 			return true;
 		}
 
-		public bool GetDataList<T>(string name, List<T> list)
-		{
-			return GetDataList(mComponent.Params.IndexOfInputParam(name), list);
-		}
 		#endregion
 
 		#region outputs
@@ -136,11 +130,6 @@ namespace Grasshopper.Kernel
 			else
 				output.AddVolatileDataList(ListPath, new[] { data });
 			return true;
-		}
-
-		public bool SetData(string name, object data)
-		{
-			return SetData(mComponent.Params.IndexOfOutputParam(name), data);
 		}
 
 		/// <summary>

@@ -56,7 +56,6 @@ namespace Grasshopper.Kernel
 		public event GH_DocObjectEventHandler ObjectsDeleted;
 
 		public IList<IGH_DocumentObject> Objects => mObjects.AsReadOnly();
-		public int ObjectCount => mObjects.Count;
 
 		public bool AddObject(IGH_DocumentObject obj, bool update)
 		{

@@ -50,7 +50,6 @@ namespace Grasshopper.Kernel
 		Bitmap Icon_24x24 { get; }
 		IGH_Attributes Attributes { get; set; }
 		void CreateAttributes();
-		void NewInstanceGuid();
 		GH_Document OnPingDocument();
 		void AddedToDocument(GH_Document document);
 		void RemovedFromDocument(GH_Document document);
@@ -111,11 +110,6 @@ namespace Grasshopper.Kernel
 		public abstract Guid ComponentGuid { get; }
 		public Guid InstanceGuid => mInstanceGuid;
 		public virtual GH_Exposure Exposure => GH_Exposure.primary;
-
-		public void NewInstanceGuid()
-		{
-			mInstanceGuid = Guid.NewGuid();
-		}
 		#endregion
 
 		#region icon

@@ -17,8 +17,6 @@ namespace Grasshopper.Kernel
 		GH_ParamKind Kind { get; }
 		GH_ParamAccess Access { get; set; }
 		bool Optional { get; set; }
-		bool Simplify { get; set; }
-		bool Reverse { get; set; }
 		IList<IGH_Param> Sources { get; }
 		IList<IGH_Param> Recipients { get; }
 		int SourceCount { get; }
@@ -88,8 +86,6 @@ namespace Grasshopper.Kernel
 
 		public GH_ParamAccess Access { get; set; }
 		public bool Optional { get; set; }
-		public bool Simplify { get; set; }
-		public bool Reverse { get; set; }
 		#endregion
 
 		#region wires
@@ -234,20 +230,17 @@ namespace Grasshopper.Kernel
 			if (Phase != GH_SolutionPhase.Failed) Phase = GH_SolutionPhase.Computed;
 		}
 
-		public override void ExpireSolution(bool recompute)
-		{
-			// A component's parameter expires with its component.
-			if (mOwner != null)
-			{
-				mOwner.ExpireSolution(recompute);
-				return;
-			}
-			base.ExpireSolution(recompute);
-		}
-
+		/// <summary>
+		/// A component's parameter expires its component; a floating one the parameters it feeds.
+		/// </summary>
 		protected override void ExpireDownStreamObjects()
 		{
-			foreach (var recipient in mRecipients)
+			if (mOwner != null)
+			{
+				mOwner.ExpireSolution(false);
+				return;
+			}
+			foreach (var recipient in mRecipients.ToList())
 				recipient.ExpireSolution(false);
 		}
 

@@ -35,13 +35,13 @@ namespace Grasshopper.Kernel
 		public virtual void DrawViewportWires(IGH_PreviewArgs args)
 		{
 			foreach (var preview in m_data.AllData(true).OfType<IGH_PreviewData>())
-				preview.DrawViewportWires(new GH_PreviewWireArgs(args.Display, args.WireColour, args.DefaultCurveThickness));
+				preview.DrawViewportWires(new GH_PreviewWireArgs(args.Viewport, args.Display, args.WireColour, args.DefaultCurveThickness));
 		}
 
 		public virtual void DrawViewportMeshes(IGH_PreviewArgs args)
 		{
 			foreach (var preview in m_data.AllData(true).OfType<IGH_PreviewData>())
-				preview.DrawViewportMeshes(new GH_PreviewMeshArgs(args.Display, args.ShadeMaterial, args.MeshingParameters));
+				preview.DrawViewportMeshes(new GH_PreviewMeshArgs(args.Viewport, args.Display, args.ShadeMaterial, args.MeshingParameters));
 		}
 
 		public void BakeGeometry(RhinoDoc doc, List<Guid> obj_ids)

@@ -33,10 +33,3 @@ namespace Grasshopper.Kernel.Types.Transforms
 	{
 	}
 }
-
-namespace Grasshopper.Kernel.Special
-{
-	internal static class NamespaceMarker
-	{
-	}
-}

@@ -14,6 +14,10 @@ namespace Grasshopper.Kernel
 	/// </summary>
 	public interface IGH_PreviewArgs
 	{
+		/// <summary>
+		/// The viewport drawn in; the model stand-in has no viewport type, so it is held as an object.
+		/// </summary>
+		object Viewport { get; }
 		DisplayPipeline Display { get; }
 		Color WireColour { get; }
 		Color WireColour_Selected { get; }
@@ -41,13 +45,15 @@ namespace Grasshopper.Kernel
 
 	public class GH_PreviewWireArgs
 	{
-		public GH_PreviewWireArgs(DisplayPipeline pipeline, Color color, int thickness)
+		public GH_PreviewWireArgs(object viewport, DisplayPipeline pipeline, Color color, int thickness)
 		{
+			Viewport = viewport;
 			Pipeline = pipeline;
 			Color = color;
 			Thickness = thickness;
 		}
 
+		public object Viewport { get; }
 		public DisplayPipeline Pipeline { get; }
 		public Color Color { get; }
 		public int Thickness { get; }
@@ -55,13 +61,15 @@ namespace Grasshopper.Kernel
 
 	public class GH_PreviewMeshArgs
 	{
-		public GH_PreviewMeshArgs(DisplayPipeline pipeline, DisplayMaterial material, MeshingParameters meshing)
+		public GH_PreviewMeshArgs(object viewport, DisplayPipeline pipeline, DisplayMaterial material, MeshingParameters meshing)
 		{
+			Viewport = viewport;
 			Pipeline = pipeline;
 			Material = material;
 			MeshingParameters = meshing;
 		}
 
+		public object Viewport { get; }
 		public DisplayPipeline Pipeline { get; }
 		public DisplayMaterial Material { get; }
 		public MeshingParameters MeshingParameters { get; }

@@ -123,7 +123,7 @@ namespace Rhino.Geometry
         public override Point3d PointAt(double u, double v) => mPlane.PointAt(u, v);
         internal Plane Plane => mPlane;
 
-        internal override Curve Boundary() => new Rectangle3d(mPlane, mX, mY).ToPolyline().ToPolylineCurve();
+        internal override Curve Boundary() => new PolylineCurve(new Rectangle3d(mPlane, mX, mY).ToPolyline());
 
         public override bool Transform(Transform xform) => mPlane.Transform(xform);
         public override GeometryBase Duplicate() => new PlaneSurface(mPlane, mX, mY);
@@ -145,12 +145,10 @@ namespace Rhino.Geometry
 
         internal BrepLoop(BrepFace face, Curve curve, BrepLoopType loopType)
         {
-            Face = face;
             mCurve = curve;
             LoopType = loopType;
         }
 
-        public BrepFace Face { get; }
         public BrepLoopType LoopType { get; }
 
         public Curve To3dCurve() => mCurve.DuplicateCurve();
@@ -168,7 +166,6 @@ namespace Rhino.Geometry
 
         internal Plane Plane { get; private set; }
         public IList<BrepLoop> Loops { get; }
-        public BrepLoop OuterLoop => Loops[0];
 
         internal bool Contains(Point3d point) =>
             Regions.Winding(Plane, Loops[0].mCurve, point) != 0 && Loops.Skip(1).All(l => Regions.Winding(Plane, l.mCurve, point) == 0);
@@ -354,7 +351,6 @@ namespace Rhino.Geometry
     public class AreaMassProperties
     {
         public double Area { get; private set; }
-        public Point3d Centroid { get; private set; }
 
         /// <summary>The area enclosed by a closed planar curve.</summary>
         public static AreaMassProperties Compute(Curve closedPlanarCurve)
@@ -362,17 +358,15 @@ namespace Rhino.Geometry
             if (closedPlanarCurve == null || !closedPlanarCurve.IsClosed || !closedPlanarCurve.TryGetPlane(out Plane plane, 1e-6 * Math.Max(1, closedPlanarCurve.GetLength())))
                 return null;
             var points = Regions.LoopPoints(closedPlanarCurve, 0.05);
-            double area = 0, cx = 0, cy = 0;
+            double area = 0;
             var uv = points.Select(p => Regions.To2d(plane, p)).ToList();
             for (int i = 0; i < uv.Count; i++)
             {
                 Point2d a = uv[i], b = uv[(i + 1) % uv.Count];
                 double cross = a.X * b.Y - b.X * a.Y;
                 area += cross / 2;
-                cx += (a.X + b.X) * cross / 6;
-                cy += (a.Y + b.Y) * cross / 6;
             }
-            return new AreaMassProperties { Area = Math.Abs(area), Centroid = area == 0 ? points[0] : plane.PointAt(cx / area, cy / area) };
+            return new AreaMassProperties { Area = Math.Abs(area) };
         }
     }
 

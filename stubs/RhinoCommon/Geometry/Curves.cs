@@ -32,7 +32,6 @@ namespace Rhino.Geometry
         None = 0,
         Sharp = 1,
         Round = 2,
-        Smooth = 3,
         Chamfer = 4,
     }
 
@@ -399,9 +398,12 @@ namespace Rhino.Geometry
             return new PolylineCurve(points);
         }
 
+        /// <summary>Parameters where the curve's pieces (NURBS spans) meet, ends included.</summary>
+        internal virtual List<double> SpanParameters() => SampleParameters();
+
         internal virtual List<double> PolylineParameters(double maxAngle, double tolerance, double maxEdgeLength)
         {
-            var start = Refine(SampleParameters(), 2);
+            var start = Refine(SpanParameters(), 4);
             var result = new List<double> { start[0] };
             for (int i = 1; i < start.Count; i++)
                 Subdivide(start[i - 1], start[i], maxAngle, tolerance, maxEdgeLength, 0, result);
@@ -667,6 +669,7 @@ namespace Rhino.Geometry
         public override Point3d PointAt(double t) => mArc.PointAt(AngleAt(t));
         public override Vector3d TangentAt(double t) => mArc.TangentAt(AngleAt(t));
         public override double GetLength() => mArc.Length;
+        public override BoundingBox GetBoundingBox(bool accurate) => mArc.BoundingBox;
         public override bool IsLinear(double tolerance) => false;
 
         public override bool Reverse()
@@ -696,6 +699,8 @@ namespace Rhino.Geometry
                 nurbs.Knots[i] = mDomain.ParameterAt(mArc.AngleDomain.NormalizedParameterAt(nurbs.Knots[i]));
             return nurbs;
         }
+
+        internal override List<double> SpanParameters() => new List<double> { mDomain.T0, mDomain.T1 };
 
         internal override List<double> SampleParameters()
         {
@@ -1295,10 +1300,15 @@ namespace Rhino.Geometry
 
         public override NurbsCurve ToNurbsCurve() => (NurbsCurve)Duplicate();
 
-        internal override List<double> SampleParameters()
+        internal override List<double> SpanParameters()
         {
             Interval d = Domain;
-            var breaks = mKnots.Where(x => x >= d.T0 && x <= d.T1).Distinct().ToList();
+            return mKnots.Where(x => x >= d.T0 && x <= d.T1).Distinct().ToList();
+        }
+
+        internal override List<double> SampleParameters()
+        {
+            var breaks = SpanParameters();
             int perSpan = Degree == 1 && !IsRational ? 1 : 64;
             var result = new List<double>();
             for (int i = 0; i < breaks.Count - 1; i++)

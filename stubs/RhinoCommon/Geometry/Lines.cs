@@ -74,15 +74,6 @@ namespace Rhino.Geometry
             return true;
         }
 
-        public bool Extend(double startLength, double endLength)
-        {
-            Vector3d u = UnitTangent;
-            Point3d from = From - u * startLength;
-            To = To + u * endLength;
-            From = from;
-            return true;
-        }
-
         /// <summary>Makes the infinite line through this one span the box, plus an additional length at both ends.</summary>
         public bool ExtendThroughBox(BoundingBox box, double additionalLength)
         {
@@ -171,7 +162,6 @@ namespace Rhino.Geometry
 
         public Vector3d Normal => Plane.ZAxis;
         public double Diameter => 2 * Radius;
-        public double Circumference => 2 * Math.PI * Math.Abs(Radius);
         public bool IsValid => Plane.IsValid && RhinoMath.IsValidDouble(Radius) && Radius > 0;
         public BoundingBox BoundingBox => new Arc(this, 2 * Math.PI).BoundingBox;
 
@@ -294,9 +284,6 @@ namespace Rhino.Geometry
         public double StartAngle => AngleDomain.T0;
         public double EndAngle => AngleDomain.T1;
         public double Angle => AngleDomain.Length;
-        public double StartAngleDegrees => RhinoMath.ToDegrees(StartAngle);
-        public double EndAngleDegrees => RhinoMath.ToDegrees(EndAngle);
-        public double AngleDegrees => RhinoMath.ToDegrees(Angle);
         public double Diameter => 2 * Radius;
         public double Length => Math.Abs(Angle * Radius);
         public bool IsCircle => Math.Abs(Math.Abs(Angle) - 2 * Math.PI) <= RhinoMath.ZeroTolerance;
@@ -425,7 +412,6 @@ namespace Rhino.Geometry
             return SegmentAt(i).PointAt(t - i);
         }
 
-        public PolylineCurve ToPolylineCurve() => new PolylineCurve(this);
         public NurbsCurve ToNurbsCurve() => new PolylineCurve(this).ToNurbsCurve();
     }
 
@@ -456,7 +442,6 @@ namespace Rhino.Geometry
         public double Width => Math.Abs(X.Length);
         public double Height => Math.Abs(Y.Length);
         public double Area => Width * Height;
-        public double Circumference => 2 * (Width + Height);
         public bool IsValid => Plane.IsValid && X.IsValid && Y.IsValid;
         public Point3d Center => Plane.PointAt(X.Mid, Y.Mid);
 

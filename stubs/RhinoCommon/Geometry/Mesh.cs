@@ -35,7 +35,6 @@ namespace Rhino.Geometry
     {
         public static MeshingParameters Default => new MeshingParameters();
         public static MeshingParameters Coarse => new MeshingParameters();
-        public static MeshingParameters Smooth => new MeshingParameters();
     }
 
     public class MeshVertexList : IEnumerable<Point3f>
@@ -65,8 +64,6 @@ namespace Rhino.Geometry
             foreach (Point3d v in vertices)
                 Add(v);
         }
-
-        public Point3d[] ToPoint3dArray() => mList.Select(p => (Point3d)p).ToArray();
 
         public IEnumerator<Point3f> GetEnumerator() => mList.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

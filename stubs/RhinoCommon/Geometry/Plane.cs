@@ -46,8 +46,6 @@ namespace Rhino.Geometry
         public Plane(Point3d origin, Point3d xPoint, Point3d yPoint) : this(origin, xPoint - origin, yPoint - origin) { }
 
         public static Plane WorldXY => new Plane { Origin = Point3d.Origin, XAxis = Vector3d.XAxis, YAxis = Vector3d.YAxis, ZAxis = Vector3d.ZAxis };
-        public static Plane WorldYZ => new Plane { Origin = Point3d.Origin, XAxis = Vector3d.YAxis, YAxis = Vector3d.ZAxis, ZAxis = Vector3d.XAxis };
-        public static Plane WorldZX => new Plane { Origin = Point3d.Origin, XAxis = Vector3d.ZAxis, YAxis = Vector3d.XAxis, ZAxis = Vector3d.YAxis };
         public static Plane Unset => new Plane { Origin = Point3d.Unset, XAxis = Vector3d.Unset, YAxis = Vector3d.Unset, ZAxis = Vector3d.Unset };
 
         public bool IsValid => Origin.IsValid && XAxis.IsValid && YAxis.IsValid && ZAxis.IsValid
@@ -91,15 +89,7 @@ namespace Rhino.Geometry
             return IsValid;
         }
 
-        public bool Translate(Vector3d delta)
-        {
-            Origin += delta;
-            return true;
-        }
-
-        public bool Rotate(double angle, Vector3d axis) => Rotate(angle, axis, Origin);
-
-        public bool Rotate(double angle, Vector3d axis, Point3d centerOfRotation) => Transform(Geometry.Transform.Rotation(angle, axis, centerOfRotation));
+        internal bool Rotate(double angle, Vector3d axis, Point3d centerOfRotation) => Transform(Geometry.Transform.Rotation(angle, axis, centerOfRotation));
 
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "Origin={0} XAxis={1} YAxis={2} ZAxis={3}", Origin, XAxis, YAxis, ZAxis);
     }
@@ -261,8 +251,6 @@ namespace Rhino.Geometry
             toWorld.M20 = plane0.XAxis.Z; toWorld.M21 = plane0.YAxis.Z; toWorld.M22 = plane0.ZAxis.Z; toWorld.M23 = plane0.Origin.Z;
             return toWorld * toLocal;
         }
-
-        public static Transform PlaneToPlane(Plane plane0, Plane plane1) => ChangeBasis(plane1, plane0);
 
         /// <summary>Reflection in the plane through the point with the given normal.</summary>
         public static Transform Mirror(Point3d pointOnMirrorPlane, Vector3d normalToMirrorPlane)
@@ -524,26 +512,9 @@ namespace Rhino.Geometry
         public double Length => T1 - T0;
         public double Mid => 0.5 * (T0 + T1);
         public bool IsValid => RhinoMath.IsValidDouble(T0) && RhinoMath.IsValidDouble(T1);
-        public bool IsIncreasing => IsValid && T0 < T1;
-        public bool IsDecreasing => IsValid && T0 > T1;
-        public bool IsSingleton => IsValid && T0 == T1;
 
         public double ParameterAt(double normalizedParameter) => T0 + normalizedParameter * (T1 - T0);
         public double NormalizedParameterAt(double intervalParameter) => T1 == T0 ? 0 : (intervalParameter - T0) / (T1 - T0);
-        public bool IncludesParameter(double t) => t >= Min && t <= Max;
-
-        public void Swap()
-        {
-            double t = T0;
-            T0 = T1;
-            T1 = t;
-        }
-
-        public void MakeIncreasing()
-        {
-            if (T0 > T1)
-                Swap();
-        }
 
         public static bool operator ==(Interval a, Interval b) => a.T0 == b.T0 && a.T1 == b.T1;
         public static bool operator !=(Interval a, Interval b) => !(a == b);

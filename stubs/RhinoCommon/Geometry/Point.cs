@@ -60,6 +60,7 @@ namespace Rhino.Geometry
         public double Y { get; set; }
 
         public Point2d(double x, double y) { X = x; Y = y; }
+        public Point2d(Point3d point) { X = point.X; Y = point.Y; }
 
         public static Point2d Unset => new Point2d(RhinoMath.UnsetValue, RhinoMath.UnsetValue);
         public bool IsValid => RhinoMath.IsValidDouble(X) && RhinoMath.IsValidDouble(Y);
@@ -93,7 +94,6 @@ namespace Rhino.Geometry
         public double SquareLength => X * X + Y * Y + Z * Z;
         public bool IsValid => RhinoMath.IsValidDouble(X) && RhinoMath.IsValidDouble(Y) && RhinoMath.IsValidDouble(Z);
         public bool IsZero => X == 0 && Y == 0 && Z == 0;
-        public bool IsUnitVector => Math.Abs(Length - 1.0) <= RhinoMath.SqrtEpsilon;
 
         public bool Unitize()
         {
@@ -116,12 +116,6 @@ namespace Rhino.Geometry
             double y = xform.M10 * X + xform.M11 * Y + xform.M12 * Z;
             double z = xform.M20 * X + xform.M21 * Y + xform.M22 * Z;
             X = x; Y = y; Z = z;
-        }
-
-        public bool Rotate(double angleRadians, Vector3d rotationAxis)
-        {
-            Transform(Geometry.Transform.Rotation(angleRadians, rotationAxis, Point3d.Origin));
-            return true;
         }
 
         /// <summary>Sets this vector to one perpendicular to the given one.</summary>

@@ -214,19 +214,19 @@ namespace ArchiCAD.Base
 
                     if (mIsWall)
                     {
-                        context.DrawImage(ImageResources.Input_Param_Wall, new Point(offset, 0));
+                        context.DrawImage(ImageResources.Input_Param_Wall, new System.Drawing.Point(offset, 0));
                         offset += ImageResources.Input_Param_Wall.Width + 2;
                     }
                     // Drawn in wall, column, beam order, which differs from the order of the width
                     // sum; only the total width matters.
                     if (mIsColumn)
                     {
-                        context.DrawImage(ImageResources.Input_Param_Colu, new Point(offset, 0));
+                        context.DrawImage(ImageResources.Input_Param_Colu, new System.Drawing.Point(offset, 0));
                         offset += ImageResources.Input_Param_Colu.Width + 2;
                     }
                     if (mIsBeam)
                     {
-                        context.DrawImage(ImageResources.Input_Param_Beam, new Point(offset, 0));
+                        context.DrawImage(ImageResources.Input_Param_Beam, new System.Drawing.Point(offset, 0));
                     }
                 }
                 return target;

@@ -27,6 +27,27 @@ namespace ArchiCAD.Base
         AC_Profile,
     }
 
+    public enum AC_Wall_Types
+    {
+        STRAIGHT = 0,
+        TRAPEZOID = 1,
+    }
+
+    public enum AC_Wall_ReferenceLinePositions
+    {
+        OUTSIDE = 0,
+        CENTER = 1,
+        INSIDE = 2,
+        CORE_OUTSIDE = 3,
+        CORE_CENTER = 4,
+        CORE_INSIDE = 5,
+    }
+
+    public enum AC_Profile_Types
+    {
+        CORE_AND_VENEER = 1,
+    }
+
     /// <summary>
     /// Numeric values are fixed and not consecutive; they must keep matching the numbers the
     /// application uses.

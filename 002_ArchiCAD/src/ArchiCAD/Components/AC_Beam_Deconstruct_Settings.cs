@@ -76,7 +76,7 @@ namespace ArchiCAD.Components {
                 Description = Resources.Resources.AC_Beam_Settings_Comp_Rectangular_IParam1_Description
             });
 
-            pManager.AddParameter(new ParametricProfile() {
+            pManager.AddParameter(new PersistentParameters.ParametricProfile() {
                 Name = Resources.Resources.AC_Beam_Settings_Comp_Profile_IParam1_Name,
                 NickName = Resources.Resources.AC_Beam_Settings_Comp_Profile_IParam1_NickName,
                 Description = Resources.Resources.AC_Beam_Settings_Comp_Profile_IParam1_Description

@@ -104,7 +104,7 @@ namespace ArchiCAD.Components
 				Description = Resources.Resources.AC_Beam_Settings_Comp_Rectangular_IParam1_Description
 			});
 
-			pManager.AddParameter(new ParametricProfile
+			pManager.AddParameter(new PersistentParameters.ParametricProfile
 			{
 				Name = Resources.Resources.AC_Beam_Settings_Comp_Profile_IParam1_Name,
 				NickName = Resources.Resources.AC_Beam_Settings_Comp_Profile_IParam1_NickName,
@@ -187,7 +187,7 @@ namespace ArchiCAD.Components
 
 			// Index 13 is registered but never assigned in SolveInstance. Keeping it holds the
 			// output count at 14 for saved wires, and a remark reports it on every solve.
-			pManager.AddParameter(new AC_Property_Settings
+			pManager.AddParameter(new PersistentParams.AC_Property_Settings
 			{
 				Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
 				NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ArchiCAD.Base;
-using ArchiCAD.Constants;
 using ArchiCAD.Model.Elements;
 using ArchiCAD.Model.Settings;
 using ArchiCAD.Resources;

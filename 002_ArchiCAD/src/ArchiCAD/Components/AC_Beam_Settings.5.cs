@@ -5,14 +5,9 @@ using Grasshopper.Kernel;
 
 using Rhino.Geometry;
 
-using ArchiCAD.Communication;
-using ArchiCAD.Connection;
 using ArchiCAD.Base;
-using ArchiCAD.Model.Interface;
-using ArchiCAD.Types.Interface;
 using ArchiCAD.Types;
 using ArchiCAD.Resources;
-using ArchiCAD.Helper;
 
 using ModelSettings = ArchiCAD.Model.Settings;
 

@@ -31,7 +31,7 @@ namespace ArchiCAD.Components
 				// The three menus are built in a fixed order: shape, then top cut, then bottom
 				// cut. Every variant repeats this order, so the menu looks the same whatever state
 				// is active.
-				SC_Base.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) =>
 				{
 					// Changing the shape keeps both end cuts. The target type must have the same
 					// top and bottom cut as this class, or the user's cut choice is lost.
@@ -41,9 +41,9 @@ namespace ArchiCAD.Components
 				// The entry for the current shape has no handler, so picking it leaves the state
 				// unchanged. The two flags mark it in the menu. Each variant must pass them on its
 				// own shape, and on nothing else.
-				SC_Base.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Circular, null, ImageResources.Settings_Beam_ContextMenu_Circular, true, true);
+				GH_DocumentObject.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Circular, null, ImageResources.Settings_Beam_ContextMenu_Circular, true, true);
 				
-				SC_Base.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Profile, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Profile, (s, a) =>
 				{
 					// Switching to a profile keeps both end cuts, just as the rectangular entry
 					// does.
@@ -52,7 +52,7 @@ namespace ArchiCAD.Components
 
 				var itemStart = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopEndCut);
 				
-				SC_Base.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopVerticalCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopVerticalCut, (s, a) =>
 				{
 					// Changing the top cut keeps the circular shape and the vertical bottom cut.
 					// Only the part of the type name for the changed end may differ.
@@ -60,9 +60,9 @@ namespace ArchiCAD.Components
 				}, ImageResources.Settings_Beam_ContextMenu_StartCut_Vertical);
 				
 				// The horizontal top cut is the current one here, so this entry has no handler.
-				SC_Base.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopHorizontalCut, null, ImageResources.Settings_Beam_ContextMenu_StartCut_Horizontal, true, true);
+				GH_DocumentObject.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopHorizontalCut, null, ImageResources.Settings_Beam_ContextMenu_StartCut_Horizontal, true, true);
 				
-				SC_Base.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopCustomCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopCustomCut, (s, a) =>
 				{
 					// The custom top target adds an input at index 6 when it is built.
 					NotifyStateChange(typeof(SC_Circular_TopCustomCut_BottomVerticalCut), Resources.Resources.AC_Beam_Settings_Comp_TopEndCut);
@@ -71,15 +71,15 @@ namespace ArchiCAD.Components
 				var itemEnd = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomEndCut);
 				
 				// The vertical bottom cut is the current one, so this entry carries no handler.
-				SC_Base.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomVerticalCut, null, ImageResources.Settings_Beam_ContextMenu_EndCut_Vertical, true, true);
+				GH_DocumentObject.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomVerticalCut, null, ImageResources.Settings_Beam_ContextMenu_EndCut_Vertical, true, true);
 				
-				SC_Base.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomHorizontalCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomHorizontalCut, (s, a) =>
 				{
 					// Changing the bottom cut keeps the horizontal top cut.
 					NotifyStateChange(typeof(SC_Circular_TopHorizontalCut_BottomHorizontalCut), Resources.Resources.AC_Beam_Settings_Comp_BottomEndCut);
 				}, ImageResources.Settings_Beam_ContextMenu_EndCut_Horizontal);
 				
-				SC_Base.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomCustomCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomCustomCut, (s, a) =>
 				{
 					// The custom bottom target adds an input at index 7 when it is built.
 					NotifyStateChange(typeof(SC_Circular_TopHorizontalCut_BottomCustomCut), Resources.Resources.AC_Beam_Settings_Comp_BottomEndCut);
@@ -114,39 +114,39 @@ namespace ArchiCAD.Components
 				// entries differ.
 				var itemStructure = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
 				
-				SC_Base.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) =>
 				{
 					// The target keeps both horizontal cuts and changes only the shape.
 					NotifyStateChange(typeof(SC_Rectangular_TopHorizontalCut_BottomHorizontalCut), Resources.Resources.AC_Beam_Settings_Comp_Structure);
 				}, ImageResources.Settings_Beam_ContextMenu_Rectangular);
 				
 				// The circular shape is current, so this entry has no handler.
-				SC_Base.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Circular, null, ImageResources.Settings_Beam_ContextMenu_Circular, true, true);
+				GH_DocumentObject.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Circular, null, ImageResources.Settings_Beam_ContextMenu_Circular, true, true);
 				
-				SC_Base.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Profile, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Profile, (s, a) =>
 				{
 					NotifyStateChange(typeof(SC_Profile_TopHorizontalCut_BottomHorizontalCut), Resources.Resources.AC_Beam_Settings_Comp_Structure);
 				}, ImageResources.Settings_Beam_ContextMenu_Profile);
 
 				var itemStart = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopEndCut);
 				
-				SC_Base.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopVerticalCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopVerticalCut, (s, a) =>
 				{
 					// The horizontal bottom cut is kept when the top cut changes.
 					NotifyStateChange(typeof(SC_Circular_TopVerticalCut_BottomHorizontalCut), Resources.Resources.AC_Beam_Settings_Comp_TopEndCut);
 				}, ImageResources.Settings_Beam_ContextMenu_StartCut_Vertical);
 				
 				// The horizontal top cut is current, so this entry has no handler.
-				SC_Base.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopHorizontalCut, null, ImageResources.Settings_Beam_ContextMenu_StartCut_Horizontal, true, true);
+				GH_DocumentObject.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopHorizontalCut, null, ImageResources.Settings_Beam_ContextMenu_StartCut_Horizontal, true, true);
 				
-				SC_Base.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopCustomCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopCustomCut, (s, a) =>
 				{
 					NotifyStateChange(typeof(SC_Circular_TopCustomCut_BottomHorizontalCut), Resources.Resources.AC_Beam_Settings_Comp_TopEndCut);
 				}, ImageResources.Settings_Beam_ContextMenu_StartCut_Custom);
 
 				var itemEnd = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomEndCut);
 				
-				SC_Base.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomVerticalCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomVerticalCut, (s, a) =>
 				{
 					// This goes back to the variant with a horizontal top cut and a vertical
 					// bottom cut, which adds no custom input.
@@ -154,9 +154,9 @@ namespace ArchiCAD.Components
 				}, ImageResources.Settings_Beam_ContextMenu_EndCut_Vertical);
 				
 				// The horizontal bottom cut is current, so this entry has no handler.
-				SC_Base.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomHorizontalCut, null, ImageResources.Settings_Beam_ContextMenu_EndCut_Horizontal, true, true);
+				GH_DocumentObject.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomHorizontalCut, null, ImageResources.Settings_Beam_ContextMenu_EndCut_Horizontal, true, true);
 				
-				SC_Base.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomCustomCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomCustomCut, (s, a) =>
 				{
 					// Moving to a custom bottom cut gives a variant that registers one more input.
 					NotifyStateChange(typeof(SC_Circular_TopHorizontalCut_BottomCustomCut), Resources.Resources.AC_Beam_Settings_Comp_BottomEndCut);
@@ -195,7 +195,7 @@ namespace ArchiCAD.Components
 			{
 				var itemStructure = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
 				
-				SC_Base.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) =>
 				{
 					// The custom bottom cut is kept, so the rectangular target has to provide the
 					// same custom input.
@@ -203,25 +203,25 @@ namespace ArchiCAD.Components
 				}, ImageResources.Settings_Beam_ContextMenu_Rectangular);
 				
 				// The circular shape is current, so this entry has no handler.
-				SC_Base.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Circular, null, ImageResources.Settings_Beam_ContextMenu_Circular, true, true);
+				GH_DocumentObject.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Circular, null, ImageResources.Settings_Beam_ContextMenu_Circular, true, true);
 				
-				SC_Base.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Profile, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Profile, (s, a) =>
 				{
 					NotifyStateChange(typeof(SC_Profile_TopHorizontalCut_BottomCustomCut), Resources.Resources.AC_Beam_Settings_Comp_Structure);
 				}, ImageResources.Settings_Beam_ContextMenu_Profile);
 
 				var itemStart = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopEndCut);
 				
-				SC_Base.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopVerticalCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopVerticalCut, (s, a) =>
 				{
 					// Only the top cut changes here. The custom bottom input stays in place.
 					NotifyStateChange(typeof(SC_Circular_TopVerticalCut_BottomCustomCut), Resources.Resources.AC_Beam_Settings_Comp_TopEndCut);
 				}, ImageResources.Settings_Beam_ContextMenu_StartCut_Vertical);
 				
 				// The horizontal top cut is current, so this entry has no handler.
-				SC_Base.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopHorizontalCut, null, ImageResources.Settings_Beam_ContextMenu_StartCut_Horizontal, true, true);
+				GH_DocumentObject.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopHorizontalCut, null, ImageResources.Settings_Beam_ContextMenu_StartCut_Horizontal, true, true);
 				
-				SC_Base.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopCustomCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopCustomCut, (s, a) =>
 				{
 					// Both ends become custom, so the target needs both custom inputs.
 					NotifyStateChange(typeof(SC_Circular_TopCustomCut_BottomCustomCut), Resources.Resources.AC_Beam_Settings_Comp_TopEndCut);
@@ -229,20 +229,20 @@ namespace ArchiCAD.Components
 
 				var itemEnd = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomEndCut);
 				
-				SC_Base.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomVerticalCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomVerticalCut, (s, a) =>
 				{
 					// Leaving the custom bottom cut drops its extra input along with the type
 					// change.
 					NotifyStateChange(typeof(SC_Circular_TopHorizontalCut_BottomVerticalCut), Resources.Resources.AC_Beam_Settings_Comp_BottomEndCut);
 				}, ImageResources.Settings_Beam_ContextMenu_EndCut_Vertical);
 				
-				SC_Base.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomHorizontalCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomHorizontalCut, (s, a) =>
 				{
 					NotifyStateChange(typeof(SC_Circular_TopHorizontalCut_BottomHorizontalCut), Resources.Resources.AC_Beam_Settings_Comp_BottomEndCut);
 				}, ImageResources.Settings_Beam_ContextMenu_EndCut_Horizontal);
 				
 				// The custom bottom cut is the current one, so this entry has no handler.
-				SC_Base.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomCustomCut, null, ImageResources.Settings_Beam_ContextMenu_EndCut_Custom, true, true);
+				GH_DocumentObject.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomCustomCut, null, ImageResources.Settings_Beam_ContextMenu_EndCut_Custom, true, true);
 			}
 		}
 		/// <summary>
@@ -276,29 +276,29 @@ namespace ArchiCAD.Components
 			{
 				var itemStructure = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
 				
-				SC_Base.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) =>
 				{
 					// The custom top cut carries over to the rectangular shape.
 					NotifyStateChange(typeof(SC_Rectangular_TopCustomCut_BottomVerticalCut), Resources.Resources.AC_Beam_Settings_Comp_Structure);
 				}, ImageResources.Settings_Beam_ContextMenu_Rectangular);
 				
 				// The circular shape is current, so this entry has no handler.
-				SC_Base.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Circular, null, ImageResources.Settings_Beam_ContextMenu_Circular, true, true);
+				GH_DocumentObject.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Circular, null, ImageResources.Settings_Beam_ContextMenu_Circular, true, true);
 				
-				SC_Base.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Profile, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStructure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Profile, (s, a) =>
 				{
 					NotifyStateChange(typeof(SC_Profile_TopCustomCut_BottomVerticalCut), Resources.Resources.AC_Beam_Settings_Comp_Structure);
 				}, ImageResources.Settings_Beam_ContextMenu_Profile);
 
 				var itemStart = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopEndCut);
 				
-				SC_Base.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopVerticalCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopVerticalCut, (s, a) =>
 				{
 					// Leaving the custom top cut goes to a variant with no extra input.
 					NotifyStateChange(typeof(SC_Circular_TopVerticalCut_BottomVerticalCut), Resources.Resources.AC_Beam_Settings_Comp_TopEndCut);
 				}, ImageResources.Settings_Beam_ContextMenu_StartCut_Vertical);
 				
-				SC_Base.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopHorizontalCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopHorizontalCut, (s, a) =>
 				{
 					// This returns to the variant with a horizontal top cut and a vertical bottom
 					// cut.
@@ -306,20 +306,20 @@ namespace ArchiCAD.Components
 				}, ImageResources.Settings_Beam_ContextMenu_StartCut_Horizontal);
 				
 				// The custom top cut is the current one, so this entry has no handler.
-				SC_Base.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopCustomCut, null, ImageResources.Settings_Beam_ContextMenu_StartCut_Custom, true, true);
+				GH_DocumentObject.Menu_AppendItem(itemStart.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_TopCustomCut, null, ImageResources.Settings_Beam_ContextMenu_StartCut_Custom, true, true);
 
 				var itemEnd = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomEndCut);
 				
 				// The vertical bottom cut is the current one, so this entry has no handler.
-				SC_Base.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomVerticalCut, null, ImageResources.Settings_Beam_ContextMenu_EndCut_Vertical, true, true);
+				GH_DocumentObject.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomVerticalCut, null, ImageResources.Settings_Beam_ContextMenu_EndCut_Vertical, true, true);
 				
-				SC_Base.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomHorizontalCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomHorizontalCut, (s, a) =>
 				{
 					// The custom top cut stays. The target registers the same input at index 6.
 					NotifyStateChange(typeof(SC_Circular_TopCustomCut_BottomHorizontalCut), Resources.Resources.AC_Beam_Settings_Comp_BottomEndCut);
 				}, ImageResources.Settings_Beam_ContextMenu_EndCut_Horizontal);
 				
-				SC_Base.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomCustomCut, (s, a) =>
+				GH_DocumentObject.Menu_AppendItem(itemEnd.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomCustomCut, (s, a) =>
 				{
 					// Both ends become custom, so this target needs inputs at indices 6 and 7.
 					NotifyStateChange(typeof(SC_Circular_TopCustomCut_BottomCustomCut), Resources.Resources.AC_Beam_Settings_Comp_BottomEndCut);

@@ -246,7 +246,7 @@ namespace ArchiCAD.Components
                     }
                 );
 
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                     {
                         Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                         NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -286,7 +286,7 @@ namespace ArchiCAD.Components
                 {
                     // Only the value wrapped in the reference is used. The ParametricProfile is
                     // built from it and stored on the settings.
-                    settings.ParametricProfile = new ParametricProfile(refProfile.Value.Get);
+                    settings.ParametricProfile = new Model.Attributes.ParametricProfile(refProfile.Value.Get);
                 }
                 GH_Number height = null;
                 // Each input is copied only when GetData succeeds, so a missing or unconvertible
@@ -452,7 +452,7 @@ namespace ArchiCAD.Components
                     }
                 );
 
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                     {
                         Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                         NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

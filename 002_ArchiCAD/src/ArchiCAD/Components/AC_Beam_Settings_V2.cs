@@ -162,7 +162,7 @@ namespace ArchiCAD.Components
                     Description = CM.Resources.AC_Beam_Settings_Comp_RenovationStatus_Description,
                     Optional = true
                 });
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = CM.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = CM.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -331,7 +331,7 @@ namespace ArchiCAD.Components
                     Description = CM.Resources.AC_Beam_Settings_Comp_RenovationStatus_Description,
                     Optional = true
                 });
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = CM.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = CM.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -504,7 +504,7 @@ namespace ArchiCAD.Components
                     Description = CM.Resources.AC_Column_Settings_Comp_RenovationStatus_Description,
                     Optional = true
                 });
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = CM.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = CM.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

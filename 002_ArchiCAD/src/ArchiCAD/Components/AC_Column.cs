@@ -4,7 +4,6 @@ using Grasshopper.Kernel;
 using GH_IO.Types;
 using GH_IO.Serialization;
 using ArchiCAD.Base;
-using ArchiCAD.Model.Numbering;
 
 namespace ArchiCAD.Components
 {

@@ -1,6 +1,5 @@
 using System;
 using ArchiCAD.Model.Settings;
-using ArchiCAD.Offline.ExportGDL;
 using ArchiCAD.PersistentParameters;
 using ArchiCAD.Resources;
 using ArchiCAD.Types;
@@ -47,7 +46,7 @@ namespace ArchiCAD.Components
 
 		protected override void RegisterInputParams (GH_InputParamManager pManager)
 		{
-      pManager.AddParameter (new Settings.Column {
+      pManager.AddParameter (new PersistentParameters.Settings.Column {
         Name = Resources.Resources.AC_Column_Settings_Comp_Rectangular_OParam1_Name,
         NickName = Resources.Resources.AC_Column_Settings_Comp_Rectangular_OParam1_NickName,
         Description = Resources.Resources.AC_Decons_Column_Settings_Comp_Rectangular_IParam1_Description
@@ -67,7 +66,7 @@ namespace ArchiCAD.Components
         Description = Resources.Resources.AC_Decons_Column_Settings_Comp_Structure_Description,
       });
 
-      pManager.AddParameter (new Attributes.BuildingMaterial {
+      pManager.AddParameter (new PersistentParameters.Attributes.BuildingMaterial {
         Name = Resources.Resources.AC_Column_Settings_Comp_Rectangular_IParam1_Name,
         NickName = Resources.Resources.AC_Column_Settings_Comp_Rectangular_IParam1_NickName,
         Description = Resources.Resources.AC_Column_Settings_Comp_Rectangular_IParam1_Description
@@ -97,7 +96,7 @@ namespace ArchiCAD.Components
         Description = Resources.Resources.AC_Column_Settings_Comp_Rectangular_IParam4_Description
       });
 
-      pManager.AddParameter (new Attributes.BuildingMaterial {
+      pManager.AddParameter (new PersistentParameters.Attributes.BuildingMaterial {
         Name = Resources.Resources.AC_Column_Settings_Comp_Rectangular_IParam5_Name,
         NickName = Resources.Resources.AC_Column_Settings_Comp_Rectangular_IParam5_NickName,
         Description = Resources.Resources.AC_Column_Settings_Comp_Rectangular_IParam5_Description
@@ -135,7 +134,7 @@ namespace ArchiCAD.Components
         UseDegrees = true
       });
 
-      pManager.AddParameter (new Attributes.Layer {
+      pManager.AddParameter (new PersistentParameters.Attributes.Layer {
         Name = Resources.Resources.AC_Column_Settings_Comp_Rectangular_IParam8_Name,
         NickName = Resources.Resources.AC_Column_Settings_Comp_Rectangular_IParam8_NickName,
         Description = Resources.Resources.AC_Decons_Column_Settings_Comp_Rectangular_OParam8_Description

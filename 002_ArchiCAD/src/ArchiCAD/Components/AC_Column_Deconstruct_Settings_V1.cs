@@ -103,7 +103,7 @@ namespace ArchiCAD.Components
 				Description = Resources.Resources.AC_Column_Settings_Comp_Rectangular_IParam1_Description
 			});
 
-			pManager.AddParameter(new ParametricProfile
+			pManager.AddParameter(new PersistentParameters.ParametricProfile
 			{
 				Name = Resources.Resources.AC_Column_Settings_Comp_Profile_IParam1_Name,
 				NickName = Resources.Resources.AC_Column_Settings_Comp_Profile_IParam1_NickName,
@@ -203,7 +203,7 @@ namespace ArchiCAD.Components
 
 			// Index 15 is registered but never given data. It keeps the output count stable for
 			// existing wiring, and the remark below reports that it is empty.
-			pManager.AddParameter(new AC_Property_Settings
+			pManager.AddParameter(new PersistentParams.AC_Property_Settings
 			{
 				Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
 				NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

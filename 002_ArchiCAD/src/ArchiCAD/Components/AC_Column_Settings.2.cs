@@ -20,7 +20,7 @@ namespace ArchiCAD.Components
                 /// This input is optional. The setter copies the incoming value's inner Value onto
                 /// the settings object's PropertySettings.
                 /// </summary>
-                public static ISC_Parameter PropertySettings => CreateParameter<AC_PropertySettings>(new AC_Property_Settings
+                public static ISC_Parameter PropertySettings => CreateParameter<AC_PropertySettings>(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

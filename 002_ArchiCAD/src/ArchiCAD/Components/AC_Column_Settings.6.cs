@@ -6,7 +6,6 @@ namespace ArchiCAD.Components
     using ArchiCAD;
     using ArchiCAD.Resources;
     using Resources = ArchiCAD.Resources;
-    using ArchiCAD.Helpers;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

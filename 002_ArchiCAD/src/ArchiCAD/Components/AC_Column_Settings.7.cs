@@ -190,21 +190,5 @@ namespace ArchiCAD.Components
                 Menu_AppendItem(bottomEndCut.DropDown, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_BottomCustomCut, default, Resources.ImageResources.Settings_Beam_ContextMenu_EndCut_Custom, true, true);
             }
         }
-
-        private sealed partial class Circular : AC_SubComponent
-        {
-            /// <summary>
-            /// Name, nickname, description and icon come from resources, so the displayed text can
-            /// be localised without code changes.
-            /// </summary>
-            public override string Description => Resources.Resources.AC_Column_Settings_Comp_Circular_Description;
-            /// <summary>
-            /// A fixed Guid separate from the variant Guids.
-            /// </summary>
-            public override System.Guid Guid => new System.Guid("{16EEACAC-5E06-40A8-A895-23C009227FBB}");
-            public override System.Drawing.Bitmap Icon => ImageResources.AC_Column_Settings_Comp_Circular_Icon;
-            public override string Name => Resources.Resources.AC_Column_Settings_Comp_Circular_Name;
-            public override string NickName => Resources.Resources.AC_Column_Settings_Comp_Circular_NickName;
-        }
     }
 }

@@ -1,6 +1,5 @@
 using ArchiCAD.Model.Settings;
 using ArchiCAD.PersistentParameters;
-using ArchiCAD.PersistentParameters.Specialized;
 using ArchiCAD.Resources;
 using ArchiCAD.Types;
 using Grasshopper.Kernel;
@@ -35,23 +34,6 @@ namespace ArchiCAD.Components
         {
             // The version written into saved files by Write.
             mVersion = new GH_Version(2, 0, 0);
-        }
-
-        private void OnCircularColumnClicked(object sender, EventArgs args)
-        {
-            // The three handlers switch only the structure state. The false argument is passed
-            // unchanged to SwitchToState.
-            SwitchToState(typeof(Circular), Resources.AC_Column_Settings_Comp_Structure, false);
-        }
-
-        private void OnProfileColumnClicked(object sender, EventArgs args)
-        {
-            SwitchToState(typeof(Profile), Resources.AC_Column_Settings_Comp_Structure, false);
-        }
-
-        private void OnRectangularColumnClicked(object sender, EventArgs args)
-        {
-            SwitchToState(typeof(Rectangular), Resources.AC_Column_Settings_Comp_Structure, false);
         }
 
         protected override void AppendAdditionalComponentMenuItems(ToolStripDropDown menu)

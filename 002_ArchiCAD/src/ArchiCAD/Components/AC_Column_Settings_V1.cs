@@ -44,8 +44,8 @@ namespace ArchiCAD.Components
                 nickname: Resources.Resources.AC_Column_Settings_Comp_NickName,
                 description: Resources.Resources.AC_Column_Settings_Comp_Description,
                 category: Resources.Resources.AC_ARCHICAD,
-                subCath: Resources.Resources.AC_Settings,
-                activeSubComponentType: typeof(Rectangular))
+                subCategory: Resources.Resources.AC_Settings,
+                defaultState: typeof(Rectangular))
         {
             // Read rejects any major number other than 1, so raising the major here makes files
             // written from now on unreadable by this class. A minor or build bump is still
@@ -56,23 +56,22 @@ namespace ArchiCAD.Components
         #region Event Handlers
 
         /// <summary>
-        /// Each handler keeps the same structure label and passes recreateParameters: false. The
-        /// switch therefore goes to the state type named here and leaves parameter recreation to
-        /// the state manager's own rules.
+        /// Each handler keeps the same structure label. The switch goes to the state type named
+        /// here and leaves parameter recreation to the state manager's own rules.
         /// </summary>
         private void OnCircularColumnClicked(object sender, EventArgs args)
         {
-            SwitchToState(typeof(Circular), Resources.Resources.AC_Column_Settings_Comp_Structure, recreateParameters: false);
+            SwitchToState(typeof(Circular), Resources.Resources.AC_Column_Settings_Comp_Structure);
         }
 
         private void OnProfileColumnClicked(object sender, EventArgs args)
         {
-            SwitchToState(typeof(Profile), Resources.Resources.AC_Column_Settings_Comp_Structure, recreateParameters: false);
+            SwitchToState(typeof(Profile), Resources.Resources.AC_Column_Settings_Comp_Structure);
         }
 
         private void OnRectangularColumnClicked(object sender, EventArgs args)
         {
-            SwitchToState(typeof(Rectangular), Resources.Resources.AC_Column_Settings_Comp_Structure, recreateParameters: false);
+            SwitchToState(typeof(Rectangular), Resources.Resources.AC_Column_Settings_Comp_Structure);
         }
 
         #endregion
@@ -272,7 +271,7 @@ namespace ArchiCAD.Components
                     Optional = true
                 });
 
-                this.RegisterInputParam(new AC_Property_Settings()
+                this.RegisterInputParam(new PersistentParams.AC_Property_Settings()
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -481,7 +480,7 @@ namespace ArchiCAD.Components
                     Optional = true
                 });
 
-                this.RegisterInputParam(new AC_Property_Settings()
+                this.RegisterInputParam(new PersistentParams.AC_Property_Settings()
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -691,7 +690,7 @@ namespace ArchiCAD.Components
                     Optional = true
                 });
 
-                this.RegisterInputParam(new AC_Property_Settings()
+                this.RegisterInputParam(new PersistentParams.AC_Property_Settings()
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

@@ -1,7 +1,6 @@
 using System;
 using ArchiCAD.Base;
 using ArchiCAD.PersistentParameters.Settings;
-using ArchiCAD.PersistentParameters.Utilities;
 using ArchiCAD.PersistentParams;
 using ArchiCAD.Resources;
 using Grasshopper.Kernel;
@@ -66,7 +65,7 @@ namespace ArchiCAD.Components
         // The key is the name of AC_CwFrameSettingsComponent, not of this class, and must match
         // the key used in Write. Changing either side alone stops documents saved by the other
         // from loading.
-        reader.GetVersion($"{nameof(AC_CwFrameSettingsComponent)}");
+        reader.GetVersion("AC_CwFrameSettingsComponent");
       }
       catch (NullReferenceException)
       {
@@ -84,7 +83,7 @@ namespace ArchiCAD.Components
     /// </summary>
     public override bool Write(GH_IWriter writer)
     {
-      writer.SetVersion($"{nameof(AC_CwFrameSettingsComponent)}", mVersion);
+      writer.SetVersion("AC_CwFrameSettingsComponent", mVersion);
       return base.Write(writer);
     }
 
@@ -176,7 +175,7 @@ namespace ArchiCAD.Components
           Optional = true
         });
 
-        RegisterInputParam(new AC_Property_Settings
+        RegisterInputParam(new PersistentParams.AC_Property_Settings
         {
           Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
           NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -314,7 +313,7 @@ namespace ArchiCAD.Components
           Optional = true
         });
 
-        RegisterInputParam(new AC_Property_Settings
+        RegisterInputParam(new PersistentParams.AC_Property_Settings
         {
           Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
           NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -442,7 +441,7 @@ namespace ArchiCAD.Components
           Optional = true
         });
 
-        RegisterInputParam(new AC_Property_Settings
+        RegisterInputParam(new PersistentParams.AC_Property_Settings
         {
           Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
           NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -525,7 +524,7 @@ namespace ArchiCAD.Components
           Optional = true
         });
 
-        RegisterInputParam(new AC_Property_Settings
+        RegisterInputParam(new PersistentParams.AC_Property_Settings
         {
           Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
           NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

@@ -16,7 +16,6 @@ using ArchiCAD.Model;
 using ArchiCAD.PersistentParameters.Settings;
 using ArchiCAD.PersistentParams;
 using ArchiCAD.Resources;
-using ArchiCAD.Settings;
 using ArchiCAD.Types;
 
 namespace ArchiCAD.Components
@@ -298,7 +297,7 @@ namespace ArchiCAD.Components
                     Description = Resources.Resources.AC_CWFrame_Settings_Comp_RenovationStatus_Description,
                     Optional = true
                 });
-                RegisterInputParam((IGH_Param)new AC_Property_Settings
+                RegisterInputParam((IGH_Param)new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -484,7 +483,7 @@ namespace ArchiCAD.Components
                     Description = Resources.Resources.AC_CWFrame_Settings_Comp_RenovationStatus_Description,
                     Optional = true
                 });
-                RegisterInputParam((IGH_Param)new AC_Property_Settings
+                RegisterInputParam((IGH_Param)new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -645,7 +644,7 @@ namespace ArchiCAD.Components
                     Description = Resources.Resources.AC_CWFrame_Settings_Comp_RenovationStatus_Description,
                     Optional = true
                 });
-                RegisterInputParam((IGH_Param)new AC_Property_Settings
+                RegisterInputParam((IGH_Param)new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

@@ -19,6 +19,7 @@ using ImageResources = ArchiCAD.Resources.ImageResources;
 namespace ArchiCAD.Components
 {
     using Resources = ArchiCAD.Resources.Resources;
+    using Environment = System.Environment;
 
     public sealed class AC_CurtainWall_Frames : AC_Elem
     {
@@ -51,7 +52,7 @@ namespace ArchiCAD.Components
 
         #region Custom UI
 
-        private void OnCheckPanelRegionClicked ( Object sender, EventArgs args )
+        private void OnCheckPanelRegionClicked ( object sender, EventArgs args )
         {
             // Toggling the option expires the solution so the wall is rebuilt with the new
             // setting.
@@ -315,7 +316,7 @@ namespace ArchiCAD.Components
             // Messages
             foreach ( AC_RuntimeMessage message in curtainWall.Validate() )
             {
-                GH_RuntimeMessageLevel level = message.Type == AC_RuntimeMessageLevel.Error
+                GH_RuntimeMessageLevel level = message.Type == AC_Elem_RuntimeMessage_Type.Error
                     ? GH_RuntimeMessageLevel.Error
                     : GH_RuntimeMessageLevel.Warning;
                 AddRuntimeMessage( level, message.Message );

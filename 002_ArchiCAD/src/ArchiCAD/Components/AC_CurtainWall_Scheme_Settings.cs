@@ -16,6 +16,8 @@ using Model = ArchiCAD.Model;
 
 namespace ArchiCAD.Components
 {
+	using Environment = System.Environment;
+
 	public sealed class AC_CurtainWall_Scheme_Settings : AC_SettingsComponent
 	{
 		/// <summary>

@@ -116,7 +116,7 @@ public sealed class AC_Deconstruct_Beam : AC_Deconstruct_Brep
     protected override void SolveInstanceInternal(IGH_DataAccess dataAccess)
     {
         base.SolveInstanceInternal(dataAccess);
-        AC_Beam elem = null;
+        Types.AC_Beam elem = null;
         // Input 0 is read again as a beam; when the element is not deconstructed, outputs 0 to 2
         // are left unset.
         if(dataAccess.GetData(0, ref elem))

@@ -4,7 +4,6 @@ using ArchiCAD.Model.Geometry;
 using ArchiCAD.Resources;
 using ArchiCAD.Types;
 using ArchiCAD.UI;
-using ArchiCAD.Utility;
 using Grasshopper;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;

@@ -109,7 +109,7 @@ namespace ArchiCAD.Components
 
             // Output indices 0 to 3 here must match the SetData calls in SolveInstanceInternal;
             // reordering outputs without updating them misroutes data.
-            pManager.AddParameter(new Parameters.Column
+            pManager.AddParameter(new PersistentParameters.Settings.Column
             {
                 Name = Resources.AC_Column_Comp_IParam3_Name,
                 NickName = Resources.AC_Column_Comp_IParam3_NickName,

@@ -103,7 +103,7 @@ namespace ArchiCAD.Components
 
             // Output 5; indices 0 to 5 must stay in step with the SetData calls in
             // SolveInstanceInternal.
-            pManager.AddParameter(new Parameters.CurtainWall
+            pManager.AddParameter(new PersistentParameters.Settings.CurtainWall
             {
                 Name = Resources.AC_CurtainWall_Polyline_Comp_IParam4_Name,
                 NickName = Resources.AC_CurtainWall_Polyline_Comp_IParam4_NickName,

@@ -98,7 +98,7 @@ namespace ArchiCAD.Components {
 				NickName = Resources.Resources.AC_Settings_Comp_RenovationStatus_NickName,
 				Description = Resources.Resources.AC_CWPanel_Settings_Comp_RenovationStatus_Description
 			});
-			pManager.AddParameter (new AC_Property_Settings () {
+			pManager.AddParameter (new PersistentParams.AC_Property_Settings () {
 				Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
 				NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
 				Description = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Description

@@ -39,7 +39,7 @@ namespace ArchiCAD.Components
 
 		protected override void RegisterInputParams (GH_InputParamManager pManager)
 		{
-      pManager.AddParameter (new Settings.CurtainWall {
+      pManager.AddParameter (new PersistentParameters.Settings.CurtainWall {
         Name = Resources.Resources.AC_CurtainWall_Settings_Comp_OParam1_Name,
         NickName = Resources.Resources.AC_CurtainWall_Settings_Comp_OParam1_NickName,
         Description = Resources.Resources.AC_Decons_CurtainWall_Settings_Comp_IParam1_Description
@@ -64,7 +64,7 @@ namespace ArchiCAD.Components
         Description = Resources.Resources.CurtainWallSettingsComponent_RegisterInputParams_Offset_of_the_Panel_s_centerline_from_the_Curtain_Wall_s_reference_line_,
       });
 
-      pManager.AddParameter (new Attributes.Layer {
+      pManager.AddParameter (new PersistentParameters.Attributes.Layer {
         Name = Resources.Resources.CurtainWallSettingsComponent_RegisterInputParams_Layer,
         NickName = Resources.Resources.CurtainWallSettingsComponent_RegisterInputParams_Ly,
         Description = Resources.Resources.AC_Decons_CW_Settings_Comp_Layer_Description

@@ -172,7 +172,7 @@ namespace ArchiCAD.Components
 
 			// The last output, index 11, for property settings. No message is raised for it,
 			// because SolveInstance adds no runtime messages at all.
-			pManager.AddParameter(new AC_Property_Settings
+			pManager.AddParameter(new PersistentParams.AC_Property_Settings
 			{
 				Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
 				NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

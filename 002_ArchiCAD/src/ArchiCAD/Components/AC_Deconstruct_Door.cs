@@ -111,7 +111,7 @@ namespace ArchiCAD.Components
             });
 
             // Output 6; indices 0 to 6 must follow the SetData order in SolveInstanceInternal.
-            pManager.AddParameter(new Parameters.Door
+            pManager.AddParameter(new PersistentParameters.Settings.Door
             {
                 Name = Resources.AC_Door_Comp_IParam3_Name,
                 NickName = Resources.AC_Door_Comp_IParam3_NickName,

@@ -37,7 +37,7 @@ namespace ArchiCAD.Components
 
 		protected override void RegisterInputParams (GH_InputParamManager pManager)
 		{
-      pManager.AddParameter (new Settings.Door {
+      pManager.AddParameter (new PersistentParameters.Settings.Door {
         Name = Resources.Resources.AC_Door_Settings_Comp_OParam1_Name,
         NickName = Resources.Resources.AC_Door_Settings_Comp_OParam1_NickName,
         Description = Resources.Resources.AC_Decons_Door_Settings_Comp_IParams1_Description,

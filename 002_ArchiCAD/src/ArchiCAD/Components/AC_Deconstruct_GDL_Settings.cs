@@ -8,7 +8,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using ArchiCAD.Base;
-using ArchiCAD.Debugging;
 using ArchiCAD.Dialogs;
 using ArchiCAD.Model.Attributes;
 using ArchiCAD.Model.Settings;

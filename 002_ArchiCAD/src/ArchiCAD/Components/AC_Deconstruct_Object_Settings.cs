@@ -13,7 +13,7 @@ using GH_IO.Serialization;
 using ArchiCAD.PersistentParameters;
 using Grasshopper.Kernel.Parameters;
 
-using AC_Utility = ArchiCAD.Utility;
+using AC_Utility = ArchiCAD.AC_Utility;
 #endregion
 
 namespace ArchiCAD.Components

@@ -1,6 +1,4 @@
 using ArchiCAD.Base;
-using ArchiCAD.Componants.Components;
-using ArchiCAD.Components.Selection;
 using ArchiCAD.PersistentParameters.Settings;
 using ArchiCAD.Resources;
 using ArchiCAD.Types;

@@ -3,7 +3,6 @@ using System.Drawing;
 using ArchiCAD.Model.Settings;
 using ArchiCAD.PersistentParameters.Attributes;
 using ArchiCAD.PersistentParameters.Settings;
-using ArchiCAD.PersistentParams.Shared;
 using ArchiCAD.Resources;
 using ArchiCAD.Types;
 using Grasshopper.Kernel;

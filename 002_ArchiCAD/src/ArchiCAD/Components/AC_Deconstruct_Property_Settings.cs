@@ -14,10 +14,9 @@ using ArchiCAD.IO;
 using ArchiCAD.Model;
 using ArchiCAD.ModelVisualization;
 using ArchiCAD.PersistentParams;
-using ArchiCAD.PersistentParams.Shared;
 using ArchiCAD.Resources;
 using ArchiCAD.Types;
-using AC_Utility = ArchiCAD.Helpers.AC_Utility;
+using AC_Utility = ArchiCAD.AC_Utility;
 
 
 namespace ArchiCAD.Components
@@ -378,18 +377,18 @@ namespace ArchiCAD.Components
         switch (propertyType)
         {
           case PropertyDefinitionType.Number:
-          case PropertyDefinitionType.LengthLinear:
-          case PropertyDefinitionType.LengthArea:
-          case PropertyDefinitionType.LengthVolume:
+          case PropertyDefinitionType.Length:
+          case PropertyDefinitionType.Area:
+          case PropertyDefinitionType.Volume:
           case PropertyDefinitionType.Angle:
             return new Param_Number();
           case PropertyDefinitionType.Integer:
-          // Link and enumeration values are exposed as integers along with plain integers.
-          case PropertyDefinitionType.Link:
-          case PropertyDefinitionType.SinglelineEnumeration:
+          // Enumeration values are exposed as integers along with plain integers.
+          case PropertyDefinitionType.MultiEnum:
+          case PropertyDefinitionType.SingleEnum:
             return new Param_Integer();
-          case PropertyDefinitionType.SinglelineText:
-          case PropertyDefinitionType.MultilineText:
+          case PropertyDefinitionType.String:
+          case PropertyDefinitionType.StringList:
             return new Param_String();
           case PropertyDefinitionType.Boolean:
             return new Param_Boolean();

@@ -158,7 +158,7 @@ namespace ArchiCAD.Components {
         protected override void SolveInstanceInternal(IGH_DataAccess dataAccess) {
             base.SolveInstanceInternal(dataAccess);
 
-            AC_Shell shell = null;
+            Types.AC_Shell shell = null;
             // A missing input or a shell that is not deconstructed exits with outputs left unset,
             // not with an error. The shell is not null-checked before IsDeconstructed is read.
             if (!dataAccess.GetData(0, ref shell) || !shell.IsDeconstructed)
@@ -169,7 +169,7 @@ namespace ArchiCAD.Components {
             if (shell.Value.ShellType != AC_Shell_Type.Extruded)
                 throw new Exception(Resources.Resources.AC_Decons_Shell_Comp_Wrongtype_Error);
 
-            var value = (AC_Shell_Extruded)shell.Value;
+            var value = (Base.AC_Shell_Extruded)shell.Value;
 
             dataAccess.SetData(0, value.Curve);
             dataAccess.SetData(1, value.ExtrusionVector);

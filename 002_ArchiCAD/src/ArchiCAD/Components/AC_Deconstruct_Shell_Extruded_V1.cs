@@ -62,11 +62,11 @@ namespace ArchiCAD.Components
             {
                 // The check must run before the cast below, so another shell type raises a
                 // readable error instead of an InvalidCastException.
-                if (ac_ShellGoo.Value.ShellType != AC_ShellTypes.AC_ExtrudedShell)
+                if (ac_ShellGoo.Value.ShellType != AC_Shell_Type.Extruded)
                     throw new Exception(Resources.Resources.AC_Decons_Shell_Comp_Wrongtype_Error);
 
                 // This cast cannot fail, given the ShellType check above.
-                AC_Shell_Extruded exShellData = (AC_Shell_Extruded)ac_ShellGoo.Value;
+                Base.AC_Shell_Extruded exShellData = (Base.AC_Shell_Extruded)ac_ShellGoo.Value;
 
                 dataAccess.SetData(0, exShellData.Curve);
                 dataAccess.SetData(1, exShellData.ExtrusionVector);

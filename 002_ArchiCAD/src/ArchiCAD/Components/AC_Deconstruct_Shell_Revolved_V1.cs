@@ -136,7 +136,7 @@ namespace ArchiCAD.Components
 
             // This cast relies on the ShellType check above; a Revolved type whose value is not an
             // AC_Shell_Revolved would throw InvalidCastException here.
-            AC_Shell_Revolved sh = (AC_Shell_Revolved)filter.Value;
+            Base.AC_Shell_Revolved sh = (Base.AC_Shell_Revolved)filter.Value;
 
             // Return available parameters
             dataAccess.SetData(0, sh.Curve);

@@ -126,7 +126,7 @@ namespace ArchiCAD.Components
 
             // This cast is only reached after the type check, so it does not fail for ruled
             // shells.
-            var shellRuled = (AC_Shell_Ruled)shell.Value;
+            var shellRuled = (Base.AC_Shell_Ruled)shell.Value;
             // Output order matches registration: first curve, second curve, then settings.
             dataAccess.SetData(0, shellRuled.FirstCurve);
             dataAccess.SetData(1, shellRuled.SecondCurve);

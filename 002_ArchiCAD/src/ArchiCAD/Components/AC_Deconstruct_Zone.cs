@@ -102,7 +102,7 @@ namespace ArchiCAD.Components {
             // Output order is fixed by SolveInstanceInternal: 0 outline curve, 1 stamp position, 2
             // preview breps, 3 settings. Reordering these breaks both that method and saved
             // definitions wired to these outputs.
-            pManager.AddParameter(new AC_Curve() {
+            pManager.AddParameter(new PersistentParams.AC_Curve() {
                 Name = Resources.Resources.AC_Zone_Comp_IParam1_Name,
                 NickName = Resources.Resources.AC_Zone_Comp_IParam1_NickName,
                 Description = Resources.Resources.AC_Zone_Comp_IParam1_Description,

@@ -43,7 +43,7 @@ namespace ArchiCAD.Components
         {
             base.RegisterInputParams(pManager);
 
-            pManager.AddParameter(new AC_Wall
+            pManager.AddParameter(new PersistentParams.AC_Wall
             {
                 Name = Resources.Resources.AC_Door_Comp_IParam1_Name,
                 NickName = Resources.Resources.AC_Door_Comp_IParam1_NickName,

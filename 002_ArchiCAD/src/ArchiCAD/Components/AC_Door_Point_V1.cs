@@ -9,7 +9,6 @@ using ArchiCAD.PersistentParams;
 using ArchiCAD.Model;
 using ArchiCAD.PersistentParameters.Settings;
 using ArchiCAD.Resources;
-using ArchicadModel.API.Local;
 
 namespace ArchiCAD.Components {
 	using Resources = ArchiCAD.Resources.Resources;
@@ -54,7 +53,7 @@ namespace ArchiCAD.Components {
 			// The base inputs come first, so the wall takes index 1, the point index 2 and the
 			// door settings index 3.
 			base.RegisterInputParams(pManager);
-			pManager.AddParameter(new AC_Wall
+			pManager.AddParameter(new PersistentParams.AC_Wall
 			{
 				Name = Resources.AC_Door_Comp_IParam1_Name,
 				NickName = Resources.AC_Door_Comp_IParam1_NickName,

@@ -103,14 +103,14 @@ namespace ArchiCAD.Components
             Param_Integer itemToInsert4 = param_Integer_3;
             this.Params.RegisterInputParam(itemToInsert4, 5);
 
-            AC_Property_Settings ac_Property_Settings = new AC_Property_Settings
+            PersistentParams.AC_Property_Settings ac_Property_Settings = new PersistentParams.AC_Property_Settings
             {
                 Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                 NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
                 Description = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Description,
                 Optional = true
             };
-            AC_Property_Settings itemToInsert5 = ac_Property_Settings;
+            PersistentParams.AC_Property_Settings itemToInsert5 = ac_Property_Settings;
             this.Params.RegisterInputParam(itemToInsert5, 6);
 
             // Notifies Grasshopper of the new layout before wires are resynced.
@@ -193,7 +193,7 @@ namespace ArchiCAD.Components
                 Optional = true
             });
 
-            pManager.AddParameter(new AC_Property_Settings
+            pManager.AddParameter(new PersistentParams.AC_Property_Settings
             {
                 Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                 NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

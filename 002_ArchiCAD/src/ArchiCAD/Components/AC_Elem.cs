@@ -41,7 +41,7 @@ namespace ArchiCAD.Components
         /// <param name="description">The component's description</param>
         /// <param name="category">The component's category</param>
         /// <param name="subCategory">The component's subcategory</param>
-        protected AC_Elem(string name, string nickname, string description, string category, string subCategory) : base(name, nickname, description, category, subCategory)
+        protected AC_Elem(string name, string nickName, string description, string category, string subCategory) : base(name, nickName, description, category, subCategory)
         {
             // Version of the shared base data. Subclasses write their own version under a separate
             // key.

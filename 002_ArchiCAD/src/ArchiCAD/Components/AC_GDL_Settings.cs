@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using ArchicadModel.Interface.GrasshopperComponents;
 using ArchiCAD.Base;
 using ArchiCAD.Dialogs;
 using ArchiCAD.Model;

@@ -4,7 +4,6 @@ using GH_IO.Serialization;
 using GH_IO.Types;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
-using ArchiCAD.Debugging;
 using ArchiCAD.Model.Attributes;
 using ArchiCAD.Model.Settings;
 using ArchiCAD.PersistentParameters.Attributes;

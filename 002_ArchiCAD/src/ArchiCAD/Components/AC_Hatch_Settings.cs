@@ -12,7 +12,6 @@ using Grasshopper.Kernel.Types;
 
 using ArchiCAD.Model.Attributes;
 using PPA = ArchiCAD.PersistentParameters.Attributes;
-using ArchiCAD.PersistentParameters.Components;
 using ArchiCAD.PersistentParameters.Settings;
 using ArchiCAD.Resources;
 using ArchiCAD.Types;
@@ -76,27 +75,27 @@ namespace ArchiCAD.Components
         #region Events
 
         /// <summary>
-        /// The four handlers differ only in the target state type. Each passes silence: false, so
-        /// the switch is not suppressed, and each shares the same structure label.
+        /// The four handlers differ only in the target state type, and each shares the same
+        /// structure label.
         /// </summary>
         private void OnCoverHatchClicked (object sender, EventArgs args)
         {
-            SwitchToState (typeof (Cover), Resources.AC_Hatch_Settings_Comp_Structure, silence: false);
+            SwitchToState (typeof (Cover), Resources.AC_Hatch_Settings_Comp_Structure);
         }
 
         private void OnCutHatchClicked (object sender, EventArgs args)
         {
-            SwitchToState (typeof (Cut), Resources.AC_Hatch_Settings_Comp_Structure, silence: false);
+            SwitchToState (typeof (Cut), Resources.AC_Hatch_Settings_Comp_Structure);
         }
 
         private void OnCutMatHatchClicked (object sender, EventArgs args)
         {
-            SwitchToState (typeof (CutMaterial), Resources.AC_Hatch_Settings_Comp_Structure, silence: false);
+            SwitchToState (typeof (CutMaterial), Resources.AC_Hatch_Settings_Comp_Structure);
         }
 
         private void OnDraftingHatchClicked (object sender, EventArgs args)
         {
-            SwitchToState (typeof (Drafting), Resources.AC_Hatch_Settings_Comp_Structure, silence: false);
+            SwitchToState (typeof (Drafting), Resources.AC_Hatch_Settings_Comp_Structure);
         }
 
         #endregion

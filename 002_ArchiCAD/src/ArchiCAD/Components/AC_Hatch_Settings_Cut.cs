@@ -11,11 +11,11 @@ using ArchiCAD.Model.Attributes;
 using ArchiCAD.Model.Settings;
 using PPA = ArchiCAD.PersistentParameters.Attributes;
 using PPSettings = ArchiCAD.PersistentParameters.Settings;
-using ArchiCAD.PersistentParameters.Components;
 using ArchiCAD.Resources;
 using ArchiCAD.Types;
 
 using Hatch = ArchiCAD.Model.Settings.Hatch;
+using Pen = ArchiCAD.Model.Pen;
 
 #endregion
 

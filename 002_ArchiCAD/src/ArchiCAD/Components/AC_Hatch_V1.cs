@@ -6,11 +6,9 @@ using GH_IO.Types;
 using Grasshopper.GUI.HTML;
 using Grasshopper.Kernel.Parameters;
 using Grasshopper.Kernel.Types;
-using ArchiCAD.Base.Ele;
 using ArchiCAD.PersistentParams;
 using ArchiCAD.PersistentParameters.Settings;
 using ArchiCAD.Resources;
-using ArchicadModel.API.Local;
 using Rhino.Geometry;
 
 namespace ArchiCAD.Components
@@ -91,7 +89,7 @@ namespace ArchiCAD.Components
 
 		protected override void RegisterOutputParams(GH_OutputParamManager pManager)
 		{
-			pManager.AddParameter(new AC_Hatch
+			pManager.AddParameter(new PersistentParams.AC_Hatch
 			{
 				Name = Resources.AC_Hatch_Comp_OParam1_Name,
 				NickName = Resources.AC_Hatch_Comp_OParam1_NickName,

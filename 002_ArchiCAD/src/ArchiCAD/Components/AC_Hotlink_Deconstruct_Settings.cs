@@ -12,7 +12,7 @@ using ArchiCAD.PersistentParameters.Attributes;
 using ArchiCAD.PersistentParameters.Settings;
 using System.Drawing;
 
-using AC_Utility = ArchiCAD.Utility;
+using AC_Utility = ArchiCAD.AC_Utility;
 #endregion
 
 namespace ArchiCAD.Components

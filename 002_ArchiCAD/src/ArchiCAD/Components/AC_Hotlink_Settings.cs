@@ -139,7 +139,7 @@ namespace ArchiCAD.Components
                     Description = Resources.Resources.AC_Hotlink_Settings_Comp_IParam1_Description,
                     Optional = true
                 });
-                RegisterInputParam(new Attributes.Layer
+                RegisterInputParam(new PersistentParameters.Attributes.Layer
                 {
                     Name = Resources.Resources.AC_Hotlink_Settings_Comp_IParam2_Name,
                     NickName = Resources.Resources.AC_Hotlink_Settings_Comp_IParam2_NickName,
@@ -303,7 +303,7 @@ namespace ArchiCAD.Components
                     Description = Resources.Resources.AC_Hotlink_Settings_Comp_IParam1_Description,
                     Optional = true
                 });
-                RegisterInputParam(new Attributes.Layer
+                RegisterInputParam(new PersistentParameters.Attributes.Layer
                 {
                     Name = Resources.Resources.AC_Hotlink_Settings_Comp_IParam2_Name,
                     NickName = Resources.Resources.AC_Hotlink_Settings_Comp_IParam2_NickName,

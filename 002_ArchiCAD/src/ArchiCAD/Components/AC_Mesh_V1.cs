@@ -13,7 +13,6 @@ using ArchiCAD.PersistentParams;
 using ArchiCAD.PersistentParameters.Settings;
 using ArchiCAD.Resources;
 using ArchiCAD.Types;
-using ArchicadModel.API.Local;
 using Rhino.Geometry;
 
 namespace ArchiCAD.Components {

@@ -67,7 +67,7 @@ namespace ArchiCAD.Components
 				Description = _settings.AC_Morph_Settings_Comp_Position_Description, Optional = true });
 			pManager.AddParameter(new Param_Integer { Name = _settings.AC_Settings_Comp_RenovationStatus_Name, NickName = _settings.AC_Settings_Comp_RenovationStatus_NickName,
 				Description = _settings.AC_Morph_Settings_Comp_RenovationStatus_Description, Optional = true });
-            pManager.AddParameter(new AC_Property_Settings()
+            pManager.AddParameter(new PersistentParams.AC_Property_Settings()
             { Name = _settings.AC_Settings_Comp_PropertySettings_IParam_Name, NickName = _settings.AC_Settings_Comp_PropertySettings_IParam_NickName,
             Description = _settings.AC_Settings_Comp_PropertySettings_IParam_Description, Optional = true });
         }

@@ -18,10 +18,10 @@ using Grasshopper.Kernel.Parameters;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
 using GH_IO.Types;
-using ArchiCAD.Utility;
 using Rhino.Geometry;
 using Rhino;
 using Bitmap = System.Drawing.Bitmap;
+using Mesh = Rhino.Geometry.Mesh;
 using Settings = ArchiCAD.Model.Settings;
 
 namespace ArchiCAD.Components
@@ -54,7 +54,7 @@ namespace ArchiCAD.Components
 
         private void OnObjectGeneratorClicked(object sender, EventArgs args)
         {
-            SwitchToState(typeof(Generator), Resources.Resources.AC_ConnectionBreaker_Text_LibraryPart, isVisible: false);
+            SwitchToState(typeof(Generator), Resources.Resources.AC_ConnectionBreaker_Text_LibraryPart);
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace ArchiCAD.Components
         {
             AC_LibPart libPart = await AC_LibPartManager.Instance.GetDefaultLibPartAsync(AC_Elem_Type.Object);
             if (libPart != null)
-                SwitchToState(typeof(Gdl), libPart, Resources.Resources.AC_ConnectionBreaker_Text_LibraryPart, isVisible: false);
+                SwitchToState(typeof(Gdl), libPart, Resources.Resources.AC_ConnectionBreaker_Text_LibraryPart);
         }
 
         private async void OnSelectLibPartClick(object sender, EventArgs args)
@@ -76,7 +76,7 @@ namespace ArchiCAD.Components
                 ((AC_SubComponent_GDL)StateManager.ActiveState).LibPart);
             AC_Selector_Result selectorResult = await libPartSelector.ShowAsync();
             if (selectorResult != AC_Selector_Result.Cancel)
-                SwitchToState(typeof(Gdl), libPartSelector.Selected, Resources.Resources.AC_ConnectionBreaker_Text_LibraryPart, isVisible: false);
+                SwitchToState(typeof(Gdl), libPartSelector.Selected, Resources.Resources.AC_ConnectionBreaker_Text_LibraryPart);
         }
 
         protected override void AppendAdditionalComponentMenuItems(ToolStripDropDown menu)
@@ -220,7 +220,7 @@ namespace ArchiCAD.Components
                     Description = Resources.Resources.AC_Object_Settings_Comp_RenovationStatus_Description,
                     Optional = true
                 });
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -320,7 +320,7 @@ namespace ArchiCAD.Components
                 {
                     foreach (IGH_Param recipient in outputParam.Recipients)
                     {
-                        recipient.ExpireSolution(incremenet_solution_count: true);
+                        recipient.ExpireSolution(true);
                     }
                 }
             }
@@ -370,7 +370,7 @@ namespace ArchiCAD.Components
                     // The full list of object library parts is fetched after creation so that a
                     // new part clashing with an existing one, or with another part from this
                     // batch, is counted.
-                    List<AC_LibPart> libPart = await AC_LibPartManager.Instance.GetLibPartsAsync(AC_Elem_Type.Object);
+                    List<AC_LibPart> libPart = await AC_LibPartManager.Instance.GetLibPartsAsync((int)AC_Elem_Type.Object);
                     
                     foreach (AC_LibPart libPart1 in  createdLibParts)
                     {
@@ -611,7 +611,7 @@ namespace ArchiCAD.Components
                     Description = Resources.Resources.AC_Object_Settings_Comp_RenovationStatus_Description,
                     Optional = true
                 });
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

@@ -20,9 +20,7 @@ using ArchiCAD.PersistentParameters.Settings;
 using ArchiCAD.PersistentParams;
 using ArchiCAD.Types;
 
-using ArchiCAD.Model.Dictionaries;
 using ArchiCAD.Model.Attributes;
-using ArchiCAD.Model.Properties;
 using ArchiCAD.Model.Settings;
 
 using Object = ArchiCAD.Model.Settings.Object;
@@ -107,7 +105,7 @@ namespace ArchiCAD.Components
 			};
 			Params.RegisterInputParam(renovation, 5);
 
-            AC_Property_Settings props = new AC_Property_Settings
+            PersistentParams.AC_Property_Settings props = new PersistentParams.AC_Property_Settings
 			{
 				Name = _settings.AC_Settings_Comp_PropertySettings_IParam_Name,
 				NickName = CentralSettings.CanvasFullNames ? _settings.AC_Settings_Comp_PropertySettings_IParam_Name : _settings.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -177,7 +175,7 @@ namespace ArchiCAD.Components
 				Name = _settings.AC_Settings_Comp_RenovationStatus_Name, NickName = _settings.AC_Settings_Comp_RenovationStatus_NickName, Description = _settings.AC_Object_Settings_Comp_RenovationStatus_Description,
 				Optional = true
 			});
-            pManager.AddParameter(new AC_Property_Settings 
+            pManager.AddParameter(new PersistentParams.AC_Property_Settings 
             { 
 				Name = _settings.AC_Settings_Comp_PropertySettings_IParam_Name, NickName = _settings.AC_Settings_Comp_PropertySettings_IParam_NickName, Description = _settings.AC_Settings_Comp_PropertySettings_IParam_Description,
 				Optional = true

@@ -7,7 +7,6 @@ using ArchiCAD.Model.Attributes;
 using ArchiCAD.Model.Database;
 using ArchiCAD.PersistentParameters.Settings;
 using ArchiCAD.Resources;
-using ArchiCAD.Utility;
 using GH_IO.Serialization;
 using GH_IO.Types;
 using Grasshopper.Kernel;

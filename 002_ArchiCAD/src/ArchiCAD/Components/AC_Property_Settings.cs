@@ -324,22 +324,22 @@ namespace ArchiCAD.Components
             {
                 switch (propertyType)
                 {
-                    case PropertyDefinitionType.RealNumber:
+                    case PropertyDefinitionType.Number:
                     case PropertyDefinitionType.Length:
                     case PropertyDefinitionType.Angle:
-                    case PropertyDefinitionType.Ratio:
-                    case PropertyDefinitionType.RealNumberCollection:
+                    case PropertyDefinitionType.Area:
+                    case PropertyDefinitionType.Volume:
                         return new Param_Number();
 
                     case PropertyDefinitionType.Integer:
-                    case PropertyDefinitionType.IntegerCollection:
+                    case PropertyDefinitionType.MultiEnum:
                     // Enumeration values are passed as integers.
-                    case PropertyDefinitionType.Enumeration:
+                    case PropertyDefinitionType.SingleEnum:
                         return new Param_Integer();
 
-                    case PropertyDefinitionType.Text:
-                    // BooleanField values are passed as text, not as a Boolean input.
-                    case PropertyDefinitionType.BooleanField:
+                    case PropertyDefinitionType.String:
+                    // String list values are passed as text.
+                    case PropertyDefinitionType.StringList:
                         return new Param_String();
 
                     case PropertyDefinitionType.Boolean:

@@ -2,13 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ArchiCAD.PersistentParams;
-using ArchiCAD.ToolStripMenu;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 using Grasshopper.Kernel.Types;
 using GH_IO.Serialization;
 using ArchiCAD.Base;
-using ArchiCAD.Relations;
 using ArchiCAD.Types;
 using GH_IO.Types;
 

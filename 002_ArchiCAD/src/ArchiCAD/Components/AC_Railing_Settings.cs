@@ -109,7 +109,7 @@ namespace ArchiCAD.Components
                 Description = Resources.Resources.AC_Railing_Settings_Comp_RenovationStatus_Description,
                 Optional = true
             });
-            pManager.AddParameter(new AC_Property_Settings()
+            pManager.AddParameter(new PersistentParams.AC_Property_Settings()
             {
                 Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                 NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

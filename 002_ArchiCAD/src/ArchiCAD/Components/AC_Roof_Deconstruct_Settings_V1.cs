@@ -5,7 +5,6 @@ using GH_IO.Serialization;
 using GH_IO.Types;
 using System;
 using System.Drawing;
-using AC_Utility;
 using Types = ArchiCAD.Types;
 using Attributes = ArchiCAD.PersistentParameters.Attributes;
 using Param = ArchiCAD.PersistentParameters;
@@ -74,7 +73,7 @@ namespace ArchiCAD.Components
           // Output 4 is registered in degrees, but a user can switch it to radians, so the
           // parameter's current flag decides whether the stored angle is converted; a stored value
           // of about 0.5236 comes out as 30.
-          dataAccess.SetData(4, ((Param_Number)Params.Output[4]).UseDegrees ? setting.Value.EdgeAngle.ToDegrees() : setting.Value.EdgeAngle);
+          dataAccess.SetData(4, ((Param_Number)Params.Output[4]).UseDegrees ? AC_Utility.Math.ToDegrees(setting.Value.EdgeAngle) : setting.Value.EdgeAngle);
           dataAccess.SetData(5, setting.Value.Layer);
           dataAccess.SetData(6, setting.Value.HomeStory);
           dataAccess.SetData(7, setting.Value.Id);

@@ -293,7 +293,7 @@ namespace ArchiCAD.Components
                         Optional = true
                     });
                 RegisterInputParam(
-                    new AC_Property_Settings
+                    new PersistentParams.AC_Property_Settings
                     {
                         Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                         NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -492,7 +492,7 @@ namespace ArchiCAD.Components
                         Optional = true
                     });
                 RegisterInputParam(
-                    new AC_Property_Settings
+                    new PersistentParams.AC_Property_Settings
                     {
                         Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                         NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

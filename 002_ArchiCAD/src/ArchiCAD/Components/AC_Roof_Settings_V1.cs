@@ -162,7 +162,7 @@ namespace ArchiCAD.Components
 					Description = Resources.Resources.AC_Roof_Settings_Comp_RenovationStatus_Description,
 					Optional = true
 				});
-				RegisterInputParam(new AC_Property_Settings
+				RegisterInputParam(new PersistentParams.AC_Property_Settings
 				{
 					Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
 					NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -314,7 +314,7 @@ namespace ArchiCAD.Components
 					Description = Resources.Resources.AC_Roof_Settings_Comp_RenovationStatus_Description,
 					Optional = true
 				});
-				RegisterInputParam(new AC_Property_Settings
+				RegisterInputParam(new PersistentParams.AC_Property_Settings
 				{
 					Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
 					NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

@@ -10,7 +10,6 @@ using Grasshopper.Kernel.Types;
 using ArchiCAD.PersistentParams;
 using ArchiCAD.PersistentParameters.Settings;
 using ArchiCAD.Resources;
-using ArchicadModel.API.Local;
 
 namespace ArchiCAD.Components {
 	using Resources = ArchiCAD.Resources.Resources;
@@ -78,7 +77,7 @@ namespace ArchiCAD.Components {
 
 		protected override void RegisterOutputParams(GH_OutputParamManager pManager)
 		{
-			pManager.AddParameter(new AC_Roof {
+			pManager.AddParameter(new PersistentParams.AC_Roof {
 				Name = Resources.AC_Roof_Comp_OParam1_Name,
 				NickName = Resources.AC_Roof_Comp_OParam1_NickName,
 				Description = Resources.AC_Roof_Comp_OParam1_Description,

@@ -4,7 +4,6 @@ using GH_IO.Serialization;
 using GH_IO.Types;
 using System;
 using System.Drawing;
-using AC_Utility;
 using Types = ArchiCAD.Types;
 using Attributes = ArchiCAD.PersistentParameters.Attributes;
 using Param = ArchiCAD.PersistentParameters;
@@ -74,11 +73,11 @@ namespace ArchiCAD.Components
           // Each angle output converts from radians only when that output's UseDegrees is still
           // set, so toggling one output affects only that output; a stored value of about 0.7854
           // gives 45.
-          dataAccess.SetData(4, ((Param_Number)Params.Output[4]).UseDegrees ? setting.Value.BegPlaneTilt.ToDegrees() : setting.Value.BegPlaneTilt);
+          dataAccess.SetData(4, ((Param_Number)Params.Output[4]).UseDegrees ? AC_Utility.Math.ToDegrees(setting.Value.BegPlaneTilt) : setting.Value.BegPlaneTilt);
           // The distortion angle follows the same per-output rule as the tilts before and after
           // it.
-          dataAccess.SetData(5, ((Param_Number)Params.Output[5]).UseDegrees ? setting.Value.DistortionAng.ToDegrees() : setting.Value.DistortionAng);
-          dataAccess.SetData(6, ((Param_Number)Params.Output[6]).UseDegrees ? setting.Value.EndPlaneTilt.ToDegrees() : setting.Value.EndPlaneTilt);
+          dataAccess.SetData(5, ((Param_Number)Params.Output[5]).UseDegrees ? AC_Utility.Math.ToDegrees(setting.Value.DistortionAng) : setting.Value.DistortionAng);
+          dataAccess.SetData(6, ((Param_Number)Params.Output[6]).UseDegrees ? AC_Utility.Math.ToDegrees(setting.Value.EndPlaneTilt) : setting.Value.EndPlaneTilt);
           dataAccess.SetData(7, setting.Value.Layer);
           dataAccess.SetData(8, setting.Value.HomeStory);
           dataAccess.SetData(9, setting.Value.Id);

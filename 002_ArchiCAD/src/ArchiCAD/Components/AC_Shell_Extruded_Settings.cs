@@ -37,8 +37,8 @@ public sealed class AC_Shell_Extruded_Settings : AC_StructuralSettingsComponent
     /// <param name="args">Information about the event.</param>
     private void OnBasicExtShellClicked (object sender, EventArgs args) =>
         SwitchToState (
-            subComponentType: typeof (Basic),
-            name: ArchiCAD.Resources.Resources.AC_Shell_Extruded_Settings_Comp_Structure
+            newState: typeof (Basic),
+            menuName: ArchiCAD.Resources.Resources.AC_Shell_Extruded_Settings_Comp_Structure
         );
 
     /// <summary>
@@ -48,8 +48,8 @@ public sealed class AC_Shell_Extruded_Settings : AC_StructuralSettingsComponent
     /// <param name="args">Information about the event.</param>
     private void OnCompositeExtShellClicked (object sender, EventArgs args) =>
         SwitchToState (
-            subComponentType: typeof (Composite),
-            name: ArchiCAD.Resources.Resources.AC_Shell_Extruded_Settings_Comp_Structure
+            newState: typeof (Composite),
+            menuName: ArchiCAD.Resources.Resources.AC_Shell_Extruded_Settings_Comp_Structure
         );
     
     /// <inheritdoc/>

@@ -190,7 +190,7 @@ namespace ArchiCAD.Components
 														 Description = Resources.Resources.AC_Shell_Settings_Comp_RenovationStatus_Description,
 														 Optional = true
 				});
-				RegisterInputParam(new AC_Property_Settings() { Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
+				RegisterInputParam(new PersistentParams.AC_Property_Settings() { Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
 																NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
 																Description = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Description,
 																Optional = true
@@ -382,7 +382,7 @@ namespace ArchiCAD.Components
 														 Description = Resources.Resources.AC_Shell_Settings_Comp_RenovationStatus_Description,
 														 Optional = true
 				});
-				RegisterInputParam(new AC_Property_Settings() { Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
+				RegisterInputParam(new PersistentParams.AC_Property_Settings() { Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
 																NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
 																Description = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Description,
 																Optional = true

@@ -1,6 +1,6 @@
 using ArchiCAD.PersistentParameters.Settings;
 using ArchiCAD.Resources;
-using AC_Utility = ArchiCAD.Utility;
+using AC_Utility = ArchiCAD.AC_Utility;
 using GH_IO.Serialization;
 using GH_IO.Types;
 using Grasshopper.Kernel;

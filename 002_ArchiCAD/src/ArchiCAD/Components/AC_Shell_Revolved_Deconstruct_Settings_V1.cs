@@ -4,7 +4,6 @@ using GH_IO.Serialization;
 using GH_IO.Types;
 using System;
 using System.Drawing;
-using AC_Utility;
 using Types = ArchiCAD.Types;
 using Attributes = ArchiCAD.PersistentParameters.Attributes;
 using Param = ArchiCAD.PersistentParameters;
@@ -72,10 +71,10 @@ namespace ArchiCAD.Components
           dataAccess.SetData(3, setting.Value.Thickness);
           // The revolution angle is converted to degrees only while output 4 keeps its UseDegrees
           // flag; a stored value of about 3.1416 gives 180.
-          dataAccess.SetData(4, ((Param_Number)Params.Output[4]).UseDegrees ? setting.Value.RevAng.ToDegrees() : setting.Value.RevAng);
+          dataAccess.SetData(4, ((Param_Number)Params.Output[4]).UseDegrees ? AC_Utility.Math.ToDegrees(setting.Value.RevAng) : setting.Value.RevAng);
           // The distortion angle is checked against output 5's own flag, independently of output
           // 4.
-          dataAccess.SetData(5, ((Param_Number)Params.Output[5]).UseDegrees ? setting.Value.DistortionAng.ToDegrees() : setting.Value.DistortionAng);
+          dataAccess.SetData(5, ((Param_Number)Params.Output[5]).UseDegrees ? AC_Utility.Math.ToDegrees(setting.Value.DistortionAng) : setting.Value.DistortionAng);
           dataAccess.SetData(6, setting.Value.Layer);
           dataAccess.SetData(7, setting.Value.HomeStory);
           dataAccess.SetData(8, setting.Value.Id);

@@ -210,7 +210,7 @@ namespace ArchiCAD.Components
           });
 
         // propertySettings
-        RegisterInputParam(new AC_Property_Settings
+        RegisterInputParam(new PersistentParams.AC_Property_Settings
           { Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
             NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
             Description = Resources.AC_Settings_Comp_PropertySettings_IParam_Description,
@@ -433,7 +433,7 @@ namespace ArchiCAD.Components
           });
 
         // propertySettings
-        RegisterInputParam(new AC_Property_Settings
+        RegisterInputParam(new PersistentParams.AC_Property_Settings
         {
           Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
           NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

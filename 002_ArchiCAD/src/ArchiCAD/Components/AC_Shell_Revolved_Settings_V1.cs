@@ -215,7 +215,7 @@ namespace ArchiCAD.Components
 					Optional = true
 				});
 
-				RegisterInputParam(new AC_Property_Settings
+				RegisterInputParam(new PersistentParams.AC_Property_Settings
 				{
 					Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
 					NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -419,7 +419,7 @@ namespace ArchiCAD.Components
 					Optional = true
 				});
 
-				RegisterInputParam(new AC_Property_Settings
+				RegisterInputParam(new PersistentParams.AC_Property_Settings
 				{
 					Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
 					NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

@@ -8,7 +8,6 @@ using GH_IO.Types;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 
-using AC_Utility;
 
 using ArchiCAD.Model.Settings;
 using ArchiCAD.PersistentParameters;

@@ -9,6 +9,7 @@ using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 using Grasshopper.Kernel.Types;
 using System;
+using Object = System.Object;
 using System.Drawing;
 using System.Windows.Forms;
 using PersAttribs = ArchiCAD.PersistentParameters.Attributes;
@@ -55,21 +56,20 @@ namespace ArchiCAD.Components
         }
 
         /// <summary>
-        /// Switches to Basic without firing a new solution. The structure resource passed alongside
-        /// is the same one Composite uses.
+        /// Switches to Basic. The structure resource passed alongside is the same one Composite
+        /// uses.
         /// </summary>
         private void OnBasicRulShellClicked(Object sender, EventArgs args)
         {
-            SwitchToState(typeof(Basic), ResourcesDescription.AC_Shell_Ruled_Settings_Comp_Structure, fireSolution: false);
+            SwitchToState(typeof(Basic), ResourcesDescription.AC_Shell_Ruled_Settings_Comp_Structure);
         }
 
         /// <summary>
-        /// Switches back to Composite, also without firing a solution, so switching in either
-        /// direction behaves the same.
+        /// Switches back to Composite, so switching in either direction behaves the same.
         /// </summary>
         private void OnCompositeRulShellClicked(Object sender, EventArgs args)
         {
-            SwitchToState(typeof(Composite), ResourcesDescription.AC_Shell_Ruled_Settings_Comp_Structure, fireSolution: false);
+            SwitchToState(typeof(Composite), ResourcesDescription.AC_Shell_Ruled_Settings_Comp_Structure);
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace ArchiCAD.Components
                     Optional = true
                 });
 
-                RegisterInputParam(new AC_Property_Settings()
+                RegisterInputParam(new PersistentParams.AC_Property_Settings()
                 {
                     Name = ResourcesDescription.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = ResourcesDescription.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -417,7 +417,7 @@ namespace ArchiCAD.Components
                     Optional = true
                 });
 
-                RegisterInputParam(new AC_Property_Settings()
+                RegisterInputParam(new PersistentParams.AC_Property_Settings()
                 {
                     Name = ResourcesDescription.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = ResourcesDescription.AC_Settings_Comp_PropertySettings_IParam_NickName,

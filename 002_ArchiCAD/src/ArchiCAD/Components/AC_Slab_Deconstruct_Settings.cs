@@ -5,7 +5,6 @@ using System.Drawing;
 using GH_IO.Serialization;
 using GH_IO.Types;
 
-using AC_Utility;
 
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;

@@ -255,7 +255,7 @@ namespace ArchiCAD.Components
 				};
 				RegisterInputParam (intParam_renStatus);
 
-				RegisterInputParam (new AC_Property_Settings {
+				RegisterInputParam (new PersistentParams.AC_Property_Settings {
 					Name = ARC.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
 					NickName = ARC.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
 					Description = ARC.Resources.AC_Settings_Comp_PropertySettings_IParam_Description,
@@ -484,7 +484,7 @@ namespace ArchiCAD.Components
 				};
 				RegisterInputParam (intParam_renStatus);
 
-				RegisterInputParam (new AC_Property_Settings {
+				RegisterInputParam (new PersistentParams.AC_Property_Settings {
 					Name = ARC.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
 					NickName = ARC.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
 					Description = ARC.Resources.AC_Settings_Comp_PropertySettings_IParam_Description,

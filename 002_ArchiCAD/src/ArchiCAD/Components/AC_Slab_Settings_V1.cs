@@ -175,7 +175,7 @@ namespace ArchiCAD.Components
                     Description = Resources.Resources.AC_Slab_Settings_Comp_RenovationStatus_Description,
                     Optional = true
                 });
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -342,7 +342,7 @@ namespace ArchiCAD.Components
                     Description = Resources.Resources.AC_Slab_Settings_Comp_RenovationStatus_Description,
                     Optional = true
                 });
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

@@ -90,7 +90,7 @@ public sealed class AC_Slab_V1 : AC_Elem
 
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
-            pManager.AddParameter(new AC_Slab
+            pManager.AddParameter(new PersistentParams.AC_Slab
             {
                 Name = Resources.Resources.AC_Slab_Comp_OParam1_Name,
                 NickName = Resources.Resources.AC_Slab_Comp_OParam1_NickName,

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using ArchiCAD.Params;
 using ArchiCAD.PersistentParams;
 using ArchiCAD.Types;
 using ArchiCAD.Resources;

@@ -10,7 +10,6 @@ using Grasshopper.Kernel.Parameters;
 
 using DG = System.Drawing;
 
-using static ArchiCAD.PelbeRen;
 
 #endregion Using Directives
 

@@ -2,7 +2,6 @@ using ArchiCAD.PersistentParameters.Attributes;
 using ArchiCAD.PersistentParams;
 using Grasshopper.Kernel.Parameters;
 using System;
-using AC_Utility;
 using ArchiCAD.PersistentParameters;
 using ArchiCAD.Types;
 using Grasshopper.Kernel;
@@ -48,7 +47,7 @@ namespace ArchiCAD.Components
 
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
-            pManager.AddParameter(new AC_Font
+            pManager.AddParameter(new PersistentParams.AC_Font
             {
                 Name = Resources.AC_Text_Settings_Comp_IParam0_Name,
                 NickName = Resources.AC_Text_Settings_Comp_IParam0_NickName,

@@ -17,7 +17,7 @@ using PARAM = ArchiCAD.PersistentParams;
 using SETTINGS = ArchiCAD.PersistentParameters.Settings;
 using TYPES = ArchiCAD.Types;
 
-using UTILITY = AC_Utility;
+using UTILITY = ArchiCAD.AC_Utility;
 
 #endregion //Using Directives
 

@@ -8,7 +8,6 @@ using ArchiCAD.PersistentParameters;
 using ArchiCAD.PersistentParameters.Attributes;
 using ArchiCAD.Resources;
 
-using AC_Utility;
 
 using GH_IO.Serialization;
 using GH_IO.Types;
@@ -179,7 +178,7 @@ namespace ArchiCAD.Components
             });
             // This output is registered last, at index 15, but SolveInstance never sets it. It
             // stays empty, and a remark is shown on every solve that gets this far.
-            pManager.AddParameter(new AC_Property_Settings()
+            pManager.AddParameter(new PersistentParams.AC_Property_Settings()
             {
                 Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                 NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -414,7 +413,7 @@ namespace ArchiCAD.Components
             });
             // This output is registered last, at index 17, and SolveInstance never sets it. A
             // remark about this is shown on every successful solve.
-            pManager.AddParameter(new AC_Property_Settings()
+            pManager.AddParameter(new PersistentParams.AC_Property_Settings()
             {
                 Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                 NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

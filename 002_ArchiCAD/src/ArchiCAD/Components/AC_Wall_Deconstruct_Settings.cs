@@ -6,7 +6,6 @@ using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 using ArchiCAD.PersistentParameters.Attributes;
 using ArchiCAD.Types;
-using AC_Utility;
 using Wall = ArchiCAD.PersistentParameters.Settings.Wall;
 
 namespace ArchiCAD.Components
@@ -66,7 +65,7 @@ namespace ArchiCAD.Components
                 NickName = Resources.AC_Wall_Settings_Comp_IParam_Composite_NickName,
                 Description = Resources.AC_Wall_Settings_Comp_IParam_Composite_Description
             });
-            pManager.AddParameter(new ParametricProfile()
+            pManager.AddParameter(new PersistentParameters.ParametricProfile()
             {
                 Name = Resources.AC_Wall_Settings_Comp_IParam_Profile_Name,
                 NickName = Resources.AC_Wall_Settings_Comp_IParam_Profile_NickName,

@@ -8,7 +8,6 @@ using ArchiCAD.PersistentParameters;
 using ArchiCAD.PersistentParameters.Settings;
 using ArchiCAD.PersistentParams;
 using ArchiCAD.Types;
-using ArchiCAD.Types.Interfaces;
 using ArchiCAD.Model.Settings;
 using GH_IO.Types;
 using Grasshopper.Kernel;
@@ -280,7 +279,7 @@ namespace ArchiCAD.Components {
                     Optional = true
                 }, (sObj, value) => sObj.Value.RenovationStatus = value.Value);
 
-                public static ISC_Parameter PropertySettings => CreateParameter(new AC_Property_Settings {
+                public static ISC_Parameter PropertySettings => CreateParameter(new PersistentParams.AC_Property_Settings {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
                     Description = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Description,
@@ -295,7 +294,7 @@ namespace ArchiCAD.Components {
                     Name = Resources.Resources.AC_Wall_Settings_Comp_OParam_Settings_Name,
                     NickName = Resources.Resources.AC_Wall_Settings_Comp_OParam_Settings_NickName,
                     Description = Resources.Resources.AC_Wall_Settings_Comp_OParam_Settings_Description
-                });
+                }, null);
             }
         }
 

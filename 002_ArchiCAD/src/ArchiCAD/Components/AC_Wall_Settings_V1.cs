@@ -1,4 +1,5 @@
 using System;
+using Object = System.Object;
 using System.Windows.Forms;
 using System.Drawing;
 using Rhino;
@@ -272,7 +273,7 @@ namespace ArchiCAD.Components
                 };
                 RegisterInputParam(renovationStatus);
 
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -454,7 +455,7 @@ namespace ArchiCAD.Components
                 };
                 RegisterInputParam(renovationStatus);
 
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -624,7 +625,7 @@ namespace ArchiCAD.Components
                 };
                 RegisterInputParam(renovationStatus);
 
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -788,7 +789,7 @@ namespace ArchiCAD.Components
                 };
                 RegisterInputParam(renovationStatus);
 
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -943,7 +944,7 @@ namespace ArchiCAD.Components
                 };
                 RegisterInputParam(renovationStatus);
 
-                RegisterInputParam(new AC_Property_Settings()
+                RegisterInputParam(new PersistentParams.AC_Property_Settings()
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

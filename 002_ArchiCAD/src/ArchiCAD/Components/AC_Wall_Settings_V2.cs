@@ -331,7 +331,7 @@ namespace ArchiCAD.Components
                 };
                 RegisterInputParam(renovationStatus);
 
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -561,7 +561,7 @@ namespace ArchiCAD.Components
                 };
                 RegisterInputParam(renovationStatus);
 
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -775,7 +775,7 @@ namespace ArchiCAD.Components
                 };
                 RegisterInputParam(renovationStatus);
 
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -987,7 +987,7 @@ namespace ArchiCAD.Components
                 };
                 RegisterInputParam(renovationStatus);
 
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
@@ -1184,7 +1184,7 @@ namespace ArchiCAD.Components
                 };
                 RegisterInputParam(renovationStatus);
 
-                RegisterInputParam(new AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,

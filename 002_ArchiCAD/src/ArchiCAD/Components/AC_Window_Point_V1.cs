@@ -53,7 +53,7 @@ public sealed class AC_Window_Point_V1 : AC_Elem
             // after them.
             base.RegisterInputParams(pManager);
 
-            pManager.AddParameter(new AC_Wall
+            pManager.AddParameter(new PersistentParams.AC_Wall
             {
                 Name = Resources.Resources.AC_Window_Comp_IParam1_Name,
                 NickName = Resources.Resources.AC_Window_Comp_IParam1_NickName,

@@ -5,7 +5,6 @@ using ArchiCAD.Types;
 using Grasshopper.Kernel;
 using GH_IO.Types;
 using GH_IO.Serialization;
-using ArchiCAD.Components.AttributeAssociations;
 using ArchiCAD.Model.Settings;
 
 namespace ArchiCAD.Components

@@ -85,7 +85,7 @@ namespace ArchiCAD.Components
             pManager.AddParameter(new ArchiCAD.PersistentParameters.Attributes.Layer() { Name = AC_Resources.AC_Zone_Settings_Comp_IParam6_Name, NickName = AC_Resources.AC_Zone_Settings_Comp_IParam6_NickName, Description = AC_Resources.AC_Zone_Settings_Comp_IParam6_Description, Optional = true });
             pManager.AddParameter(new Param_String() { Name = AC_Resources.AC_Settings_Comp_ID_Name, NickName = AC_Resources.AC_Settings_Comp_ID_NickName, Description = AC_Resources.AC_Zone_Settings_Comp_ID_Description, Optional = true });
             pManager.AddParameter(new Param_Integer() { Name = AC_Resources.AC_Settings_Comp_RenovationStatus_Name, NickName = AC_Resources.AC_Settings_Comp_RenovationStatus_NickName, Description = AC_Resources.AC_Zone_Settings_Comp_RenovationStatus_Description, Optional = true });
-            pManager.AddParameter(new AC_Property_Settings() { Name = AC_Resources.AC_Settings_Comp_PropertySettings_IParam_Name, NickName = AC_Resources.AC_Settings_Comp_PropertySettings_IParam_NickName, Description = AC_Resources.AC_Settings_Comp_PropertySettings_IParam_Description, Optional = true });
+            pManager.AddParameter(new PersistentParams.AC_Property_Settings() { Name = AC_Resources.AC_Settings_Comp_PropertySettings_IParam_Name, NickName = AC_Resources.AC_Settings_Comp_PropertySettings_IParam_NickName, Description = AC_Resources.AC_Settings_Comp_PropertySettings_IParam_Description, Optional = true });
         }
 
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)

@@ -106,7 +106,7 @@ namespace ArchiCAD.Components
         /// </summary>
         protected override void SolveInstanceInternal(IGH_DataAccess dataAccess)
         {
-            AC_Roof roof = null;
+            Types.AC_Roof roof = null;
             if (!dataAccess.GetData(0, ref roof) || !roof.IsDeconstructed)
             {
                 return;
@@ -222,7 +222,7 @@ namespace ArchiCAD.Components
 
         protected override void SolveInstanceInternal(IGH_DataAccess dataAccess)
         {
-            AC_Roof roof = null;
+            Types.AC_Roof roof = null;
             // Returns early on missing input or an element that is not deconstructed, leaving
             // outputs unset.
             if (!dataAccess.GetData(0, ref roof) || !roof.IsDeconstructed)

@@ -93,7 +93,7 @@ namespace ArchiCAD.Components
 
         protected override void SolveInstanceInternal(IGH_DataAccess dataAccess)
         {
-            AC_Slab slab = null;
+            Types.AC_Slab slab = null;
             // Returns without output when the slab is absent or not deconstructed.
             if (!dataAccess.GetData(0, ref slab) || !slab.IsDeconstructed)
             {
@@ -207,7 +207,7 @@ namespace ArchiCAD.Components
 
         protected override void SolveInstanceInternal(IGH_DataAccess dataAccess)
         {
-            AC_Slab slab = null;
+            Types.AC_Slab slab = null;
             // Empty or not-deconstructed input leaves both outputs unset.
             if (!dataAccess.GetData(0, ref slab) || !slab.IsDeconstructed)
             {

@@ -58,7 +58,7 @@ namespace ArchiCAD.Components
 
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
-            pManager.AddParameter(new AC_Property_Settings ()
+            pManager.AddParameter(new PersistentParams.AC_Property_Settings ()
             {
                 Name = Resources.Resources.GetPropertySettings_OutputParam_Name,
                 NickName = Resources.Resources.GetPropertySettings_OutputParam_Nickname,

@@ -1,8 +1,10 @@
 using System;
+#if WPF
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
+#endif
 using Eto.Drawing;
 using Eto.Forms;
 
@@ -97,6 +99,7 @@ namespace ArchiCAD.Controls
 		}
 	}
 
+#if WPF
 	internal static class Extension
 	{
 		/// <summary>
@@ -143,4 +146,5 @@ namespace ArchiCAD.Controls
 			return default(T);
 		}
 	}
+#endif
 }

@@ -1,7 +1,9 @@
 using Eto.Forms;
 
+#if MAC
 using Eto.Mac.Forms.Controls;
 using Eto.Mac.Forms;
+#endif
 
 
 namespace ArchiCAD.Dialogs

@@ -6,7 +6,6 @@ using LinqExpression = System.Linq.Expressions.Expression;
 using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
-using AC_Utility;
 using ArchiCAD.Resources;
 using Grasshopper.Kernel;
 using Timer = System.Windows.Forms.Timer;
@@ -422,7 +421,7 @@ namespace ArchiCAD.Dialogs
             mWarningPictureBox.Visible = true;
         }
 
-        private void ConnectionChangedEvent(object sender, AC_ConnectionChangedEventArgs args)
+        private void ConnectionChangedEvent(object sender, ConnectionChangedEventArgs args)
         {
             Check();
         }

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Threading.Tasks;
-using ArchiCAD.Models;
+using ArchiCAD.Model;
 using GH_IO.Serialization;
 using Grasshopper;
 using Grasshopper.GUI;
@@ -11,6 +11,8 @@ using Grasshopper.Kernel;
 
 namespace ArchiCAD.Dialogs
 {
+	using Environment = System.Environment;
+
 	/// <summary>
 	/// The dialoge and main control of the Archicad connection
 	/// </summary>

@@ -9,6 +9,8 @@ using Grasshopper;
 
 namespace ArchiCAD.Dialogs
 {
+	using Environment = System.Environment;
+
 	public class AC_GrasshopperFileListView : Form
 	{
 		private IContainer components;
@@ -158,7 +160,7 @@ namespace ArchiCAD.Dialogs
 			this.mListView.HideSelection = false;
 			this.mListView.HeaderStyle = ColumnHeaderStyle.None;
 			this.mListView.UseCompatibleStateImageBehavior = false;
-			this.mListView.View = View.Details;
+			this.mListView.View = System.Windows.Forms.View.Details;
 			this.mListView.MouseDoubleClick += new MouseEventHandler(this.OnMouseClick);
 			this.mListView.MouseClick += new MouseEventHandler(this.OnMouseClick);
 			this.mListView.MouseMove += new MouseEventHandler(this.OnMouseMove);

@@ -47,7 +47,7 @@ namespace ArchiCAD.Dialogs
 			mListView.TabIndex = 0;
 			mListView.UseCompatibleStateImageBehavior = false;
 			mListView.HideSelection = false;
-			mListView.View = View.Tile;
+			mListView.View = System.Windows.Forms.View.Tile;
 			mListView.TileSize = new Size(17, 17);
 			mListView.DrawItem += new DrawListViewItemEventHandler(ListView_DrawItem);
 			mListView.SelectedIndexChanged += new EventHandler(SelectedIndexChanged);

@@ -33,7 +33,7 @@ namespace ArchiCAD.Dialogs
 
 		bool mIsClosing;
 		protected System.Drawing.SizeF mScaleFactor;
-		protected readonly System.Collections.Generic.ICollection<T> mItems;
+		protected readonly System.Collections.Generic.List<T> mItems;
 		protected T mSelected;
 		protected readonly List<T> mSelectedItems;
 		#endregion
@@ -44,7 +44,7 @@ namespace ArchiCAD.Dialogs
 		/// rely on them.
 		/// </summary>
 		protected AC_Selector() { }
-		private AC_Selector(ICollection<T> items, bool sort) 
+		private AC_Selector(List<T> items, bool sort) 
 		{ 
 			this.mItems = items;
 			this.mSelectedItems = new List<T>();
@@ -58,11 +58,11 @@ namespace ArchiCAD.Dialogs
 				catch (Exception) { }
 			}
 		}
-		protected AC_Selector(ICollection<T> items, T selected, bool sort) : this(items, sort)
+		protected AC_Selector(List<T> items, T selected, bool sort) : this(items, sort)
 		{
 			this.mSelected = selected;
 		}
-		protected AC_Selector(ICollection<T> items, List<T> selected, bool sort) : this(items, sort) 
+		protected AC_Selector(List<T> items, List<T> selected, bool sort) : this(items, sort) 
 		{
 			if (selected != null)
 				this.mSelectedItems.AddRange(selected);

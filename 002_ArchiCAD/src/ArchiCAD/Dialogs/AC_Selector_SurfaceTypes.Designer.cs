@@ -67,7 +67,7 @@ namespace ArchiCAD.Dialogs
 			mSurfaceTypesListView.Size		= new Size(200, 312);
 			mSurfaceTypesListView.TabIndex	= 2;
 			mSurfaceTypesListView.UseCompatibleStateImageBehavior = false;
-			mSurfaceTypesListView.View		= View.Details;
+			mSurfaceTypesListView.View		= System.Windows.Forms.View.Details;
 			mSurfaceTypesListView.ItemCheck += SurfaceTypesListView_ItemCheck;
 						
 			mSurfaceTypeCheck.Text			= Resources.Resources.ACLibPartSelector_InitializeComponent_Name;

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ArchiCAD.Components.AC_Deconstruct_Brep;
+using static ArchiCAD.Components.AC_Deconstruct_Brep;
 
 namespace ArchiCAD.Dialogs
 {

@@ -1,4 +1,5 @@
 using Grasshopper.Kernel;
+using Eto.Forms;
 
 namespace ArchiCAD.Dialogs
 {

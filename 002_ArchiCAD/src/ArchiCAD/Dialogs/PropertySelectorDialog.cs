@@ -368,7 +368,7 @@ namespace ArchiCAD.Dialogs
 			this.mPropertyListView.Size = new System.Drawing.Size(340, 310);
 			this.mPropertyListView.TabIndex = 2;
 			this.mPropertyListView.UseCompatibleStateImageBehavior = false;
-			this.mPropertyListView.View = View.Details;
+			this.mPropertyListView.View = System.Windows.Forms.View.Details;
 			this.mPropertyListView.HeaderStyle = ColumnHeaderStyle.Nonclickable;
 			this.mPropertyListView.FullRowSelect = true;
 			this.mPropertyListView.HideSelection = false;

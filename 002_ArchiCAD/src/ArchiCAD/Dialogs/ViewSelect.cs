@@ -27,4 +27,18 @@ namespace ArchiCAD.Dialogs
         Ascending = 1,
         Descending = 2
     }
+
+    public enum AC_LibPartCategory
+    {
+        Local = 1,
+        Library = 2,
+        BuiltIn = 3,
+        Server = 4
+    }
+
+    public enum AC_LibParamType
+    {
+        Tooltip = 14,
+        Section = 15
+    }
 }

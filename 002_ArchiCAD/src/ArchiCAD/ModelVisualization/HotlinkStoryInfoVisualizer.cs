@@ -1,4 +1,4 @@
-using ArchiCAD.Model.Elements.HotlinkModule;
+using static ArchiCAD.Model.Elements.HotlinkModule;
 
 namespace ArchiCAD.ModelVisualization
 {

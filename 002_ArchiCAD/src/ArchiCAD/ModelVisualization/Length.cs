@@ -1,4 +1,4 @@
-using ArchiCAD.AC_Utility;
+using static ArchiCAD.AC_Utility;
 using ArchiCAD.Environment;
 
 namespace ArchiCAD.ModelVisualization {

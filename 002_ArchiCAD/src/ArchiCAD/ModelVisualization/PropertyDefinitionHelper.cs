@@ -22,7 +22,7 @@ namespace ArchiCAD.ModelVisualization
                     return Resources.Resources.PropertyDefinitionTypeName_Integer;
                 case Model.PropertyDefinitionType.String:
                     return Resources.Resources.PropertyDefinitionTypeName_String;
-                case Model.PropertyDefinitionType.TagsList:
+                case Model.PropertyDefinitionType.StringList:
                     return Resources.Resources.PropertyDefinitionTypeName_TagsList;
                 case Model.PropertyDefinitionType.Boolean:
                     return Resources.Resources.PropertyDefinitionTypeName_Boolean;
@@ -34,8 +34,8 @@ namespace ArchiCAD.ModelVisualization
                     return Resources.Resources.PropertyDefinitionTypeName_Volume;
                 case Model.PropertyDefinitionType.Angle:
                     return Resources.Resources.PropertyDefinitionTypeName_Angle;
-                case Model.PropertyDefinitionType.OptionSet:
-                case Model.PropertyDefinitionType.OptionSetCollection:
+                case Model.PropertyDefinitionType.SingleEnum:
+                case Model.PropertyDefinitionType.MultiEnum:
                     return Resources.Resources.PropertyDefinitionTypeName_OptionSet;
             }
 

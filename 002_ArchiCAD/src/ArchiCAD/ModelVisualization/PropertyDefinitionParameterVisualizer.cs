@@ -6,7 +6,7 @@ namespace ArchiCAD.ModelVisualization
     /// </summary>
     public class PropertyDefinitionParameterVisualizer : GeneralVisualizer<Model.PropertyDefinition>
     {
-        public bool IsCollection => DataValue.Type == Model.PropertyDefinitionType.TagsList || DataValue.Type == Model.PropertyDefinitionType.OptionSetCollection;
+        public bool IsCollection => DataValue.Type == Model.PropertyDefinitionType.StringList || DataValue.Type == Model.PropertyDefinitionType.MultiEnum;
 
         public string Name => DataValue.Name;
 
@@ -20,7 +20,7 @@ namespace ArchiCAD.ModelVisualization
                 // containing NAMETEMPLATE is also replaced.
                 description = description.Replace("NAMETEMPLATE", PropertyDefinitionHelper.GetTypeName(DataValue.Type));
 
-                if (DataValue.Type == Model.PropertyDefinitionType.OptionSet || DataValue.Type == Model.PropertyDefinitionType.OptionSetCollection)
+                if (DataValue.Type == Model.PropertyDefinitionType.SingleEnum || DataValue.Type == Model.PropertyDefinitionType.MultiEnum)
                 {
                     // Lists each option with its zero-based index, for example "0 = Red", so users
                     // can enter options by number.

@@ -114,7 +114,7 @@ namespace ArchiCAD.PersistentParameters
         /// </summary>
         private async void OnClick(Object sender, EventArgs eventArgs)
         {
-            IAttributeProvider iSharedAttributeProvider = Environment.Environment.Project.AttributeProvider;
+            IAttributeProvider iSharedAttributeProvider = Environment.Project.AttributeProvider;
             IPickerDescriptor<Profile> pickerDescriptor = await CreatePickerDescriptor(iSharedAttributeProvider);
             AttributePicker<Profile> selector = new AttributePicker<Profile>(pickerDescriptor, iSharedAttributeProvider, null);
             ModalResult selectedValue = await selector.ShowAsync();

@@ -84,7 +84,7 @@ namespace ArchiCAD.PersistentParameters
         {
             var models = Environment.Environment.Project.AttributeProvider.ActiveModelPens;
             var selector = new PenPicker(models, null);
-            if (await selector.ShowAsync() == ModalResult.OK)
+            if (await selector.ShowAsync() == ModalResult.Ok)
             {
                 // Clearing first means the parameter always holds exactly one pen after a pick.
                 PersistentData.Clear();

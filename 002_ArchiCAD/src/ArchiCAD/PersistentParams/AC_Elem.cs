@@ -204,7 +204,7 @@ namespace ArchiCAD.PersistentParams
 		private void SetRuntimeMessages(T elem)
 		{
 			foreach (var runtimeMessage in elem.RunTimeMessages) {
-				var messageLevel = runtimeMessage.Type == AC_RuntimeMessageType.Error
+				var messageLevel = runtimeMessage.Type == AC_Elem_RuntimeMessage_Type.Error
 					? GH_RuntimeMessageLevel.Error
 					: GH_RuntimeMessageLevel.Warning;
 				AddRuntimeMessage(messageLevel, runtimeMessage.Message);

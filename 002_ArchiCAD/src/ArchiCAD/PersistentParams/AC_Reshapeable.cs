@@ -30,7 +30,7 @@ namespace ArchiCAD.PersistentParams
         public override AC_Elem_Type ParamType
         {
             // Shell is the element kind reported for every reshapeable this parameter holds.
-            get { return AC_Elem_Type.AC_Shell; }
+            get { return AC_Elem_Type.Shell; }
         }
         #endregion
 

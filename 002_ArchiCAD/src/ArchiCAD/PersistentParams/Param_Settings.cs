@@ -124,6 +124,310 @@ namespace ArchiCAD.PersistentParams
 
     #region Specific Params
 
+    #region AC_Beam_Settings
+    public sealed class AC_Beam_Settings : AC_SettingsParam<Types.AC_Beam_Settings>
+    {
+        /// <summary>
+        /// Keep this Guid unchanged. Grasshopper matches saved parameters to their type by
+        /// ComponentGuid, so a new value would leave beam settings parameters in existing documents
+        /// unresolved. The same holds for every ComponentGuid in this file.
+        /// </summary>
+        public override Guid ComponentGuid => new Guid("{61F38029-CAD5-46E1-A425-4EFF22FEC8D8}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Beam;
+
+        /// <summary>
+        /// Name, nickname, description, category and subcategory all come from resources. All
+        /// settings parameters share the same category and subcategory resources, so they appear
+        /// together.
+        /// </summary>
+        public AC_Beam_Settings()
+          : base(Resources.Resources.AC_Settings_Beam_Param_Name,
+                 Resources.Resources.AC_Settings_Beam_Param_Nickname,
+                 Resources.Resources.AC_Settings_Beam_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Column_Settings
+    /// <summary>
+    /// Same pattern as the beam parameter, specialised to column settings goo.
+    /// </summary>
+    public sealed class AC_Column_Settings : AC_SettingsParam<Types.AC_Column_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{C7BBA820-45C8-4664-8E1D-756F909C96FF}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Column;
+
+        public AC_Column_Settings()
+          : base(Resources.Resources.AC_Settings_Column_Param_Name,
+                 Resources.Resources.AC_Settings_Column_Param_Nickname,
+                 Resources.Resources.AC_Settings_Column_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_CurtainWall_Settings
+    /// <summary>
+    /// The curtain wall, frame, panel and scheme parameters each carry their own goo type and Guid,
+    /// even though they belong to one element family.
+    /// </summary>
+    public sealed class AC_CurtainWall_Settings : AC_SettingsParam<Types.AC_CurtainWall_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{1B87DE79-EF19-47C6-A2B3-6FCA4CF21CDB}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_CW;
+
+        public AC_CurtainWall_Settings()
+          : base(Resources.Resources.AC_Settings_CurtainWall_Param_Name,
+                 Resources.Resources.AC_Settings_CurtainWall_Param_Nickname,
+                 Resources.Resources.AC_Settings_CurtainWall_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_CurtainWall_Frame_Settings
+    public sealed class AC_CurtainWall_Frame_Settings : AC_SettingsParam<Types.AC_CurtainWall_Frame_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{7FC5924C-EA74-44E6-8712-B62123B31645}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_CWFrame;
+
+        public AC_CurtainWall_Frame_Settings()
+          : base(Resources.Resources.AC_Settings_CurtainWall_Frame_Param_Name,
+                 Resources.Resources.AC_Settings_CurtainWall_Frame_Param_Nickname,
+                 Resources.Resources.AC_Settings_CurtainWall_Frame_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_CurtainWall_Panel_Settings
+    public sealed class AC_CurtainWall_Panel_Settings : AC_SettingsParam<Types.AC_CurtainWall_Panel_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{E33FFE64-FF0F-4EE9-B441-D151C2E8150D}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_CWPanel;
+
+        public AC_CurtainWall_Panel_Settings()
+          : base(Resources.Resources.AC_Settings_CurtainWall_Panel_Param_Name,
+                 Resources.Resources.AC_Settings_CurtainWall_Panel_Param_Nickname,
+                 Resources.Resources.AC_Settings_CurtainWall_Panel_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_CurtainWall_Scheme_Settings
+    public sealed class AC_CurtainWall_Scheme_Settings : AC_SettingsParam<Types.AC_CurtainWall_Scheme_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{439333B0-0057-4C6E-8AD9-CEA17F872913}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_CWScheme;
+
+        public AC_CurtainWall_Scheme_Settings()
+          : base(Resources.Resources.AC_Settings_CurtainWall_Scheme_Param_Name,
+                 Resources.Resources.AC_Settings_CurtainWall_Scheme_Param_Nickname,
+                 Resources.Resources.AC_Settings_CurtainWall_Scheme_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Door_Settings
+    /// <summary>
+    /// Same pattern, specialised to door settings goo.
+    /// </summary>
+    public sealed class AC_Door_Settings : AC_SettingsParam<Types.AC_Door_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{19A2515D-E5B3-4EA1-BB5E-0AE08F1C6299}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Door;
+
+        public AC_Door_Settings()
+          : base(Resources.Resources.AC_Settings_Door_Param_Name,
+                 Resources.Resources.AC_Settings_Door_Param_Nickname,
+                 Resources.Resources.AC_Settings_Door_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Hatch_Settings
+    /// <summary>
+    /// The hatch parameter uses the fill icon resource. The icon and type names differ, but only
+    /// the names shown here are linked.
+    /// </summary>
+    public sealed class AC_Hatch_Settings : AC_SettingsParam<Types.AC_Hatch_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{98C28EAD-DD96-401C-B2D5-E009F93A4CF5}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Fill;
+
+        public AC_Hatch_Settings()
+          : base(Resources.Resources.AC_Settings_Hatch_Param_Name,
+                 Resources.Resources.AC_Settings_Hatch_Param_Nickname,
+                 Resources.Resources.AC_Settings_Hatch_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Mesh_Settings
+    public sealed class AC_Mesh_Settings : AC_SettingsParam<Types.AC_Mesh_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{8835DBB9-C1FA-4DBC-9010-7D92365232BF}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Mesh;
+
+        public AC_Mesh_Settings()
+          : base(Resources.Resources.AC_Settings_Mesh_Param_Name,
+                 Resources.Resources.AC_Settings_Mesh_Param_Nickname,
+                 Resources.Resources.AC_Settings_Mesh_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Morph_Settings
+    public sealed class AC_Morph_Settings : AC_SettingsParam<Types.AC_Morph_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{DC8D8D56-AB7C-495E-87E8-3CCB6246DFF0}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Morph;
+
+        public AC_Morph_Settings()
+          : base(Resources.Resources.AC_Settings_Morph_Param_Name,
+                 Resources.Resources.AC_Settings_Morph_Param_Nickname,
+                 Resources.Resources.AC_Settings_Morph_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Object_Settings
+    public sealed class AC_Object_Settings : AC_SettingsParam<Types.AC_Object_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{0A0051E8-B434-48C8-95B6-25BAF829B616}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Object;
+
+        public AC_Object_Settings()
+          : base(Resources.Resources.AC_Settings_Object_Param_Name,
+                 Resources.Resources.AC_Settings_Object_Param_Nickname,
+                 Resources.Resources.AC_Settings_Object_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Polyline_Settings
+    public sealed class AC_Polyline_Settings : AC_SettingsParam<Types.AC_Polyline_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{F129B3DC-A1C5-418A-B6D5-ABFCF41CB900}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Polyline;
+
+        public AC_Polyline_Settings()
+          : base(Resources.Resources.AC_Settings_Polyline_Param_Name,
+                 Resources.Resources.AC_Settings_Polyline_Param_Nickname,
+                 Resources.Resources.AC_Settings_Polyline_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Roof_Settings
+    public sealed class AC_Roof_Settings : AC_SettingsParam<Types.AC_Roof_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{898BD58B-19AC-4B79-A593-8B5E05801FCB}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Roof;
+
+        public AC_Roof_Settings()
+          : base(Resources.Resources.AC_Settings_Roof_Param_Name,
+                 Resources.Resources.AC_Settings_Roof_Param_Nickname,
+                 Resources.Resources.AC_Settings_Roof_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Shell_Extruded_Settings
+    /// <summary>
+    /// The three shell parameters are separate types with separate Guids, so a document that stores
+    /// one cannot be read back as another.
+    /// </summary>
+    public sealed class AC_Shell_Extruded_Settings : AC_SettingsParam<Types.AC_Shell_Extruded_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{5CC0AF80-3FFD-47F4-AD8B-344947FAC29C}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_ShellExtr;
+
+        public AC_Shell_Extruded_Settings()
+          : base(Resources.Resources.AC_Settings_Shell_Extruded_Param_Name,
+                 Resources.Resources.AC_Settings_Shell_Extruded_Param_Nickname,
+                 Resources.Resources.AC_Settings_Shell_Extruded_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Shell_Revolved_Settings
+    public sealed class AC_Shell_Revolved_Settings : AC_SettingsParam<Types.AC_Shell_Revolved_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{EE31EAB5-0F8D-4728-88F8-FF03A6E51AE4}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_ShellRev;
+
+        public AC_Shell_Revolved_Settings()
+          : base(Resources.Resources.AC_Settings_Shell_Revolved_Param_Name,
+                 Resources.Resources.AC_Settings_Shell_Revolved_Param_Nickname,
+                 Resources.Resources.AC_Settings_Shell_Revolved_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Shell_Ruled_Settings
+    public sealed class AC_Shell_Ruled_Settings : AC_SettingsParam<Types.AC_Shell_Ruled_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{2B7D93AD-B051-4EF7-BEE2-0A107E8CD7F8}");
+        /// <summary>
+        /// The ruled shell uses the general shell icon resource rather than one named for ruled
+        /// shells.
+        /// </summary>
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Shell;
+
+        public AC_Shell_Ruled_Settings()
+          : base(Resources.Resources.AC_Settings_Shell_Ruled_Param_Name,
+                 Resources.Resources.AC_Settings_Shell_Ruled_Param_Nickname,
+                 Resources.Resources.AC_Settings_Shell_Ruled_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Slab_Settings
+    public sealed class AC_Slab_Settings : AC_SettingsParam<Types.AC_Slab_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{B8FBE758-CA0B-47C4-86FA-A25652877C0B}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Slab;
+
+        public AC_Slab_Settings()
+          : base(Resources.Resources.AC_Settings_Slab_Param_Name,
+                 Resources.Resources.AC_Settings_Slab_Param_Nickname,
+                 Resources.Resources.AC_Settings_Slab_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
     #region AC_Stair_Settings
     /// <summary>
     /// Same pattern, specialised to stair settings goo. The stair sub-part parameters further down
@@ -158,6 +462,73 @@ namespace ArchiCAD.PersistentParams
           : base(Resources.Resources.AC_Settings_Railing_Param_Name,
                  Resources.Resources.AC_Settings_Railing_Param_Nickname,
                  Resources.Resources.AC_Settings_Railing_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Zone_Settings
+    public sealed class AC_Zone_Settings : AC_SettingsParam<Types.AC_Zone_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{6788EF83-5301-4269-A3F7-3D9B427136C8}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Zone;
+
+        public AC_Zone_Settings()
+          : base(Resources.Resources.AC_Settings_Zone_Param_Name,
+                 Resources.Resources.AC_Settings_Zone_Param_Nickname,
+                 Resources.Resources.AC_Settings_Zone_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Spline_Settings
+    public sealed class AC_Spline_Settings : AC_SettingsParam<Types.AC_Spline_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{EE68BBBA-A623-43A7-8B40-5E7CBA18EC92}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Spline;
+
+        public AC_Spline_Settings()
+          : base(Resources.Resources.AC_Settings_Spline_Param_Name,
+                 Resources.Resources.AC_Settings_Spline_Param_Nickname,
+                 Resources.Resources.AC_Settings_Spline_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Wall_Settings
+    /// <summary>
+    /// Same pattern, specialised to wall settings goo.
+    /// </summary>
+    public sealed class AC_Wall_Settings : AC_SettingsParam<Types.AC_Wall_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{607BFD80-0513-4A8B-AF99-2D60867B6DE8}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Wall;
+
+        public AC_Wall_Settings()
+          : base(Resources.Resources.AC_Settings_Wall_Param_Name,
+                 Resources.Resources.AC_Settings_Wall_Param_Nickname,
+                 Resources.Resources.AC_Settings_Wall_Param_Description,
+                 Resources.Resources.AC_ARCHICAD,
+                 Resources.Resources.AC_Setting_Params)
+        { }
+    }
+    #endregion
+
+    #region AC_Window_Settings
+    public sealed class AC_Window_Settings : AC_SettingsParam<Types.AC_Window_Settings>
+    {
+        public override Guid ComponentGuid => new Guid("{B835DA0B-35FC-4674-B954-D51211A2B928}");
+        protected override Bitmap Icon => ArchiCAD.Resources.ImageResources.Param_Settings_Window;
+
+        public AC_Window_Settings()
+          : base(Resources.Resources.AC_Settings_Window_Param_Name,
+                 Resources.Resources.AC_Settings_Window_Param_Nickname,
+                 Resources.Resources.AC_Settings_Window_Param_Description,
                  Resources.Resources.AC_ARCHICAD,
                  Resources.Resources.AC_Setting_Params)
         { }

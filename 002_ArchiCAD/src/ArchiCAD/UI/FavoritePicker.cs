@@ -89,7 +89,7 @@ namespace ArchiCAD.UI
 			FavoriteTreeView.AllowColumnReordering = false;
 			FavoriteTreeView.AllowMultipleSelection = false;
 			FavoriteTreeView.MouseUp += OnTreeViewMouseUp;
-			FavoriteTreeView.Style = Styles.VisibleVerticalScrollBarStyle;
+			FavoriteTreeView.Style = UI.Styles.VisibleVerticalScrollBarStyle;
 
 			FavoriteTreeView.Columns.Add(
 				new GridColumn {
@@ -100,7 +100,7 @@ namespace ArchiCAD.UI
 					Resizable = true,
 					Width = 300, 
 					DataCell = new ImageTextCell {
-						Style = Styles.BorderlessCellStyle,
+						Style = UI.Styles.BorderlessCellStyle,
 						TextBinding = Binding.Property<TreeGridItem, string>(d => (d.Tag as IFavoriteVisualizer).Name),
 						ImageBinding = Binding.Property<TreeGridItem, Image>(d => (d.Tag as IFavoriteVisualizer).Image)
 					}

@@ -106,7 +106,7 @@ namespace ArchiCAD.UI
                 Width = 220,
                 DataCell = new ImageTextCell
                 {
-                    Style = Styles.BorderlessCellStyle,
+                    Style = UI.Styles.BorderlessCellStyle,
                     TextBinding = Binding.Property<GridItem, string>(d => (d.Tag as FontSelectorVisualizer).Name)
                 }
             });

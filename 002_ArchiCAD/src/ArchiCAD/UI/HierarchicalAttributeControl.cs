@@ -258,7 +258,7 @@ namespace ArchiCAD.UI
             TreeView.AllowMultipleSelection = false;
             TreeView.ColumnHeaderClick += OnColumnHeaderClick;
             TreeView.CellFormatting += OnCellFormatting;
-            TreeView.Style = Styles.AttributePickerTreeStyle;
+            TreeView.Style = UI.Styles.AttributePickerTreeStyle;
             TreeView.Focus();
 
             InitializeTreeView();
@@ -274,7 +274,7 @@ namespace ArchiCAD.UI
             ClearSearchButton.Click += OnClearButtonClick;
             ClearSearchButton.Enabled = true;
             ClearSearchButton.Visible = false;
-            ClearSearchButton.Style = Styles.AttributePickerButtonStyle;
+            ClearSearchButton.Style = UI.Styles.AttributePickerButtonStyle;
 
             SearchLayout.Add(SearchBox, 0, 0, true, false);
             SearchLayout.Add(ClearSearchButton, 1, 0, false, false);
@@ -315,7 +315,7 @@ namespace ArchiCAD.UI
                 {
                     ImageBinding = Binding.Property<TreeGridItem, Image>(d => (d.Tag as IPickerVisualizer).RenderImage(ThumbnailSize)),
                     TextBinding = Binding.Property<TreeGridItem, string>(d => (d.Tag as IPickerVisualizer).Name),
-                    Style = Styles.BorderlessCellStyle
+                    Style = UI.Styles.BorderlessCellStyle
                 }
             });
 
@@ -348,7 +348,7 @@ namespace ArchiCAD.UI
                         Checked = active,
                         Enabled = true,
                         Visible = true,
-                        Style = Styles.AttributePickerToogleButtonStyle,
+                        Style = UI.Styles.AttributePickerToogleButtonStyle,
                     };
                     button.CheckedChanged += OnCheckedChanged;
                     rightButtonLayout.Cells.Add(new TableCell(button, false));

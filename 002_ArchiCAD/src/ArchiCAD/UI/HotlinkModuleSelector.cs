@@ -64,6 +64,50 @@ namespace ArchiCAD.UI
         private IOrderedEnumerable<ModelVisualization.HotlinkStoryVisualizer> hostStories{get;set;}
         private IOrderedEnumerable<ModelVisualization.HotlinkStoryInfoVisualizer> hotlinkStories { get; set; }
 
+        public HotlinkModuleSelector(Environment.IViewpointProvider viewpointProvider, Model.Elements.HotlinkModule hotlinkModule = null)
+        {
+            ViewpointProvider = viewpointProvider;
+            HotlinkModule = hotlinkModule;
+            isReload = hotlinkModule != null;
+            conversionFactor = AC_Utility.Geometry.GetScaleFactor();
+
+            browseButton = new Button();
+            progressBar = new ProgressBar { Indeterminate = true, Visible = false };
+            hotlinkPath = new Label();
+            storyFilterRadioButton = new RadioButtonList();
+            storyFilterBox = new ComboBox();
+            hostStoryComboBox = new ComboBox();
+            hotlinkStoryComboBox = new ComboBox();
+            storyMapperGrid = new GridView();
+            fileBrowserLayout = new TableLayout(4, 1) { Spacing = new Size(10, 5) };
+            storyFilterLayout = new TableLayout(1, 2) { Spacing = new Size(0, 5) };
+            storyMapperLayout = new TableLayout(1, 4) { Spacing = new Size(0, 5) };
+            storyMapperWarningLayout = new TableLayout(2, 1) { Spacing = new Size(5, 0) };
+            okCancelButtonLayout = new TableLayout(3, 1) { Spacing = new Size(10, 0) };
+            okButton = new Button { Text = Resources.Resources.UI_HotlinkModuleSelector_OK };
+            cancelButton = new Button { Text = Resources.Resources.UI_HotlinkModuleSelector_Cancel };
+            OK = new Icon(1, Resources.EtoImages.Tooltips.OKGreen);
+            OKAnchor = new Icon(1, Resources.EtoImages.Tooltips.OKGreenAnchor);
+            Warning = new Icon(1, Resources.EtoImages.Tooltips.Warning);
+            warningText = new Label { Text = Resources.Resources.UI_HotlinkModuleSelector_StoryMapperWarningText };
+
+            hostStories = ViewpointProvider.GetViewpoints<Model.Viewpoints.Story>().Select(s => new ModelVisualization.HotlinkStoryVisualizer(s)).OrderByDescending(s => s.DataValue.FloorLevel);
+            if (HotlinkModule != null)
+            {
+                hotlinkStories = HotlinkModule.Stories.Select(s => new ModelVisualization.HotlinkStoryInfoVisualizer(s)).OrderByDescending(s => s.DataValue.Elevation);
+                SetNegativeIndexes(hotlinkStories);
+            }
+
+            InitializeComponent();
+
+            FillFileBrowserLayout();
+            FillStoryFilterLayout();
+            FillStoryMapperLayout();
+
+            if (isReload)
+                Reload();
+        }
+
         #region ControlLayouts
 
         void FillFileBrowserLayout()
@@ -266,7 +310,7 @@ namespace ArchiCAD.UI
 
             if(isReload){
                 
-                if(HotlinkModule.StoryRange == Model.Elements.HotlinkStoryRange.All)
+                if(HotlinkModule.StoryRange == Model.Elements.HotlinkStoryRange.AllStories)
                     storyFilterRadioButton.SelectedIndex = 0;
                 else
                 {
@@ -453,7 +497,7 @@ namespace ArchiCAD.UI
                 {
                     // Any load error is shown and reported as null, so callers treat failure the
                     // same as a cancelled pick.
-                    MessageBox.Show(string.Format(Resources.Resources.UI_HotlinkModuleSelector_ErrorLoadingHotlinkModule, ex.Message), MessageBoxType.Error);
+                    Eto.Forms.MessageBox.Show(string.Format(Resources.Resources.UI_HotlinkModuleSelector_ErrorLoadingHotlinkModule, ex.Message), MessageBoxType.Error);
                 
                     return null;
 
@@ -475,7 +519,7 @@ namespace ArchiCAD.UI
             }
             catch (Exception ex)
             {
-                MessageBox.Show(string.Format(Resources.Resources.UI_HotlinkModuleSelector_ErrorLoadingHotlinkModule, ex.Message), MessageBoxType.Error);
+                Eto.Forms.MessageBox.Show(string.Format(Resources.Resources.UI_HotlinkModuleSelector_ErrorLoadingHotlinkModule, ex.Message), MessageBoxType.Error);
 
                 return null;
 
@@ -534,14 +578,14 @@ namespace ArchiCAD.UI
 
             if (storyFilterRadioButton.SelectedIndex == 0)
             {
-                HotlinkModule.StoryRange = Model.Elements.HotlinkStoryRange.All;
+                HotlinkModule.StoryRange = Model.Elements.HotlinkStoryRange.AllStories;
                 // Floor difference is host number minus module number. Example: host story 2
                 // matched to module story 0 stores 2.
                 HotlinkModule.FloorDifference = hostStories.ElementAt(hostStoryComboBox.SelectedIndex).StoryNumber - hotlinkStories.ElementAt(hotlinkStoryComboBox.SelectedIndex).StoryNumber;
             }
             else
             {
-                HotlinkModule.StoryRange = Model.Elements.HotlinkStoryRange.Current_Story;
+                HotlinkModule.StoryRange = Model.Elements.HotlinkStoryRange.SingleStory;
                 HotlinkModule.FloorDifference = hostStories.ElementAt(hostStoryComboBox.SelectedIndex).StoryNumber - hotlinkStories.ElementAt(storyFilterBox.SelectedIndex).StoryNumber;
             }
 

@@ -112,7 +112,7 @@ namespace ArchiCAD.UI
             this.ParameterView = new GridView()
             {
                 ID = nameof(ParameterView),
-                Style = Styles.DefaultGridStyle,
+                Style = UI.Styles.DefaultGridStyle,
                 AllowColumnReordering = false,
                 AllowMultipleSelection = false,
                 AllowEmptySelection = true,
@@ -125,7 +125,7 @@ namespace ArchiCAD.UI
                 ID = CheckColumnId,
                 Width = 22,
                 Editable = true,
-                DataCell = new CheckBoxCell(0) { Style = Styles.BorderlessCellStyle },
+                DataCell = new CheckBoxCell(0) { Style = UI.Styles.BorderlessCellStyle },
             });
             // The name column fills the tree width minus the 22 px check column and the scrollbar
             // allowance, e.g. 300 - 22 - 18 = 260.
@@ -133,7 +133,7 @@ namespace ArchiCAD.UI
             {
                 ID = NameColumnId,
                 Width = this.AttributeTree.Width - 22 - ScrollBarSize,
-                DataCell = new TextBoxCell(1) { Style = Styles.BorderlessCellStyle },
+                DataCell = new TextBoxCell(1) { Style = UI.Styles.BorderlessCellStyle },
             });
             this.ParameterView.DataStore = this.CreateDataStore(InitialSelection?.ProfileRef.Get);
 

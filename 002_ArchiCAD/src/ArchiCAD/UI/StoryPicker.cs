@@ -70,7 +70,7 @@ namespace ArchiCAD.UI
             StoryGridView.AllowColumnReordering = false;
             StoryGridView.AllowMultipleSelection = true;
             StoryGridView.SelectionChanged += OnSelectionChanged;
-            StoryGridView.Style = Styles.VisibleVerticalScrollBarStyle;
+            StoryGridView.Style = UI.Styles.VisibleVerticalScrollBarStyle;
             StoryGridView.Columns.Add(new GridColumn
             {
                 Sortable = false,
@@ -80,7 +80,7 @@ namespace ArchiCAD.UI
                 HeaderText = Resources.Resources.ACStorySelector_InitializeComponent_No_,
                 DataCell = new ImageTextCell
                 {
-                    Style = Styles.BorderlessCellStyle,
+                    Style = UI.Styles.BorderlessCellStyle,
                     TextBinding = Binding.Property<GridItem, string>(d => 
                         (d.Tag as StoryItemSelectorDialogVisualizer).FloorNumber.ToString(CultureInfo.InvariantCulture))
                 }
@@ -94,7 +94,7 @@ namespace ArchiCAD.UI
                 HeaderText = Resources.Resources.ACStorySelector_InitializeComponent_Name,
                 DataCell = new ImageTextCell
                 {
-                    Style = Styles.BorderlessCellStyle,
+                    Style = UI.Styles.BorderlessCellStyle,
                     TextBinding = Binding.Property<GridItem, string>(d => 
                         (d.Tag as StoryItemSelectorDialogVisualizer).StoryName)
                 }
@@ -108,7 +108,7 @@ namespace ArchiCAD.UI
                 HeaderText = Resources.Resources.ACStorySelector_InitializeComponent_Elevation,
                 DataCell = new ImageTextCell
                 {
-                    Style = Styles.BorderlessCellStyle,
+                    Style = UI.Styles.BorderlessCellStyle,
                     TextBinding = Binding.Property<GridItem, string>(d => 
                         (d.Tag as StoryItemSelectorDialogVisualizer).FloorLevel.ToString(CultureInfo.InvariantCulture))
                 }

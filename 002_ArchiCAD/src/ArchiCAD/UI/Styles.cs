@@ -1,9 +1,11 @@
 using Eto;
 using Eto.Forms;
+#if WPF
 using Eto.Wpf;
 using Eto.Wpf.Forms.Cells;
 using Eto.Wpf.Forms.Controls;
 using WpfControlBase = System.Windows.Controls.Control;
+#endif
 
 namespace ArchiCAD.UI
 {
@@ -34,6 +36,7 @@ namespace ArchiCAD.UI
         
         public static void Init()
         {
+#if WPF
             Style.Add<ICellHandler>(BorderlessCellStyle, handler =>
             {
                 // Zero cell border plus no focus visual keeps the focused or selected cell from
@@ -65,6 +68,7 @@ namespace ArchiCAD.UI
             {
                 handler.Control.VerticalScrollBarVisibility = System.Windows.Controls.ScrollBarVisibility.Visible;
             });
+#endif
         }
     }
 }

@@ -100,7 +100,7 @@ namespace ArchiCAD.UI
                 Width = 220,
                 DataCell = new TextBoxCell(0)
                 {
-                    Style = Styles.BorderlessCellStyle,
+                    Style = UI.Styles.BorderlessCellStyle,
                     Binding = Binding.Property<TreeGridItem, string>(d => (d.Tag as ViewpointSelectorDialogVisualizer).Name)
                 }
             });

@@ -2,6 +2,7 @@
 using System.Collections.Generic;
 using System.Net;
 using System.Text;
+using Grasshopper.Kernel;
 
 namespace Grasshopper.GUI.HTML
 {
@@ -41,6 +42,12 @@ namespace Grasshopper.GUI.HTML
 	{
 		private readonly List<string> mRemarks = new List<string>();
 
+		public GH_HtmlFormatter(IGH_InstanceDescription iObj)
+		{
+			Title = iObj.Name;
+			Description = iObj.Description;
+		}
+
 		public string Title { get; set; }
 		public string Description { get; set; }
 
@@ -54,9 +61,9 @@ namespace Grasshopper.GUI.HTML
 			AddRemark(remark, palette, GH_HtmlFormatterPalette.Standard);
 		}
 
-		public void AddRemark(string remark, GH_HtmlFormatterPalette palette, GH_HtmlFormatterPalette textPalette)
+		public void AddRemark(string remark, GH_HtmlFormatterPalette palette, GH_HtmlFormatterPalette palette1)
 		{
-			mRemarks.Add("<div class=\"" + palette + " " + textPalette + "\">" + WebUtility.HtmlEncode(remark) + "</div>");
+			mRemarks.Add("<div class=\"" + palette + " " + palette1 + "\">" + WebUtility.HtmlEncode(remark) + "</div>");
 		}
 
 		public string HtmlFormat()

@@ -22,8 +22,6 @@ namespace Grasshopper.Kernel.Data
 		}
 
 		public int[] Indices => (int[])mIndices.Clone();
-		public int Length => mIndices.Length;
-		public int this[int index] => mIndices[index];
 
 		public GH_Path AppendElement(int index)
 		{

@@ -53,12 +53,6 @@ namespace Grasshopper.Kernel.Data
 			return get_Branch(path);
 		}
 
-		public T get_DataItem(GH_Path path, int index)
-		{
-			var branch = get_Branch(path);
-			return branch != null && index >= 0 && index < branch.Count ? branch[index] : default(T);
-		}
-
 		public T get_FirstItem(bool skipNulls)
 		{
 			return this.FirstOrDefault(item => !skipNulls || item != null);
@@ -135,11 +129,6 @@ namespace Grasshopper.Kernel.Data
 		public IEnumerable<IGH_Goo> AllData(bool skipNulls)
 		{
 			return this.Where(item => !skipNulls || item != null).Cast<IGH_Goo>();
-		}
-
-		public List<T> FlattenData()
-		{
-			return this.ToList();
 		}
 
 		public IEnumerator<T> GetEnumerator()

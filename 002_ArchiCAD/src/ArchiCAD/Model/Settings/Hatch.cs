@@ -33,6 +33,19 @@ namespace ArchiCAD.Model.Settings
     private Boolean? mShowAreaText;
     private Boolean? mShowOutline;
 
+    public enum HatchType
+    {
+      SingleFill = 0,
+      BuildingMaterialCutFill = 1,
+    }
+
+    public enum FillTypeDetermination
+    {
+      BySize = 0,
+      BySurfaceAndInternalPathEdges = 1,
+      ByAttributes = 2,
+    }
+
     public Version Version { get { return new Version(1, 0, 0); } }
 
     public Byte? BackgroundPenId

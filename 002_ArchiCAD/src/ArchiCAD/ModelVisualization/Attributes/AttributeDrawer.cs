@@ -250,10 +250,10 @@ namespace ArchiCAD.ModelVisualization.Attributes
 
             switch (lineType.LineCategory)
             {
-                case LineCategory.Solid:
+                case LineCategory.SolidLine:
                     graphics.DrawLine(pen, xOffset, yOffset, xOffset + bounds.Width, yOffset);
                     break;
-                case LineCategory.Simple:
+                case LineCategory.DashedLine:
                     List<float> dashPattern = new List<float>();
                     foreach (LineType.DashItem dashItem in lineType.DashItems)
                     {
@@ -264,7 +264,7 @@ namespace ArchiCAD.ModelVisualization.Attributes
                     }
                     graphics.DrawLine(new Pen(System.Drawing.Color.Black) { DashPattern = dashPattern.ToArray() }, xOffset, yOffset, xOffset + bounds.Width, yOffset);
                     break;
-                case LineCategory.Composite:
+                case LineCategory.SymbolLine:
                     // Repeats the items once per period until the right edge is reached; items can
                     // still reach past the bounds.
                     while (xOffset < bounds.Right)
@@ -273,29 +273,29 @@ namespace ArchiCAD.ModelVisualization.Attributes
                         {
                             switch (lineItem.LineItemType)
                             {
-                                case LineItemType.Block:
+                                case LineItemType.SeparatorItemType:
                                     graphics.DrawLine(pen, xOffset + lineItem.CenterOffset * scaleFactor, yOffset - 4, xOffset + lineItem.CenterOffset * scaleFactor, yOffset + 4);
                                     break;
-                                case LineItemType.Blank:
+                                case LineItemType.CenterDotItemType:
                                     graphics.DrawLine(pen, xOffset + lineItem.CenterOffset * scaleFactor, yOffset, xOffset + lineItem.CenterOffset * scaleFactor, yOffset);
                                     break;
-                                case LineItemType.BlankTrimmed:
+                                case LineItemType.CenterLineItemType:
                                     graphics.DrawLine(pen, xOffset + lineItem.CenterOffset * scaleFactor, yOffset, xOffset + (lineItem.CenterOffset + lineItem.Length) * scaleFactor, yOffset);
                                     break;
-                                case LineItemType.Dash:
+                                case LineItemType.DotItemType:
                                     graphics.DrawLine(pen, xOffset + lineItem.StartPos.X * scaleFactor, yOffset - lineItem.StartPos.Y * scaleFactor, xOffset + lineItem.StartPos.X * scaleFactor, yOffset - lineItem.StartPos.Y * scaleFactor);
                                     break;
-                                case LineItemType.Item:
-                                case LineItemType.Line:
+                                case LineItemType.ParallelItemType:
+                                case LineItemType.RightAngleItemType:
                                     graphics.DrawLine(pen, xOffset + lineItem.StartPos.X * scaleFactor, yOffset - lineItem.StartPos.Y * scaleFactor, xOffset + (lineItem.StartPos.X + lineItem.Length) * scaleFactor, yOffset - lineItem.StartPos.Y * scaleFactor);
                                     break;
-                                case LineItemType.Sloped:
+                                case LineItemType.LineItemType:
                                     graphics.DrawLine(pen, xOffset + lineItem.StartPos.X * scaleFactor, yOffset - lineItem.StartPos.Y * scaleFactor, xOffset + lineItem.EndPos.X * scaleFactor, yOffset - lineItem.EndPos.Y * scaleFactor);
                                     break;
-                                case LineItemType.Circle:
+                                case LineItemType.CircItemType:
                                     graphics.DrawArc(pen, CalculateArcItemBoundingBox(lineItem, xOffset, yOffset, scaleFactor), 0, 360);
                                     break;
-                                case LineItemType.CircleSector:
+                                case LineItemType.ArcItemType:
                                     // Angles are negated to turn counter-clockwise model angles
                                     // into clockwise screen angles, and the sweep is the
                                     // difference between them.
@@ -333,10 +333,10 @@ namespace ArchiCAD.ModelVisualization.Attributes
 
             switch (lineType.LineCategory)
             {
-                case LineCategory.Solid:
+                case LineCategory.SolidLine:
                     graphics.DrawLine(pen, xOffset, yOffset, xOffset + bounds.Width, yOffset);
                     break;
-                case LineCategory.Simple:
+                case LineCategory.DashedLine:
                     List<float> dashPattern = new List<float>();
                     foreach (LineType.DashItem dashItem in lineType.DashItems)
                     {
@@ -345,36 +345,36 @@ namespace ArchiCAD.ModelVisualization.Attributes
                     }
                     graphics.DrawLine(new Eto.Drawing.Pen(Eto.Drawing.SystemColors.ControlText, 1) { DashStyle = new Eto.Drawing.DashStyle(0, dashPattern.ToArray()) }, xOffset, yOffset, xOffset + bounds.Width, yOffset);
                     break;
-                case LineCategory.Composite:
+                case LineCategory.SymbolLine:
                     while (xOffset < bounds.Right)
                     {
                         foreach (LineType.LineItem lineItem in lineType.LineItems)
                         {
                             switch (lineItem.LineItemType)
                             {
-                                case LineItemType.Block:
+                                case LineItemType.SeparatorItemType:
                                     graphics.DrawLine(pen, xOffset + lineItem.CenterOffset * scaleFactor, yOffset - 4, xOffset + lineItem.CenterOffset * scaleFactor, yOffset + 4);
                                     break;
-                                case LineItemType.Blank:
+                                case LineItemType.CenterDotItemType:
                                     graphics.DrawLine(pen, xOffset + lineItem.CenterOffset * scaleFactor, yOffset, xOffset + lineItem.CenterOffset * scaleFactor, yOffset);
                                     break;
-                                case LineItemType.BlankTrimmed:
+                                case LineItemType.CenterLineItemType:
                                     graphics.DrawLine(pen, xOffset + lineItem.CenterOffset * scaleFactor, yOffset, xOffset + (lineItem.CenterOffset + lineItem.Length) * scaleFactor, yOffset);
                                     break;
-                                case LineItemType.Dash:
+                                case LineItemType.DotItemType:
                                     graphics.DrawLine(pen, xOffset + lineItem.StartPos.X * scaleFactor, yOffset - lineItem.StartPos.Y * scaleFactor, xOffset + lineItem.StartPos.X * scaleFactor, yOffset - lineItem.StartPos.Y * scaleFactor);
                                     break;
-                                case LineItemType.Item:
-                                case LineItemType.Line:
+                                case LineItemType.ParallelItemType:
+                                case LineItemType.RightAngleItemType:
                                     graphics.DrawLine(pen, xOffset + lineItem.StartPos.X * scaleFactor, yOffset - lineItem.StartPos.Y * scaleFactor, xOffset + (lineItem.StartPos.X + lineItem.Length) * scaleFactor, yOffset - lineItem.StartPos.Y * scaleFactor);
                                     break;
-                                case LineItemType.Sloped:
+                                case LineItemType.LineItemType:
                                     graphics.DrawLine(pen, xOffset + lineItem.StartPos.X * scaleFactor, yOffset - lineItem.StartPos.Y * scaleFactor, xOffset + lineItem.EndPos.X * scaleFactor, yOffset - lineItem.EndPos.Y * scaleFactor);
                                     break;
-                                case LineItemType.Circle:
+                                case LineItemType.CircItemType:
                                     graphics.DrawArc(pen, CalculateArcItemBoundingBox(lineItem, xOffset, yOffset, scaleFactor), 0, 360);
                                     break;
-                                case LineItemType.CircleSector:
+                                case LineItemType.ArcItemType:
                                     graphics.DrawArc(pen, CalculateArcItemBoundingBox(lineItem, xOffset, yOffset, scaleFactor), (float)RhinoMath.ToDegrees(lineItem.StartAngle * -1), (float)RhinoMath.ToDegrees(lineItem.EndAngle * -1 - lineItem.StartAngle * -1));
                                     break;
                             }

@@ -62,7 +62,7 @@ namespace ArchiCAD.ModelVisualization.Attributes
 				// present but blank.
 				switch (DataValue.SubType)
 				{
-					case FillSubType.Vectorial:
+					case FillSubType.Vector:
 						return Resources.Resources.Tooltip_FillPattern_Vectorial;
 					case FillSubType.Symbol:
 						return Resources.Resources.Tooltip_FillPattern_Symbol;

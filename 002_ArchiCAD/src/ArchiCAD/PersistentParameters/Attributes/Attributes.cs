@@ -208,7 +208,7 @@ namespace ArchiCAD.PersistentParameters.Attributes
 			var descriptor = await CreatePickerDescriptor();
 			// The picker opens with nothing preselected, whatever is currently stored.
 			var selector = new AttributePicker<T>(descriptor, AttributeProvider, default(T));
-			if (await selector.ShowAsync() == AttributePickerResult.Ok)
+			if (await selector.ShowAsync() == ModalResult.Ok)
 			{
 				// Clear comes before Append so that the parameter only ever holds the one
 				// attribute just picked.

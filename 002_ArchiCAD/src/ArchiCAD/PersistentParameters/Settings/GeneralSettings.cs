@@ -89,7 +89,7 @@ namespace ArchiCAD.PersistentParameters.Settings
                         foreach (var msg in msgs)
                         {
                             // Error messages map to Error and every other type maps to Warning.
-                            GH_RuntimeMessageLevel level = msg.Type == MessageType.Error ? GH_RuntimeMessageLevel.Error : GH_RuntimeMessageLevel.Warning;
+                            GH_RuntimeMessageLevel level = msg.Type == AC_Elem_RuntimeMessage_Type.Error ? GH_RuntimeMessageLevel.Error : GH_RuntimeMessageLevel.Warning;
                             AddRuntimeMessage(level, msg.Message);
                         }
                     }

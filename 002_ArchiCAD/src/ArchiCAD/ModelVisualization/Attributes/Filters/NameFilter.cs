@@ -51,7 +51,7 @@ namespace ArchiCAD.ModelVisualization.Attributes.Filters
         {
             // Uses the first folder node listing the attribute's id; the folder tree is rebuilt
             // for each attribute checked.
-            var folder = AttributeProvider.GetFolderStructure<TAttribute>().Flatten().FirstOrDefault(node => node.Data.AttributeIds.Any(id => id == attribute.ObjectId));
+            var folder = AttributeProvider.GetFolderStructure<TAttribute>().Flatten().FirstOrDefault(node => node.Data.AttributeIds.Any(id => id == attribute.Id));
             if (folder != null) return folder.Data.Path;
 
             return Enumerable.Empty<string>();

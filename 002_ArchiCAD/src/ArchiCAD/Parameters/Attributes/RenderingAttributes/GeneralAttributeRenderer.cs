@@ -64,7 +64,7 @@ namespace ArchiCAD.Parameters.Attributes.RenderingAttributes
 			ModalResult result = await picker.ShowAsync();
 
 			// On cancel the owner is left as it was and no recompute is started.
-			if (result == ModalResult.OK)
+			if (result == ModalResult.Ok)
 			{
 				Owner.AttributeData = picker.Selected;
 				Owner.ExpireSolution(recompute: true);
