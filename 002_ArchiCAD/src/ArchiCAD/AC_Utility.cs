@@ -648,6 +648,16 @@ namespace ArchiCAD
             {
                 return ScaleImage(image, size.Width, size.Height);
             }
+
+            public static Eto.Drawing.Bitmap ToEto(Bitmap image)
+            {
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                    stream.Position = 0;
+                    return new Eto.Drawing.Bitmap(stream);
+                }
+            }
         }
 
 

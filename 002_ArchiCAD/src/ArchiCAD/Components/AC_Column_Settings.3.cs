@@ -71,7 +71,7 @@ namespace ArchiCAD.Components
             // ----------------------------------------------------------------------------------------
 
             public
-            public SC_Profile_TopHorizontalCut_BottomHorizontalCut(Guid parentGuid) : base(parentGuid)
+            SC_Profile_TopHorizontalCut_BottomHorizontalCut(Guid parentGuid) : base(parentGuid)
             {}
 
             // ----------------------------------------------------------------------------------------
@@ -127,7 +127,7 @@ namespace ArchiCAD.Components
             // ----------------------------------------------------------------------------------------
 
             public
-            public SC_Profile_TopHorizontalCut_BottomCustomCut(Guid parentGuid) : base(parentGuid)
+            SC_Profile_TopHorizontalCut_BottomCustomCut(Guid parentGuid) : base(parentGuid)
             {
                 // A custom bottom cut needs its own input. It sits at index 5, while the custom
                 // top cut uses index 4 in the other states here, so each cut input keeps a fixed
@@ -188,7 +188,7 @@ namespace ArchiCAD.Components
             // ----------------------------------------------------------------------------------------
 
             public
-            public SC_Profile_TopCustomCut_BottomVerticalCut(Guid parentGuid) : base(parentGuid)
+            SC_Profile_TopCustomCut_BottomVerticalCut(Guid parentGuid) : base(parentGuid)
             {
                 // A custom top cut needs its own input, placed at index 4. A bottom custom cut,
                 // when present, uses index 5.
@@ -248,7 +248,7 @@ namespace ArchiCAD.Components
             // ----------------------------------------------------------------------------------------
 
             public
-            public SC_Profile_TopCustomCut_BottomHorizontalCut(Guid parentGuid) : base(parentGuid)
+            SC_Profile_TopCustomCut_BottomHorizontalCut(Guid parentGuid) : base(parentGuid)
             {
                 // The custom top cut input goes at index 4, the same slot the other custom-top
                 // states in this file use.

@@ -225,7 +225,7 @@ namespace ArchiCAD.Components
         public override bool Write(GH_IWriter writer)
         {
             // Must use the same key as Read, or saved documents will fail to load.
-            _ = writer.SetVersion("AC_WallDeconsSettingsComponent", mVersion);
+            writer.SetVersion("AC_WallDeconsSettingsComponent", mVersion);
             return base.Write(writer);
         }
     }

@@ -146,7 +146,7 @@ namespace ArchiCAD.Test {
 
             // Lists only non-hidden element components from this plug-in, sorted by name. The
             // hidden test component itself is excluded.
-            var proxies = from proxy in Instances.ComponentServer.FindObjects(PelbeRenInfo.Guid)
+            var proxies = from proxy in Instances.ComponentServer.FindObjects(new PelbeRenInfo().Id)
                           where proxy.Exposure != GH_Exposure.hidden && proxy.Type.IsSubclassOf(typeof(Components.AC_Elem))
                           orderby proxy.Desc.Name
                           select proxy;

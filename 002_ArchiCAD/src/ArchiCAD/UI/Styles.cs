@@ -18,13 +18,21 @@ namespace ArchiCAD.UI
         /// <summary>
         /// Null on other platforms, so cells there get no style instead of an unregistered name.
         /// </summary>
+#if WPF
         public static string BorderlessCellStyle { get; } = Platform.Instance.IsWpf ? "BorderlessCellStyle" : null;
+#else
+        public static string BorderlessCellStyle { get; }
+#endif
 
         /// <summary>
         /// Reuses the DefaultGridStyle registration, which forces the vertical scroll bar on plain
         /// grids; null outside WPF.
         /// </summary>
+#if WPF
         public static string VisibleVerticalScrollBarStyle { get; } = Platform.Instance.IsWpf ? "DefaultGridStyle" : null;
+#else
+        public static string VisibleVerticalScrollBarStyle { get; }
+#endif
 
         public static string DefaultGridStyle { get; } = "DefaultGridStyle";
 
