@@ -16,9 +16,6 @@ namespace Rhino
 
         /// <summary>There is no main window here.</summary>
         public static IntPtr MainWindowHandle() => IntPtr.Zero;
-
-        /// <summary>Raises Closing, as the host does when it shuts down.</summary>
-        public static void Close() => Closing?.Invoke(null, EventArgs.Empty);
     }
 }
 

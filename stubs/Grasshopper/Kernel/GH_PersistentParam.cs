@@ -103,13 +103,27 @@ namespace Grasshopper.Kernel
 			return null;
 		}
 
+		// The host hides its editor while a prompt is open; a param may override these to keep it.
+		protected virtual void PrepareForPrompt()
+		{
+			Instances.DocumentEditorFadeOut();
+		}
+
+		protected virtual void RecoverFromPrompt()
+		{
+			Instances.DocumentEditorFadeIn();
+		}
+
 		protected virtual void Menu_AppendPromptOne(ToolStripDropDown menu)
 		{
 			var item = Menu_CustomSingleValueItem() ?? new ToolStripMenuItem("Set one " + TypeName);
 			item.Click += (sender, e) =>
 			{
 				T value = null;
-				if (Prompt_Singular(ref value) == GH_GetterResult.success && value != null)
+				PrepareForPrompt();
+				var result = Prompt_Singular(ref value);
+				RecoverFromPrompt();
+				if (result == GH_GetterResult.success && value != null)
 					UsePromptedData(new[] { value });
 			};
 			menu.Items.Add(item);
@@ -121,7 +135,10 @@ namespace Grasshopper.Kernel
 			item.Click += (sender, e) =>
 			{
 				var values = new List<T>();
-				if (Prompt_Plural(ref values) == GH_GetterResult.success && values != null)
+				PrepareForPrompt();
+				var result = Prompt_Plural(ref values);
+				RecoverFromPrompt();
+				if (result == GH_GetterResult.success && values != null)
 					UsePromptedData(values);
 			};
 			menu.Items.Add(item);

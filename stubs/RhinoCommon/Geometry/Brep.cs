@@ -352,19 +352,24 @@ namespace Rhino.Geometry
     {
         public double Area { get; private set; }
 
-        /// <summary>The area enclosed by a closed planar curve.</summary>
+        /// <summary>The area enclosed by a closed planar curve: straight and sampled pieces by the shoelace formula, arcs exactly.</summary>
         public static AreaMassProperties Compute(Curve closedPlanarCurve)
         {
             if (closedPlanarCurve == null || !closedPlanarCurve.IsClosed || !closedPlanarCurve.TryGetPlane(out Plane plane, 1e-6 * Math.Max(1, closedPlanarCurve.GetLength())))
                 return null;
-            var points = Regions.LoopPoints(closedPlanarCurve, 0.05);
             double area = 0;
-            var uv = points.Select(p => Regions.To2d(plane, p)).ToList();
-            for (int i = 0; i < uv.Count; i++)
+            foreach (Curve piece in closedPlanarCurve.PiecesForFitting())
             {
-                Point2d a = uv[i], b = uv[(i + 1) % uv.Count];
-                double cross = a.X * b.Y - b.X * a.Y;
-                area += cross / 2;
+                var uv = piece.SampleParameters().Select(t => Regions.To2d(plane, piece.PointAt(t))).ToList();
+                if (piece is ArcCurve arc)
+                {
+                    uv = new List<Point2d> { uv[0], uv[uv.Count - 1] };
+                    double angle = Math.Abs(arc.Arc.Angle), r = arc.Radius;
+                    double segment = r * r / 2 * (angle - Math.Sin(angle));
+                    area += arc.Arc.Plane.ZAxis * plane.ZAxis > 0 ? segment : -segment;
+                }
+                for (int i = 1; i < uv.Count; i++)
+                    area += (uv[i - 1].X * uv[i].Y - uv[i].X * uv[i - 1].Y) / 2;
             }
             return new AreaMassProperties { Area = Math.Abs(area) };
         }

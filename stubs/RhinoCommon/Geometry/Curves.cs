@@ -656,7 +656,6 @@ namespace Rhino.Geometry
         internal void SetArc(Arc arc) => mArc = arc;
         public bool IsCompleteCircle => mArc.IsCircle;
         public double Radius => mArc.Radius;
-        public double AngleRadians => mArc.Angle;
 
         public override Interval Domain => mDomain;
         public override bool IsValid => mArc.IsValid;

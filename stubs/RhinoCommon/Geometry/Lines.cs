@@ -373,26 +373,7 @@ namespace Rhino.Geometry
     /// <summary>An ordered list of points joined by straight segments.</summary>
     public class Polyline : Point3dList
     {
-        public Polyline() { }
-        public Polyline(int initialCapacity) : base(initialCapacity) { }
         public Polyline(IEnumerable<Point3d> collection) : base(collection) { }
-
-        public bool IsValid => Count >= 2 && this.Zip(this.Skip(1), (a, b) => a.DistanceTo(b) > 0).Any(x => x);
-        public bool IsClosed => Count >= 4 && this[0].DistanceTo(this[Count - 1]) <= RhinoMath.ZeroTolerance;
-        public int SegmentCount => Math.Max(0, Count - 1);
-
-        public double Length
-        {
-            get
-            {
-                double length = 0;
-                for (int i = 1; i < Count; i++)
-                    length += this[i - 1].DistanceTo(this[i]);
-                return length;
-            }
-        }
-
-        public Line SegmentAt(int index) => new Line(this[index], this[index + 1]);
 
         public Line[] GetSegments()
         {
@@ -402,17 +383,6 @@ namespace Rhino.Geometry
             return segments.ToArray();
         }
 
-        public Point3d PointAt(double t)
-        {
-            if (Count == 0)
-                return Point3d.Unset;
-            int i = Math.Max(0, Math.Min(SegmentCount - 1, (int)Math.Floor(t)));
-            if (SegmentCount == 0)
-                return this[0];
-            return SegmentAt(i).PointAt(t - i);
-        }
-
-        public NurbsCurve ToNurbsCurve() => new PolylineCurve(this).ToNurbsCurve();
     }
 
     public struct Rectangle3d
@@ -430,21 +400,6 @@ namespace Rhino.Geometry
             Y = height;
         }
 
-        public Rectangle3d(Plane plane, Point3d cornerA, Point3d cornerB)
-        {
-            Plane = plane;
-            plane.ClosestParameter(cornerA, out double x0, out double y0);
-            plane.ClosestParameter(cornerB, out double x1, out double y1);
-            X = new Interval(x0, x1);
-            Y = new Interval(y0, y1);
-        }
-
-        public double Width => Math.Abs(X.Length);
-        public double Height => Math.Abs(Y.Length);
-        public double Area => Width * Height;
-        public bool IsValid => Plane.IsValid && X.IsValid && Y.IsValid;
-        public Point3d Center => Plane.PointAt(X.Mid, Y.Mid);
-
         /// <summary>Corners counter-clockwise from (X.T0, Y.T0).</summary>
         public Point3d Corner(int index)
         {
@@ -459,7 +414,7 @@ namespace Rhino.Geometry
         }
 
         public Polyline ToPolyline() => new Polyline(new[] { Corner(0), Corner(1), Corner(2), Corner(3), Corner(0) });
-        public NurbsCurve ToNurbsCurve() => ToPolyline().ToNurbsCurve();
+        public NurbsCurve ToNurbsCurve() => new PolylineCurve(ToPolyline()).ToNurbsCurve();
     }
 }
 
@@ -469,10 +424,6 @@ namespace Rhino.Collections
 
     public class Point3dList : List<Point3d>
     {
-        public Point3dList() { }
-        public Point3dList(int initialCapacity) : base(initialCapacity) { }
         public Point3dList(IEnumerable<Point3d> collection) : base(collection) { }
-
-        public BoundingBox BoundingBox => new BoundingBox(this);
     }
 }

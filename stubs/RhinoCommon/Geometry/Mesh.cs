@@ -25,7 +25,6 @@ namespace Rhino.Geometry
         public MeshFace(int a, int b, int c) : this(a, b, c, c) { }
         public MeshFace(int a, int b, int c, int d) { A = a; B = b; C = c; D = d; }
 
-        public bool IsTriangle => C == D;
         public bool IsQuad => C != D;
 
         internal int[] Indices => IsQuad ? new[] { A, B, C, D } : new[] { A, B, C };

@@ -43,9 +43,8 @@ namespace ArchiCAD.Base
     {
       mStartPoint = new AC_Point3D(line.From);
       mEndPoint = new AC_Point3D(line.To);
-      // This is the midpoint by length, which for a straight line equals the average of the two
-      // ends.
-      mMidPoint = new AC_Point3D(line.PointAt(line.Length / 2.0));
+      // Line.PointAt takes the normalized parameter: 0.5 is the midpoint.
+      mMidPoint = new AC_Point3D(line.PointAt(0.5));
     }
 
     /// <summary>

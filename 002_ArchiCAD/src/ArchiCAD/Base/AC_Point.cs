@@ -14,6 +14,19 @@ namespace ArchiCAD.Base
     [DataMember(Name = "Point")]
     private AC_Point3D mPoint;
 
+    /// <summary>The guid of the element the point belongs to.</summary>
+    [DataMember(Name = "ACElemGuid")]
+    private string mACElemGuid;
+
+    /// <summary>
+    /// The guid of the element the point belongs to.
+    /// </summary>
+    public string ACElemGuid
+    {
+      get { return mACElemGuid; }
+      set { mACElemGuid = value; }
+    }
+
     /// <summary>
     /// The point coordinates.
     /// </summary>
