@@ -1,9 +1,0 @@
-namespace ArchiCAD.Types
-{
-    /// <summary>
-    /// Goo that carries element settings.
-    /// </summary>
-    public interface IAC_Settings : IAC_Goo
-    {
-    }
-}
