@@ -49,8 +49,9 @@ namespace Grasshopper.Kernel
 		public override void CollectData()
 		{
 			if (Phase != GH_SolutionPhase.Failed) Phase = GH_SolutionPhase.Collecting;
+			// An input keeps what it collected until it is expired itself (by its sources, or by the document).
 			foreach (var input in Params.Input)
-				input.CollectData();
+				if (input.Phase == GH_SolutionPhase.Blank) input.CollectData();
 			if (Phase != GH_SolutionPhase.Failed) Phase = GH_SolutionPhase.Collected;
 		}
 
@@ -104,7 +105,7 @@ namespace Grasshopper.Kernel
 		public override void ClearData()
 		{
 			base.ClearData();
-			foreach (var param in Params)
+			foreach (var param in Params.Output)
 				param.ClearData();
 		}
 

@@ -1,4 +1,5 @@
 // Stand-in for the Grasshopper host: the input and output parameters of a component.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -126,6 +127,11 @@ namespace Grasshopper.Kernel
 		public int IndexOfInputParam(string name)
 		{
 			return Input.FindIndex(p => p.Name == name);
+		}
+
+		public int IndexOfInputParam(Guid id)
+		{
+			return Input.FindIndex(p => p.InstanceGuid == id);
 		}
 
 		public int IndexOfOutputParam(string name)

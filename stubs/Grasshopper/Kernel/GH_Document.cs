@@ -155,7 +155,12 @@ namespace Grasshopper.Kernel
 					mSolutionPending = false;
 					if (expireAllObjects)
 						foreach (var obj in mObjects.OfType<IGH_ActiveObject>())
+						{
 							obj.ClearData();
+							if (obj is IGH_Component component)
+								foreach (var input in component.Params.Input)
+									input.ClearData();
+						}
 					expireAllObjects = false;
 					SolutionStart?.Invoke(this, new GH_SolutionEventArgs(this));
 					foreach (var obj in mObjects.OfType<IGH_ActiveObject>().ToList())

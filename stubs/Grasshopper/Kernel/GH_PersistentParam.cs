@@ -84,8 +84,13 @@ namespace Grasshopper.Kernel
 		#region menus
 		public override bool AppendMenuItems(ToolStripDropDown menu)
 		{
-			Menu_AppendPromptOne(menu);
-			Menu_AppendPromptMore(menu);
+			// A param's own set-one/set-multiple items (with their own handlers) stand in place of the prompt items.
+			var one = Menu_CustomSingleValueItem();
+			if (one != null) menu.Items.Add(one);
+			else Menu_AppendPromptOne(menu);
+			var more = Menu_CustomMultiValueItem();
+			if (more != null) menu.Items.Add(more);
+			else Menu_AppendPromptMore(menu);
 			Menu_AppendManageCollection(menu);
 			Menu_AppendDestroyPersistent(menu);
 			Menu_AppendInternaliseData(menu);
@@ -116,7 +121,7 @@ namespace Grasshopper.Kernel
 
 		protected virtual void Menu_AppendPromptOne(ToolStripDropDown menu)
 		{
-			var item = Menu_CustomSingleValueItem() ?? new ToolStripMenuItem("Set one " + TypeName);
+			var item = new ToolStripMenuItem("Set one " + TypeName);
 			item.Click += (sender, e) =>
 			{
 				T value = null;
@@ -131,7 +136,7 @@ namespace Grasshopper.Kernel
 
 		protected virtual void Menu_AppendPromptMore(ToolStripDropDown menu)
 		{
-			var item = Menu_CustomMultiValueItem() ?? new ToolStripMenuItem("Set multiple " + TypeName);
+			var item = new ToolStripMenuItem("Set multiple " + TypeName);
 			item.Click += (sender, e) =>
 			{
 				var values = new List<T>();
