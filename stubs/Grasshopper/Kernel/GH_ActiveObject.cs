@@ -70,8 +70,12 @@ namespace Grasshopper.Kernel
 
 		public override void ExpireSolution(bool recompute)
 		{
-			ClearData();
-			ExpireDownStreamObjects();
+			// An object that holds no solution (never solved, or expired already) has nothing to expire.
+			if (Phase != GH_SolutionPhase.Blank)
+			{
+				ClearData();
+				ExpireDownStreamObjects();
+			}
 			OnSolutionExpired(recompute);
 		}
 

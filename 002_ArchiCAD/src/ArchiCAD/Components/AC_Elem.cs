@@ -37,7 +37,7 @@ namespace ArchiCAD.Components
         /// This construction method is the minimum required version of all AC_Element components
         /// </summary>
         /// <param name="name">The component's name</param>
-        /// <param name="nickname">The component's nickname</param>
+        /// <param name="nickName">The component's nickname</param>
         /// <param name="description">The component's description</param>
         /// <param name="category">The component's category</param>
         /// <param name="subCategory">The component's subcategory</param>

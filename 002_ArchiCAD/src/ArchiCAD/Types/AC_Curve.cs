@@ -23,6 +23,25 @@ namespace ArchiCAD.Types
         {
         }
 
+        public override bool CastFrom(object source)
+        {
+            // Geometry from a geometry input (a curve, arc, circle, rectangle, surface or brep) becomes a polyline curve.
+            if (source is IGH_Goo goo)
+            {
+                source = goo.ScriptVariable();
+            }
+            switch (source)
+            {
+                case Curve curve: Value = AC_Utility.Geometry.ConvertToAcPoly(curve); return true;
+                case Arc arc: Value = AC_Utility.Geometry.ConvertToAcPoly(arc); return true;
+                case Circle circle: Value = AC_Utility.Geometry.ConvertToAcPoly(circle); return true;
+                case Rectangle3d rectangle: Value = AC_Utility.Geometry.ConvertToAcPoly(rectangle); return true;
+                case Surface surface: Value = AC_Utility.Geometry.ConvertToAcPoly(surface); return true;
+                case Brep brep: Value = AC_Utility.Geometry.ConvertToAcPoly(brep); return true;
+            }
+            return base.CastFrom(source);
+        }
+
         public override bool CastTo<T>(ref T target)
         {
             // Only the first planar brep is used; the cast fails if the segments give none.
