@@ -9,9 +9,6 @@ namespace Rhino
 {
     public static class RhinoApp
     {
-        public static Version Version => typeof(RhinoApp).Assembly.GetName().Version;
-        public static int ExeVersion => Version.Major;
-
         public static event EventHandler Closing;
 
         /// <summary>There is no main window here.</summary>
@@ -38,8 +35,6 @@ namespace Rhino.FileIO
 {
     public enum BinaryArchiveMode
     {
-        Unknown = 0,
-        Read = 1,
         Write = 2,
         ReadWrite = 3,
     }

@@ -94,7 +94,6 @@ namespace Rhino.Display
 
     public enum PointStyle
     {
-        Simple = 0,
     }
 
     /// <summary>There is no viewport here: every draw call does nothing.</summary>

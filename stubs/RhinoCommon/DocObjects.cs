@@ -8,8 +8,6 @@ namespace Rhino.DocObjects
 {
     public class ObjectAttributes
     {
-        public string Name { get; set; }
-
         public ObjectAttributes Duplicate() => (ObjectAttributes)MemberwiseClone();
     }
 
@@ -38,7 +36,6 @@ namespace Rhino.DocObjects.Tables
         internal ObjectTable(RhinoDoc document) { Document = document; }
 
         public RhinoDoc Document { get; }
-        public int Count => mObjects.Count;
 
         private Guid Add(GeometryBase geometry, ObjectAttributes attributes)
         {
@@ -49,15 +46,10 @@ namespace Rhino.DocObjects.Tables
             return obj.Id;
         }
 
-        public Guid AddBrep(Brep brep) => Add(brep, null);
         public Guid AddBrep(Brep brep, ObjectAttributes attributes) => Add(brep, attributes);
-        public Guid AddCurve(Curve curve) => Add(curve, null);
         public Guid AddCurve(Curve curve, ObjectAttributes attributes) => Add(curve, attributes);
         public Guid AddText(TextEntity text, ObjectAttributes attributes) => Add(text, attributes);
         public Guid AddPoint(Point3d point) => Add(new Point(point), null);
-        public Guid AddPoint(Point3d point, ObjectAttributes attributes) => Add(new Point(point), attributes);
-
-        public bool Delete(Guid objectId, bool quiet) => mObjects.RemoveAll(o => o.Id == objectId) > 0;
 
         public IEnumerator<RhinoObject> GetEnumerator() => mObjects.GetEnumerator();
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
@@ -67,8 +59,6 @@ namespace Rhino.DocObjects.Tables
     public class GroupTable
     {
         private readonly List<List<Guid>> mGroups = new List<List<Guid>>();
-
-        public int Count => mGroups.Count;
 
         /// <summary>Adds a group of the given objects and returns its index.</summary>
         public int Add(IEnumerable<Guid> objectIds)

@@ -7,31 +7,7 @@ namespace Rhino
 {
     public enum UnitSystem
     {
-        None = 0,
-        Angstroms = 12,
-        Nanometers = 13,
-        Microns = 1,
-        Millimeters = 2,
-        Centimeters = 3,
-        Decimeters = 14,
         Meters = 4,
-        Dekameters = 15,
-        Hectometers = 16,
-        Kilometers = 5,
-        Megameters = 17,
-        Gigameters = 18,
-        Microinches = 6,
-        Mils = 7,
-        Inches = 8,
-        Feet = 9,
-        Yards = 19,
-        Miles = 10,
-        PrinterPoint = 20,
-        PrinterPica = 21,
-        NauticalMile = 22,
-        Astronomical = 23,
-        Lightyears = 24,
-        Parsecs = 25,
     }
 
     public class DocumentEventArgs : EventArgs

@@ -8,72 +8,40 @@ namespace GH_IO.Serialization
 {
 	public interface GH_IWriter
 	{
-		string Name { get; }
-		int Index { get; }
 		int ChunkCount { get; }
-		int ItemCount { get; }
 		GH_IWriter CreateChunk(string name);
 		GH_IWriter CreateChunk(string name, int index);
 		void SetBoolean(string name, bool value);
-		void SetBoolean(string name, int index, bool value);
-		void SetByte(string name, byte value);
-		void SetByte(string name, int index, byte value);
 		void SetInt32(string name, int value);
 		void SetInt32(string name, int index, int value);
-		void SetInt64(string name, long value);
-		void SetInt64(string name, int index, long value);
 		void SetDouble(string name, double value);
-		void SetDouble(string name, int index, double value);
 		void SetString(string name, string value);
 		void SetString(string name, int index, string value);
 		void SetGuid(string name, Guid value);
-		void SetGuid(string name, int index, Guid value);
 		void SetByteArray(string name, byte[] value);
-		void SetByteArray(string name, int index, byte[] value);
-		void SetDrawingColor(string name, Color value);
-		void SetDrawingColor(string name, int index, Color value);
 		void SetVersion(string name, GH_Version value);
-		void SetVersion(string name, int index, GH_Version value);
-		void SetPoint3D(string name, GH_Point3D value);
 	}
 
 	public interface GH_IReader
 	{
-		string Name { get; }
-		int Index { get; }
 		int ChunkCount { get; }
-		int ItemCount { get; }
 		bool ChunkExists(string name);
-		bool ChunkExists(string name, int index);
 		GH_IReader FindChunk(string name);
 		GH_IReader FindChunk(string name, int index);
 		bool ItemExists(string name);
-		bool ItemExists(string name, int index);
 		bool GetBoolean(string name);
-		bool GetBoolean(string name, int index);
-		byte GetByte(string name);
-		byte GetByte(string name, int index);
 		int GetInt32(string name);
 		int GetInt32(string name, int index);
 		long GetInt64(string name);
-		long GetInt64(string name, int index);
 		double GetDouble(string name);
-		double GetDouble(string name, int index);
 		string GetString(string name);
 		string GetString(string name, int index);
 		Guid GetGuid(string name);
 		Guid GetGuid(string name, int index);
 		byte[] GetByteArray(string name);
-		byte[] GetByteArray(string name, int index);
 		Color GetDrawingColor(string name);
-		Color GetDrawingColor(string name, int index);
 		GH_Version GetVersion(string name);
-		GH_Version GetVersion(string name, int index);
 		GH_Point3D GetPoint3D(string name);
-		bool TryGetBoolean(string name, ref bool value);
-		bool TryGetInt32(string name, ref int value);
-		bool TryGetDouble(string name, ref double value);
-		bool TryGetString(string name, ref string value);
 		bool TryGetVersion(string name, ref GH_Version value);
 	}
 
@@ -107,7 +75,6 @@ namespace GH_IO.Serialization
 		public string Name { get; }
 		public int Index { get; }
 		public int ChunkCount => mChunks.Count;
-		public int ItemCount => mItems.Count;
 
 		private static string Key(string name, int index)
 		{
@@ -130,11 +97,6 @@ namespace GH_IO.Serialization
 		public bool ChunkExists(string name)
 		{
 			return FindChunk(name) != null;
-		}
-
-		public bool ChunkExists(string name, int index)
-		{
-			return FindChunk(name, index) != null;
 		}
 
 		public GH_IReader FindChunk(string name)
@@ -173,59 +135,30 @@ namespace GH_IO.Serialization
 			return mItems.ContainsKey(Key(name, -1));
 		}
 
-		public bool ItemExists(string name, int index)
-		{
-			return mItems.ContainsKey(Key(name, index));
-		}
-
 		public void SetBoolean(string name, bool value) => Set(name, -1, value);
-		public void SetBoolean(string name, int index, bool value) => Set(name, index, value);
-		public void SetByte(string name, byte value) => Set(name, -1, value);
-		public void SetByte(string name, int index, byte value) => Set(name, index, value);
 		public void SetInt32(string name, int value) => Set(name, -1, value);
 		public void SetInt32(string name, int index, int value) => Set(name, index, value);
-		public void SetInt64(string name, long value) => Set(name, -1, value);
-		public void SetInt64(string name, int index, long value) => Set(name, index, value);
 		public void SetDouble(string name, double value) => Set(name, -1, value);
-		public void SetDouble(string name, int index, double value) => Set(name, index, value);
 		public void SetString(string name, string value) => Set(name, -1, value);
 		public void SetString(string name, int index, string value) => Set(name, index, value);
 		public void SetGuid(string name, Guid value) => Set(name, -1, value);
-		public void SetGuid(string name, int index, Guid value) => Set(name, index, value);
 		public void SetByteArray(string name, byte[] value) => Set(name, -1, value);
-		public void SetByteArray(string name, int index, byte[] value) => Set(name, index, value);
-		public void SetDrawingColor(string name, Color value) => Set(name, -1, value);
-		public void SetDrawingColor(string name, int index, Color value) => Set(name, index, value);
 		public void SetVersion(string name, GH_Version value) => Set(name, -1, value);
-		public void SetVersion(string name, int index, GH_Version value) => Set(name, index, value);
-		public void SetPoint3D(string name, GH_Point3D value) => Set(name, -1, value);
 
 		public bool GetBoolean(string name) => Get<bool>(name, -1);
-		public bool GetBoolean(string name, int index) => Get<bool>(name, index);
-		public byte GetByte(string name) => Get<byte>(name, -1);
-		public byte GetByte(string name, int index) => Get<byte>(name, index);
 		public int GetInt32(string name) => Get<int>(name, -1);
 		public int GetInt32(string name, int index) => Get<int>(name, index);
 		public long GetInt64(string name) => Get<long>(name, -1);
-		public long GetInt64(string name, int index) => Get<long>(name, index);
 		public double GetDouble(string name) => Get<double>(name, -1);
-		public double GetDouble(string name, int index) => Get<double>(name, index);
 		public string GetString(string name) => Get<string>(name, -1);
 		public string GetString(string name, int index) => Get<string>(name, index);
 		public Guid GetGuid(string name) => Get<Guid>(name, -1);
 		public Guid GetGuid(string name, int index) => Get<Guid>(name, index);
 		public byte[] GetByteArray(string name) => Get<byte[]>(name, -1);
-		public byte[] GetByteArray(string name, int index) => Get<byte[]>(name, index);
 		public Color GetDrawingColor(string name) => Get<Color>(name, -1);
-		public Color GetDrawingColor(string name, int index) => Get<Color>(name, index);
 		public GH_Version GetVersion(string name) => Get<GH_Version>(name, -1);
-		public GH_Version GetVersion(string name, int index) => Get<GH_Version>(name, index);
 		public GH_Point3D GetPoint3D(string name) => Get<GH_Point3D>(name, -1);
 
-		public bool TryGetBoolean(string name, ref bool value) => TryGet(name, ref value);
-		public bool TryGetInt32(string name, ref int value) => TryGet(name, ref value);
-		public bool TryGetDouble(string name, ref double value) => TryGet(name, ref value);
-		public bool TryGetString(string name, ref string value) => TryGet(name, ref value);
 		public bool TryGetVersion(string name, ref GH_Version value) => TryGet(name, ref value);
 		#endregion
 	}

@@ -9,9 +9,6 @@ namespace Grasshopper.Kernel
 		hidden = -1,
 		primary = 2,
 		secondary = 4,
-		tertiary = 8,
-		quarternary = 16,
-		obscure = 65536,
 	}
 
 	public enum GH_ParamAccess
@@ -31,8 +28,6 @@ namespace Grasshopper.Kernel
 
 	public enum GH_ParameterSide
 	{
-		Input,
-		Output,
 	}
 
 	public enum GH_RuntimeMessageLevel
@@ -63,13 +58,10 @@ namespace Grasshopper.Kernel
 	public enum GH_LoadingInstruction
 	{
 		Proceed,
-		Abort,
 	}
 
 	public enum GH_ObjectEventType
 	{
-		NickName,
-		Icon,
 		PersistentData,
 		Sources,
 	}

@@ -6,7 +6,6 @@ namespace Grasshopper.Kernel
 {
 	public abstract class GH_AssemblyInfo
 	{
-		public virtual string Name => GetType().Assembly.GetName().Name;
 		public virtual string Description => string.Empty;
 		public virtual Bitmap Icon => null;
 		public virtual string AuthorName => string.Empty;

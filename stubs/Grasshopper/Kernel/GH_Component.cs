@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using GH_IO.Serialization;
 using Grasshopper.Kernel.Attributes;
-using Rhino;
-using Rhino.DocObjects;
 using Rhino.Geometry;
 
 namespace Grasshopper.Kernel
@@ -14,7 +12,6 @@ namespace Grasshopper.Kernel
 	public interface IGH_Component : IGH_ActiveObject
 	{
 		GH_ComponentParamServer Params { get; }
-		string Message { get; set; }
 	}
 
 	public abstract partial class GH_Component : GH_ActiveObject, IGH_Component, IGH_PreviewObject, IGH_BakeAwareObject
@@ -137,28 +134,6 @@ namespace Grasshopper.Kernel
 			}
 		}
 
-		public virtual void DrawViewportWires(IGH_PreviewArgs args)
-		{
-			foreach (var output in Params.Output.OfType<IGH_PreviewObject>().Where(p => !p.Hidden))
-				output.DrawViewportWires(args);
-		}
-
-		public virtual void DrawViewportMeshes(IGH_PreviewArgs args)
-		{
-			foreach (var output in Params.Output.OfType<IGH_PreviewObject>().Where(p => !p.Hidden))
-				output.DrawViewportMeshes(args);
-		}
-
-		public void BakeGeometry(RhinoDoc doc, List<Guid> obj_ids)
-		{
-			BakeGeometry(doc, null, obj_ids);
-		}
-
-		public void BakeGeometry(RhinoDoc doc, ObjectAttributes att, List<Guid> obj_ids)
-		{
-			foreach (var output in Params.Output.OfType<IGH_BakeAwareObject>())
-				output.BakeGeometry(doc, att, obj_ids);
-		}
 		#endregion
 
 		#region attributes

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Threading;
 
 namespace Grasshopper.Kernel
 {
@@ -31,14 +30,12 @@ namespace Grasshopper.Kernel
 
 	public delegate void GH_SolutionEventHandler(object sender, GH_SolutionEventArgs e);
 	public delegate void GH_DocObjectEventHandler(object sender, GH_DocObjectEventArgs e);
-	public delegate void GH_ScheduleDelegate(GH_Document document);
 
 	public class GH_Document
 	{
 		private readonly List<IGH_DocumentObject> mObjects = new List<IGH_DocumentObject>();
 		private bool mSolving;
 		private bool mSolutionPending;
-		private Timer mSchedule;
 
 		public GH_Document()
 		{
@@ -189,18 +186,6 @@ namespace Grasshopper.Kernel
 			obj.ComputeData();
 		}
 
-		/// <summary>
-		/// Runs a new solution after a delay in milliseconds, calling back first.
-		/// </summary>
-		public void ScheduleSolution(int delay, GH_ScheduleDelegate callback)
-		{
-			mSchedule?.Dispose();
-			mSchedule = new Timer(_ =>
-			{
-				callback?.Invoke(this);
-				NewSolution(false);
-			}, null, delay, Timeout.Infinite);
-		}
 		#endregion
 	}
 }

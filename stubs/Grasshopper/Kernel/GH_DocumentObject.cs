@@ -56,11 +56,7 @@ namespace Grasshopper.Kernel
 		void ExpireSolution(bool recompute);
 		void ExpirePreview(bool redraw);
 		void OnDisplayExpired(bool redraw);
-		void OnObjectChanged(GH_ObjectEventType eventType);
 		bool AppendMenuItems(ToolStripDropDown menu);
-		event GH_ObjectChangedEventHandler ObjectChanged;
-		event GH_SolutionExpiredEventHandler SolutionExpired;
-		event GH_DisplayExpiredEventHandler DisplayExpired;
 	}
 
 	public abstract class GH_DocumentObject : IGH_DocumentObject

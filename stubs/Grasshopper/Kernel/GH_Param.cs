@@ -12,9 +12,6 @@ namespace Grasshopper.Kernel
 {
 	public interface IGH_Param : IGH_ActiveObject
 	{
-		Type Type { get; }
-		string TypeName { get; }
-		GH_ParamKind Kind { get; }
 		GH_ParamAccess Access { get; set; }
 		bool Optional { get; set; }
 		IList<IGH_Param> Sources { get; }
@@ -62,7 +59,6 @@ namespace Grasshopper.Kernel
 		}
 
 		#region properties
-		public Type Type => typeof(T);
 
 		public virtual string TypeName
 		{

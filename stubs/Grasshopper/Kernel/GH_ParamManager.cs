@@ -43,11 +43,6 @@ namespace Grasshopper.Kernel
 				return AddParameter(param, name, nickname, description, access);
 			}
 
-			public int AddIntegerParameter(string name, string nickname, string description, GH_ParamAccess access)
-			{
-				return AddParameter(new Param_Integer(), name, nickname, description, access);
-			}
-
 			public int AddPointParameter(string name, string nickname, string description, GH_ParamAccess access)
 			{
 				return AddParameter(new Param_Point(), name, nickname, description, access);

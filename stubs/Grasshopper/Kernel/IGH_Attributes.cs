@@ -1,5 +1,4 @@
 // Stand-in for the Grasshopper host: what the kernel knows of an object's canvas attributes.
-using System;
 using System.Drawing;
 
 namespace Grasshopper.Kernel
@@ -10,11 +9,8 @@ namespace Grasshopper.Kernel
 		IGH_Attributes Parent { get; set; }
 		IGH_Attributes GetTopLevel { get; }
 		bool IsTopLevel { get; }
-		Guid InstanceGuid { get; }
 		PointF Pivot { get; set; }
 		RectangleF Bounds { get; set; }
 		bool Selected { get; set; }
-		void ExpireLayout();
-		void PerformLayout();
 	}
 }

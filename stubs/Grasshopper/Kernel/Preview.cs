@@ -1,6 +1,5 @@
 // Stand-in for the Grasshopper host: drawing previews in the model viewports and baking into the model.
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using Rhino;
 using Rhino.Display;
@@ -21,7 +20,6 @@ namespace Grasshopper.Kernel
 		DisplayPipeline Display { get; }
 		Color WireColour { get; }
 		Color WireColour_Selected { get; }
-		DisplayMaterial ShadeMaterial { get; }
 		DisplayMaterial ShadeMaterial_Selected { get; }
 		int DefaultCurveThickness { get; }
 		MeshingParameters MeshingParameters { get; }
@@ -32,15 +30,11 @@ namespace Grasshopper.Kernel
 		bool Hidden { get; set; }
 		bool IsPreviewCapable { get; }
 		BoundingBox ClippingBox { get; }
-		void DrawViewportWires(IGH_PreviewArgs args);
-		void DrawViewportMeshes(IGH_PreviewArgs args);
 	}
 
 	public interface IGH_BakeAwareObject
 	{
 		bool IsBakeCapable { get; }
-		void BakeGeometry(RhinoDoc doc, List<Guid> obj_ids);
-		void BakeGeometry(RhinoDoc doc, ObjectAttributes att, List<Guid> obj_ids);
 	}
 
 	public class GH_PreviewWireArgs

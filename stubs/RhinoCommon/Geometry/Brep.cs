@@ -41,9 +41,6 @@ namespace Rhino.Geometry
         public static Box Unset => new Box(Plane.Unset, Interval.Unset, Interval.Unset, Interval.Unset);
 
         public bool IsValid => Plane.IsValid && X.IsValid && Y.IsValid && Z.IsValid;
-        public Point3d Center => Plane.PointAt(X.Mid, Y.Mid, Z.Mid);
-        public double Volume => Math.Abs(X.Length * Y.Length * Z.Length);
-        public BoundingBox BoundingBox => new BoundingBox(GetCorners());
 
         /// <summary>The bottom corners counter-clockwise from (X.T0, Y.T0), then the top ones the same way.</summary>
         public Point3d[] GetCorners()
@@ -59,16 +56,6 @@ namespace Rhino.Geometry
             }
             return corners;
         }
-
-        public bool Transform(Transform xform)
-        {
-            var plane = Plane;
-            plane.Transform(xform);
-            Plane = plane;
-            return true;
-        }
-
-        public Brep ToBrep() => Brep.CreateFromBox(this);
     }
 
     public abstract class Surface : GeometryBase
@@ -131,12 +118,8 @@ namespace Rhino.Geometry
 
     public enum BrepLoopType
     {
-        Unknown = 0,
         Outer = 1,
         Inner = 2,
-        Slit = 3,
-        CurveOnSurface = 4,
-        PointOnSurface = 5,
     }
 
     public class BrepLoop
@@ -226,7 +209,6 @@ namespace Rhino.Geometry
         }
 
         public static Brep[] CreatePlanarBreps(Curve inputLoop) => CreatePlanarBreps(new[] { inputLoop });
-        public static Brep[] CreatePlanarBreps(Curve inputLoop, double tolerance) => CreatePlanarBreps(new[] { inputLoop }, tolerance);
         public static Brep[] CreatePlanarBreps(IEnumerable<Curve> inputLoops) => CreatePlanarBreps(inputLoops, RhinoDoc.ActiveDoc?.ModelAbsoluteTolerance ?? 0.001);
 
         /// <summary>One brep for each closed planar curve that lies inside no other; curves inside it are its holes.</summary>
@@ -291,8 +273,6 @@ namespace Rhino.Geometry
             }
             return brep;
         }
-
-        public static Brep CreateFromBox(BoundingBox box) => CreateFromBox(new Box(box));
 
         public static Brep CreateFromSurface(Surface surface)
         {

@@ -9,19 +9,11 @@ namespace Rhino.Geometry
     [Flags]
     public enum CurveSimplifyOptions
     {
-        None = 0,
-        SplitAtFullyMultipleKnots = 1,
-        RebuildLines = 2,
-        RebuildArcs = 4,
-        RebuildRationals = 8,
-        AdjustG1 = 16,
-        Merge = 32,
         All = 63,
     }
 
     public enum CurveEnd
     {
-        None = 0,
         Start = 1,
         End = 2,
         Both = 3,
@@ -29,10 +21,7 @@ namespace Rhino.Geometry
 
     public enum CurveOffsetCornerStyle
     {
-        None = 0,
-        Sharp = 1,
         Round = 2,
-        Chamfer = 4,
     }
 
     public enum PointContainment
@@ -53,8 +42,6 @@ namespace Rhino.Geometry
 
         /// <summary>The part of the curve over [t0, t1], keeping the parameters.</summary>
         public abstract Curve Trim(double t0, double t1);
-
-        public Curve Trim(Interval domain) => Trim(domain.T0, domain.T1);
 
         public abstract NurbsCurve ToNurbsCurve();
 
@@ -147,11 +134,7 @@ namespace Rhino.Geometry
             return SamplePoints().All(p => line.DistanceTo(p, false) <= tolerance);
         }
 
-        public bool IsPlanar() => IsPlanar(RhinoMath.ZeroTolerance);
-
         public bool IsPlanar(double tolerance) => TryGetPlane(out _, tolerance);
-
-        public bool TryGetPlane(out Plane plane) => TryGetPlane(out plane, RhinoMath.ZeroTolerance);
 
         /// <summary>The plane through the start point that fits the curve; false when the curve leaves it by more than the tolerance.</summary>
         public bool TryGetPlane(out Plane plane, double tolerance)
@@ -1055,8 +1038,6 @@ namespace Rhino.Geometry
         internal int mOrder;
         internal List<ControlPoint> mPoints;
         internal List<double> mKnots;
-
-        public NurbsCurve(int degree, int pointCount) : this(3, false, degree + 1, pointCount) { }
 
         /// <summary>A clamped, uniform curve with its points at the origin (the dimension is always 3 here).</summary>
         public NurbsCurve(int dimension, bool rational, int order, int pointCount)

@@ -23,8 +23,6 @@ namespace Rhino.Geometry
         /// <summary>The box of the geometry in the plane's coordinates.</summary>
         public BoundingBox GetBoundingBox(Plane plane) => GetBoundingBox(Geometry.Transform.ChangeBasis(Plane.WorldXY, plane));
 
-        public bool Scale(double scaleFactor) => Transform(Geometry.Transform.Scale(Point3d.Origin, scaleFactor));
-
         public void Dispose() { }
     }
 }

@@ -13,7 +13,6 @@ namespace Rhino.Geometry
 
         public Line(Point3d from, Point3d to) { From = from; To = to; }
         public Line(Point3d start, Vector3d span) { From = start; To = start + span; }
-        public Line(double x0, double y0, double z0, double x1, double y1, double z1) : this(new Point3d(x0, y0, z0), new Point3d(x1, y1, z1)) { }
 
         public static Line Unset => new Line(Point3d.Unset, Point3d.Unset);
 
@@ -110,22 +109,6 @@ namespace Rhino.Geometry
         public double Radius { get; set; }
 
         public Circle(Plane plane, double radius) { Plane = plane; Radius = radius; }
-        public Circle(double radius) : this(Plane.WorldXY, radius) { }
-
-        public Circle(Point3d center, double radius)
-        {
-            var plane = Plane.WorldXY;
-            plane.Origin = center;
-            Plane = plane;
-            Radius = radius;
-        }
-
-        public Circle(Plane plane, Point3d center, double radius)
-        {
-            plane.Origin = center;
-            Plane = plane;
-            Radius = radius;
-        }
 
         /// <summary>The circle through three points, running from the first through the second to the third.</summary>
         public Circle(Point3d point1, Point3d point2, Point3d point3)
@@ -147,32 +130,9 @@ namespace Rhino.Geometry
             Radius = x.Length;
         }
 
-        public static Circle Unset => new Circle(Plane.Unset, RhinoMath.UnsetValue);
-
-        public Point3d Center
-        {
-            get => Plane.Origin;
-            set
-            {
-                var plane = Plane;
-                plane.Origin = value;
-                Plane = plane;
-            }
-        }
-
-        public Vector3d Normal => Plane.ZAxis;
-        public double Diameter => 2 * Radius;
         public bool IsValid => Plane.IsValid && RhinoMath.IsValidDouble(Radius) && Radius > 0;
-        public BoundingBox BoundingBox => new Arc(this, 2 * Math.PI).BoundingBox;
 
         public Point3d PointAt(double t) => Plane.PointAt(Radius * Math.Cos(t), Radius * Math.Sin(t));
-
-        public Vector3d TangentAt(double t)
-        {
-            Vector3d v = -Math.Sin(t) * Plane.XAxis + Math.Cos(t) * Plane.YAxis;
-            v.Unitize();
-            return v;
-        }
 
         public bool ClosestParameter(Point3d testPoint, out double t)
         {
@@ -183,12 +143,6 @@ namespace Rhino.Geometry
             return true;
         }
 
-        public Point3d ClosestPoint(Point3d testPoint)
-        {
-            ClosestParameter(testPoint, out double t);
-            return PointAt(t);
-        }
-
         public bool Transform(Transform xform)
         {
             var plane = Plane;
@@ -197,14 +151,6 @@ namespace Rhino.Geometry
             Radius = onCircle.DistanceTo(plane.Origin);
             Plane = plane;
             return true;
-        }
-
-        public void Reverse()
-        {
-            var plane = Plane;
-            plane.YAxis = -plane.YAxis;
-            plane.ZAxis = -plane.ZAxis;
-            Plane = plane;
         }
 
         public NurbsCurve ToNurbsCurve() => new Arc(this, 2 * Math.PI).ToNurbsCurve();
@@ -230,14 +176,6 @@ namespace Rhino.Geometry
             Plane = circle.Plane;
             Radius = circle.Radius;
             AngleDomain = angleIntervalRadians;
-        }
-
-        public Arc(Plane plane, Point3d center, double radius, double angleRadians)
-        {
-            plane.Origin = center;
-            Plane = plane;
-            Radius = radius;
-            AngleDomain = new Interval(0, angleRadians);
         }
 
         /// <summary>The arc from the start point through the interior point to the end point.</summary>
@@ -284,7 +222,6 @@ namespace Rhino.Geometry
         public double StartAngle => AngleDomain.T0;
         public double EndAngle => AngleDomain.T1;
         public double Angle => AngleDomain.Length;
-        public double Diameter => 2 * Radius;
         public double Length => Math.Abs(Angle * Radius);
         public bool IsCircle => Math.Abs(Math.Abs(Angle) - 2 * Math.PI) <= RhinoMath.ZeroTolerance;
         public bool IsValid => Plane.IsValid && RhinoMath.IsValidDouble(Radius) && Radius > 0 && AngleDomain.IsValid && Angle > 0 && Angle <= 2 * Math.PI + RhinoMath.ZeroTolerance;
@@ -390,8 +327,6 @@ namespace Rhino.Geometry
         public Plane Plane { get; set; }
         public Interval X { get; set; }
         public Interval Y { get; set; }
-
-        public Rectangle3d(Plane plane, double width, double height) : this(plane, new Interval(0, width), new Interval(0, height)) { }
 
         public Rectangle3d(Plane plane, Interval width, Interval height)
         {

@@ -56,7 +56,6 @@ namespace Rhino.Geometry
 
         public int Add(double x, double y, double z) => Add((float)x, (float)y, (float)z);
         public int Add(Point3d vertex) => Add(vertex.X, vertex.Y, vertex.Z);
-        public int Add(Point3f vertex) => Add(vertex.X, vertex.Y, vertex.Z);
 
         public void AddVertices(IEnumerable<Point3d> vertices)
         {
@@ -73,13 +72,6 @@ namespace Rhino.Geometry
         internal readonly List<Vector3f> mList = new List<Vector3f>();
 
         public int Count => mList.Count;
-        public Vector3f this[int index] => mList[index];
-
-        public int Add(Vector3f normal)
-        {
-            mList.Add(normal);
-            return mList.Count - 1;
-        }
 
         public bool AddRange(Vector3f[] normals)
         {
@@ -96,7 +88,6 @@ namespace Rhino.Geometry
         internal readonly List<MeshFace> mList = new List<MeshFace>();
 
         public int Count => mList.Count;
-        public MeshFace this[int index] => mList[index];
 
         public int AddFace(MeshFace face)
         {
@@ -132,12 +123,6 @@ namespace Rhino.Geometry
                 Normals.mList.AddRange(other.Normals.mList);
             else
                 Normals.mList.Clear();
-        }
-
-        public void Append(IEnumerable<Mesh> meshes)
-        {
-            foreach (Mesh m in meshes)
-                Append(m);
         }
 
         public override bool Transform(Transform xform)
@@ -184,8 +169,6 @@ namespace Rhino.Geometry
             AddGrid(mesh, c[3], c[0], c[7], yCount, zCount);
             return mesh;
         }
-
-        public static Mesh CreateFromBox(BoundingBox box, int xCount, int yCount, int zCount) => CreateFromBox(new Box(box), xCount, yCount, zCount);
 
         public static Mesh CreateFromPlane(Plane plane, Interval xInterval, Interval yInterval, int xCount, int yCount)
         {

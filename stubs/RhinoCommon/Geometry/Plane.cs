@@ -63,12 +63,6 @@ namespace Rhino.Geometry
             return true;
         }
 
-        public Point3d ClosestPoint(Point3d point)
-        {
-            ClosestParameter(point, out double s, out double t);
-            return PointAt(s, t);
-        }
-
         public double DistanceTo(Point3d point) => (point - Origin) * ZAxis;
 
         /// <summary>Swaps the X and Y axes and reverses the Z axis.</summary>
@@ -158,17 +152,6 @@ namespace Rhino.Geometry
             }
         }
 
-        public bool IsValid
-        {
-            get
-            {
-                for (int i = 0; i < 16; i++)
-                    if (!RhinoMath.IsValidDouble(this[i / 4, i % 4]))
-                        return false;
-                return true;
-            }
-        }
-
         public static Transform Translation(Vector3d motion) => Translation(motion.X, motion.Y, motion.Z);
 
         public static Transform Translation(double dx, double dy, double dz)
@@ -177,8 +160,6 @@ namespace Rhino.Geometry
             t.M03 = dx; t.M13 = dy; t.M23 = dz;
             return t;
         }
-
-        public static Transform Scale(Point3d anchor, double scaleFactor) => Scale(new Plane(anchor, Vector3d.ZAxis), scaleFactor, scaleFactor, scaleFactor);
 
         /// <summary>Scales along the plane's axes about its origin.</summary>
         public static Transform Scale(Plane plane, double xScaleFactor, double yScaleFactor, double zScaleFactor)
@@ -503,7 +484,6 @@ namespace Rhino.Geometry
         public double T1 { get; set; }
 
         public Interval(double t0, double t1) { T0 = t0; T1 = t1; }
-        public Interval(Interval other) { T0 = other.T0; T1 = other.T1; }
 
         public static Interval Unset => new Interval(RhinoMath.UnsetValue, RhinoMath.UnsetValue);
 
@@ -529,11 +509,6 @@ namespace Rhino.Geometry
         public Point3d Max { get; set; }
 
         public BoundingBox(Point3d min, Point3d max) { Min = min; Max = max; }
-        public BoundingBox(double minX, double minY, double minZ, double maxX, double maxY, double maxZ)
-        {
-            Min = new Point3d(minX, minY, minZ);
-            Max = new Point3d(maxX, maxY, maxZ);
-        }
 
         public BoundingBox(IEnumerable<Point3d> points) : this()
         {
@@ -546,7 +521,6 @@ namespace Rhino.Geometry
         public static BoundingBox Unset => new BoundingBox(Point3d.Unset, Point3d.Unset);
 
         public bool IsValid => Min.IsValid && Max.IsValid && Min.X <= Max.X && Min.Y <= Max.Y && Min.Z <= Max.Z;
-        public Point3d Center => 0.5 * (Min + Max);
         public Vector3d Diagonal => Max - Min;
 
         public void Union(Point3d point)
@@ -580,24 +554,5 @@ namespace Rhino.Geometry
             new Point3d(Min.X, Min.Y, Min.Z), new Point3d(Max.X, Min.Y, Min.Z), new Point3d(Max.X, Max.Y, Min.Z), new Point3d(Min.X, Max.Y, Min.Z),
             new Point3d(Min.X, Min.Y, Max.Z), new Point3d(Max.X, Min.Y, Max.Z), new Point3d(Max.X, Max.Y, Max.Z), new Point3d(Min.X, Max.Y, Max.Z),
         };
-
-        public bool Contains(Point3d point) => IsValid && point.X >= Min.X && point.X <= Max.X && point.Y >= Min.Y && point.Y <= Max.Y && point.Z >= Min.Z && point.Z <= Max.Z;
-
-        public void Inflate(double amount)
-        {
-            Min -= new Vector3d(amount, amount, amount);
-            Max += new Vector3d(amount, amount, amount);
-        }
-
-        public bool Transform(Transform xform)
-        {
-            if (!IsValid)
-                return false;
-            var corners = GetCorners();
-            this = Empty;
-            foreach (Point3d c in corners)
-                Union(xform * c);
-            return true;
-        }
     }
 }

@@ -11,7 +11,6 @@ namespace Rhino.Geometry
         public double Z { get; set; }
 
         public Point3d(double x, double y, double z) { X = x; Y = y; Z = z; }
-        public Point3d(Point3d point) { X = point.X; Y = point.Y; Z = point.Z; }
         public Point3d(Vector3d vector) { X = vector.X; Y = vector.Y; Z = vector.Z; }
         public Point3d(Point3f point) { X = point.X; Y = point.Y; Z = point.Z; }
 
@@ -63,7 +62,6 @@ namespace Rhino.Geometry
         public Point2d(Point3d point) { X = point.X; Y = point.Y; }
 
         public static Point2d Unset => new Point2d(RhinoMath.UnsetValue, RhinoMath.UnsetValue);
-        public bool IsValid => RhinoMath.IsValidDouble(X) && RhinoMath.IsValidDouble(Y);
 
         public double DistanceTo(Point2d other) => Math.Sqrt((X - other.X) * (X - other.X) + (Y - other.Y) * (Y - other.Y));
 
@@ -81,7 +79,6 @@ namespace Rhino.Geometry
         public double Z { get; set; }
 
         public Vector3d(double x, double y, double z) { X = x; Y = y; Z = z; }
-        public Vector3d(Vector3d vector) { X = vector.X; Y = vector.Y; Z = vector.Z; }
         public Vector3d(Point3d point) { X = point.X; Y = point.Y; Z = point.Z; }
 
         public static Vector3d XAxis => new Vector3d(1, 0, 0);
@@ -101,12 +98,6 @@ namespace Rhino.Geometry
             if (!(length > 0) || !IsValid)
                 return false;
             X /= length; Y /= length; Z /= length;
-            return true;
-        }
-
-        public bool Reverse()
-        {
-            X = -X; Y = -Y; Z = -Z;
             return true;
         }
 
@@ -144,8 +135,6 @@ namespace Rhino.Geometry
             return 0;
         }
 
-        public bool IsPerpendicularTo(Vector3d other) => IsPerpendicularTo(other, RhinoMath.DefaultAngleTolerance);
-
         public bool IsPerpendicularTo(Vector3d other, double angleTolerance)
         {
             double l = Length * other.Length;
@@ -157,24 +146,12 @@ namespace Rhino.Geometry
         public static Vector3d CrossProduct(Vector3d a, Vector3d b) =>
             new Vector3d(a.Y * b.Z - a.Z * b.Y, a.Z * b.X - a.X * b.Z, a.X * b.Y - a.Y * b.X);
 
-        public static double Multiply(Vector3d a, Vector3d b) => a * b;
-
         public static double VectorAngle(Vector3d a, Vector3d b)
         {
             if (!a.Unitize() || !b.Unitize())
                 return RhinoMath.UnsetValue;
             double d = Math.Max(-1.0, Math.Min(1.0, a * b));
             return Math.Acos(d);
-        }
-
-        /// <summary>Angle from a to b measured counter-clockwise around the plane's normal, in [0, 2 pi).</summary>
-        public static double VectorAngle(Vector3d a, Vector3d b, Plane plane)
-        {
-            double ax = a * plane.XAxis, ay = a * plane.YAxis, bx = b * plane.XAxis, by = b * plane.YAxis;
-            double angle = Math.Atan2(by, bx) - Math.Atan2(ay, ax);
-            if (angle < 0)
-                angle += 2 * Math.PI;
-            return angle;
         }
 
         public static Vector3d operator +(Vector3d a, Vector3d b) => new Vector3d(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
@@ -201,9 +178,7 @@ namespace Rhino.Geometry
 
         public Vector2d(double x, double y) { X = x; Y = y; }
 
-        public static Vector2d Unset => new Vector2d(RhinoMath.UnsetValue, RhinoMath.UnsetValue);
         public double Length => Math.Sqrt(X * X + Y * Y);
-        public bool IsValid => RhinoMath.IsValidDouble(X) && RhinoMath.IsValidDouble(Y);
 
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "{0},{1}", X, Y);
     }

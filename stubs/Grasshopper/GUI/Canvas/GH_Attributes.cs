@@ -1,5 +1,4 @@
 // Stand-in for the Grasshopper host's object attributes: an object's box on the canvas, laid out plainly and drawn as nothing.
-using System;
 using System.Drawing;
 using GH_IO.Serialization;
 using Grasshopper.Kernel;
@@ -8,15 +7,10 @@ namespace Grasshopper.GUI.Canvas
 {
 	public interface IGH_ResponsiveObject
 	{
-		GH_ObjectResponse RespondToMouseDown(GH_Canvas sender, GH_CanvasMouseEvent e);
-		GH_ObjectResponse RespondToMouseUp(GH_Canvas sender, GH_CanvasMouseEvent e);
-		GH_ObjectResponse RespondToMouseMove(GH_Canvas sender, GH_CanvasMouseEvent e);
-		GH_ObjectResponse RespondToMouseDoubleClick(GH_Canvas sender, GH_CanvasMouseEvent e);
 	}
 
 	public interface IGH_TooltipAwareObject
 	{
-		bool TooltipEnabled { get; }
 	}
 
 	public abstract class GH_Attributes<T> : IGH_Attributes, IGH_ResponsiveObject, IGH_TooltipAwareObject, GH_ISerializable where T : IGH_DocumentObject
@@ -31,7 +25,6 @@ namespace Grasshopper.GUI.Canvas
 		public IGH_Attributes Parent { get; set; }
 		public IGH_Attributes GetTopLevel => Parent == null ? this : Parent.GetTopLevel;
 		public bool IsTopLevel => Parent == null;
-		public Guid InstanceGuid => Owner.InstanceGuid;
 		public virtual PointF Pivot { get; set; }
 		public virtual RectangleF Bounds { get; set; }
 		public virtual bool Selected { get; set; }
@@ -39,15 +32,6 @@ namespace Grasshopper.GUI.Canvas
 		public virtual bool HasOutputGrip => true;
 		public virtual PointF OutputGrip => new PointF(Bounds.Right, Bounds.Top + Bounds.Height / 2f);
 		public virtual bool TooltipEnabled => true;
-
-		public virtual void ExpireLayout()
-		{
-		}
-
-		public void PerformLayout()
-		{
-			Layout();
-		}
 
 		protected virtual void Layout()
 		{

@@ -4,7 +4,6 @@ namespace Grasshopper.GUI.Canvas
 	public enum GH_CanvasChannel
 	{
 		Wires,
-		Objects
 	}
 
 	public enum GH_ObjectResponse
@@ -22,7 +21,6 @@ namespace Grasshopper.GUI.Canvas
 
 	public enum GH_Orientation
 	{
-		horizontal_center,
 		vert_center
 	}
 

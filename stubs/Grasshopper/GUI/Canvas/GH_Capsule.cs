@@ -66,10 +66,6 @@ namespace Grasshopper.GUI.Canvas
 		{
 		}
 
-		public void RenderText(Graphics graphics, Color colour)
-		{
-		}
-
 		public void RenderIcon(Graphics graphics, Image icon, int offsetX = 0, int offsetY = 0)
 		{
 		}

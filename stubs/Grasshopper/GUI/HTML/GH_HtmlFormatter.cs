@@ -18,13 +18,10 @@ namespace Grasshopper.GUI.HTML
 		Remarks,
 		Surplus,
 		Pale,
-		LightColor,
 		DullHicontrast,
-		HeaderCool,
 		Info,
 		Success,
 		Warning,
-		Danger,
 		Error,
 		InvalidFatal,
 		Black,
@@ -33,8 +30,6 @@ namespace Grasshopper.GUI.HTML
 		Red,
 		Green,
 		Blue,
-		Chocolate,
-		Peru,
 		SandyBrown
 	}
 
@@ -54,11 +49,6 @@ namespace Grasshopper.GUI.HTML
 		public void AddRemark(string remark)
 		{
 			AddRemark(remark, GH_HtmlFormatterPalette.Standard, GH_HtmlFormatterPalette.Standard);
-		}
-
-		public void AddRemark(string remark, GH_HtmlFormatterPalette palette)
-		{
-			AddRemark(remark, palette, GH_HtmlFormatterPalette.Standard);
 		}
 
 		public void AddRemark(string remark, GH_HtmlFormatterPalette palette, GH_HtmlFormatterPalette palette1)

@@ -9,7 +9,6 @@ namespace Grasshopper.Kernel.Data
 	public interface IGH_Structure
 	{
 		int PathCount { get; }
-		int DataCount { get; }
 		bool IsEmpty { get; }
 		IList<GH_Path> Paths { get; }
 		IList get_Branch(GH_Path path);

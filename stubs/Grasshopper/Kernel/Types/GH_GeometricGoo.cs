@@ -1,6 +1,4 @@
 // Stand-in for the Grasshopper host: goo that holds geometry, which can be measured, moved and copied.
-using System;
-using Rhino;
 using Rhino.Geometry;
 
 namespace Grasshopper.Kernel.Types
@@ -8,16 +6,7 @@ namespace Grasshopper.Kernel.Types
 	public interface IGH_GeometricGoo : IGH_Goo
 	{
 		BoundingBox Boundingbox { get; }
-		Guid ReferenceID { get; set; }
-		bool IsReferencedGeometry { get; }
-		bool IsGeometryLoaded { get; }
 		void ClearCaches();
-		IGH_GeometricGoo DuplicateGeometry();
-		BoundingBox GetBoundingBox(Transform xform);
-		IGH_GeometricGoo Transform(Transform xform);
-		IGH_GeometricGoo Morph(SpaceMorph xmorph);
-		bool LoadGeometry();
-		bool LoadGeometry(RhinoDoc doc);
 	}
 
 	public abstract class GH_GeometricGoo<T> : GH_Goo<T>, IGH_GeometricGoo
@@ -31,9 +20,6 @@ namespace Grasshopper.Kernel.Types
 		}
 
 		public abstract BoundingBox Boundingbox { get; }
-		public Guid ReferenceID { get; set; }
-		public bool IsReferencedGeometry => ReferenceID != Guid.Empty;
-		public bool IsGeometryLoaded => m_value != null;
 
 		public virtual void ClearCaches()
 		{
@@ -77,19 +63,6 @@ namespace Grasshopper.Kernel.Types
 			var copy = DuplicateGeometry() as GH_GeometricGoo<T>;
 			if (copy == null || !(copy.m_value is GeometryBase geometry) || !xmorph.Morph(geometry)) return null;
 			return copy;
-		}
-
-		/// <summary>
-		/// Geometry held here is loaded already; none is referenced from a model document.
-		/// </summary>
-		public virtual bool LoadGeometry()
-		{
-			return IsGeometryLoaded;
-		}
-
-		public virtual bool LoadGeometry(RhinoDoc doc)
-		{
-			return LoadGeometry();
 		}
 	}
 }

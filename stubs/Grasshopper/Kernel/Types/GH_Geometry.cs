@@ -398,10 +398,6 @@ namespace Grasshopper.Kernel.Types
 		{
 		}
 
-		public GH_Interval(Interval interval) : base(interval)
-		{
-		}
-
 		public override bool IsValid => m_value.IsValid;
 		public override string TypeName => "Domain";
 		public override string TypeDescription => "A numeric interval";

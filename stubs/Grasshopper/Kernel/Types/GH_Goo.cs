@@ -6,9 +6,7 @@ namespace Grasshopper.Kernel.Types
 	public interface IGH_Goo : GH_ISerializable
 	{
 		bool IsValid { get; }
-		string IsValidWhyNot { get; }
 		string TypeName { get; }
-		string TypeDescription { get; }
 		IGH_Goo Duplicate();
 		bool CastFrom(object source);
 		bool CastTo<Q>(out Q target);
@@ -29,11 +27,6 @@ namespace Grasshopper.Kernel.Types
 			m_value = internal_data;
 		}
 
-		protected GH_Goo(GH_Goo<T> other)
-		{
-			m_value = other.m_value;
-		}
-
 		public virtual T Value
 		{
 			get { return m_value; }
@@ -41,7 +34,6 @@ namespace Grasshopper.Kernel.Types
 		}
 
 		public abstract bool IsValid { get; }
-		public virtual string IsValidWhyNot => IsValid ? string.Empty : "Invalid " + TypeName;
 		public abstract string TypeName { get; }
 		public abstract string TypeDescription { get; }
 		/// <summary>

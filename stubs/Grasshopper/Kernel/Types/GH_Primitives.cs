@@ -83,10 +83,6 @@ namespace Grasshopper.Kernel.Types
 		{
 		}
 
-		public GH_Number(GH_Number other) : base(other.Value)
-		{
-		}
-
 		public override bool IsValid => !double.IsNaN(m_value) && !double.IsInfinity(m_value);
 		public override string TypeName => "Number";
 		public override string TypeDescription => "A double precision floating point number";
@@ -122,10 +118,6 @@ namespace Grasshopper.Kernel.Types
 		}
 
 		public GH_Integer(int value) : base(value)
-		{
-		}
-
-		public GH_Integer(GH_Integer other) : base(other.Value)
 		{
 		}
 
@@ -167,10 +159,6 @@ namespace Grasshopper.Kernel.Types
 		{
 		}
 
-		public GH_Boolean(GH_Boolean other) : base(other.Value)
-		{
-		}
-
 		public override bool IsValid => true;
 		public override string TypeName => "Boolean";
 		public override string TypeDescription => "A boolean (true or false)";
@@ -206,10 +194,6 @@ namespace Grasshopper.Kernel.Types
 		}
 
 		public GH_String(string value) : base(value)
-		{
-		}
-
-		public GH_String(GH_String other) : base(other.Value)
 		{
 		}
 
