@@ -76,10 +76,8 @@ namespace ArchiCAD.Tests
             {
                 Settings = new Model.Settings.Wall { Height = 3, Thickness = 0.25, Id = "W-1" }
             };
-            JObject json = JObject.Parse(AC_Utility.Object.Serialize_Remoting(wall));
-            json["IsDeconstructed"] = true;
             Guid guid = Guid.NewGuid();
-            server.ChangeElement(guid, json);
+            server.ChangeElement(guid, JObject.Parse(AC_Utility.Object.Serialize_Remoting(wall)));
             return guid;
         }
 

@@ -271,7 +271,11 @@ namespace ArchicadStandIn
 				case "GetElements":
 				{
 					var found = ElementStore.Properties().Select(e => e.Value).Where(e => (int?)e["Type"] == (int)p["Type"]);
-					return Wrap("Elements", new JArray(((bool?)p["IsSingle"] == true ? found.Take(1) : found).Select(e => e.DeepClone())));
+					// An element taken from the model is read back whole from it: it counts as deconstructed from now on.
+					var taken = ((bool?)p["IsSingle"] == true ? found.Take(1) : found).ToList();
+					foreach (JToken e in taken)
+						e["IsDeconstructed"] = true;
+					return Wrap("Elements", new JArray(taken.Select(e => e.DeepClone())));
 				}
 				case "GetElementsPreview":
 					return Wrap("Previews", new JArray(((JArray)p["Guids"]).Select(g => Stored(Key(g))?["Preview"]?.DeepClone() ?? new JObject())));
