@@ -314,6 +314,24 @@ namespace ArchiCAD
 			return response.Content;
 		}
 
+		/// <summary>
+		/// Sends the alive check to the given port, not to Port: -1 when nothing answers there, 0 when
+		/// the application answers but this manager is not connected, 1 when it answers and is connected.
+		/// </summary>
+		public async Task<int> CheckPortAsync(int port)
+		{
+			try
+			{
+				HttpResponseMessage response = await mCommandClient.SendAsync(CreateRequestMessage("{\"command\":\"API.IsAlive\"}", port));
+				response.EnsureSuccessStatusCode();
+			}
+			catch (Exception)
+			{
+				return -1;
+			}
+			return IsConnected ? 1 : 0;
+		}
+
 		public async Task<bool> StartConnection()
 		{
 			// Version and project setup must both succeed before the status flips to connected and

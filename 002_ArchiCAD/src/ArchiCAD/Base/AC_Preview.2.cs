@@ -147,7 +147,7 @@ namespace ArchiCAD.Base
                     var material = polygon.Material == -1
                                        ? new AC_DisplayMaterial(
                                              AC_DocumentManager.Instance.ActiveDocument.PreviewColour)
-                                       : new AC_DisplayMaterial(mMaterials[polygon.Material]);
+                                       : new AC_DisplayMaterial(mMaterials[polygon.Material].SurfaceColor.Color);
 
                     // Depends on AC_DisplayMaterial equality, because each polygon creates a new
                     // instance; reference equality would give every polygon its own entry.

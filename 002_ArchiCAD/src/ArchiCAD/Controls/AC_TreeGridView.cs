@@ -1,10 +1,8 @@
 using System;
-#if WPF
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
-#endif
 using Eto.Drawing;
 using Eto.Forms;
 
@@ -99,7 +97,6 @@ namespace ArchiCAD.Controls
 		}
 	}
 
-#if WPF
 	internal static class Extension
 	{
 		/// <summary>
@@ -146,5 +143,4 @@ namespace ArchiCAD.Controls
 			return default(T);
 		}
 	}
-#endif
 }
