@@ -8,6 +8,23 @@ namespace ArchiCAD.Components
 {
     public sealed partial class AC_Column_Settings : AC_StructuralSettingsComponent
     {
+        private void OnCircularColumnClicked(object sender, EventArgs args)
+        {
+            // The three handlers switch only the structure state. The false argument is passed
+            // unchanged to SwitchToState.
+            SwitchToState(typeof(Circular), Resources.AC_Column_Settings_Comp_Structure, false);
+        }
+
+        private void OnProfileColumnClicked(object sender, EventArgs args)
+        {
+            SwitchToState(typeof(Profile), Resources.AC_Column_Settings_Comp_Structure, false);
+        }
+
+        private void OnRectangularColumnClicked(object sender, EventArgs args)
+        {
+            SwitchToState(typeof(Rectangular), Resources.AC_Column_Settings_Comp_Structure, false);
+        }
+
         #region Circular
 
         private sealed partial class Circular : AC_SubComponent
@@ -199,6 +216,22 @@ namespace ArchiCAD.Components
                 // empty.
                 dataAccess.SetData(0, output);
             }
+        }
+
+        private sealed partial class Circular : AC_SubComponent
+        {
+            /// <summary>
+            /// Name, nickname, description and icon come from resources, so the displayed text can
+            /// be localised without code changes.
+            /// </summary>
+            public override string Description => Resources.Resources.AC_Column_Settings_Comp_Circular_Description;
+            /// <summary>
+            /// A fixed Guid separate from the variant Guids.
+            /// </summary>
+            public override System.Guid Guid => new System.Guid("{16EEACAC-5E06-40A8-A895-23C009227FBB}");
+            public override System.Drawing.Bitmap Icon => ImageResources.AC_Column_Settings_Comp_Circular_Icon;
+            public override string Name => Resources.Resources.AC_Column_Settings_Comp_Circular_Name;
+            public override string NickName => Resources.Resources.AC_Column_Settings_Comp_Circular_NickName;
         }
 
         #endregion Circular
