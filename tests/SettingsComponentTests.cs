@@ -137,5 +137,24 @@ namespace ArchiCAD.Tests
                 Close(document);
             }
         }
+
+        [Fact]
+        public async Task CurtainWallSchemeOutOfRangeCornerFrameNamesTheFrameClassCount()
+        {
+            using (var server = StandIn.Start())
+            {
+                AC_CurtainWall_Scheme_Settings scheme = null;
+                var document = await RunInDocument(server, doc =>
+                {
+                    scheme = new AC_CurtainWall_Scheme_Settings();
+                    doc.AddObject(scheme, false);
+                    // No frame classes are wired, so corner frame 5 is out of range.
+                    ((Param_Integer)scheme.Params.Input[5]).SetPersistentData(new GH_Integer(5));
+                });
+
+                Assert.Equal("AC_CurtainWall_Scheme_Settings_Base_Pattern_Error4 0", scheme.RuntimeMessages(GH_RuntimeMessageLevel.Error).Single());
+                Close(document);
+            }
+        }
     }
 }
