@@ -15,11 +15,14 @@ namespace GH_IO.Serialization
 		void SetInt32(string name, int value);
 		void SetInt32(string name, int index, int value);
 		void SetDouble(string name, double value);
+		void SetDouble(string name, int index, double value);
 		void SetString(string name, string value);
 		void SetString(string name, int index, string value);
 		void SetGuid(string name, Guid value);
 		void SetByteArray(string name, byte[] value);
 		void SetVersion(string name, GH_Version value);
+		void SetPoint3D(string name, GH_Point3D value);
+		void SetPoint3D(string name, int index, GH_Point3D value);
 	}
 
 	public interface GH_IReader
@@ -34,6 +37,7 @@ namespace GH_IO.Serialization
 		int GetInt32(string name, int index);
 		long GetInt64(string name);
 		double GetDouble(string name);
+		double GetDouble(string name, int index);
 		string GetString(string name);
 		string GetString(string name, int index);
 		Guid GetGuid(string name);
@@ -42,6 +46,7 @@ namespace GH_IO.Serialization
 		Color GetDrawingColor(string name);
 		GH_Version GetVersion(string name);
 		GH_Point3D GetPoint3D(string name);
+		GH_Point3D GetPoint3D(string name, int index);
 		bool TryGetVersion(string name, ref GH_Version value);
 	}
 
@@ -139,17 +144,21 @@ namespace GH_IO.Serialization
 		public void SetInt32(string name, int value) => Set(name, -1, value);
 		public void SetInt32(string name, int index, int value) => Set(name, index, value);
 		public void SetDouble(string name, double value) => Set(name, -1, value);
+		public void SetDouble(string name, int index, double value) => Set(name, index, value);
 		public void SetString(string name, string value) => Set(name, -1, value);
 		public void SetString(string name, int index, string value) => Set(name, index, value);
 		public void SetGuid(string name, Guid value) => Set(name, -1, value);
 		public void SetByteArray(string name, byte[] value) => Set(name, -1, value);
 		public void SetVersion(string name, GH_Version value) => Set(name, -1, value);
+		public void SetPoint3D(string name, GH_Point3D value) => Set(name, -1, value);
+		public void SetPoint3D(string name, int index, GH_Point3D value) => Set(name, index, value);
 
 		public bool GetBoolean(string name) => Get<bool>(name, -1);
 		public int GetInt32(string name) => Get<int>(name, -1);
 		public int GetInt32(string name, int index) => Get<int>(name, index);
 		public long GetInt64(string name) => Get<long>(name, -1);
 		public double GetDouble(string name) => Get<double>(name, -1);
+		public double GetDouble(string name, int index) => Get<double>(name, index);
 		public string GetString(string name) => Get<string>(name, -1);
 		public string GetString(string name, int index) => Get<string>(name, index);
 		public Guid GetGuid(string name) => Get<Guid>(name, -1);
@@ -158,6 +167,7 @@ namespace GH_IO.Serialization
 		public Color GetDrawingColor(string name) => Get<Color>(name, -1);
 		public GH_Version GetVersion(string name) => Get<GH_Version>(name, -1);
 		public GH_Point3D GetPoint3D(string name) => Get<GH_Point3D>(name, -1);
+		public GH_Point3D GetPoint3D(string name, int index) => Get<GH_Point3D>(name, index);
 
 		public bool TryGetVersion(string name, ref GH_Version value) => TryGet(name, ref value);
 		#endregion

@@ -28,6 +28,8 @@ namespace Grasshopper.Kernel
 
 	public enum GH_ParameterSide
 	{
+		Input,
+		Output,
 	}
 
 	public enum GH_RuntimeMessageLevel

@@ -136,6 +136,18 @@ namespace Grasshopper.Kernel
 
 		#endregion
 
+		#region document
+		/// <summary>
+		/// A component taken out of its document takes its parameters with it.
+		/// </summary>
+		public override void RemovedFromDocument(GH_Document document)
+		{
+			base.RemovedFromDocument(document);
+			foreach (var param in Params)
+				param.RemovedFromDocument(document);
+		}
+		#endregion
+
 		#region attributes
 		public override void CreateAttributes()
 		{
@@ -157,32 +169,61 @@ namespace Grasshopper.Kernel
 
 		#region serialization
 		/// <summary>
-		/// Writes the component and each of its parameters into a chunk of its own.
+		/// Writes the component and each of its parameters, with its type, into a chunk of its own; a component whose
+		/// parameters vary writes how many it has on each side.
 		/// </summary>
 		public override bool Write(GH_IWriter writer)
 		{
 			base.Write(writer);
-			for (int i = 0; i < Params.Input.Count; i++)
-				Params.Input[i].Write(writer.CreateChunk("param_input", i));
-			for (int i = 0; i < Params.Output.Count; i++)
-				Params.Output[i].Write(writer.CreateChunk("param_output", i));
+			if (this is IGH_VariableParameterComponent)
+			{
+				writer.SetInt32("InputCount", Params.Input.Count);
+				writer.SetInt32("OutputCount", Params.Output.Count);
+			}
+			WriteParams(writer, "param_input", Params.Input);
+			WriteParams(writer, "param_output", Params.Output);
 			return true;
+		}
+
+		private static void WriteParams(GH_IWriter writer, string name, List<IGH_Param> parameters)
+		{
+			for (int i = 0; i < parameters.Count; i++)
+			{
+				var chunk = writer.CreateChunk(name, i);
+				chunk.SetString("TypeName", parameters[i].GetType().AssemblyQualifiedName);
+				parameters[i].Write(chunk);
+			}
 		}
 
 		public override bool Read(GH_IReader reader)
 		{
 			base.Read(reader);
-			for (int i = 0; i < Params.Input.Count; i++)
-			{
-				var chunk = reader.FindChunk("param_input", i);
-				if (chunk != null) Params.Input[i].Read(chunk);
-			}
-			for (int i = 0; i < Params.Output.Count; i++)
-			{
-				var chunk = reader.FindChunk("param_output", i);
-				if (chunk != null) Params.Output[i].Read(chunk);
-			}
+			var variable = this as IGH_VariableParameterComponent;
+			ReadParams(reader, "param_input", "InputCount", GH_ParameterSide.Input, variable);
+			ReadParams(reader, "param_output", "OutputCount", GH_ParameterSide.Output, variable);
+			variable?.VariableParameterMaintenance();
 			return true;
+		}
+
+		/// <summary>
+		/// Reads the data of each parameter; a component whose parameters vary first gets the ones it lacks, made by its
+		/// CreateParameter or, where that makes none, of the type written.
+		/// </summary>
+		private void ReadParams(GH_IReader reader, string name, string countName, GH_ParameterSide side, IGH_VariableParameterComponent variable)
+		{
+			var parameters = side == GH_ParameterSide.Input ? Params.Input : Params.Output;
+			if (variable != null && reader.ItemExists(countName))
+				for (int i = parameters.Count; i < reader.GetInt32(countName); i++)
+				{
+					var param = variable.CreateParameter(side, i) ?? (IGH_Param)Activator.CreateInstance(Type.GetType(reader.FindChunk(name, i).GetString("TypeName"), true));
+					if (side == GH_ParameterSide.Input) Params.RegisterInputParam(param, i);
+					else Params.RegisterOutputParam(param, i);
+				}
+			for (int i = 0; i < parameters.Count; i++)
+			{
+				var chunk = reader.FindChunk(name, i);
+				if (chunk != null) parameters[i].Read(chunk);
+			}
 		}
 		#endregion
 	}

@@ -205,7 +205,7 @@ namespace Grasshopper.Kernel
 
 		#region serialization
 		/// <summary>
-		/// Writes the parameter's own data, branch by branch, each item into a chunk of its own.
+		/// Writes the parameter's own data, branch by branch, each item with its type into a chunk of its own.
 		/// </summary>
 		public override bool Write(GH_IWriter writer)
 		{
@@ -221,6 +221,7 @@ namespace Grasshopper.Kernel
 				{
 					var chunk = branch.CreateChunk("Item", i);
 					chunk.SetBoolean("IsNull", items[i] == null);
+					if (items[i] != null) chunk.SetString("TypeName", items[i].GetType().AssemblyQualifiedName);
 					items[i]?.Write(chunk);
 				}
 				branch.SetInt32("Count", items.Count);
@@ -244,7 +245,8 @@ namespace Grasshopper.Kernel
 				for (int i = 0; i < branch.GetInt32("Count"); i++)
 				{
 					var chunk = branch.FindChunk("Item", i);
-					T item = chunk.GetBoolean("IsNull") ? null : InstantiateT();
+					// An item of a type this parameter can't make by itself (any geometry) is made of the type written.
+					T item = chunk.GetBoolean("IsNull") ? null : InstantiateT() ?? (T)Activator.CreateInstance(Type.GetType(chunk.GetString("TypeName"), true));
 					item?.Read(chunk);
 					items.Add(item);
 				}

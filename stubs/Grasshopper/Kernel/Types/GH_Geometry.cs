@@ -1,6 +1,10 @@
-// Stand-in for the Grasshopper host: point, vector, plane, line, curve, brep, surface, mesh and interval goo and their casts.
+// Stand-in for the Grasshopper host: point, vector, plane, line, curve, brep, surface, mesh and interval goo, their casts,
+// and the archive form of points, vectors, lines and curves.
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
+using GH_IO.Serialization;
+using GH_IO.Types;
 using Rhino.Geometry;
 
 namespace Grasshopper.Kernel.Types
@@ -21,6 +25,18 @@ namespace Grasshopper.Kernel.Types
 		public override string ToString() => "{" + m_value + "}";
 		public override BoundingBox Boundingbox => new BoundingBox(new[] { m_value });
 		public override IGH_GeometricGoo DuplicateGeometry() => new GH_Point(m_value);
+
+		public override bool Write(GH_IWriter writer)
+		{
+			writer.SetPoint3D("Point", GH_GeometryArchive.ToArchive(m_value));
+			return true;
+		}
+
+		public override bool Read(GH_IReader reader)
+		{
+			m_value = GH_GeometryArchive.FromArchive(reader.GetPoint3D("Point"));
+			return true;
+		}
 
 		public override BoundingBox GetBoundingBox(Transform xform)
 		{
@@ -73,6 +89,18 @@ namespace Grasshopper.Kernel.Types
 		public override string ToString() => "{" + m_value + "}";
 		public override BoundingBox Boundingbox => new BoundingBox(new[] { Point3d.Origin, new Point3d(m_value) });
 		public override IGH_GeometricGoo DuplicateGeometry() => new GH_Vector(m_value);
+
+		public override bool Write(GH_IWriter writer)
+		{
+			writer.SetPoint3D("Vector", GH_GeometryArchive.ToArchive(new Point3d(m_value)));
+			return true;
+		}
+
+		public override bool Read(GH_IReader reader)
+		{
+			m_value = new Vector3d(GH_GeometryArchive.FromArchive(reader.GetPoint3D("Vector")));
+			return true;
+		}
 
 		public override BoundingBox GetBoundingBox(Transform xform)
 		{
@@ -176,6 +204,19 @@ namespace Grasshopper.Kernel.Types
 		public override BoundingBox Boundingbox => m_value.BoundingBox;
 		public override IGH_GeometricGoo DuplicateGeometry() => new GH_Line(m_value);
 
+		public override bool Write(GH_IWriter writer)
+		{
+			writer.SetPoint3D("From", GH_GeometryArchive.ToArchive(m_value.From));
+			writer.SetPoint3D("To", GH_GeometryArchive.ToArchive(m_value.To));
+			return true;
+		}
+
+		public override bool Read(GH_IReader reader)
+		{
+			m_value = new Line(GH_GeometryArchive.FromArchive(reader.GetPoint3D("From")), GH_GeometryArchive.FromArchive(reader.GetPoint3D("To")));
+			return true;
+		}
+
 		public override BoundingBox GetBoundingBox(Transform xform)
 		{
 			return new BoundingBox(new[] { xform * m_value.From, xform * m_value.To });
@@ -231,6 +272,18 @@ namespace Grasshopper.Kernel.Types
 		public override BoundingBox Boundingbox => m_value == null ? BoundingBox.Empty : m_value.GetBoundingBox(true);
 		public override IGH_GeometricGoo DuplicateGeometry() => new GH_Curve(m_value?.DuplicateCurve());
 
+		public override bool Write(GH_IWriter writer)
+		{
+			if (m_value != null) GH_GeometryArchive.WriteCurve(writer, m_value);
+			return true;
+		}
+
+		public override bool Read(GH_IReader reader)
+		{
+			m_value = reader.ItemExists("Kind") ? GH_GeometryArchive.ReadCurve(reader) : null;
+			return true;
+		}
+
 		public override BoundingBox GetBoundingBox(Transform xform)
 		{
 			return m_value == null ? BoundingBox.Empty : m_value.GetBoundingBox(xform);
@@ -266,6 +319,100 @@ namespace Grasshopper.Kernel.Types
 			if (result == null) return false;
 			target = (Q)result;
 			return true;
+		}
+	}
+
+	/// <summary>
+	/// How geometry goo keeps points and curves in an archive.
+	/// </summary>
+	internal static class GH_GeometryArchive
+	{
+		public static GH_Point3D ToArchive(Point3d point) => new GH_Point3D(point.X, point.Y, point.Z);
+		public static Point3d FromArchive(GH_Point3D point) => new Point3d(point.x, point.y, point.z);
+		private static Point3d Point(GH_IReader reader, int index) => FromArchive(reader.GetPoint3D("Point", index));
+
+		/// <summary>
+		/// Writes a curve as its kind: a line or an arc with its domain, a polyline by its points (it reads back with
+		/// the parameters 0, 1, 2, ...), a polycurve by its segments, any other curve as a NURBS curve.
+		/// </summary>
+		public static void WriteCurve(GH_IWriter writer, Curve curve)
+		{
+			writer.SetDouble("Domain", 0, curve.Domain.T0);
+			writer.SetDouble("Domain", 1, curve.Domain.T1);
+			switch (curve)
+			{
+				case LineCurve line:
+					writer.SetString("Kind", "Line");
+					writer.SetPoint3D("Point", 0, ToArchive(line.Line.From));
+					writer.SetPoint3D("Point", 1, ToArchive(line.Line.To));
+					break;
+				case ArcCurve arc:
+					writer.SetString("Kind", "Arc");
+					var plane = arc.Arc.Plane;
+					writer.SetPoint3D("Point", 0, ToArchive(plane.Origin));
+					writer.SetPoint3D("Point", 1, ToArchive(new Point3d(plane.XAxis)));
+					writer.SetPoint3D("Point", 2, ToArchive(new Point3d(plane.YAxis)));
+					writer.SetPoint3D("Point", 3, ToArchive(new Point3d(plane.ZAxis)));
+					writer.SetDouble("Radius", arc.Arc.Radius);
+					writer.SetDouble("Angle", 0, arc.Arc.AngleDomain.T0);
+					writer.SetDouble("Angle", 1, arc.Arc.AngleDomain.T1);
+					break;
+				case PolylineCurve polyline:
+					writer.SetString("Kind", "Polyline");
+					writer.SetInt32("Count", polyline.PointCount);
+					for (int i = 0; i < polyline.PointCount; i++)
+						writer.SetPoint3D("Point", i, ToArchive(polyline.Point(i)));
+					break;
+				case PolyCurve polyCurve:
+					writer.SetString("Kind", "PolyCurve");
+					writer.SetInt32("Count", polyCurve.SegmentCount);
+					for (int i = 0; i < polyCurve.SegmentCount; i++)
+						WriteCurve(writer.CreateChunk("Segment", i), polyCurve.SegmentCurve(i));
+					break;
+				default:
+					var nurbs = curve.ToNurbsCurve();
+					writer.SetString("Kind", "Nurbs");
+					writer.SetInt32("Order", nurbs.Order);
+					writer.SetBoolean("Rational", nurbs.IsRational);
+					writer.SetInt32("Count", nurbs.Points.Count);
+					for (int i = 0; i < nurbs.Points.Count; i++)
+					{
+						writer.SetPoint3D("Point", i, ToArchive(nurbs.Points[i].Location));
+						writer.SetDouble("Weight", i, nurbs.Points[i].Weight);
+					}
+					for (int i = 0; i < nurbs.Knots.Count; i++)
+						writer.SetDouble("Knot", i, nurbs.Knots[i]);
+					break;
+			}
+		}
+
+		public static Curve ReadCurve(GH_IReader reader)
+		{
+			double t0 = reader.GetDouble("Domain", 0), t1 = reader.GetDouble("Domain", 1);
+			switch (reader.GetString("Kind"))
+			{
+				case "Line":
+					return new LineCurve(new Line(Point(reader, 0), Point(reader, 1)), t0, t1);
+				case "Arc":
+					var plane = new Plane { Origin = Point(reader, 0), XAxis = new Vector3d(Point(reader, 1)), YAxis = new Vector3d(Point(reader, 2)), ZAxis = new Vector3d(Point(reader, 3)) };
+					var angles = new Interval(reader.GetDouble("Angle", 0), reader.GetDouble("Angle", 1));
+					return new ArcCurve(new Arc(new Circle(plane, reader.GetDouble("Radius")), angles), t0, t1);
+				case "Polyline":
+					return new PolylineCurve(Enumerable.Range(0, reader.GetInt32("Count")).Select(i => Point(reader, i)));
+				case "PolyCurve":
+					var polyCurve = new PolyCurve();
+					for (int i = 0; i < reader.GetInt32("Count"); i++)
+						polyCurve.Append(ReadCurve(reader.FindChunk("Segment", i)));
+					return polyCurve;
+				default:
+					int count = reader.GetInt32("Count");
+					var nurbs = new NurbsCurve(3, reader.GetBoolean("Rational"), reader.GetInt32("Order"), count);
+					for (int i = 0; i < count; i++)
+						nurbs.Points.SetPoint(i, Point(reader, i), reader.GetDouble("Weight", i));
+					for (int i = 0; i < nurbs.Knots.Count; i++)
+						nurbs.Knots[i] = reader.GetDouble("Knot", i);
+					return nurbs;
+			}
 		}
 	}
 
