@@ -65,7 +65,13 @@ namespace ArchiCAD.Base
 
         public int? BoundaryFrame { set => mBoundaryFrame = value; get => mBoundaryFrame; }
 
-        public IEnumerable<Curve> ReferenceLine => mReferenceLine.ContourSegments;
+        // The segments are stored in the base plane's coordinates and given back in the world's.
+        public IEnumerable<Curve> ReferenceLine => mReferenceLine.ContourSegments.Select(segment =>
+        {
+            var worldSegment = segment.DuplicateCurve();
+            worldSegment.Transform(Transform.ChangeBasis(AC_Utility.Geometry.ConvertToGh(mBasePlane), Plane.WorldXY));
+            return worldSegment;
+        });
 
         public IEnumerable<Curve> Contour
         {
@@ -183,6 +189,10 @@ namespace ArchiCAD.Base
                     Layer = value.Layer;
                     HomeStory = value.HomeStory;
                     Favorite = value.Favorite;
+                    Id = value.Id;
+                    PositionCategory = value.PositionCategory;
+                    StructuralFunction = value.StructuralFunction;
+                    RenovationStatus = value.RenovationStatus;
                     PropertySettings = value.PropertySettings;
                 }
             }
@@ -338,6 +348,7 @@ namespace ArchiCAD.Base
             FContourXY.Transform(Transform.ChangeBasis(Plane.WorldXY, FLineBasePlane));
 
             mContour = new List<AC_PolylineCurve> { AC_Utility.Geometry.ConvertToAcPoly(FContourXY) };
+            mBoundaryFrame = -2;
             mBasePlane = AC_Utility.Geometry.ConvertToAc(FBasePlane);
             mReferenceLine = AC_PolylineCurve.ConvertToAc(FLineXY);
             // The flag is true when the point is nearer the side below the outline plane than the
@@ -429,8 +440,8 @@ namespace ArchiCAD.Base
             Func<int, bool> CheckFrameRange = fIdx => fIdx > mFrameClasses.Count || fIdx < -3;
             Func<int, bool> CheckPanelRange = pIdx => pIdx > mPanelClasses.Count || pIdx < 0;
 
-            // mBoundaryFrame must be set, or .Value throws. The constructors set it only for line
-            // and curve walls.
+            // mBoundaryFrame must be set, or .Value throws. The geometry constructors set it to -2
+            // (AC_Boundary).
             if (CheckFrameRange(mBoundaryFrame.Value))
                 throw new Exception(Resources.AC_CurtainWall_Scheme_Settings_Base_Pattern_Error5);
 

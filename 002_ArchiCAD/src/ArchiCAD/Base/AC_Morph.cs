@@ -47,13 +47,13 @@ namespace ArchiCAD.Base
         private Version Version => new Version(1, 0, 0);
 
         /// <summary>
-        /// The mesh bodies of the morph, in Grasshopper units.
+        /// The mesh bodies and then the curves of the morph, in Grasshopper units.
         /// </summary>
-        public List<Mesh> Mesh
+        public List<GeometryBase> Mesh
         {
             get
             {
-                var meshes = new List<Mesh>();
+                var meshes = new List<GeometryBase>();
                 foreach (var body in Bodies)
                 {
                     var mesh = new Mesh();
@@ -63,6 +63,7 @@ namespace ArchiCAD.Base
                         mesh.Faces.AddFace(face[0], face[1], face[2], face[3]);
                     meshes.Add(mesh);
                 }
+                meshes.AddRange(Curves.Select(curve => curve.ContourCurve));
                 return meshes;
             }
         }
