@@ -443,7 +443,7 @@ namespace ArchiCAD.Base
             // mBoundaryFrame must be set, or .Value throws. The geometry constructors set it to -2
             // (AC_Boundary).
             if (CheckFrameRange(mBoundaryFrame.Value))
-                throw new Exception(Resources.AC_CurtainWall_Scheme_Settings_Base_Pattern_Error5);
+                throw new Exception(string.Format(Resources.AC_CurtainWall_Scheme_Settings_Base_Pattern_Error5, mFrameClasses.Count));
 
             if (mFrames.Any(f => CheckFrameRange(f)))
                 throw new Exception(string.Format(Resources.AC_CurtainWall_Base_Custom_Frame_Class_Error1, mFrameClasses.Count));
