@@ -20,7 +20,7 @@ namespace ArchiCAD.Tests
         [Fact]
         public async Task WallFromALine()
         {
-            using var server = await Connect();
+            using var server = await Host.Connect();
             var line = new Line(new Point3d(0, 0, 0), new Point3d(5, 2, 0));
             var wall = Assert.IsType<AC_Wall>(Assert.Single(Solve(server, 1, Input(new Create.AC_Wall(), 1, new GH_Curve(new LineCurve(line))))));
             Assert.Equal((line.From, line.To), (wall.Curve.PointAtStart, wall.Curve.PointAtEnd));
@@ -29,7 +29,7 @@ namespace ArchiCAD.Tests
         [Fact]
         public async Task SlabFromAClosedPolyline()
         {
-            using var server = await Connect();
+            using var server = await Host.Connect();
             var outline = new[] { new Point3d(0, 0, 0), new Point3d(4, 0, 0), new Point3d(4, 3, 0), new Point3d(0, 0, 0) };
             var slab = Assert.IsType<AC_Slab>(Assert.Single(Solve(server, 1, Input(new Create.AC_Slab(), 1, (IGH_GeometricGoo)new GH_Curve(new PolylineCurve(outline))))));
             Assert.Equal(outline.Take(3), ((PolyCurve)slab.Curve.ContourCurve).Explode().Select(c => c.PointAtStart));
@@ -38,7 +38,7 @@ namespace ArchiCAD.Tests
         [Fact]
         public async Task ColumnAndObjectFromAPoint()
         {
-            using var server = await Connect();
+            using var server = await Host.Connect();
             var elements = Solve(server, 2, Input(new Create.AC_Column(), 1, new GH_Point(new Point3d(1, 2, 0))), Input(new Create.AC_Object(), 1, new GH_Point(new Point3d(3, 1, 0))));
             Assert.Equal(new Point3d(1, 2, 0), elements.OfType<AC_Column>().Single().CenterPoint);
             Assert.Equal(new Point3d(3, 1, 0), elements.OfType<AC_Object>().Single().Position);
@@ -47,7 +47,7 @@ namespace ArchiCAD.Tests
         [Fact]
         public async Task DoorInAWallAtADistance()
         {
-            using var server = await Connect();
+            using var server = await Host.Connect();
             var line = new Line(new Point3d(0, 0, 0), new Point3d(5, 0, 0));
             var wall = Input(new Create.AC_Wall(), 1, new GH_Curve(new LineCurve(line)));
             var door = Input(Input(new Create.AC_Door_Distance(), 2, new GH_Number(2)), 3, new GH_Point(new Point3d(3, 2, 0)));
@@ -65,40 +65,20 @@ namespace ArchiCAD.Tests
             return component;
         }
 
-        // The host's part: start the plug-in and connect it to a stand-in server before any component is made; then open
-        // a document on the canvas, place the components and solve it on the UI thread, and read back what the server's
-        // model holds once it holds the expected number of elements.
-        static async Task<ArchicadStandIn.StandInServer> Connect()
-        {
-            Host.StartUiThread();
-            var server = StandIn.Start();
-            AC_ConnectionManager.Instance.Port = server.Port;
-            Assert.True(await AC_ConnectionManager.Instance.StartConnection());
-            return server;
-        }
-
+        // The host opens a document with the components and solves it; what the server's model holds is read back once it
+        // holds the expected number of elements.
         static List<IAC_Elem> Solve(ArchicadStandIn.StandInServer server, int expected, params IGH_DocumentObject[] objects)
         {
-            var document = new GH_Document();
+            var document = Host.OpenDocument(objects);
             try
             {
-                Instances.ActiveCanvas.Invoke(new Action(() =>
-                {
-                    foreach (GH_Document old in Instances.DocumentServer.ToList())
-                        Instances.DocumentServer.RemoveDocument(old);
-                    Instances.DocumentServer.AddDocument(document);
-                    Instances.ActiveCanvas.Document = document;
-                    foreach (var obj in objects)
-                        document.AddObject(obj, false);
-                    document.NewSolution(false);
-                }));
                 for (int i = 0; i < 100 && server.GetElements().Count < expected; i++)
                     Thread.Sleep(50);
                 return server.GetElements().Select(e => AC_Utility.Object.Deserialize_Remoting<IAC_Elem>(e.ToString())).ToList();
             }
             finally
             {
-                Instances.ActiveCanvas.Invoke(new Action(() => Instances.DocumentServer.RemoveDocument(document)));
+                Host.CloseDocument(document);
                 AC_ConnectionManager.Instance.BreakConnection();
             }
         }

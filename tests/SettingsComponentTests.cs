@@ -23,20 +23,9 @@ namespace ArchiCAD.Tests
         // The resource texts are their keys, so inputs and menu entries are found by key.
         static IGH_Param Input(IGH_Component component, string name) => component.Params.Input.Single(p => p.Name == name);
 
-        static void Click(IGH_DocumentObject obj, string submenu, string entry)
+        // Runs the objects in a new active canvas document on the UI thread.
+        static GH_Document RunInDocument(Action<GH_Document> build)
         {
-            var menu = new ToolStripDropDown();
-            obj.AppendMenuItems(menu);
-            var item = menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == submenu);
-            item.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == entry).PerformClick();
-        }
-
-        // Connects to the server and runs the objects in a new active canvas document on the UI thread.
-        static async Task<GH_Document> RunInDocument(ArchicadStandIn.StandInServer server, Action<GH_Document> build)
-        {
-            Host.StartUiThread();
-            AC_ConnectionManager.Instance.Port = server.Port;
-            Assert.True(await AC_ConnectionManager.Instance.StartConnection());
             var document = new GH_Document();
             Instances.ActiveCanvas.Invoke(new Action(() =>
             {
@@ -50,18 +39,18 @@ namespace ArchiCAD.Tests
 
         static void Close(GH_Document document)
         {
-            Instances.ActiveCanvas.Invoke(new Action(() => Instances.DocumentServer.RemoveDocument(document)));
+            Host.CloseDocument(document);
             AC_ConnectionManager.Instance.BreakConnection();
         }
 
         [Fact]
         public async Task WallSettingsThicknessLayerAndStoryReachTheWallInTheModel()
         {
-            using (var server = StandIn.Start())
+            using (var server = await Host.Connect())
             {
                 Layer layer = null;
                 Story story = null;
-                var document = await RunInDocument(server, doc =>
+                var document = RunInDocument(doc =>
                 {
                     layer = Project.Project.AttributeProvider.GetAttributes<Layer>().Single(l => l.Name == "Interior - Walls");
                     story = Project.Project.ViewpointProvider.GetViewpoints<Story>().Single(s => s.Name == "First Floor");
@@ -70,7 +59,7 @@ namespace ArchiCAD.Tests
                     doc.AddObject(settings, false);
                     doc.AddObject(wall, false);
                     // A new wall settings component is composite; the thickness input comes with the basic structure.
-                    Click(settings, "AC_Wall_Settings_Comp_ContextMenu_Structure", "AC_Wall_Settings_Comp_ContextMenu_Basic");
+                    Host.Click(settings, "AC_Wall_Settings_Comp_ContextMenu_Structure", "AC_Wall_Settings_Comp_ContextMenu_Basic");
                     ((Param_Number)Input(settings, "AC_Wall_Settings_Comp_IParam_Thickness_Name")).SetPersistentData(new GH_Number(0.3));
                     ((PersistentParameters.Attributes.Layer)Input(settings, "AC_Wall_Settings_Comp_IParam_Layer_Name")).SetPersistentData(new Ref<Layer>(layer));
                     ((PersistentParameters.Story)Input(settings, "AC_Elem_Settings_Comp_StoryItem_Name")).SetPersistentData(new Ref<Story>(story));
@@ -91,14 +80,14 @@ namespace ArchiCAD.Tests
         [Fact]
         public async Task ColumnSwitchedToCircularGivesCircularSettingsAndIsSavedCircular()
         {
-            using (var server = StandIn.Start())
+            using (var server = await Host.Connect())
             {
                 AC_Column_Settings column = null;
-                var document = await RunInDocument(server, doc =>
+                var document = RunInDocument(doc =>
                 {
                     column = new AC_Column_Settings();
                     doc.AddObject(column, false);
-                    Click(column, "AC_Column_Settings_Comp_ContextMenu_Structure", "AC_Column_Settings_Comp_ContextMenu_Circular");
+                    Host.Click(column, "AC_Column_Settings_Comp_ContextMenu_Structure", "AC_Column_Settings_Comp_ContextMenu_Circular");
                     ((Param_Number)Input(column, "AC_Column_Settings_Comp_IParam_Diameter_Name")).SetPersistentData(new GH_Number(0.4));
                 });
 
@@ -119,17 +108,17 @@ namespace ArchiCAD.Tests
         [Fact]
         public async Task HatchStatesGiveTheFillCategoryOfTheirName()
         {
-            using (var server = StandIn.Start())
+            using (var server = await Host.Connect())
             {
                 AC_Hatch_Settings hatch = null;
                 string drafting = null;
-                var document = await RunInDocument(server, doc =>
+                var document = RunInDocument(doc =>
                 {
                     hatch = new AC_Hatch_Settings();
                     doc.AddObject(hatch, false);
                     doc.NewSolution(true);
                     drafting = hatch.Params.Output[0].VolatileData.AllData(true).OfType<Settings<Model.Settings.Hatch>>().Single().Value.FillTypeName;
-                    Click(hatch, "AC_Hatch_Settings_Comp_ContextMenu", "AC_Hatch_Settings_Comp_ContextMenu_Cover");
+                    Host.Click(hatch, "AC_Hatch_Settings_Comp_ContextMenu", "AC_Hatch_Settings_Comp_ContextMenu_Cover");
                 });
 
                 var cover = hatch.Params.Output[0].VolatileData.AllData(true).OfType<Settings<Model.Settings.Hatch>>().Single().Value.FillTypeName;
