@@ -130,10 +130,10 @@ namespace ArchiCAD.Tests
         [Fact]
         public async Task CurtainWallSchemeOutOfRangeCornerFrameNamesTheFrameClassCount()
         {
-            using (var server = StandIn.Start())
+            using (var server = await Host.Connect())
             {
                 AC_CurtainWall_Scheme_Settings scheme = null;
-                var document = await RunInDocument(server, doc =>
+                var document = RunInDocument(doc =>
                 {
                     scheme = new AC_CurtainWall_Scheme_Settings();
                     doc.AddObject(scheme, false);
