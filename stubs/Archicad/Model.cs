@@ -157,7 +157,8 @@ namespace ArchicadStandIn
 				LibPart(1, 4, "Standard Library\\Windows\\Window 1.0", LibParam("A", "Width", 0.9), LibParam("B", "Height", 1.2), LibParam("ZZYZX", "Depth", 0.1)),
 				LibPart(2, 5, "Standard Library\\Doors\\Door 1.0", LibParam("A", "Width", 0.9), LibParam("B", "Height", 2.1), LibParam("ZZYZX", "Depth", 0.1)),
 				LibPart(3, 6, "Standard Library\\Furniture\\Table", LibParam("A", "Width", 1.6), LibParam("B", "Depth", 0.8), LibParam("ZZYZX", "Height", 0.75)),
-				LibPart(4, 39, "Standard Library\\Curtain Wall\\Frame Generic", LibParam("A", "Width", 0.05), LibParam("B", "Depth", 0.15)));
+				LibPart(4, 39, "Standard Library\\Curtain Wall\\Frame Generic", LibParam("A", "Width", 0.05), LibParam("B", "Depth", 0.15)),
+				LibPart(5, 40, "Standard Library\\Curtain Wall\\Panel Generic", LibParam("A", "Width", 1.0), LibParam("B", "Height", 1.0)));
 
 			// Hotspots a user could pick, each standing on its own point element.
 			model["points"] = new JArray(

@@ -227,11 +227,21 @@ namespace Grasshopper.Kernel
 		}
 
 		/// <summary>
-		/// A component's parameter expires its component; a floating one the parameters it feeds.
+		/// A component clears its outputs before it expires what they feed, so an output passes its expiry on to its
+		/// recipients even when it holds no solution; each recipient stops where it is expired already.
+		/// </summary>
+		public override void ExpireSolution(bool recompute)
+		{
+			if (Kind == GH_ParamKind.output && Phase == GH_SolutionPhase.Blank) ExpireDownStreamObjects();
+			base.ExpireSolution(recompute);
+		}
+
+		/// <summary>
+		/// An input expires its component; an output or a floating parameter the parameters it feeds.
 		/// </summary>
 		protected override void ExpireDownStreamObjects()
 		{
-			if (mOwner != null)
+			if (mOwner != null && Kind != GH_ParamKind.output)
 			{
 				mOwner.ExpireSolution(false);
 				return;
