@@ -144,6 +144,35 @@ namespace ArchicadStandIn
 			throw new StandInError("Unknown command " + name);
 		}
 
+		/// <summary>Stores the element under the guid, and the property values and classification items its Properties carry.</summary>
+		JObject Store(string guid, JObject element)
+		{
+			var stored = (JObject)element.DeepClone();
+			stored["Guid"] = guid;
+			ElementStore[guid] = stored;
+			if (stored["Properties"] is JObject settings)
+			{
+				foreach (JToken property in settings["Properties"] ?? new JArray())
+					Table("propertyValues", guid)[Unwrap(property, "propertyId")] = property["propertyValue"]["value"].DeepClone();
+				foreach (JToken item in settings["Classifications"] ?? new JArray())
+				{
+					string id = Unwrap(item, "classificationItemId");
+					JToken system = Model["classificationSystems"].FirstOrDefault(s => s["items"].OfType<JObject>().SelectMany(i => Flatten(i, "children")).Any(i => Unwrap(i, "classificationItemId") == id))
+						?? throw new StandInError("No classification item " + id);
+					Table("classifications", guid)[Unwrap(system, "classificationSystemId")] = id;
+				}
+			}
+			return stored;
+		}
+
+		JObject Table(string part, string guid) => (JObject)(Model[part][guid] ?? (Model[part][guid] = new JObject()));
+
+		void RemoveElement(string guid)
+		{
+			foreach (string part in new[] { "elements", "locked", "propertyValues", "classifications" })
+				((JObject)Model[part]).Remove(guid);
+		}
+
 		JArray PropertyValues(string element, JArray propertyIds)
 		{
 			var values = new JArray();
@@ -231,15 +260,20 @@ namespace ArchicadStandIn
 					return mEvents.Count > 0 ? mEvents.Dequeue() : new JObject { ["Type"] = 0 };
 				case "CreateElements":
 				{
+					// A batch replaces what the same owner (the component's guid in UserData) made before: its stored
+					// elements give their guids back in order, and those left over are removed.
+					var previous = new Dictionary<string, Queue<string>>();
 					var created = new JArray();
 					foreach (JObject element in (JArray)p["Elements"])
 					{
-						var stored = (JObject)element.DeepClone();
-						string guid = Guid.NewGuid().ToString();
-						stored["Guid"] = guid;
-						ElementStore[guid] = stored;
-						created.Add(stored.DeepClone());
+						string owner = (string)element["UserData"]?["Guid"];
+						if (owner != null && !previous.ContainsKey(owner))
+							previous[owner] = new Queue<string>(ElementStore.Properties().Where(e => (string)e.Value["UserData"]?["Guid"] == owner).Select(e => e.Name));
+						string guid = owner != null && previous[owner].Count > 0 ? previous[owner].Dequeue() : Guid.NewGuid().ToString();
+						created.Add(Store(guid, element).DeepClone());
 					}
+					foreach (string guid in previous.Values.SelectMany(left => left))
+						RemoveElement(guid);
 					return Wrap("Elements", created);
 				}
 				case "UpdateElements":
@@ -247,14 +281,13 @@ namespace ArchicadStandIn
 				{
 					var elements = p["Elements"] as JArray ?? new JArray();
 					foreach (JObject element in elements)
-						ElementStore[Key(element["Guid"])] = element.DeepClone();
+						Store(Key(element["Guid"]), element);
 					var guids = p["Guids"] as JArray ?? new JArray(elements.Select(e => e["Guid"]));
 					return Wrap("Elements", new JArray(guids.Select(g => Stored(Key(g))?.DeepClone() ?? JValue.CreateNull())));
 				}
 				case "DeleteElements":
 					foreach (JToken g in (JArray)p["Guids"])
-						foreach (string part in new[] { "elements", "locked", "propertyValues", "classifications" })
-							((JObject)Model[part]).Remove(Key(g));
+						RemoveElement(Key(g));
 					return new JObject();
 				case "DeleteElementRefs":
 					foreach (JObject element in (JArray)p["Elements"])
