@@ -1,10 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using ArchiCAD.Base;
-using Grasshopper;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Rhino.Geometry;
@@ -22,7 +19,7 @@ namespace ArchiCAD.Tests
         {
             using var server = await Host.Connect();
             var line = new Line(new Point3d(0, 0, 0), new Point3d(5, 2, 0));
-            var wall = Assert.IsType<AC_Wall>(Assert.Single(Solve(server, 1, Input(new Create.AC_Wall(), 1, new GH_Curve(new LineCurve(line))))));
+            var wall = Assert.IsType<AC_Wall>(Assert.Single(Solve(server, 1, Host.Input(new Create.AC_Wall(), 1, new GH_Curve(new LineCurve(line))))));
             Assert.Equal((line.From, line.To), (wall.Curve.PointAtStart, wall.Curve.PointAtEnd));
         }
 
@@ -31,7 +28,7 @@ namespace ArchiCAD.Tests
         {
             using var server = await Host.Connect();
             var outline = new[] { new Point3d(0, 0, 0), new Point3d(4, 0, 0), new Point3d(4, 3, 0), new Point3d(0, 0, 0) };
-            var slab = Assert.IsType<AC_Slab>(Assert.Single(Solve(server, 1, Input(new Create.AC_Slab(), 1, (IGH_GeometricGoo)new GH_Curve(new PolylineCurve(outline))))));
+            var slab = Assert.IsType<AC_Slab>(Assert.Single(Solve(server, 1, Host.Input(new Create.AC_Slab(), 1, (IGH_GeometricGoo)new GH_Curve(new PolylineCurve(outline))))));
             Assert.Equal(outline.Take(3), ((PolyCurve)slab.Curve.ContourCurve).Explode().Select(c => c.PointAtStart));
         }
 
@@ -39,7 +36,7 @@ namespace ArchiCAD.Tests
         public async Task ColumnAndObjectFromAPoint()
         {
             using var server = await Host.Connect();
-            var elements = Solve(server, 2, Input(new Create.AC_Column(), 1, new GH_Point(new Point3d(1, 2, 0))), Input(new Create.AC_Object(), 1, new GH_Point(new Point3d(3, 1, 0))));
+            var elements = Solve(server, 2, Host.Input(new Create.AC_Column(), 1, new GH_Point(new Point3d(1, 2, 0))), Host.Input(new Create.AC_Object(), 1, new GH_Point(new Point3d(3, 1, 0))));
             Assert.Equal(new Point3d(1, 2, 0), elements.OfType<AC_Column>().Single().CenterPoint);
             Assert.Equal(new Point3d(3, 1, 0), elements.OfType<AC_Object>().Single().Position);
         }
@@ -49,20 +46,14 @@ namespace ArchiCAD.Tests
         {
             using var server = await Host.Connect();
             var line = new Line(new Point3d(0, 0, 0), new Point3d(5, 0, 0));
-            var wall = Input(new Create.AC_Wall(), 1, new GH_Curve(new LineCurve(line)));
-            var door = Input(Input(new Create.AC_Door_Distance(), 2, new GH_Number(2)), 3, new GH_Point(new Point3d(3, 2, 0)));
+            var wall = Host.Input(new Create.AC_Wall(), 1, new GH_Curve(new LineCurve(line)));
+            var door = Host.Input(Host.Input(new Create.AC_Door_Distance(), 2, new GH_Number(2)), 3, new GH_Point(new Point3d(3, 2, 0)));
             door.Params.Input[1].AddSource(wall.Params.Output[0]);
 
             var elements = Solve(server, 2, wall, door);
             var created = elements.OfType<AC_Door>().Single();
             Assert.Equal(elements.OfType<AC_Wall>().Single().Guid, created.OwnerWall.Guid);
             Assert.Equal(new Point3d(2, 0, 0), created.InsertionPoint);
-        }
-
-        static T Input<T, TGoo>(T component, int index, TGoo value) where T : IGH_Component where TGoo : class, IGH_Goo
-        {
-            ((GH_PersistentParam<TGoo>)component.Params.Input[index]).PersistentData.Append(value);
-            return component;
         }
 
         // The host opens a document with the components and solves it; what the server's model holds is read back once it
@@ -72,14 +63,12 @@ namespace ArchiCAD.Tests
             var document = Host.OpenDocument(objects);
             try
             {
-                for (int i = 0; i < 100 && server.GetElements().Count < expected; i++)
-                    Thread.Sleep(50);
+                Host.WaitFor(() => server.GetElements().Count >= expected);
                 return server.GetElements().Select(e => AC_Utility.Object.Deserialize_Remoting<IAC_Elem>(e.ToString())).ToList();
             }
             finally
             {
-                Host.CloseDocument(document);
-                AC_ConnectionManager.Instance.BreakConnection();
+                Host.CloseDocumentAndDisconnect(document);
             }
         }
     }

@@ -1,10 +1,6 @@
-using System;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using ArchiCAD.Components;
-using Grasshopper;
-using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 using Grasshopper.Kernel.Types;
 using Rhino.Geometry;
@@ -20,11 +16,7 @@ namespace ArchiCAD.Tests
         [Fact]
         public async Task FrameAndPanelClassesReachTheModelThroughTheScheme()
         {
-            using var server = StandIn.Start();
-            Host.StartUiThread();
-            AC_ConnectionManager.Instance.Port = server.Port;
-            Assert.True(await AC_ConnectionManager.Instance.StartConnection());
-            var document = new GH_Document();
+            using var server = await Host.Connect();
             var frame = new AC_CurtainWall_Frame_Settings();
             var panel = new AC_CurtainWall_Panel_Settings();
             var scheme = new AC_CurtainWall_Scheme_Settings();
@@ -33,14 +25,8 @@ namespace ArchiCAD.Tests
             // Width and depth come by wire, as the frame's library part, once it has one, fills those inputs' own data.
             var width = new Param_Number();
             var depth = new Param_Number();
-            Instances.ActiveCanvas.Invoke(new Action(() =>
+            var document = Host.OpenDocument(() =>
             {
-                foreach (GH_Document old in Instances.DocumentServer.ToList())
-                    Instances.DocumentServer.RemoveDocument(old);
-                Instances.DocumentServer.AddDocument(document);
-                Instances.ActiveCanvas.Document = document;
-                foreach (var obj in new IGH_DocumentObject[] { width, depth, frame, panel, scheme, settings, wall })
-                    document.AddObject(obj, false);
                 width.SetPersistentData(new GH_Number(0.07));
                 depth.SetPersistentData(new GH_Number(0.19));
                 ((Param_String)frame.Params.Input[0]).SetPersistentData(new GH_String("Frame A"));
@@ -56,22 +42,13 @@ namespace ArchiCAD.Tests
                 ((Param_Curve)wall.Params.Input[1]).SetPersistentData(new GH_Curve(new PolylineCurve(outline)));
                 ((Param_Point)wall.Params.Input[2]).SetPersistentData(new GH_Point(new Point3d(0, -1, 0)));
                 wall.Params.Input[3].AddSource(settings.Params.Output[0]);
-                document.NewSolution(false);
-            }));
+            }, width, depth, frame, panel, scheme, settings, wall);
 
-            for (int i = 0; i < 100 && server.GetElements().Count == 0; i++)
-                Thread.Sleep(50);
+            Host.WaitFor(() => server.GetElements().Count > 0);
             var sent = server.GetElements().Single()["Scheme"];
             Assert.Equal("Frame A", (string)sent["FrameClasses"].Single()["Name"]);
             Assert.Equal("Panel A", (string)sent["PanelClasses"].Single()["Name"]);
-            // Closed for good: the frame and panel settings check their library parts again on the next connection, which
-            // must not solve this document into another test's model.
-            Instances.ActiveCanvas.Invoke(new Action(() =>
-            {
-                document.Enabled = false;
-                Instances.DocumentServer.RemoveDocument(document);
-            }));
-            AC_ConnectionManager.Instance.BreakConnection();
+            Host.CloseDocumentAndDisconnect(document);
         }
     }
 }

@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 using ArchiCAD.Base;
 using ArchiCAD.Components;
-using Grasshopper;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Types;
 using Newtonsoft.Json.Linq;
@@ -23,15 +20,15 @@ namespace ArchiCAD.Tests
             PutWall(server);
 
             var deconstruct = new AC_Deconstruct_Wall();
-            Host.OpenDocument(deconstruct);
-            PickFromModel(deconstruct.Params.Input[0]);
+            var document = Host.OpenDocument(deconstruct);
+            Host.PickFromModel(deconstruct.Params.Input[0]);
 
             IGH_Goo[][] outputs = Host.WaitForOutputs(deconstruct, 0, 2);
             var curve = (GH_Curve)outputs[0].Single();
             var settings = (Types.Settings<Model.Settings.Wall>)outputs[1].Single();
             Assert.Equal((new Point3d(0, 0, 0), new Point3d(5, 2, 0)), (curve.Value.PointAtStart, curve.Value.PointAtEnd));
             Assert.Equal((3.0, 0.25, "W-1"), (settings.Value.Height.Value, settings.Value.Thickness.Value, settings.Value.Id));
-            AC_ConnectionManager.Instance.BreakConnection();
+            Host.CloseDocumentAndDisconnect(document);
         }
 
         [Fact]
@@ -53,13 +50,13 @@ namespace ArchiCAD.Tests
             var deconstruct = new AC_Deconstruct_Property_Settings();
             get.Params.Input[0].AddSource(element);
             deconstruct.Params.Input[0].AddSource(get.Params.Output[0]);
-            Host.OpenDocument(element, get, deconstruct);
-            PickFromModel(element);
+            var document = Host.OpenDocument(element, get, deconstruct);
+            Host.PickFromModel(element);
 
             IGH_Goo[][] outputs = Host.WaitForOutputs(deconstruct, 0, 1);
             Assert.Equal(new[] { "EL-W Wall" }, outputs[0].Select(g => g.ToString()));
             Assert.Contains(outputs[1], g => g.ToString().Contains("Cost") && g.ToString().Contains("125.5"));
-            AC_ConnectionManager.Instance.BreakConnection();
+            Host.CloseDocumentAndDisconnect(document);
         }
 
         /// <summary>Puts one wall into the application's model.</summary>
@@ -72,14 +69,6 @@ namespace ArchiCAD.Tests
             Guid guid = Guid.NewGuid();
             server.ChangeElement(guid, JObject.Parse(AC_Utility.Object.Serialize_Remoting(wall)));
             return guid;
-        }
-
-        /// <summary>What a user does on the canvas: the element parameter's first menu item takes one element from the model.</summary>
-        static void PickFromModel(IGH_Param param)
-        {
-            var menu = new ContextMenuStrip();
-            param.AppendMenuItems(menu);
-            menu.Items[0].PerformClick();
         }
     }
 }

@@ -36,8 +36,7 @@ namespace ArchiCAD.Tests
             // A lock notice (ElementLockChanged) locks the elements the definition made.
             server.Enqueue(new JObject { ["Type"] = 13, ["Lock"] = true });
             Assert.True(Host.WaitFor(() => { lock (server.Model) return (bool?)server.Model["locked"][Made().ToString()] == true; }));
-            Host.CloseDocument(document);
-            AC_ConnectionManager.Instance.BreakConnection();
+            Host.CloseDocumentAndDisconnect(document);
         }
     }
 }

@@ -45,8 +45,7 @@ namespace ArchiCAD.Tests
             Assert.Equal(Parameters(table), Parameters(Carried()));
             // Deleted, the settings stop validating their part on every later connection (which solves their document again).
             Host.OnUiThread(() => document.RemoveObject(settings, false));
-            Host.CloseDocument(document);
-            AC_ConnectionManager.Instance.BreakConnection();
+            Host.CloseDocumentAndDisconnect(document);
         }
     }
 }

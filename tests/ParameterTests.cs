@@ -12,24 +12,19 @@ namespace ArchiCAD.Tests
         [Fact]
         public async Task LayerPickedFromTheModelKeepsItsValueThroughWriteAndRead()
         {
-            Host.StartUiThread();
-            using (var server = StandIn.Start())
-            {
-                AC_ConnectionManager.Instance.Port = server.Port;
-                Assert.True(await AC_ConnectionManager.Instance.StartConnection());
-                var layer = Environment.Environment.Project.AttributeProvider.GetAttributes<Layer>().First();
+            using var server = await Host.Connect();
+            var layer = Environment.Environment.Project.AttributeProvider.GetAttributes<Layer>().First();
 
-                var param = new PersistentParameters.Attributes.Layer();
-                param.PersistentData.Append(new Ref<Layer>(layer));
-                var chunk = new GH_Chunk("Parameter");
-                Assert.True(param.Write(chunk));
+            var param = new PersistentParameters.Attributes.Layer();
+            param.PersistentData.Append(new Ref<Layer>(layer));
+            var chunk = new GH_Chunk("Parameter");
+            Assert.True(param.Write(chunk));
 
-                var read = new PersistentParameters.Attributes.Layer();
-                Assert.True(read.Read(chunk));
-                var value = read.PersistentData.AllData(true).Cast<Ref<Layer>>().Single().Value;
-                Assert.Equal((layer.Id, layer.Name), (value.Id, value.Get.Name));
-                AC_ConnectionManager.Instance.BreakConnection();
-            }
+            var read = new PersistentParameters.Attributes.Layer();
+            Assert.True(read.Read(chunk));
+            var value = read.PersistentData.AllData(true).Cast<Ref<Layer>>().Single().Value;
+            Assert.Equal((layer.Id, layer.Name), (value.Id, value.Get.Name));
+            AC_ConnectionManager.Instance.BreakConnection();
         }
     }
 }

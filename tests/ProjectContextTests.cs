@@ -28,8 +28,7 @@ namespace ArchiCAD.Tests
             AC_ConnectionManager.Instance.BreakConnection();
             using var other = await Host.Connect();
             Assert.Equal(new[] { "Selected stories are missing from the connected ARCHICAD project." }, stories.RuntimeMessages(GH_RuntimeMessageLevel.Error));
-            Host.CloseDocument(document);
-            AC_ConnectionManager.Instance.BreakConnection();
+            Host.CloseDocumentAndDisconnect(document);
         }
     }
 }

@@ -19,10 +19,8 @@ namespace ArchiCAD.Tests
             Assert.Equal(menu.IndexOf(menu["mnuHelp"]) - 1, menu.IndexOf(acMenu));
             Assert.NotNull(acMenu.DropDownItems["mnuACPalette"]);
 
-            using (var server = StandIn.Start())
+            using (var server = await Host.Connect())
             {
-                AC_ConnectionManager.Instance.Port = server.Port;
-                Assert.True(await AC_ConnectionManager.Instance.StartConnection());
                 Assert.True(AC_ConnectionManager.Instance.IsConnected);
                 AC_ConnectionManager.Instance.BreakConnection();
             }
