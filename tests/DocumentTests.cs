@@ -65,5 +65,21 @@ namespace ArchiCAD.Tests
             Assert.Equal(chosen, ((IGH_Component)read.Objects[1]).Params.Input.Select(p => p.Name));
             AC_ConnectionManager.Instance.BreakConnection();
         }
+
+        [Fact]
+        public void AFrameClassSavedBeforeItHasALibraryPartOpensAgainWithItsStateAndClassName()
+        {
+            var frame = new AC_CurtainWall_Frame_Settings();
+            new GH_Document().AddObject(frame, false);
+            ((Param_String)frame.Params.Input[0]).SetPersistentData(new GH_String("Mullion"));
+            var archive = new GH_Chunk("Object");
+            Assert.True(frame.Write(archive));
+
+            var read = new AC_CurtainWall_Frame_Settings();
+            Host.OnUiThread(() => Assert.True(read.Read(archive)));
+            new GH_Document().AddObject(read, false);
+            Assert.Equal(frame.Params.Input.Select(p => p.Name), read.Params.Input.Select(p => p.Name));
+            Assert.Equal("Mullion", ((Param_String)read.Params.Input[0]).PersistentData.AllData(true).OfType<GH_String>().Single().Value);
+        }
     }
 }

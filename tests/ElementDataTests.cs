@@ -35,6 +35,9 @@ namespace ArchiCAD.Tests
             Assert.Equal((new Point3d(0, 0, 0), new Point3d(5, 2, 0)), (read.Curve.PointAtStart, read.Curve.PointAtEnd));
             Assert.Equal((3.0, 0.25, 0.1, 1, 0, "W-1"), (settings.Height.Value, settings.Thickness.Value, settings.Offset.Value, settings.ReferenceLineLocation.Value, settings.WallType.Value, settings.Id));
             Assert.Equal((AC_Elem_Structure.AC_Basic, "Walls", "1. Ground"), (settings.StructureType.Value, settings.Layer.Get.Name, settings.HomeStory.Get.ToString()));
+            // The project's database outlives this test; the stories a connected project lists are its own.
+            GlobalDatabase.Get.RemoveObject(layer);
+            GlobalDatabase.Get.RemoveObject(story);
         }
     }
 }

@@ -123,8 +123,8 @@ namespace GH_IO.Serialization
 
 		private T Get<T>(string name, int index)
 		{
-			// A missing item reads as null, so reading a value type that was never written fails.
-			mItems.TryGetValue(Key(name, index), out object value);
+			// Reading an item that was never written fails the same way for every type.
+			if (!mItems.TryGetValue(Key(name, index), out object value)) throw new NullReferenceException("No item " + name + " in chunk " + Name);
 			return (T)value;
 		}
 
