@@ -69,6 +69,7 @@ namespace ArchiCAD.Tests
         [Fact]
         public void AFrameClassSavedBeforeItHasALibraryPartOpensAgainWithItsStateAndClassName()
         {
+            Host.StartUiThread();
             var frame = new AC_CurtainWall_Frame_Settings();
             new GH_Document().AddObject(frame, false);
             ((Param_String)frame.Params.Input[0]).SetPersistentData(new GH_String("Mullion"));
@@ -80,6 +81,17 @@ namespace ArchiCAD.Tests
             new GH_Document().AddObject(read, false);
             Assert.Equal(frame.Params.Input.Select(p => p.Name), read.Params.Input.Select(p => p.Name));
             Assert.Equal("Mullion", ((Param_String)read.Params.Input[0]).PersistentData.AllData(true).OfType<GH_String>().Single().Value);
+        }
+
+        [Fact]
+        public void ProfileSettingsSavedWithNoProfileOpensAgain()
+        {
+            Host.StartUiThread();
+            var settings = new AC_Profile_Settings();
+            var archive = new GH_Chunk("Object");
+            Assert.True(settings.Write(archive));
+
+            Host.OnUiThread(() => Assert.True(new AC_Profile_Settings().Read(archive)));
         }
     }
 }

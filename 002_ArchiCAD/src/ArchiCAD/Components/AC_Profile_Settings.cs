@@ -302,8 +302,8 @@ namespace ArchiCAD.Components
         /// </summary>
         private void ReadV3(GH_IReader reader)
         {
-            var data = reader.GetByteArray("Current_Profile");
             try {
+                var data = reader.GetByteArray("Current_Profile");
                 Profile = IO.FileSerializer.Deserialize<ParametricProfile>(data);
             }
             catch (Exception) {
