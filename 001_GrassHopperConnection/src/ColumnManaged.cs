@@ -245,8 +245,8 @@ namespace GrassHopperConnection {
 			get {
 				System.Drawing.Color	color;
 				// Any non-zero thickness, including a negative inward veneer, selects the veneer
-				// material. Only exactly 0.0 falls back to the building material.
-				if (this.mVeneerThickness.Value != 0.0) {
+				// material. Only exactly 0.0 or an unset thickness falls back to the building material.
+				if (this.mVeneerThickness.GetValueOrDefault() != 0.0) {
 					// The chosen material (veneer or building) must be set, or this read throws
 					// NullReferenceException.
 					color = this.mVeneerMaterial.Material.SurfaceColor;
@@ -264,7 +264,7 @@ namespace GrassHopperConnection {
 		public virtual System.Nullable<System.Drawing.Color> SpecularColor {
 			get {
 				System.Drawing.Color	color;
-				if (this.mVeneerThickness.Value != 0.0) {
+				if (this.mVeneerThickness.GetValueOrDefault() != 0.0) {
 					color = this.mVeneerMaterial.Material.SpecularColor;
 				} else {
 					color = this.mBuildingMaterial.Material.SpecularColor;
@@ -280,7 +280,7 @@ namespace GrassHopperConnection {
 		public virtual System.Nullable<System.Drawing.Color> EmissionColor {
 			get {
 				System.Drawing.Color	color;
-				if (this.mVeneerThickness.Value != 0.0) {
+				if (this.mVeneerThickness.GetValueOrDefault() != 0.0) {
 					color = this.mVeneerMaterial.Material.EmissionColor;
 				} else {
 					color = this.mBuildingMaterial.Material.EmissionColor;
@@ -297,7 +297,7 @@ namespace GrassHopperConnection {
 		public virtual short Shine {
 			get {
 				short	shine;
-				if (this.mVeneerThickness.Value != 0.0) {
+				if (this.mVeneerThickness.GetValueOrDefault() != 0.0) {
 					shine = this.mVeneerMaterial.Material.Shine;
 				} else {
 					shine = this.mBuildingMaterial.Material.Shine;
@@ -313,7 +313,7 @@ namespace GrassHopperConnection {
 		public virtual short Transparency {
 			get {
 				short	transparency;
-				if (this.mVeneerThickness.Value != 0.0) {
+				if (this.mVeneerThickness.GetValueOrDefault() != 0.0) {
 					transparency = this.mVeneerMaterial.Material.Transparency;
 				} else {
 					transparency = this.mBuildingMaterial.Material.Transparency;
