@@ -12,11 +12,12 @@ namespace GrassHopperConnection
         public HatchManaged(string componentGuid, string ACElementGuid, int index) : base(componentGuid, ACElementGuid, index) { }
 
 		/// <summary>
-		/// Determination is not copied, so the copy starts with it null.
+		/// Determination is copied along with the other settings.
 		/// </summary>
 		public HatchManaged(HatchManaged other) : base(other)
 		{
 			this.mFillType = other.mFillType;
+			this.mDetermination = other.mDetermination;
 			this.mShowOutline = other.mShowOutline;
 			this.mShowAreaText = other.mShowAreaText;
 
