@@ -154,6 +154,7 @@ namespace GrassHopperConnection {
 
             mStartPoint = new PointManaged(other.mStartPoint);
             mEndPoint = new PointManaged(other.mEndPoint);
+            mMidPoint = other.mMidPoint != null ? new PointManaged(other.mMidPoint) : null;
         }
 
         public WallManaged()
