@@ -74,7 +74,7 @@ namespace ArchiCAD
 
             public void SignalTask(bool result)
             {
-                mTaskSource.SetResult(result);
+                mTaskSource.TrySetResult(result);
             }
         }
 
@@ -146,11 +146,17 @@ namespace ArchiCAD
 
         private System.Collections.Generic.IEnumerable<AC_CommandElement> ExtractCache()
         {
-            var cacheContent = mCache.Values.AsEnumerable();
+            var cacheContent = new System.Collections.Generic.List<AC_CommandElement>();
 
-            // Values is a snapshot, so the returned elements survive the Clear; a request arriving
-            // between the two calls is lost without its task completing.
-            mCache.Clear();
+            // Each entry is removed on its own, so a request arriving meanwhile either joins this
+            // batch or stays cached for the next one.
+            foreach (var key in mCache.Keys)
+            {
+                if (mCache.TryRemove(key, out var removed))
+                {
+                    cacheContent.Add(removed);
+                }
+            }
 
             return cacheContent;
         }
@@ -174,8 +180,12 @@ namespace ArchiCAD
             var element = new AC_CommandElement(guid, elements);
 
             // A newer request from the same component replaces the pending one; the replaced
-            // element's task is never signalled.
-            mCache.AddOrUpdate(guid, element, (g, e) => element);
+            // element's task is signalled with the outcome of the newer one.
+            mCache.AddOrUpdate(guid, element, (g, e) =>
+            {
+                element.Task.ContinueWith(t => e.SignalTask(t.Result));
+                return element;
+            });
             ResetTimer();
 
             return element.Task;
