@@ -13,7 +13,7 @@ namespace ArchiCAD
 	/// Base for components that talk to the connection manager; every instance subscribes to its
 	/// connection and suspension events and reports their state as runtime messages.
 	/// </summary>
-	public abstract class AC_Component : GH_Component, IAC_Component, IAC_Connection
+	public abstract partial class AC_Component : GH_Component, IAC_Component, IAC_Connection
 	{
 		public bool IsConnectionEnabled
 		{
