@@ -44,13 +44,35 @@ namespace ArchiCAD
 			base(name, nickname, description, category, subCategory)
 		{
 			mVersion = new GH_Version(1, 0, 0);
-
-			CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
 		}
 
 		~AC_Deconstruct_SettingsComponent()
 		{
 			CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+		}
+
+		public override void AddedToDocument(GH_Document document)
+		{
+			base.AddedToDocument(document);
+
+			CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+			CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
+		}
+
+		public override void RemovedFromDocument(GH_Document document)
+		{
+			CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+
+			base.RemovedFromDocument(document);
+		}
+
+		public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+		{
+			base.DocumentContextChanged(document, context);
+
+			if (context == GH_DocumentContext.Close) {
+				CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+			}
 		}
 
 		protected override void AfterSolveInstance()
@@ -121,13 +143,35 @@ namespace ArchiCAD
 			base(name, nickname, description, category, subCategory)
 		{
 			mVersion = new GH_Version(1, 0, 0);
-
-			CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
 		}
 
 		~AC_SettingsComponent()
 		{
 			CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+		}
+
+		public override void AddedToDocument(GH_Document document)
+		{
+			base.AddedToDocument(document);
+
+			CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+			CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
+		}
+
+		public override void RemovedFromDocument(GH_Document document)
+		{
+			CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+
+			base.RemovedFromDocument(document);
+		}
+
+		public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+		{
+			base.DocumentContextChanged(document, context);
+
+			if (context == GH_DocumentContext.Close) {
+				CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+			}
 		}
 
 		protected override void AfterSolveInstance()
