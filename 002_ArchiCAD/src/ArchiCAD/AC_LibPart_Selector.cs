@@ -285,7 +285,7 @@ namespace ArchiCAD
             var pathSeparators = path.Split(new char[] { '\\' });
             if (pathSeparators.Length > 1)
             {
-                String newPath = path.Replace(pathSeparators[0] + "\\", String.Empty);
+                String newPath = path.Substring(pathSeparators[0].Length + 1);
                 if (!parent.Nodes.ContainsKey(pathSeparators[0]))
                 {
                     var childFolder = new TreeNode
@@ -352,12 +352,16 @@ namespace ArchiCAD
                 if (mSelected.Parameters.Count == 0)
                 {
                     ParametersView_HideParams(true);
-                    var parameters = await AC_LibPartManager.Instance.GetLibPartParamsAsync(mSelected, mCancellationToken.Token);
+                    var libPart = mSelected;
+                    var parameters = await AC_LibPartManager.Instance.GetLibPartParamsAsync(libPart, mCancellationToken.Token);
                     // A null result leaves the parameter view hidden with the progress bar still
                     // showing.
                     if (parameters == null)
                         return;
-                    mSelected.Parameters.AddRange(parameters);
+                    if (libPart.Parameters.Count == 0)
+                        libPart.Parameters.AddRange(parameters);
+                    if (!ReferenceEquals(libPart, mSelected))
+                        return;
                     PopulateParameterView();
                 }
                 else
@@ -776,6 +780,7 @@ namespace ArchiCAD
             // Cancels loads still pending, so their handlers get no result and do not touch the
             // closed form.
             mCancellationToken.Cancel();
+            AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChanged;
         }
 
         #region Windows Form Designer generated code
