@@ -110,6 +110,7 @@ namespace ArchiCAD
                 // The cast throws when the result is not a navigator item list, and AddRange
                 // throws on null; either way the cache is cleared and an empty list is returned,
                 // never null.
+                mNavigatorItemCache.Clear();
                 mNavigatorItemCache.AddRange((List<AC_NavigatorItem>)acResult);
             } catch (Exception)
             {
