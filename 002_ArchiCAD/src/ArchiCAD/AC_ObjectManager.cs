@@ -164,11 +164,14 @@ namespace ArchiCAD
 		}
 
 		/// <summary>
-		/// Runs on a timer thread every refresh interval. It polls the canvas selection instead of
-		/// using an event, and it pushes to the model only when the selection set changed.
+		/// Triggered by a timer every refresh interval; the work is passed through AC_Utility.Invoke.
+		/// It polls the canvas selection instead of using an event, and it pushes to the model only
+		/// when the selection set changed.
 		/// </summary>
 		private void OnUpdateSelection (object sender, ElapsedEventArgs args) 
 		{
+			AC_Utility.Invoke (new Action (() =>
+			{
 			if (!AC_DocumentManager.IsCanvasDocument (mActiveDoc))
 				return;
 
@@ -191,6 +194,7 @@ namespace ArchiCAD
 				// reach this timer handler.
 				SelectElementsAsync (acData);
 			}
+			}));
 		}
         #endregion
 
@@ -321,7 +325,13 @@ namespace ArchiCAD
 				acData.Add (acElem);
 			}
 
-			await Commands.AC_CommandProcessor.Instance.ExecuteCommand(new AC_SelectElements (acData));
+			try
+			{
+				await Commands.AC_CommandProcessor.Instance.ExecuteCommand(new AC_SelectElements (acData));
+			}
+			catch (Exception)
+			{
+			}
 		}
 
 		/// <summary>
