@@ -76,12 +76,19 @@ namespace ArchiCAD
 			#region Document
 			public override void AddedToDocument(GH_Document document)
 			{
+				AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+				AC_ConnectionManager.Instance.ConnectionChangedEvent += new AC_ConnectionManager.AC_ConnectionChangedDelegate(OnConnectionChanged);
 				if(Attributes != null && Attributes.IsTopLevel)
 				{
 					mIsConnected = AC_ConnectionManager.Instance.IsConnected;					
 					mConnectionError = AC_ConnectionManager.Instance.ConnectionError;
 					mHasACModalWindow = AC_ConnectionManager.Instance.HasACModalWindow;
 				}				
+			}
+			public override void RemovedFromDocument(GH_Document document)
+			{
+				AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+				base.RemovedFromDocument(document);
 			}
 			#endregion
 		}
