@@ -48,7 +48,10 @@ namespace ArchiCAD
         {
             // The cache is updated before handlers run, so a handler that calls GetStoryItemsAsync
             // sees the new story. The item is appended without an Id check.
-            mStoryCache.Add(storyItem);
+            // An empty cache is left empty so the next GetStoryItemsAsync call loads every story.
+            if (mStoryCache.Count > 0) {
+                mStoryCache.Add(storyItem);
+            }
 
             if (StoryItemCreated != null) {
                 StoryItemCreated(this, new AC_StoryItemEventArgs(storyItem));
@@ -59,8 +62,10 @@ namespace ArchiCAD
         {
             // Drops every entry with this Id before adding, so the story is left with a single
             // entry.
-            mStoryCache.RemoveAll(story => story.Id == storyItem.Id);
-            mStoryCache.Add(storyItem);
+            if (mStoryCache.Count > 0) {
+                mStoryCache.RemoveAll(story => story.Id == storyItem.Id);
+                mStoryCache.Add(storyItem);
+            }
 
             if (StoryItemChanged != null) {
                 StoryItemChanged(this, new AC_StoryItemEventArgs(storyItem));
@@ -105,7 +110,9 @@ namespace ArchiCAD
                     // A null response casts to null and AddRange then throws, so it ends in the
                     // catch and returns null.
                     var storyItemArray = ( List<AC_StoryItem> )storyItemResponse;
-                    mStoryCache.AddRange(storyItemArray);
+                    if (mStoryCache.Count < 1) {
+                        mStoryCache.AddRange(storyItemArray);
+                    }
                 }
                 catch ( Exception ) {
                     // let's do a full rebase, if we have any error.
