@@ -879,11 +879,12 @@ namespace ArchiCAD
                         return false;
                     case "integer":
                     case "number":
-                        // Integers are parsed as Int32 and reals as Single, using the current
-                        // culture; unknown element names throw ArgumentException.
+                        // Integers are parsed as Int32 using the current culture and reals as
+                        // Single using the invariant culture; unknown element names throw
+                        // ArgumentException.
                         return Int32.Parse(value.Value);
                     case "real":
-                        return Single.Parse(value.Value);
+                        return Single.Parse(value.Value, System.Globalization.CultureInfo.InvariantCulture);
                     case "string":
                         return value.Value;
                     case "date":
