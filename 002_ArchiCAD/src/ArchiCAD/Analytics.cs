@@ -153,9 +153,13 @@ namespace ArchiCAD
 
             Uri collectUri = new Uri("https://ssl.google-analytics.com/collect");
             // A new HttpClient is created and disposed for each event.
-            using ( HttpClient httpClient = GetHttpClient() )
-            using ( ByteArrayContent content = GetEncodedContent(nameValueCollection) ) {
-                await httpClient.PostAsync(collectUri, content);
+            try {
+                using ( HttpClient httpClient = GetHttpClient() )
+                using ( ByteArrayContent content = GetEncodedContent(nameValueCollection) ) {
+                    await httpClient.PostAsync(collectUri, content);
+                }
+            }
+            catch ( Exception ) {
             }
         }
 
@@ -177,7 +181,8 @@ namespace ArchiCAD
             for (int i = 0; i < nameValueCollection.Count; i++)
             {
                 string text2 = text;
-                text = text2 + nameValueCollection.Keys[i] + "=" + ((nameValueCollection.Get(i).Length > 65519) ? nameValueCollection.Get(i).Substring(0, 65519) : nameValueCollection.Get(i)) + "&";
+                string value = nameValueCollection.Get(i) ?? string.Empty;
+                text = text2 + nameValueCollection.Keys[i] + "=" + ((value.Length > 65519) ? value.Substring(0, 65519) : value) + "&";
             }
 
             return text;
