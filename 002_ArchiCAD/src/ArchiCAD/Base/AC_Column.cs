@@ -67,9 +67,10 @@ namespace ArchiCAD.Base
                 try
                 {
                     height = Math.Sin(SlantAngle.Value);
-                    // Height is added to the converted center point without unit conversion,
-                    // unlike width and depth in Settings.
-                    endPoint = CenterPoint.Value + new Point3d(0, 0, Height.Value);
+                    // Height is converted to Grasshopper units before it is added to the
+                    // converted center point, like width and depth in Settings.
+                    double ghHeight = (double)AC_Utility.Geometry.ConvertToGh(Height.Value);
+                    endPoint = CenterPoint.Value + new Point3d(0, 0, ghHeight);
                     // A sine of at least 0.99999 means the column is vertical, so the top stays
                     // straight above the center point.
                     if (Math.Abs(height) < 0.99999)
@@ -79,7 +80,7 @@ namespace ArchiCAD.Base
                             // Horizontal offset of the top from the base is cot(slant) * height.
                             // Example: slant PI/4, height 3 gives offset 3; slant PI/2 gives no
                             // offset.
-                            double distance = ((Math.Cos(SlantAngle.Value) * Height.Value) / height);
+                            double distance = ((Math.Cos(SlantAngle.Value) * ghHeight) / height);
                             // Adds PI/2 because the stored direction angle is measured a quarter
                             // turn back from the horizontal heading; the constructor subtracts the
                             // same PI/2.
