@@ -181,9 +181,9 @@ namespace ArchiCAD.Base
             {
                 if (value != null)
                 {
-                    // Offset is stored as given, while Thickness goes through ConvertToAc. Keep
-                    // this asymmetry consistent with the getter's conversions.
-                    mOffset = value.Offset;
+                    // Offset and Thickness both go through ConvertToAc. Keep this consistent
+                    // with the getter's conversions.
+                    mOffset = AC_Utility.Geometry.ConvertToAc(value.Offset);
                     mScheme = (AC_CurtainWall_Scheme)value.Scheme;
                     mThickness = AC_Utility.Geometry.ConvertToAc(value.Thickness);
                     Layer = value.Layer;
