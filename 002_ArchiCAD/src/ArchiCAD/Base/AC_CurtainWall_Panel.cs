@@ -19,6 +19,9 @@ namespace ArchiCAD.Base
 
         public AC_CurtainWall_Panel(AC_CurtainWall_Panel other) : base(other)
         {
+            Thickness = other.Thickness;
+            Name = other.Name;
+            PanelType = other.PanelType;
         }
 
         public AC_CurtainWall_Panel(SerializationInfo info, StreamingContext context) : base(info, context)
