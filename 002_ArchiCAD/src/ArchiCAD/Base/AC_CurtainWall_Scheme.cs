@@ -20,6 +20,17 @@ namespace ArchiCAD.Base
 
         public AC_CurtainWall_Scheme(AC_CurtainWall_Scheme other) : base(other)
         {
+            VerticalPattern.AddRange(other.VerticalPattern);
+            HorizontalPattern.AddRange(other.HorizontalPattern);
+            CrossingPattern.AddRange(other.CrossingPattern);
+            FrameClasses.AddRange(other.FrameClasses);
+            PanelClasses.AddRange(other.PanelClasses);
+            BoundaryFrame = other.BoundaryFrame;
+            CornerFrame = other.CornerFrame;
+            CrossingFrames.AddRange(other.CrossingFrames);
+            VerticalFrames.AddRange(other.VerticalFrames);
+            HorizontalFrames.AddRange(other.HorizontalFrames);
+            Panels.AddRange(other.Panels);
         }
 
         public AC_CurtainWall_Scheme(SerializationInfo info, StreamingContext context) : base(info, context)
