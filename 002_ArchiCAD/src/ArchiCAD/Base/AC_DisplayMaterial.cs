@@ -55,9 +55,9 @@ namespace ArchiCAD.Base
     /// <param name="diffuse">Diffuse color of the display material.</param>
     public AC_DisplayMaterial(System.Drawing.Color diffuse)
     {
-      // Every colour-only material shares the index -1, so any two of them compare equal whatever
-      // their colours are.
-      mIndex = -1;
+      // Colour-only materials take their index from the ARGB value, so materials with different
+      // colours compare unequal.
+      mIndex = diffuse.ToArgb();
       mMaterial = new DisplayMaterial(diffuse);
     }
 
