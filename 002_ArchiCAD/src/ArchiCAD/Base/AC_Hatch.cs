@@ -153,13 +153,13 @@ namespace ArchiCAD.Base
             }
         }
         /// <summary>
-        /// Brep faces are merged into one mesh with a single material. There is no try block here,
-        /// so a null from GenerateBrepPreview makes the foreach throw.
+        /// Brep faces are merged into one mesh with a single material. There is no try block here;
+        /// a null from GenerateBrepPreview is treated as no faces.
         /// </summary>
         public override IEnumerable<MeshPreview> GenerateMeshPreview()
         {
             var mesh = new Mesh();
-            foreach (var t in GenerateBrepPreview())
+            foreach (var t in GenerateBrepPreview() ?? Enumerable.Empty<Brep>())
                 mesh.Append(AC_Utility.Geometry.CreateMesh(t));
             return new List<MeshPreview> { new MeshPreview(mesh, new AC_DisplayMaterial(AC_Utility.Material)) };
         }
