@@ -64,7 +64,12 @@ namespace ArchiCAD.Base
                     Layer = Layer,
                     Id = Id,
                     Rotation = GetRotationAngleInRadians(),
-                    Mirrored = IsMirrored()
+                    Mirrored = IsMirrored(),
+                    SkipNestedModules = SkipNestedModules,
+                    AdjustLevelDiffs = AdjustLevelDiffs,
+                    RotateFixedAngles = RotateFixedAngles,
+                    RelinkToWallOpenings = RelinkToWallOpenings,
+                    IgnoreTopFloorLinks = IgnoreTopFloorLinks
                 };
             }
             set
