@@ -131,9 +131,10 @@ namespace ArchiCAD.Base
     {
       get
       {
-        // This reads the raw description rather than NameDescription, so a null description
-        // throws. For example, "Frame Width" gives "FW", and "Depth" gives "Dh".
-        string[] words = mNameDescription.Split(' ');
+        // This reads NameDescription, so a missing description falls back to the name.
+        // For example, "Frame Width" gives "FW", and "Depth" gives "Dh".
+        string description = NameDescription;
+        string[] words = description.Split(' ');
         if (words.Length > 1)
         {
           StringBuilder nickname = new StringBuilder();
@@ -145,9 +146,9 @@ namespace ArchiCAD.Base
           }
           return nickname.ToString();
         }
-        if (mNameDescription.Length < 2)
-          return mNameDescription;
-        return mNameDescription.First().ToString() + mNameDescription.Last().ToString();
+        if (description.Length < 2)
+          return description;
+        return description.First().ToString() + description.Last().ToString();
       }
     }
     
