@@ -234,10 +234,9 @@ namespace ArchiCAD.Base
     /// <returns>A hash code for this instance, suitable for use in hashing algorithms and data structures like a hash table.</returns>
     public override int GetHashCode()
     {
-      // The hash uses Index and TypeId. Two parts that are equal only by OwnId but differ in Index
-      // can therefore hash differently.
-      int num = 23 * mIndex.GetHashCode();
-      return 17 * mTypeId.GetHashCode() + num;
+      // Equality may hold by OwnId or by Name plus Index, so no single field is shared by all
+      // equal parts. The hash is therefore constant to stay consistent with Equals.
+      return 17;
     }
 
     /// <summary>
