@@ -111,6 +111,11 @@ namespace ArchiCAD.Base
         /// <param name="other"><see cref="AC_Polyline"/> to be copied.</param>
         public AC_Polyline(AC_Polyline other) : base(other)
         {
+            this.Polyline = other.Polyline;
+            this.Viewpoint = other.Viewpoint;
+            this.PenId = other.PenId;
+            this.LineType = other.LineType;
+            this.LineCategory = other.LineCategory;
         }
 
         /// <summary>
