@@ -366,7 +366,7 @@ namespace ArchiCAD.Base
                     // The knot array here holds order + points − 2 knots. The incoming list holds
                     // two more, so its first and last entries are dropped, e.g. 6 received knots
                     // fill Knots[0..3].
-                    var curve = new NurbsCurve(mDegree, false, mOrder, mPoints.Count);
+                    var curve = new NurbsCurve(3, false, mOrder, mPoints.Count);
                     for (var i = 0; i < mPoints.Count; i++)
                     {
                         curve.Points.SetPoint(i, AC_Utility.Geometry.ConvertToGh(mPoints[i]));
