@@ -165,7 +165,7 @@ namespace ArchiCAD.Base
             if (model == null) return null;
 
             // The NURBS curve is created non-rational, so control point weights are not set.
-            NurbsCurve spline = new NurbsCurve(model.Degree, false, model.Order, model.Points.Count);
+            NurbsCurve spline = new NurbsCurve(3, false, model.Order, model.Points.Count);
 
             for (int i = 0; i < model.Points.Count; i++)
                 spline.Points.SetPoint(i, Converter.ToGHPoint(model.Points[i]));
