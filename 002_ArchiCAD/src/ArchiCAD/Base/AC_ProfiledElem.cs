@@ -48,6 +48,8 @@ namespace ArchiCAD.Base
         /// <param name="other"><see cref="AC_ProfiledElem"/> to be copied.</param>
         protected AC_ProfiledElem(AC_ProfiledElem other) : base(other)
         {
+            this.ProfileId = other.ProfileId;
+            this.ProfileModifiers = other.ProfileModifiers == null ? null : new List<ProfileParameter>(other.ProfileModifiers);
         }
 
         /// <summary>
