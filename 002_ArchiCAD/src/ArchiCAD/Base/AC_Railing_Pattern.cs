@@ -67,6 +67,7 @@ namespace ArchiCAD.Base
                     mInnerPost = value.InnerPost;
                     mPanel = value.Panel;
                     mFavorite = value.Favorite;
+                    mPropertySettings = value.PropertySettingsManager?.PropertySettings;
                 }
             }
         }
