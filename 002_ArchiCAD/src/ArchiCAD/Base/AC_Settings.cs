@@ -73,10 +73,11 @@ namespace ArchiCAD.Base
         {
             get
             {
-                // This appends the manager's messages on every read, so repeated reads add the
-                // same entries again; it also requires the manager to be non-null.
-                mRunTimeMessages.AddRange(mPropertySettingsManager.RunTimeMessages);
-                return mRunTimeMessages;
+                // Returns a combined list of these messages and the manager's messages; it also
+                // requires the manager to be non-null.
+                var messages = new List<AC_RuntimeMessage>(mRunTimeMessages);
+                messages.AddRange(mPropertySettingsManager.RunTimeMessages);
+                return messages;
             }
         }
         #endregion
