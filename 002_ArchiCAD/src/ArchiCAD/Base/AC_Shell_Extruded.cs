@@ -79,10 +79,11 @@ namespace ArchiCAD.Base
                     var basePlane = AC_Utility.Geometry.ConvertToGh(BasePlane);
                     var dir = Metrics.Converter.ToGH(ShapeDirection);
                     basePlane.Transform(Transform.Rotation(
-                        basePlane.XAxis, new Vector3d(dir.X, dir.Y, 0), basePlane.Origin));
+                        basePlane.XAxis, basePlane.XAxis * dir.X + basePlane.YAxis * dir.Y, basePlane.Origin));
                     // Throws if ExtrusionVector is null; the catch below turns that into a null
                     // curve.
-                    basePlane.Transform(Transform.Rotation(basePlane.ZAxis, -ExtrusionVector.Value, basePlane.Origin));
+                    var ext = -ExtrusionVector.Value;
+                    basePlane.Transform(Transform.Rotation(basePlane.ZAxis, basePlane.XAxis * ext.X + basePlane.YAxis * ext.Y + basePlane.ZAxis * ext.Z, basePlane.Origin));
                     // ContourCurve is transformed in place, so this relies on it returning a new
                     // curve each time.
                     var result = Polyline.ContourCurve;
