@@ -193,6 +193,11 @@ namespace ArchiCAD.Base
         /// <param name="other">аналог</param>
         public AC_Shell_Ruled(AC_Shell_Ruled other) : base(other)
         {
+            BegPlane = other.BegPlane;
+            BegPolyline = other.BegPolyline;
+            EndPlane = other.EndPlane;
+            EndPolyline = other.EndPolyline;
+            IsSmoothMethod = other.IsSmoothMethod;
         }
 
         /// <summary>
