@@ -146,6 +146,13 @@ namespace ArchiCAD.Base
         /// <param name="other">аналог</param>
         public AC_Slab(AC_Slab other) : base(other)
         {
+            Polyline = AC_Utility.Object.Clone(other.Polyline);
+            Thickness = other.Thickness;
+            EdgeAngle = other.EdgeAngle;
+            ReferencePlane = other.ReferencePlane;
+            StructureType = other.StructureType;
+            BuildingMaterial = other.BuildingMaterial;
+            Composite = other.Composite;
         }
 
         /// <summary>
