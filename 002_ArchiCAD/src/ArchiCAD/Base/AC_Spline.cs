@@ -144,6 +144,13 @@ namespace ArchiCAD.Base
         /// <param name="other">аналог</param>
         public AC_Spline(AC_Spline other) : base(other)
         {
+            IsClosed = other.IsClosed;
+            IsBezier = other.IsBezier;
+            LineCategory = other.LineCategory;
+            LineType = other.LineType;
+            Viewpoint = other.Viewpoint;
+            PenId = other.PenId;
+            SplineCurve = other.SplineCurve;
         }
 
         /// <summary>
