@@ -168,8 +168,7 @@ namespace ArchiCAD.Base
                 return false;
             }
 
-            // Equality uses type and Guid, while the hash uses index and type, so two equal
-            // attributes with different indices hash differently.
+            // Equality uses type and Guid, the same fields the hash uses.
             return ReferenceEquals(this, other) || (mType == other.mType && mGuid == other.mGuid);
         }
 
@@ -180,9 +179,8 @@ namespace ArchiCAD.Base
 
         public override int GetHashCode()
         {
-            // Multiplying by the prime 397 before the XOR spreads the index; for example, index 2
-            // gives 794 ^ type hash.
-            int hash = mIndex*397 ^ mType.GetHashCode();
+            // Multiplying by the prime 397 before the XOR spreads the Guid hash.
+            int hash = mGuid.GetHashCode()*397 ^ mType.GetHashCode();
             return hash;
         }
 
