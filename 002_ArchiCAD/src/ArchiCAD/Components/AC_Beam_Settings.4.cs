@@ -200,8 +200,8 @@ namespace ArchiCAD.Components {
 
                 ToolStripMenuItem end = Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomEndCut);
 
-                Menu_AppendItem(end.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomVerticalCut, null, ImageResources.Settings_Beam_ContextMenu_EndCut_Vertical, true, true);
-                Menu_AppendItem(end.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomHorizontalCut, (_, __) => NotifyStateChange(typeof(AC_Beam_Settings.SC_Circular_TopVerticalCut_BottomVerticalCut), Resources.Resources.AC_Beam_Settings_Comp_BottomEndCut), ImageResources.Settings_Beam_ContextMenu_EndCut_Horizontal, true, false);
+                Menu_AppendItem(end.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomVerticalCut, (_, __) => NotifyStateChange(typeof(AC_Beam_Settings.SC_Circular_TopVerticalCut_BottomVerticalCut), Resources.Resources.AC_Beam_Settings_Comp_BottomEndCut), ImageResources.Settings_Beam_ContextMenu_EndCut_Vertical, true, false);
+                Menu_AppendItem(end.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomHorizontalCut, null, ImageResources.Settings_Beam_ContextMenu_EndCut_Horizontal, true, true);
                 Menu_AppendItem(end.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_BottomCustomCut, (_, __) => NotifyStateChange(typeof(AC_Beam_Settings.SC_Circular_TopVerticalCut_BottomCustomCut), Resources.Resources.AC_Beam_Settings_Comp_BottomEndCut), ImageResources.Settings_Beam_ContextMenu_EndCut_Custom, true, false);
             }
         }
