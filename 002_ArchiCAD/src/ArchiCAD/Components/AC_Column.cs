@@ -189,8 +189,8 @@ namespace ArchiCAD.Components
         /// </summary>
         public override bool Read(GH_IReader reader)
         {
-            // Read reports failure when this component's version entry is missing, and the base
-            // data is then not read.
+            // A missing version entry from older files is tolerated, and the base data is still
+            // read.
             try
             {
                 // Get values written in previous version
@@ -199,7 +199,7 @@ namespace ArchiCAD.Components
             catch (NullReferenceException)
             {
                 // This is to allow backwards compatibility
-                return false;
+                return base.Read(reader);
             }
             return base.Read(reader);
         }
