@@ -250,9 +250,9 @@ namespace ArchiCAD.Components
                 /// </summary>
                 public static ISC_Parameter SlantAngle => CreateParameter(new Param_Number
                 {
-                    Name = Resources.AC_Column_Settings_Comp_IParam_Rotation_Name,
-                    NickName = Resources.AC_Column_Settings_Comp_IParam_Rotation_NickName,
-                    Description = Resources.AC_Column_Settings_Comp_IParam_Rotation_Description,
+                    Name = "Slant Angle",
+                    NickName = "SlantA",
+                    Description = "Slant angle of the column",
                     Optional = true
                 }, (sObj, value) => { sObj.Value.SlantAngle = value.Value; });
 
@@ -261,9 +261,9 @@ namespace ArchiCAD.Components
                 /// </summary>
                 public static ISC_Parameter SlantDirectionAngle => CreateParameter(new Param_Number
                 {
-                    Name = Resources.AC_Column_Settings_Comp_IParam_Rotation_Name,
-                    NickName = Resources.AC_Column_Settings_Comp_IParam_Rotation_NickName,
-                    Description = Resources.AC_Column_Settings_Comp_IParam_Rotation_Description,
+                    Name = "Slant Direction Angle",
+                    NickName = "SlantDir",
+                    Description = "Slant direction angle of the column",
                     Optional = true
                 }, (sObj, value) => { sObj.Value.SlantDirectionAngle = value.Value; });
 
