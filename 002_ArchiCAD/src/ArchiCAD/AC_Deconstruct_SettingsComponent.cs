@@ -498,7 +498,7 @@ namespace ArchiCAD
 			OnDisplayExpired(true);
 		}
 
-		public sealed override void RemovedFromDocument(GH_Document document)
+		public override void RemovedFromDocument(GH_Document document)
 		{
 			base.RemovedFromDocument(document);
 

@@ -40,8 +40,8 @@ namespace ArchiCAD.Components
                   Resources.AC_CurtainWall_Frame_Settings_Comp_Description,
                   Resources.AC_ARCHICAD, Resources.AC_Settings, typeof(AC_CurtainWall_GDLNormal))
         {
-            // The managers are singletons, so they keep a reference to this component until the
-            // finalizer below removes both handlers.
+            // The managers are singletons, so they keep a reference to this component until
+            // RemovedFromDocument removes both handlers.
             AC_LibPartManager.Instance.LibPartsChanged += OnLibPartsChangedEvent;
             AC_ConnectionManager.Instance.ConnectionChangedEvent += ValidateOnConnectionChanged;
         }
@@ -186,8 +186,19 @@ namespace ArchiCAD.Components
         public override async void AddedToDocument(GH_Document document)
         {
             base.AddedToDocument(document);
+            AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChangedEvent;
+            AC_LibPartManager.Instance.LibPartsChanged += OnLibPartsChangedEvent;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent += ValidateOnConnectionChanged;
             if (IsConnectionEnabled)
                 await ValidateLibPart();
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChangedEvent;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
+            base.RemovedFromDocument(document);
         }
 
         /// <summary>
