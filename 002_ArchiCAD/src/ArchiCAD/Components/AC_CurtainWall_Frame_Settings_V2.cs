@@ -51,8 +51,8 @@ namespace ArchiCAD.Components
         {
             // The version 2.0.0 is stored with every Write.
             mVersion = new GH_Version(2, 0, 0);
-            // Subscribes to the shared library and connection managers. The finalizer removes both
-            // handlers again.
+            // Subscribes to the shared library and connection managers. Both handlers are removed
+            // when the component leaves its document or the document closes.
             AC_LibPartManager.Instance.LibPartsChanged += OnLibPartsChangedEvent;
             AC_ConnectionManager.Instance.ConnectionChangedEvent += ValidateOnConnectionChanged;
         }
@@ -160,10 +160,32 @@ namespace ArchiCAD.Components
         public override async void AddedToDocument(GH_Document document)
         {
             base.AddedToDocument(document);
+            UnsubscribeManagers();
+            AC_LibPartManager.Instance.LibPartsChanged += OnLibPartsChangedEvent;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent += ValidateOnConnectionChanged;
             // Validation on insertion runs only when a connection is enabled, since checking the
             // part needs the library manager.
             if (IsConnectionEnabled)
                 await ValidateLibPart();
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            UnsubscribeManagers();
+            base.RemovedFromDocument(document);
+        }
+
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            base.DocumentContextChanged(document, context);
+            if (context == GH_DocumentContext.Close)
+                UnsubscribeManagers();
+        }
+
+        private void UnsubscribeManagers()
+        {
+            AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChangedEvent;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
         }
 
         public override async void CollectData()
@@ -177,12 +199,13 @@ namespace ArchiCAD.Components
                 // With no library part yet, this branch loads the default part, stores it on the
                 // active state and re-solves through AC_Utility.Invoke. It does not call
                 // base.CollectData in this pass. The second pass sees a non-null LibPart and
-                // collects normally.
+                // collects normally. If no default part is found, no re-solve is triggered.
                 this.Phase = GH_SolutionPhase.Collecting;
                 AC_SubComponent_GDL activeState = (AC_SubComponent_GDL)StateManager.ActiveState;
                 AC_LibPart defaultLibPart = await AC_LibPartManager.Instance.GetDefaultLibPartAsync(AC_Elem_Type.CurtainWall_Frame);
                 activeState.LibPart = defaultLibPart;
-                AC_Utility.Invoke(new Action(() => this.ExpireSolution(true)));
+                if (defaultLibPart != null)
+                    AC_Utility.Invoke(new Action(() => this.ExpireSolution(true)));
             }
             else
                 base.CollectData();
