@@ -319,8 +319,10 @@ namespace ArchiCAD.Components {
 		public override bool Read (GH_IReader reader) {
 			try {
 				BinaryFormatter binaryFormatter = new BinaryFormatter (new SurrogateSelector (), new StreamingContext (StreamingContextStates.File));
-				using (MemoryStream memoryStream = new MemoryStream (reader.GetByteArray ("AC_GDL_LibPart"))) {
-					mLibPart = (AC_LibPart) binaryFormatter.Deserialize (memoryStream);
+				if (reader.ItemExists ("AC_GDL_LibPart")) {
+					using (MemoryStream memoryStream = new MemoryStream (reader.GetByteArray ("AC_GDL_LibPart"))) {
+						mLibPart = (AC_LibPart) binaryFormatter.Deserialize (memoryStream);
+					}
 				}
 
 				int paramMapCount = reader.GetInt32 ("AC_GDL_ParamMapCount");
