@@ -85,6 +85,27 @@ namespace ArchiCAD.Components
     {
     }
 
+    public override void AddedToDocument(GH_Document document)
+    {
+      base.AddedToDocument(document);
+      ParameterRegistry.Subscribe();
+    }
+
+    public override void RemovedFromDocument(GH_Document document)
+    {
+      ParameterRegistry.Unsubscribe();
+      base.RemovedFromDocument(document);
+    }
+
+    public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+    {
+      base.DocumentContextChanged(document, context);
+      if (context == GH_DocumentContext.Close)
+      {
+        ParameterRegistry.Unsubscribe();
+      }
+    }
+
     public override bool Read(GH_IReader reader)
     {
       try
@@ -208,8 +229,8 @@ namespace ArchiCAD.Components
         ParameterServer = parameterServer;
         PropertyProvider = propertyProvider;
 
-        // These subscriptions are never removed, so the registry keeps receiving project and
-        // canvas events for its whole life.
+        // These subscriptions are removed when the component leaves its document or the document
+        // closes, and restored when the component is added to a document again.
         Environment.Environment.Project.PropertyDefinitionModified +=
           Project_PropertyDefinitionModified;
 
@@ -217,6 +238,21 @@ namespace ArchiCAD.Components
           Project_PropertyDefinitionDeleted;
 
         CentralSettings.CanvasFullNamesChanged += CentralSettings_CanvasFullNamesChanged;
+      }
+
+      public void Subscribe()
+      {
+        Unsubscribe();
+        Environment.Environment.Project.PropertyDefinitionModified += Project_PropertyDefinitionModified;
+        Environment.Environment.Project.PropertyDefinitionDeleted += Project_PropertyDefinitionDeleted;
+        CentralSettings.CanvasFullNamesChanged += CentralSettings_CanvasFullNamesChanged;
+      }
+
+      public void Unsubscribe()
+      {
+        Environment.Environment.Project.PropertyDefinitionModified -= Project_PropertyDefinitionModified;
+        Environment.Environment.Project.PropertyDefinitionDeleted -= Project_PropertyDefinitionDeleted;
+        CentralSettings.CanvasFullNamesChanged -= CentralSettings_CanvasFullNamesChanged;
       }
 
       public void ShowSelector()
