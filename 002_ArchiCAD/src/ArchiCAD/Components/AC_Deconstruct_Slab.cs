@@ -63,7 +63,7 @@ namespace ArchiCAD.Components
         {
             var mHtmlFormatter = new GH_HtmlFormatter(this);
             mHtmlFormatter.AddRemark(Resources.Resources.AC_Slab_Comp_Html_Remark,
-                GH_HtmlFormatterPalette.Success, GH_HtmlFormatterPalette.Neutral);
+                GH_HtmlFormatterPalette.Green, GH_HtmlFormatterPalette.Gray);
             return base.HtmlHelp_Source() + mHtmlFormatter.HtmlFormat();
         }
 
