@@ -487,10 +487,21 @@ namespace ArchiCAD.Components
         public override async void AddedToDocument(GH_Document document)
         {
             base.AddedToDocument(document);
+            AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChangedEvent;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
+            AC_LibPartManager.Instance.LibPartsChanged += OnLibPartsChangedEvent;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent += ValidateOnConnectionChanged;
             if (IsConnectionEnabled)
             {
                 await ValidateLibPart();
             }
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChangedEvent;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
+            base.RemovedFromDocument(document);
         }
 
         public virtual IGH_Param CreateParameter(GH_ParameterSide side, Int32 index)
