@@ -258,10 +258,10 @@ namespace ArchiCAD.Components
                 GH_Boolean ignoreTopFloorLinks = null;
                 if (dataAccess.GetData(7, ref ignoreTopFloorLinks))
                 {
-                    // The stored flag is the negation of the input: true at input 7 sets
-                    // IgnoreTopFloorLinks to false, and false sets it to true. When the input is
+                    // The stored flag follows the input: true at input 7 sets
+                    // IgnoreTopFloorLinks to true, and false sets it to false. When the input is
                     // empty the property keeps whatever the new Hotlink object starts with.
-                    settings.IgnoreTopFloorLinks = !ignoreTopFloorLinks.Value;
+                    settings.IgnoreTopFloorLinks = ignoreTopFloorLinks.Value;
                 }
 
                 // Output 0 receives the settings object even when no input holds data, in which
