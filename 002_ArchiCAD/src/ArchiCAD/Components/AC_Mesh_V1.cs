@@ -178,12 +178,12 @@ namespace ArchiCAD.Components {
 		{
 			try {
 				// Only checks that the "MeshComponent" version entry exists. An older file without
-				// it fails to load.
+				// it still loads its base state.
 				reader.GetVersion("MeshComponent");
 			}
 			catch (NullReferenceException) {
 				// It's an old file.
-				return false;
+				return base.Read (reader);
 			}
 			return base.Read (reader);
 		}
