@@ -114,9 +114,8 @@ namespace ArchiCAD.Components
                                 
                 // CURVE
                 GH_Curve   mCurve   = null;
-                // When GetData fails, the second test still lets a present but invalid curve
-                // through to the meshing step.
-                if (dataAccess.GetData(1, ref mCurve) || (mCurve != null && !mCurve.IsValid)) 
+                // Only a curve that arrives, is present and is valid reaches the meshing step.
+                if (dataAccess.GetData(1, ref mCurve) && mCurve != null && mCurve.IsValid) 
                 {
                     // Returns null when the curve cannot bound a planar region, for example an
                     // open or non-planar curve.
@@ -145,8 +144,7 @@ namespace ArchiCAD.Components
             }
             catch (Exception e)
             {
-                // Any failure, including a null curve reaching the meshing step, turns into an
-                // error message and a null output.
+                // Any failure turns into an error message and a null output.
                 AddRuntimeMessage(GH_RuntimeMessageLevel.Error, e.Message);
                 dataAccess.SetData(0, null);
             }            
