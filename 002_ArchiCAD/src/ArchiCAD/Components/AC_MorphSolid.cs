@@ -113,9 +113,9 @@ namespace ArchiCAD.Components
 
                 // MESH
                 GH_Mesh    mMesh    = null;
-                // When GetData fails, the second test still lets a present but invalid mesh reach
+                // Only a mesh that arrives and is valid reaches
                 // Append.
-                if (dataAccess.GetData(1, ref mMesh  ) || (mMesh != null && !mMesh.IsValid))
+                if (dataAccess.GetData(1, ref mMesh  ) && (mMesh != null && mMesh.IsValid))
                 {
                     mMorph.Append(new Base.AC_Morph(mMesh.Value));
                 }
