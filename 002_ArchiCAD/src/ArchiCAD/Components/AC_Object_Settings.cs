@@ -343,27 +343,31 @@ namespace ArchiCAD.Components
                 if (mLibParts.Count == 0)
                     return;
 
-                IEnumerable<AC_LibPart.Builder> builders = mLibParts.Select(libpartHelper => libpartHelper.LibPartBuilder);
+                List<LibpartHelper> libParts = mLibParts.ToList();
+                IEnumerable<AC_LibPart.Builder> builders = libParts.Select(libpartHelper => libpartHelper.LibPartBuilder);
                 List<AC_LibPart> createdLibParts = await AC_LibPartManager.Instance.CreateLibPartsAsync(builders, this.mParentGuid);
+                // A newer solve has queued its own helpers meanwhile; its own pass delivers the outputs.
+                if (!mLibParts.SequenceEqual(libParts))
+                    return;
                 if (createdLibParts != null)
                 {
                     // Results are matched to helpers by position, so this relies on
                     // CreateLibPartsAsync returning parts in the order of the builders. The double
                     // bound stops an out-of-range access when fewer parts come back than were
                     // requested.
-                    for (int i = 0; i < mLibParts.Count && i < createdLibParts.Count; i++)
+                    for (int i = 0; i < libParts.Count && i < createdLibParts.Count; i++)
                     {
                         // An invalid part is skipped, and so is its settings item. The index i is
                         // still used as the item index, so the volatile lists can have gaps, but
                         // the remaining items stay lined up with their inputs.
                         if (createdLibParts[i].IsValid)
                         {
-                            mLibParts[i].Settings.LibPart = createdLibParts[i];
+                            libParts[i].Settings.LibPart = createdLibParts[i];
                             // Both outputs use path {0} and item index i, so settings and name
                             // stay paired item by item. For example, with three inputs where the
                             // second part is invalid, only items 0 and 2 are written.
-                            OutputParams[0].AddVolatileData(new GH_Path(0), i, mLibParts[i].Settings);
-                            OutputParams[1].AddVolatileData(new GH_Path(0), i, new GH_String(mLibParts[i].Settings.LibPart.Name));
+                            OutputParams[0].AddVolatileData(new GH_Path(0), i, libParts[i].Settings);
+                            OutputParams[1].AddVolatileData(new GH_Path(0), i, new GH_String(libParts[i].Settings.LibPart.Name));
                         }
                     }
 
