@@ -66,7 +66,7 @@ namespace ArchiCAD.Components
                     // Only inputs that would go away and still have wires are listed; the user is
                     // asked before those wires are broken.
                     IEnumerable<string> disconnectingParameterNames = ParameterMap.Keys
-                        .Except(SelectedProperties)
+                        .Except(dialog.SelectedProperties.Select(s => s.Id))
                         .Where(p => ParameterMap[p].SourceCount != 0)
                         .Select(p => ParameterMap[p].Name);
 
