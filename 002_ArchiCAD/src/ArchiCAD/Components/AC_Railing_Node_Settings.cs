@@ -335,13 +335,13 @@ namespace ArchiCAD.Components
             }
 
             /// <summary>
-            /// Same fill-only-if-present pattern as Automatic. TangentialConnection is also set to
-            /// true here, so both modes currently emit the same value for it.
+            /// Same fill-only-if-present pattern as Automatic. TangentialConnection is set to
+            /// false here, so the two modes emit different values for it.
             /// </summary>
             public override void SolveInstance(IGH_DataAccess dataAccess)
             {
                 Base.AC_Railing_Node_Settings railingNodeSettings = new Base.AC_Railing_Node_Settings();
-                railingNodeSettings.TangentialConnection = true;
+                railingNodeSettings.TangentialConnection = false;
                 GH_Integer postNumber = null;
                 if (dataAccess.GetData(0, ref postNumber)) { railingNodeSettings.PostNumber = postNumber.Value; }
                 GH_Number postOffset = null;
