@@ -206,12 +206,12 @@ namespace ArchiCAD.Components
             try
             {
                 // Must match the key written in Write; a file without it makes the reader throw,
-                // and the load returns false without restoring base data.
+                // and the load then still restores base data.
                 reader.GetVersion("AC_PlaneRoofComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);
