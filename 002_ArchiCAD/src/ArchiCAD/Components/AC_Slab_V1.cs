@@ -132,14 +132,14 @@ public sealed class AC_Slab_V1 : AC_Elem
         public override bool Read(GH_IReader reader)
         {
             // Reading the version key is the only check made on the file. A NullReferenceException
-            // here makes Read fail before any base state is read.
+            // here means the key is absent, and the base state is still read.
             try
             {
                 reader.GetVersion("AC_SlabComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);
