@@ -311,16 +311,16 @@ namespace ArchiCAD.Components
 				if (dataAccess.GetData(8, ref ghUnderSideLanding)) settings.UnderSideLanding = ghUnderSideLanding.Value;
 
 				Types.AC_Stair_Structure_Stringers_Flight_Settings ghStringersFlightLeft = null;
-				if (dataAccess.GetData(9, ref ghStringersFlightLeft)) settings.StringersFlightLeft = ghStringersFlightLeft.Value;
+				if (dataAccess.GetData(11, ref ghStringersFlightLeft)) settings.StringersFlightLeft = ghStringersFlightLeft.Value;
 
 				Types.AC_Stair_Structure_Stringers_Landing_Settings ghStringersLandingLeft = null;
-				if (dataAccess.GetData(10, ref ghStringersLandingLeft)) settings.StringersLandingLeft = ghStringersLandingLeft.Value;
+				if (dataAccess.GetData(12, ref ghStringersLandingLeft)) settings.StringersLandingLeft = ghStringersLandingLeft.Value;
 
 				Types.AC_Stair_Structure_Stringers_Flight_Settings ghStringersFlightRight = null;
-				if (dataAccess.GetData(11, ref ghStringersFlightRight)) settings.StringersFlightRight = ghStringersFlightRight.Value;
+				if (dataAccess.GetData(9, ref ghStringersFlightRight)) settings.StringersFlightRight = ghStringersFlightRight.Value;
 
 				Types.AC_Stair_Structure_Stringers_Landing_Settings ghStringersLandingRight = null;
-				if (dataAccess.GetData(12, ref ghStringersLandingRight)) settings.StringersLandingRight = ghStringersLandingRight.Value;
+				if (dataAccess.GetData(10, ref ghStringersLandingRight)) settings.StringersLandingRight = ghStringersLandingRight.Value;
 
 				Types.AC_Stair_Tread_Settings ghFlightTread = null;
 				if (dataAccess.GetData(13, ref ghFlightTread)) settings.FlightTread = ghFlightTread.Value;
