@@ -132,14 +132,14 @@ namespace ArchiCAD.Components
       {
         ACE.AC_Wall wall = null;
 
-        // A segment that is neither an arc nor a line leaves wall null; the settings step and the
-        // wrapper then receive null.
+        // A segment that is neither an arc nor a line leaves wall null; the settings step is then
+        // skipped and the wrapper receives null.
         if (curve is ACE.AC_Arc)
           wall = new ACE.AC_Wall(curve as ACE.AC_Arc);
         if (curve is ACE.AC_Line)
           wall = new ACE.AC_Wall(curve as ACE.AC_Line);
         // All walls from one curve share the same settings value.
-        if (data != null)
+        if (data != null && wall != null)
           wall.Settings = data.Value;
 
         walls.Add(new TYPES.AC_Wall(wall));
