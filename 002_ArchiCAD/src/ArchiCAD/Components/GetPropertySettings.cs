@@ -92,7 +92,7 @@ namespace ArchiCAD.Components
                 // result at the same index as its ID.
                 foreach (var elementId in ElementIds)
                 {
-                    var propertySettings = await GetPropertySettings(elementId);
+                    var propertySettings = elementId == null ? null : await GetPropertySettings(elementId);
                     // A failed fetch adds null instead of being skipped, so the positions of later
                     // elements do not shift.
                     propertySettingsList.Add(propertySettings);
@@ -104,11 +104,15 @@ namespace ArchiCAD.Components
             public void RegisterRequest(IGH_DataAccess dataAccess)
             {
                 var id = new Types.ElementId();
-                // An iteration without a readable ID registers nothing, which shifts every later
-                // ID down by one position in the store.
+                // An iteration without a readable ID registers a null placeholder, so every later
+                // ID keeps its position in the store.
                 if (dataAccess.GetData(0, ref id))
                 {
                     ElementIds.Add(new ObjectId(id.Value));
+                }
+                else
+                {
+                    ElementIds.Add(null);
                 }
             }
             async Task<PropertySettings> GetPropertySettings (ObjectId elemId)
