@@ -11,13 +11,13 @@ namespace ArchiCAD.Components
         private sealed partial class SC_Circular_TopCustomCut_BottomHorizontalCut : SC_Circular
         {
             /// <summary>
-            /// The Circular variant uses BeamType AC_Profile here, while the custom/custom circular
-            /// variant uses AC_Basic; IsCircleBased is the only circular flag this instance sets.
+            /// The Circular variant uses BeamType AC_Basic here, as the custom/custom circular
+            /// variant does; IsCircleBased is the only circular flag this instance sets.
             /// </summary>
             protected override Settings<Model.Settings.Beam> CreateInstanceT()
                 => new Settings<Model.Settings.Beam>(new Model.Settings.Beam
                 {
-                    BeamType = AC_Elem_Structure.AC_Profile,
+                    BeamType = AC_Elem_Structure.AC_Basic,
                     TopCutType = Model.Settings.Beam.AC_Beam_CutTypes.Custom,
                     BottomCutType = Model.Settings.Beam.AC_Beam_CutTypes.Horizontal,
                     IsCircleBased = true
