@@ -309,11 +309,12 @@ namespace ArchiCAD.Dialogs
 	                mListView.LargeImageList.Images.Add(item.CreateImage(width, height));
 				}
             }
+			var imageIndex = 0;
 			for (var i = 0; i < mItems.Count; i++) {
 				if (mItems [i] != null) {
 					// Item text is the Id, two spaces, then the Name, and the Tag carries the
 					// attribute for the mouse and selection handlers.
-					ListViewItem lvItem = new ListViewItem (mItems [i].Id + "  " + mItems [i].Name, i) {
+					ListViewItem lvItem = new ListViewItem (mItems [i].Id + "  " + mItems [i].Name, imageIndex++) {
 						Tag = mItems [i]
 					};
 					mListView.Items.Add (lvItem);
