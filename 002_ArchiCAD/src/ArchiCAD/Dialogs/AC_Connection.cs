@@ -403,6 +403,14 @@ namespace ArchiCAD.Dialogs
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
 		{
+			// Detaches from the long-lived managers and the document server when the form closes.
+			if (disposing)
+			{
+				AC_ConnectionManager.Instance.ConnectionChangedEvent -= ConnectionChangedEvent;
+				Instances.DocumentServer.DocumentAdded -= DocumentListChanged;
+				Instances.DocumentServer.DocumentRemoved -= DocumentListChanged;
+			}
+
 			// The container holds the tooltip, so disposing it removes the tooltips with the form.
 			if (disposing && (components != null))
 			{
