@@ -26,12 +26,13 @@ namespace ArchiCAD.Dialogs
 		public string ClassificationName
 		{
 			get => mClassification?.Name ?? "(Unclassified)";
-			// The setter builds an object and then discards it, so assigning a name has no effect
-			// on the stored classification.
+			// The setter builds a new classification with the given name and stores it as the
+			// selected classification.
 			set
 			{
 				var newClassification = new AC_ElemClassification_AC21();
 				newClassification.Name = value;
+				mClassification = newClassification;
 			}
 		}
 
