@@ -201,9 +201,13 @@ namespace ArchiCAD.Dialogs
 					mListView.LargeImageList.Images.Add (attr.CreateImage (width, height, Color.Black, true));
 				}
 			}
-			// Item i shows image i, so images must be added in the same order as mItems.
+			// Each non-null item shows the next image, so images must be added in the same order as mItems.
+			int imageIndex = 0;
 			for (int i=0; i<mItems.Count; i++) {
-				ListViewItem lvi = new ListViewItem(mItems[i].Name, i); 
+				if (mItems[i] == null) {
+					continue;
+				}
+				ListViewItem lvi = new ListViewItem(mItems[i].Name, imageIndex++); 
 				lvi.Tag = mItems[i];
 				mListView.Items.Add (lvi);
 				// The preselected entry is selected and scrolled into view.
