@@ -66,7 +66,6 @@ namespace ArchiCAD.Dialogs
 			tableLayout.Add(mFontGridView, 0, 0, false, false);
 
 			overallLayout.Add(tableLayout, null, true);
-			overallLayout.Add(tableLayout, null, false);
 			this.Content = overallLayout;
 			this.Size = new Eto.Drawing.Size(300, 600);
 			this.WindowStyle = WindowStyle.None;
@@ -182,7 +181,7 @@ namespace ArchiCAD.Dialogs
 				// sorts before "a".
 				mItems.Sort((x, y) =>
 				{
-					var sort = string.Compare(x.Name, y.Name, StringComparison.Ordinal);
+					var sort = string.Compare(x?.Name, y?.Name, StringComparison.Ordinal);
 					if (Order == SortOrder.Ascending)
 					{
 						return sort;
