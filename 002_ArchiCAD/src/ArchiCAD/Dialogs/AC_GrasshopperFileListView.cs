@@ -123,12 +123,12 @@ namespace ArchiCAD.Dialogs
 
 		void SetLocation(Control parent)
 		{
-			Screen lScreen = Screen.FromPoint(parent.Location);
+			Screen lScreen = Screen.FromControl(parent);
 			Rectangle lControlRect = parent.RectangleToScreen(parent.ClientRectangle);
-			bool lIsExtendsRight = (lControlRect.Right + this.Size.Width) > lScreen.WorkingArea.Width;
-			bool lIsExtendsBottom = (lControlRect.Top + this.Size.Height) > lScreen.WorkingArea.Height;
+			bool lIsExtendsRight = (lControlRect.Right + this.Size.Width) > lScreen.WorkingArea.Right;
+			bool lIsExtendsBottom = (lControlRect.Top + this.Size.Height) > lScreen.WorkingArea.Bottom;
 			int lNewX = lIsExtendsRight ? lControlRect.Left - this.Size.Width : lControlRect.Right;
-			int lNewY = lIsExtendsBottom ? lScreen.WorkingArea.Height - this.Size.Height : lControlRect.Top;
+			int lNewY = lIsExtendsBottom ? lScreen.WorkingArea.Bottom - this.Size.Height : lControlRect.Top;
 			this.Location = new Point(lNewX, lNewY);
 		}
 		protected override void Dispose(bool disposing)
