@@ -57,7 +57,7 @@ namespace ArchiCAD.Dialogs
             mType = type;
             collection = new ListItemCollection();
 
-            // This subscription is removed only in the finalizer.
+            // This subscription is removed when the dialog closes.
             AC_LibPartManager.Instance.LibPartsChanged += OnLibPartsChanged;
             GetLibParts();
 
@@ -114,6 +114,8 @@ namespace ArchiCAD.Dialogs
                     mParameterSearchBox.Size = new Size(180, 20);
                     break;
                 default:
+                    AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChanged;
+                    mTimer.Stop();
                     throw new Exception( "Invalid element type" );
             }
         }
@@ -121,6 +123,10 @@ namespace ArchiCAD.Dialogs
         #region Dispose
         protected override void Dispose( bool disposing )
         {
+            if ( disposing )
+            {
+                mTimer?.Stop();
+            }
             if ( disposing && this.components != null )
             {
                 this.components.Dispose();
@@ -561,9 +567,8 @@ namespace ArchiCAD.Dialogs
             if ( pathParts.Length > 1 )
             {
                 // Strips the first segment and its slash to get the remainder for the recursive
-                // call. Replace removes every occurrence of "first/", so a later segment with the
-                // same name as the first is also removed.
-                string childPath = path.Replace( $"{pathParts[0]}/", string.Empty );
+                // call.
+                string childPath = path.Substring( pathParts[0].Length + 1 );
                 TreeItem child = null;
                 foreach ( TreeItem childNode in parent.Children )
                 {
@@ -665,14 +670,22 @@ namespace ArchiCAD.Dialogs
                 if ( mSelected.Parameters.Count == 0 )
                 {
                     ParametersView_HideParams( true );
-                    // While this await is pending the user can select another part, so mSelected
-                    // may already point at a different part when the parameters are added.
-                    List<AC_LibParam> libParams = await AC_LibPartManager.Instance.GetLibPartParamsAsync( mSelected );
+                    // While this await is pending the user can select another part, so the
+                    // parameters go to the part they were fetched for.
+                    AC_LibPart requested = mSelected;
+                    List<AC_LibParam> libParams = await AC_LibPartManager.Instance.GetLibPartParamsAsync( requested );
                     if ( libParams == null )
                     {
                         return;
                     }
-                    mSelected.Parameters.AddRange( libParams );
+                    if ( requested.Parameters.Count == 0 )
+                    {
+                        requested.Parameters.AddRange( libParams );
+                    }
+                    if ( mSelected != requested )
+                    {
+                        return;
+                    }
                 }
 
                 // Shows the filtered grid and enables Select; Select is enabled only while
@@ -882,6 +895,8 @@ namespace ArchiCAD.Dialogs
         {
             // Signals cancellation when the dialog closes.
             mCancellationToken.Cancel();
+            AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChanged;
+            mTimer?.Stop();
         }
         #endregion
     }
