@@ -173,8 +173,8 @@ namespace ArchiCAD.Dialogs
 			var attr = (AC_LineType) args.Item.Tag;
 			// The image is rendered at the row's bounds on every draw, so it follows the column
 			// width.
-			var bmp = attr.CreateImage(args.Bounds.Width, args.Bounds.Height, null, false);
-			args.Graphics.DrawImage(bmp, args.Bounds);
+			using (var bmp = attr.CreateImage(args.Bounds.Width, args.Bounds.Height, null, false))
+				args.Graphics.DrawImage(bmp, args.Bounds);
 		}
 
 		//---------------------------------------------------------------------------------------------------
