@@ -7,7 +7,7 @@ using ArchiCAD.Base;
 
 namespace ArchiCAD.Dialogs
 {
-	public class AC_Pen_Selector : AC_AttributeSelector<AC_Pen>
+	public partial class AC_Pen_Selector : AC_AttributeSelector<AC_Pen>
 	{
 		private IContainer components;
 		private Panel mPanel;
