@@ -70,7 +70,7 @@ namespace ArchiCAD.Dialogs {
             if (GridViewButton.Checked) {
                 ListViewButton.Checked = false;
                 ViewChanged(true);
-            } else {
+            } else if (!ListViewButton.Checked) {
                 GridViewButton.Checked = true;
             }
         }
@@ -78,7 +78,7 @@ namespace ArchiCAD.Dialogs {
             if (ListViewButton.Checked) {
                 GridViewButton.Checked = false;
                 ViewChanged(false);
-            } else {
+            } else if (!GridViewButton.Checked) {
                 ListViewButton.Checked = true;
             }
         }
