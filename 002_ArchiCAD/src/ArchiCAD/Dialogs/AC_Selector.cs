@@ -87,7 +87,7 @@ namespace ArchiCAD.Dialogs
 				this.Close();
 				// Losing focus counts as Ok if anything is selected, Cancel only when both the
 				// single and multiple selections are empty.
-				this.mInnerTask.TrySetResult((this.mSelected == null && this.mSelectedItems != null && this.mSelectedItems.Count == 0) ? AC_Selector_Result.Cancel : AC_Selector_Result.Ok);
+				this.mInnerTask.TrySetResult((this.mSelected == null && (this.mSelectedItems == null || this.mSelectedItems.Count == 0)) ? AC_Selector_Result.Cancel : AC_Selector_Result.Ok);
 			}
 		}
 		protected void OnLoad(object sender, EventArgs args)
