@@ -13,7 +13,7 @@ namespace ArchiCAD.Dialogs
 		/// </summary>
 		private readonly System.Collections.Generic.IEnumerable<SurfaceType> mSurfaceTypes;
 
-		private SizeF	mScaleFactor;
+		private SizeF	mScaleFactor = new SizeF(1f, 1f);
 
 		public AC_Selector_SurfaceTypes(System.Collections.Generic.IEnumerable<SurfaceType> surfaceTypes, string  sName, Bitmap sImage)	: base()
 		{
@@ -23,7 +23,7 @@ namespace ArchiCAD.Dialogs
 			
 			Text = sName; 
 			// Relies on ScaleControl having run during InitializeComponent to set mScaleFactor;
-			// with no scaling the factor stays zero and the scaled size is 0 x 0.
+			// with no scaling the factor stays one and the image keeps its original size.
 			mSurfaceTypesPictureBox.Image = CreateSurfaceImage(sImage);
 			
 			PopulateSurfaceTypesListView();
