@@ -261,6 +261,8 @@ namespace ArchiCAD.Dialogs
                 }
                 // Offset by twice the top-left padding; only moved when the position differs, to
                 // avoid needless moves.
+                if (item.Size != ItemSize)
+                    item.Size = ItemSize;
                 if (item.Location != pt + 2 * itemPadding)
                     layout.Move(item, pt + 2 * itemPadding);
                 pt.X += itemSize.Width;
