@@ -18,7 +18,7 @@ namespace ArchiCAD.Json.Converters
 
 		public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
 		{
-			JObject jObject = JObject.Load(reader);
+			JObject jObject = JToken.Load(reader) as JObject;
 
 			try
 			{
