@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 
 // ReSharper disable once CheckNamespace
 namespace ArchiCAD.Model.Settings
@@ -185,11 +186,11 @@ namespace ArchiCAD.Model.Settings
     #region Fields
 
     /// <summary>
-    /// Messages are not serialized, so a deserialized instance has no messages. It also has no
-    /// list, because field initializers do not run on deserialization.
+    /// Messages are not serialized, so a deserialized instance has no messages. The list is
+    /// recreated after deserialization, because field initializers do not run on deserialization.
     /// </summary>
     [NonSerialized]
-    protected readonly List<AC_RuntimeMessage> mRunTimeMessages = new List<AC_RuntimeMessage>();
+    protected List<AC_RuntimeMessage> mRunTimeMessages = new List<AC_RuntimeMessage>();
 
     Favorite mFavorite;
     Ref<Layer> mLayer;
@@ -197,6 +198,12 @@ namespace ArchiCAD.Model.Settings
     int? mPositionCategory;
     int? mRenovation;
     int? mStructuralFunction;
+
+    [OnDeserialized]
+    private void OnDeserialized(StreamingContext context)
+    {
+      mRunTimeMessages = new List<AC_RuntimeMessage>();
+    }
 
     #endregion
 
