@@ -172,7 +172,8 @@ namespace ArchiCAD.ModelVisualization.Attributes
                         {
                             // Rows are counted upward from the bottom edge, so row 0 is the lowest
                             // pixel row.
-                            graphics.FillRegion(brush, new Region(new RectangleF(bounds.Left + columnIndex, bounds.Bottom - rowIndex - 1, 1, 1)));
+                            using (Region region = new Region(new RectangleF(bounds.Left + columnIndex, bounds.Bottom - rowIndex - 1, 1, 1)))
+                                graphics.FillRegion(brush, region);
                         }
                     }
                 }
