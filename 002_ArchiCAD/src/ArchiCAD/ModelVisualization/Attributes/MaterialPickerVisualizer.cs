@@ -18,8 +18,11 @@ namespace ArchiCAD.ModelVisualization.Attributes
         /// </summary>
         public Image Texture => DataValue.TextureName != null ? EtoImages.Tooltips.Information_Texture : null;
 
+        private Image fillPatternImage;
+        private object fillPatternSource;
+
         /// <summary>
-        /// A new 20x20 swatch is built on every read. A missing or unresolved fill draws the
+        /// A 20x20 swatch is built on first read and again only when the fill changes. A missing or unresolved fill draws the
         /// missing-image placeholder instead.
         /// </summary>
         public Image FillPattern
@@ -27,6 +30,12 @@ namespace ArchiCAD.ModelVisualization.Attributes
             get
             {
                 var fillPattern = DataValue.FillPattern?.Get;
+                if (fillPatternImage != null && ReferenceEquals(fillPattern, fillPatternSource))
+                {
+                    return fillPatternImage;
+                }
+
+                fillPatternImage?.Dispose();
                 var bitmap = new Bitmap(new Size(20, 20), PixelFormat.Format32bppRgba);
                 using (var graphics = new Graphics(bitmap))
                 {
@@ -40,6 +49,8 @@ namespace ArchiCAD.ModelVisualization.Attributes
                     }
                 }
 
+                fillPatternImage = bitmap;
+                fillPatternSource = fillPattern;
                 return bitmap;
             }
         }
