@@ -50,8 +50,6 @@ namespace ArchiCAD.Parameters
 				   Resources.Resources.AC_Input,
 				   GH_ParamAccess.item)
 		{
-			// Lets the favorite manager ask every instance to check its stored favorite again.
-			AC_FavoriteManager.Instance.FavoriteValidate += OnFavoriteValidate;
 		}
 
 		~Favorite ()
@@ -117,6 +115,10 @@ namespace ArchiCAD.Parameters
 		{
 			base.AddedToDocument (document);
 
+			// Lets the favorite manager ask every instance to check its stored favorite again.
+			AC_FavoriteManager.Instance.FavoriteValidate -= OnFavoriteValidate;
+			AC_FavoriteManager.Instance.FavoriteValidate += OnFavoriteValidate;
+
 			if (!AC_ConnectionManager.Instance.IsConnected) {
 				return;
 			}
@@ -134,6 +136,12 @@ namespace ArchiCAD.Parameters
 					this.ExpireSolution (true);
 				}));
 			}
+		}
+
+		public override void RemovedFromDocument (GH_Document document)
+		{
+			AC_FavoriteManager.Instance.FavoriteValidate -= OnFavoriteValidate;
+			base.RemovedFromDocument (document);
 		}
 
 		public override bool Read (GH_IO.Serialization.GH_IReader reader)
