@@ -15,8 +15,8 @@ namespace ArchiCAD.Parameters
 		protected GeneralParameter (IGH_InstanceDescription tag)
 			: base (tag)
 		{
-			// The manager is a singleton, so each instance subscribes here and unsubscribes in the
-			// finalizer.
+			// The manager is a singleton, so each instance subscribes here and unsubscribes when it
+			// is removed from its document or the document closes.
 			AC_ConnectionManager.Instance.ConnectionChangedEvent += OnConnectionChanged;
 			AC_ConnectionManager.Instance.ConnectionSuspendedEvent += OnConnectionSuspendedStatusChanged;
 		}
@@ -40,6 +40,31 @@ namespace ArchiCAD.Parameters
 		#endregion
 
 		#region Methods
+		public override void AddedToDocument (GH_Document document)
+		{
+			base.AddedToDocument (document);
+			AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+			AC_ConnectionManager.Instance.ConnectionSuspendedEvent -= OnConnectionSuspendedStatusChanged;
+			AC_ConnectionManager.Instance.ConnectionChangedEvent += OnConnectionChanged;
+			AC_ConnectionManager.Instance.ConnectionSuspendedEvent += OnConnectionSuspendedStatusChanged;
+		}
+
+		public override void RemovedFromDocument (GH_Document document)
+		{
+			base.RemovedFromDocument (document);
+			AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+			AC_ConnectionManager.Instance.ConnectionSuspendedEvent -= OnConnectionSuspendedStatusChanged;
+		}
+
+		public override void DocumentContextChanged (GH_Document document, GH_DocumentContext context)
+		{
+			base.DocumentContextChanged (document, context);
+			if (context == GH_DocumentContext.Close) {
+				AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+				AC_ConnectionManager.Instance.ConnectionSuspendedEvent -= OnConnectionSuspendedStatusChanged;
+			}
+		}
+
 		private void OnConnectionChanged (object sender, ConnectionChangedEventArgs args)
 		{
 			RuntimeMessageHandling.ManageConnectionEvent (this, args.ConnectionStatus);
