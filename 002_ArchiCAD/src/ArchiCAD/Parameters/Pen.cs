@@ -42,9 +42,32 @@ namespace ArchiCAD.Parameters
                   Resources.Resources.AC_Input, 
                   GH_ParamAccess.item)
 		{
-            // Any change to the pen table recomputes this parameter so the refreshed pen is
-            // output.
-            ArchiCAD.Environment.Environment.Project.ModelPenTableChanged += ModelPenTableChanged;
+		}
+
+		public override void AddedToDocument (GH_Document document)
+		{
+			base.AddedToDocument (document);
+			// Any change to the pen table recomputes this parameter so the refreshed pen is
+			// output.
+			ArchiCAD.Environment.Environment.Project.ModelPenTableChanged -= ModelPenTableChanged;
+			ArchiCAD.Environment.Environment.Project.ModelPenTableChanged += ModelPenTableChanged;
+		}
+
+		public override void RemovedFromDocument (GH_Document document)
+		{
+			ArchiCAD.Environment.Environment.Project.ModelPenTableChanged -= ModelPenTableChanged;
+			base.RemovedFromDocument (document);
+		}
+
+		public override void DocumentContextChanged (GH_Document document, GH_DocumentContext context)
+		{
+			base.DocumentContextChanged (document, context);
+			if (context == GH_DocumentContext.Close) {
+				ArchiCAD.Environment.Environment.Project.ModelPenTableChanged -= ModelPenTableChanged;
+			} else if (context == GH_DocumentContext.Open) {
+				ArchiCAD.Environment.Environment.Project.ModelPenTableChanged -= ModelPenTableChanged;
+				ArchiCAD.Environment.Environment.Project.ModelPenTableChanged += ModelPenTableChanged;
+			}
 		}
 
         ~Pen ()
