@@ -32,11 +32,47 @@ namespace ArchiCAD.Parameters
 
 		public StoryItem() : base(new GH_InstanceDescription(AC_Pargetry.AC_StoryItem_Param_Name, AC_Pargetry.AC_StoryItem_Param_NickName, AC_Description.AC_StoryItem_Param_Description, AC_Module.AC_ARCHICAD, AC_Module.AC_Input))
 		{
-			// Handlers are attached for the object's lifetime and only detached in the finalizer,
-			// so the project keeps this parameter reachable while subscribed.
+			// Handlers are attached here and whenever the parameter joins a document or its document
+			// opens; they are detached when it leaves the document or the document closes.
 			Environment.Environment.Project.ViewpointCreated += OnViewpointCreated;
 			Environment.Environment.Project.ViewpointModified += OnViewpointModified;
 			Environment.Environment.Project.ViewpointDeleted += OnViewpointDeleted;
+		}
+
+		private void SubscribeToProject()
+		{
+			UnsubscribeFromProject();
+			Environment.Environment.Project.ViewpointCreated += OnViewpointCreated;
+			Environment.Environment.Project.ViewpointModified += OnViewpointModified;
+			Environment.Environment.Project.ViewpointDeleted += OnViewpointDeleted;
+		}
+
+		private void UnsubscribeFromProject()
+		{
+			Environment.Environment.Project.ViewpointCreated -= OnViewpointCreated;
+			Environment.Environment.Project.ViewpointModified -= OnViewpointModified;
+			Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
+		}
+
+		public override void AddedToDocument(GH_Document document)
+		{
+			base.AddedToDocument(document);
+			SubscribeToProject();
+		}
+
+		public override void RemovedFromDocument(GH_Document document)
+		{
+			UnsubscribeFromProject();
+			base.RemovedFromDocument(document);
+		}
+
+		public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+		{
+			base.DocumentContextChanged(document, context);
+			if (context == GH_DocumentContext.Close)
+				UnsubscribeFromProject();
+			else if (context == GH_DocumentContext.Open)
+				SubscribeToProject();
 		}
 
 		~StoryItem()
