@@ -122,8 +122,8 @@ namespace ArchiCAD.Parameters
 			}
 			catch (NullReferenceException)
 			{
-				// A missing stored reference makes the read fail before the base data is read.
-				return false;
+				// A missing stored reference means nothing was picked; the base data is still read.
+				ViewpointData = null;
 			}
 
 			return base.Read(reader);
@@ -132,7 +132,7 @@ namespace ArchiCAD.Parameters
 		public override bool Write(GH_IWriter writer)
 		{
 			// With nothing picked no reference fields are written, so Read then finds none and
-			// returns false.
+			// leaves nothing picked.
 			if (ViewpointData != null)
 			{
 				var viewpointRef = new Ref<GeneralViewpoint>(ViewpointData);
