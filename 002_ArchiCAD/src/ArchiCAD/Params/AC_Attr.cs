@@ -129,8 +129,11 @@ namespace ArchiCAD.Params
                     // An attribute that emits null is skipped, so ValidateAttribute never receives
                     // null from this handler.
                     var validatedAcData = await AC_AttributeManager.Instance.ValidateAttribute(acData);
-                    mAcAttribute.LoadAcAttribute(validatedAcData);
-                    ExpireSolution(true);
+                    if (mAcAttribute != null)
+                    {
+                        mAcAttribute.LoadAcAttribute(validatedAcData);
+                        ExpireSolution(true);
+                    }
                 }
             }
         }
