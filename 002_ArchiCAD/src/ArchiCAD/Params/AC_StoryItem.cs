@@ -62,7 +62,7 @@ namespace ArchiCAD.Params
                 ArchiCAD.Base.AC_StoryItem currentStory = story.Value; // Original Story in the 'Story' Input Param
                 // Only valid stories are matched; an invalid story keeps its stale value until
                 // validation replaces it.
-                if (currentStory.IsValid && currentStory.Equals(args.StoryItem)) // The Changed Story is the same
+                if (currentStory != null && currentStory.IsValid && currentStory.Equals(args.StoryItem)) // The Changed Story is the same
                 {
                     story.Value = args.StoryItem;
                     valuesHaveChanged = true;
@@ -78,7 +78,7 @@ namespace ArchiCAD.Params
         {
             // Every entry equal to the deleted story is removed, including duplicates.
             int removeCount = mStoryItems.RemoveAll(delegate (ArchiCAD.Types.AC_StoryItem story) {
-                return story != null && story.Value.Equals(args.StoryItem);
+                return story != null && story.Value != null && story.Value.Equals(args.StoryItem);
             });
 
             if (removeCount > 0)
@@ -189,6 +189,13 @@ namespace ArchiCAD.Params
         {
             base.AddedToDocument(document);
 
+            AC_StoryItemManager.Instance.StoryItemChanged  -= OnStoryItemChanged;
+            AC_StoryItemManager.Instance.StoryItemDeleted  -= OnStoryItemDeleted;
+            AC_StoryItemManager.Instance.StoryItemValidate -= OnStoryItemValidate;
+            AC_StoryItemManager.Instance.StoryItemChanged  += OnStoryItemChanged;
+            AC_StoryItemManager.Instance.StoryItemDeleted  += OnStoryItemDeleted;
+            AC_StoryItemManager.Instance.StoryItemValidate += OnStoryItemValidate;
+
             if (!IsConnected)
                 return;
 
@@ -201,6 +208,15 @@ namespace ArchiCAD.Params
                 story.Value = await AC_StoryItemManager.Instance.ValidateStoryItem(story.Value); // Check for Changes
                 ExpireSolution(true);
             }
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            AC_StoryItemManager.Instance.StoryItemChanged  -= OnStoryItemChanged;
+            AC_StoryItemManager.Instance.StoryItemDeleted  -= OnStoryItemDeleted;
+            AC_StoryItemManager.Instance.StoryItemValidate -= OnStoryItemValidate;
+
+            base.RemovedFromDocument(document);
         }
 
         public override void CreateAttributes()
