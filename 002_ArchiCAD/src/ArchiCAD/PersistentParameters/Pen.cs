@@ -30,15 +30,27 @@ namespace ArchiCAD.PersistentParameters
             Resources.Resources.AC_ARCHICAD,
             Resources.Resources.AC_Parameters)
         {
-            // Subscribing here ties the parameter to the project event; the finalizer
-            // unsubscribes, but because the project holds a delegate to this instance, the
-            // finalizer does not run while the subscription stands.
+            // Subscribing here ties the parameter to the project event; it is released when the
+            // parameter is removed from its document and restored when it is added again.
             Environment.Environment.Project.ModelPenTableChanged += ModelPenTableChanged;
         }
 
         ~Pen()
         {
             Environment.Environment.Project.ModelPenTableChanged -= ModelPenTableChanged;
+        }
+
+        public override void AddedToDocument(GH_Document document)
+        {
+            base.AddedToDocument(document);
+            Environment.Environment.Project.ModelPenTableChanged -= ModelPenTableChanged;
+            Environment.Environment.Project.ModelPenTableChanged += ModelPenTableChanged;
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            Environment.Environment.Project.ModelPenTableChanged -= ModelPenTableChanged;
+            base.RemovedFromDocument(document);
         }
 
         /// <summary>
