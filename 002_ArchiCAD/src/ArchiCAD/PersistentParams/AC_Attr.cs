@@ -106,14 +106,14 @@ namespace ArchiCAD.PersistentParams
         private void OnAcAttributeDeleted(object sender, AC_AttributeEventArgs args)
         {
             var isExpired = false;
-            foreach (T data in PersistentData)
+            foreach (T data in PersistentData.Cast<T>().ToList())
             {
                 if (data != null && data.IsAcValid)
                 {
                     var acAttribute = data.EmitAcAttribute();
                     if (acAttribute.Index == args.Attribute.Index)
                     {
-                        // The item is removed while PersistentData is being enumerated.
+                        // The item is removed from PersistentData while a copy of it is being enumerated.
                         PersistentData.RemoveData(data);
                         isExpired = true;
                         // Clearing an empty structure also drops any branches left with no items.
@@ -215,6 +215,11 @@ namespace ArchiCAD.PersistentParams
         public override async void AddedToDocument(GH_Document document)
         {
             base.AddedToDocument(document);
+            DetachAcEvents();
+            AC_AttributeManager.Instance.AttributeCreated += OnAcAttributeCreated;
+            AC_AttributeManager.Instance.AttributeChanged += OnAcAttributeChanged;
+            AC_AttributeManager.Instance.AttributeDeleted += OnAcAttributeDeleted;
+            AC_AttributeManager.Instance.AttributeValidate += OnAcAttributeValidate;
             if (IsConnected)
             {
                 foreach (T data in PersistentData)
@@ -228,6 +233,29 @@ namespace ArchiCAD.PersistentParams
                     }
                 }
             }
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            base.RemovedFromDocument(document);
+            DetachAcEvents();
+        }
+
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            base.DocumentContextChanged(document, context);
+            if (context == GH_DocumentContext.Close)
+            {
+                DetachAcEvents();
+            }
+        }
+
+        private void DetachAcEvents()
+        {
+            AC_AttributeManager.Instance.AttributeCreated -= OnAcAttributeCreated;
+            AC_AttributeManager.Instance.AttributeChanged -= OnAcAttributeChanged;
+            AC_AttributeManager.Instance.AttributeDeleted -= OnAcAttributeDeleted;
+            AC_AttributeManager.Instance.AttributeValidate -= OnAcAttributeValidate;
         }
         
         #endregion
