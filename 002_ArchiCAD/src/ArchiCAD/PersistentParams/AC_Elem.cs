@@ -308,7 +308,7 @@ namespace ArchiCAD.PersistentParams
 		/// Removing the parameter from the document clears what it synced, the same way as emptying
 		/// its data.
 		/// </summary>
-		public sealed override async void RemovedFromDocument(GH_Document document) => await ClearDataInternal();
+		public override async void RemovedFromDocument(GH_Document document) => await ClearDataInternal();
 
 		protected async void PromptPluralHandler(object sender, EventArgs args)
 		{

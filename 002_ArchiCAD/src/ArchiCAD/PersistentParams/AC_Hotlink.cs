@@ -48,9 +48,22 @@ namespace ArchiCAD.PersistentParams
 		#region Destructor
 
 		/// <summary>
-		/// The handler is detached only when the finalizer runs.
+		/// The handler is also detached when the finalizer runs.
 		/// </summary>
 		~AC_Hotlink() => AC_SettingsManager.Instance.DetailedPreviewChanged -= DetailedPreviewChanged;
+
+		public override void AddedToDocument(GH_Document document)
+		{
+			AC_SettingsManager.Instance.DetailedPreviewChanged -= DetailedPreviewChanged;
+			AC_SettingsManager.Instance.DetailedPreviewChanged += DetailedPreviewChanged;
+			base.AddedToDocument(document);
+		}
+
+		public override void RemovedFromDocument(GH_Document document)
+		{
+			AC_SettingsManager.Instance.DetailedPreviewChanged -= DetailedPreviewChanged;
+			base.RemovedFromDocument(document);
+		}
 
 		#endregion
 
