@@ -155,7 +155,7 @@ namespace ArchiCAD.PersistentParams
         {
             bool changed = false;
 
-            foreach (Types.AC_NavigatorItem item in PersistentData)
+            foreach (Types.AC_NavigatorItem item in PersistentData.AllData(false).ToList())
             {
                 if (item != null)
                 {
