@@ -5,6 +5,7 @@ using ArchiCAD.Base;
 using ArchiCAD.Resources;
 using ArchiCAD.Types;
 using Grasshopper.GUI.HTML;
+using Grasshopper.Kernel;
 
 namespace ArchiCAD.PersistentParams
 {
@@ -33,7 +34,7 @@ namespace ArchiCAD.PersistentParams
                                   Resources.Resources.AC_Object_PersistentParam_Description, Resources.Resources.AC_ARCHICAD, Resources.Resources.AC_Parameters)
         {
             // Subscribing to a singleton event keeps this parameter reachable from the settings
-            // manager while subscribed.
+            // manager while subscribed; removing it from its document unsubscribes.
             AC_SettingsManager.Instance.DetailedPreviewChanged += DetailedPreviewChanged;
         }
 
@@ -43,6 +44,19 @@ namespace ArchiCAD.PersistentParams
             // reference through that handler, the finalizer may not run while the subscription
             // exists.
             AC_SettingsManager.Instance.DetailedPreviewChanged -= DetailedPreviewChanged;
+        }
+
+        public override void AddedToDocument(GH_Document document)
+        {
+            AC_SettingsManager.Instance.DetailedPreviewChanged -= DetailedPreviewChanged;
+            AC_SettingsManager.Instance.DetailedPreviewChanged += DetailedPreviewChanged;
+            base.AddedToDocument(document);
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            AC_SettingsManager.Instance.DetailedPreviewChanged -= DetailedPreviewChanged;
+            base.RemovedFromDocument(document);
         }
 
         private void DetailedPreviewChanged(Object sender, AC_DetailedPreviewEventArgs args)
