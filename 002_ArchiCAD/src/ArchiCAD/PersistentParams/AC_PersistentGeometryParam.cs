@@ -17,7 +17,7 @@ namespace ArchiCAD.PersistentParams
     /// Base for geometry parameters whose items can both draw in the Rhino viewport and bake into a
     /// Rhino document.
     /// </summary>
-    public abstract class AC_PersistentGeometryParam<T> : GH_PersistentGeometryParam<T>, IGH_PreviewObject, IGH_BakeAwareObject
+    public abstract partial class AC_PersistentGeometryParam<T> : GH_PersistentGeometryParam<T>, IGH_PreviewObject, IGH_BakeAwareObject
         where T : class, IAC_GeometricGoo
     {
         #region GHPreview
