@@ -56,8 +56,8 @@ namespace ArchiCAD.PersistentParams
 			ArchiCAD.Resources.Resources.AC_Parameters)
 		)
 		{
-			// The manager is a shared singleton; these subscriptions are released only in the
-			// finalizer.
+			// The manager is a shared singleton; these subscriptions are released when the
+			// parameter is removed from its document and restored when it is added again.
 			AC_StoryItemManager.Instance.StoryItemCreated += OnStoryItemCreated;
 			AC_StoryItemManager.Instance.StoryItemChanged += OnStoryItemChanged;
 			AC_StoryItemManager.Instance.StoryItemDeleted += OnStoryItemDeleted;
@@ -147,7 +147,7 @@ namespace ArchiCAD.PersistentParams
 		private void OnStoryItemDeleted(object sender, AC_StoryItemEventArgs args)
 		{
 			bool isExpired = false;
-			foreach (ArchiCAD.Types.AC_StoryItem item in PersistentData)
+			foreach (ArchiCAD.Types.AC_StoryItem item in PersistentData.AllData(false).ToList())
 			{
 				if (item != null)
 				{
@@ -156,9 +156,8 @@ namespace ArchiCAD.PersistentParams
 					// not.
 					if (sel.Equals(args.StoryItem))
 					{
-						// The entry is removed while PersistentData is being enumerated, so a
-						// story matching several entries depends on that enumeration tolerating
-						// removal.
+						// The entry is removed from PersistentData while a snapshot of it is
+						// enumerated, so a story matching several entries removes each of them.
 						PersistentData.RemoveData(item);
 						isExpired = true;
 
@@ -248,6 +247,15 @@ namespace ArchiCAD.PersistentParams
 			return GH_GetterResult.cancel;
 		}
 
+		public override void RemovedFromDocument(GH_Document document)
+		{
+			AC_StoryItemManager.Instance.StoryItemCreated -= OnStoryItemCreated;
+			AC_StoryItemManager.Instance.StoryItemChanged -= OnStoryItemChanged;
+			AC_StoryItemManager.Instance.StoryItemDeleted -= OnStoryItemDeleted;
+			AC_StoryItemManager.Instance.StoryItemValidate -= OnStoryItemValidate;
+			base.RemovedFromDocument(document);
+		}
+
 		/// <summary>
 		/// After the base registration, values restored from a saved file are checked against the
 		/// live project, but only when connected.
@@ -255,6 +263,15 @@ namespace ArchiCAD.PersistentParams
 		public async override void AddedToDocument(GH_Document document)
 		{
 			base.AddedToDocument(document);
+
+			AC_StoryItemManager.Instance.StoryItemCreated -= OnStoryItemCreated;
+			AC_StoryItemManager.Instance.StoryItemChanged -= OnStoryItemChanged;
+			AC_StoryItemManager.Instance.StoryItemDeleted -= OnStoryItemDeleted;
+			AC_StoryItemManager.Instance.StoryItemValidate -= OnStoryItemValidate;
+			AC_StoryItemManager.Instance.StoryItemCreated += OnStoryItemCreated;
+			AC_StoryItemManager.Instance.StoryItemChanged += OnStoryItemChanged;
+			AC_StoryItemManager.Instance.StoryItemDeleted += OnStoryItemDeleted;
+			AC_StoryItemManager.Instance.StoryItemValidate += OnStoryItemValidate;
 
 			if (IsConnected)
 			{
