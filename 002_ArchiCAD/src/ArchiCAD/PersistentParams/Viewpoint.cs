@@ -48,9 +48,8 @@ namespace ArchiCAD.PersistentParams
 
         public Viewpoint() : base(new GH_InstanceDescription(Res.AC_Viewpoint_PersistentParam_Name, Res.AC_Viewpoint_PersistentParam_NickName, Res.AC_Viewpoint_PersistentParam_Description, Res.AC_ARCHICAD, Res.AC_Parameters))
         {
-            // Every instance subscribes to project-wide viewpoint events. The finalizer only runs
-            // once the object is unreachable, and these subscriptions keep it reachable while the
-            // project exists.
+            // Every instance subscribes to project-wide viewpoint events; they are released when
+            // the parameter is removed from its document and restored when it is added again.
             Environment.Environment.Project.ViewpointCreated += OnViewpointCreated;
             Environment.Environment.Project.ViewpointModified += OnViewpointModified;
             Environment.Environment.Project.ViewpointDeleted += OnViewpointDeleted;
@@ -61,6 +60,25 @@ namespace ArchiCAD.PersistentParams
             Environment.Environment.Project.ViewpointCreated -= OnViewpointCreated;
             Environment.Environment.Project.ViewpointModified -= OnViewpointModified;
             Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
+        }
+
+        public override void AddedToDocument(GH_Document document)
+        {
+            base.AddedToDocument(document);
+            Environment.Environment.Project.ViewpointCreated -= OnViewpointCreated;
+            Environment.Environment.Project.ViewpointModified -= OnViewpointModified;
+            Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
+            Environment.Environment.Project.ViewpointCreated += OnViewpointCreated;
+            Environment.Environment.Project.ViewpointModified += OnViewpointModified;
+            Environment.Environment.Project.ViewpointDeleted += OnViewpointDeleted;
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            Environment.Environment.Project.ViewpointCreated -= OnViewpointCreated;
+            Environment.Environment.Project.ViewpointModified -= OnViewpointModified;
+            Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
+            base.RemovedFromDocument(document);
         }
 
         #endregion
@@ -113,29 +131,29 @@ namespace ArchiCAD.PersistentParams
 
         private void OnViewpointDeleted(object sender, ViewpointEventArgs args)
         {
-            // Matches are collected into a list first, because removing items while enumerating
-            // the same data would break the enumeration.
-            var deletedViewpoints = PersistentData.Where((data) =>
-                IsPersistentDataValid(data) && args.ViewpointIds.Contains(data.Value.Id)).ToList();
-
-            // If none of the deleted ids are stored here, the handler returns early and no
-            // recompute is triggered.
-            if (!deletedViewpoints.Any())
-                return;
-
-            foreach (var viewpoint in deletedViewpoints)
-            {
-                PersistentData.RemoveData(viewpoint);
-            }
-
-            // After the last viewpoint is removed, Clear also resets the now-empty tree structure.
-            if (PersistentData.IsEmpty)
-            {
-                PersistentData.Clear();
-            }
-
             AC_Utility.Invoke(() =>
             {
+                // Matches are collected into a list first, because removing items while enumerating
+                // the same data would break the enumeration.
+                var deletedViewpoints = PersistentData.Where((data) =>
+                    IsPersistentDataValid(data) && args.ViewpointIds.Contains(data.Value.Id)).ToList();
+
+                // If none of the deleted ids are stored here, the handler returns early and no
+                // recompute is triggered.
+                if (!deletedViewpoints.Any())
+                    return;
+
+                foreach (var viewpoint in deletedViewpoints)
+                {
+                    PersistentData.RemoveData(viewpoint);
+                }
+
+                // After the last viewpoint is removed, Clear also resets the now-empty tree structure.
+                if (PersistentData.IsEmpty)
+                {
+                    PersistentData.Clear();
+                }
+
                 ((IGH_DocumentObject)this).ExpireSolution(true);
             });
         }
