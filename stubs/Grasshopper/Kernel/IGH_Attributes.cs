@@ -12,5 +12,6 @@ namespace Grasshopper.Kernel
 		PointF Pivot { get; set; }
 		RectangleF Bounds { get; set; }
 		bool Selected { get; set; }
+		void PerformLayout();
 	}
 }

@@ -104,6 +104,8 @@ namespace ArchiCAD.Test {
 
                 // Rows hold 50 components. Index 0, 50, 100 and so on starts a new row at x = 0
                 // and drops y by the height plus 50; the others step right by the width plus 20.
+                mainComponent.CreateAttributes();
+                mainComponent.Attributes.PerformLayout();
                 x = (i % 50 == 0) ? 0 : x + 20 + (int)mainComponent.Attributes.Bounds.Width;
                 y = (i % 50 == 0) ? y + 50 + (int)mainComponent.Attributes.Bounds.Height : y;
                 mainComponent.Attributes.Pivot = new PointF(x, y);
@@ -134,6 +136,7 @@ namespace ArchiCAD.Test {
             GH_Cluster cluster = new GH_Cluster();
 
             cluster.Description = numberOfObjects + " " + mProxy.Desc.Name;
+            cluster.CreateAttributes();
             cluster.Attributes.Pivot = point;
             cluster.CreateFromDocument(doc);
 

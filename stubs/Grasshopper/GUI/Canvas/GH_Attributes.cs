@@ -33,6 +33,11 @@ namespace Grasshopper.GUI.Canvas
 		public virtual PointF OutputGrip => new PointF(Bounds.Right, Bounds.Top + Bounds.Height / 2f);
 		public virtual bool TooltipEnabled => true;
 
+		public void PerformLayout()
+		{
+			Layout();
+		}
+
 		protected virtual void Layout()
 		{
 			Bounds = new RectangleF(Pivot, new SizeF(GH_FontServer.StringWidth(Owner.NickName, GH_FontServer.Standard) + 10, 22));
