@@ -239,6 +239,11 @@ namespace ArchiCAD.Types
             {
                 if (reader.GetVersion("AC_ZoneCategory").major == 1)
                 {
+                    Value = new ArchiCAD.Base.AC_ZoneCategory();
+                    Value.Read(reader);
+                }
+                else
+                {
                     var byteArray = reader.GetByteArray("AC_AttributeData");
                     Value = (ArchiCAD.Base.AC_ZoneCategory)AC_Utility.Object.Deserialize_File(byteArray);
                 }
