@@ -83,7 +83,7 @@ namespace ArchiCAD.Types
         /// Only a preview target is supported; it wraps the element's preview, and every other
         /// target gets its default value and false.
         /// </summary>
-        public virtual bool CastTo<Q>(ref Q target)
+        public override bool CastTo<Q>(ref Q target)
         {
             if (typeof(Q).IsAssignableFrom(typeof(Types.Preview)))
             {
