@@ -94,6 +94,7 @@ namespace ArchiCAD.Types
         public bool LoadAcGeometry(Base.IAC_Elem geometry, bool calcPreview)
         {
             this.Value = (T)geometry;
+            ClearCaches();
             if (calcPreview)
                 GeneratePreview();
             return true;
@@ -129,6 +130,7 @@ namespace ArchiCAD.Types
             if (!IsValid)
                 return false;
             this.Value.Preview = preview;
+            ClearCaches();
             return GeneratePreview();
         }
         #endregion
