@@ -50,6 +50,7 @@ namespace Rhino.DocObjects.Tables
         public Guid AddCurve(Curve curve, ObjectAttributes attributes) => Add(curve, attributes);
         public Guid AddText(TextEntity text, ObjectAttributes attributes) => Add(text, attributes);
         public Guid AddPoint(Point3d point) => Add(new Point(point), null);
+        public Guid AddPoint(Point3d point, ObjectAttributes attributes) => Add(new Point(point), attributes);
 
         public IEnumerator<RhinoObject> GetEnumerator() => mObjects.GetEnumerator();
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();

@@ -51,8 +51,8 @@ namespace ArchiCAD.Types
 
         public override bool CastTo<T>(ref T target)
         {
-            // Value is used without a null check, so this cast needs a value to be set.
-            if (typeof(T).IsAssignableFrom(typeof(GH_Point)))
+            // The cast needs a value to be set.
+            if (Value != null && typeof(T).IsAssignableFrom(typeof(GH_Point)))
             {
                 object o = new GH_Point(new Point3d(Value.Point.X, Value.Point.Y, Value.Point.Z));
                 target = (T)o;
@@ -70,10 +70,10 @@ namespace ArchiCAD.Types
         #region BakeAware
         public bool BakeGeometry(RhinoDoc doc, ObjectAttributes att, out Guid objGuid)
         {
-            // Bake ignores the supplied attributes.
+            // Bake uses the supplied attributes.
             if (Value != null)
             {
-                objGuid = doc.Objects.AddPoint(AC_Utility.Geometry.ConvertToGh(Value.Point));
+                objGuid = doc.Objects.AddPoint(AC_Utility.Geometry.ConvertToGh(Value.Point), att);
                 return true;
             }
             objGuid = Guid.Empty;
