@@ -26,11 +26,11 @@ namespace ArchiCAD.Types
         }
 
         /// <summary>
-        /// Returns an empty Preview; the model is not carried over.
+        /// Returns a Preview holding the same model.
         /// </summary>
         public override IGH_Goo Duplicate()
         {
-            return new Preview();
+            return new Preview(Value);
         }
 
         public override string ToString()
