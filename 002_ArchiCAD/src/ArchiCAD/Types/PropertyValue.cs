@@ -32,8 +32,8 @@ namespace ArchiCAD.Types
         }
         public override string ToString()
         {
-            // Throws when the value is null.
-            return Value.ToString();
+            // Empty text when the value is null.
+            return Value?.ToString() ?? string.Empty;
         }
 
         /// <summary>
