@@ -34,8 +34,11 @@ namespace ArchiCAD.UI
             {
                 // If Selected is not in the list, idx equals fonts.Count, one past the last row.
                 int idx = fonts.TakeWhile(x => !x.Equals(Selected)).Count();
-                FontGridView.SelectRow(idx);
-                FontGridView.ScrollToRow(idx);
+                if (idx < fonts.Count)
+                {
+                    FontGridView.SelectRow(idx);
+                    FontGridView.ScrollToRow(idx);
+                }
             }
         }
 
