@@ -292,6 +292,7 @@ namespace ArchiCAD.UI
             // Defaults pick story number 0 on both sides; when reloading, the stored range and
             // reference floor override them.
             storyFilterRadioButton.SelectedIndex = 0;
+            hotlinkStoryComboBox.Enabled = true;
 
                 for (int i = 0; i < hotlinkStories.Count(); i++)
                 {
