@@ -43,12 +43,12 @@ namespace ArchiCAD.UI
             var pos = new Point(Mouse.Position);
             var screen = Screen.FromPoint(Mouse.Position);
             // Opens 2 px right of the pointer, or flips to the left if it would pass the right
-            // edge. It lifts up when within 10 px of the working-area height, and is never placed
-            // above 0.
+            // edge. It lifts up when within 10 px of the working-area bottom, and is never placed
+            // above the working-area top.
             Location = new Point
             {
                 X = pos.X + ((pos.X + Size.Width + 2 > screen.WorkingArea.Right) ? -(Size.Width + 2) : 2),
-                Y = (pos.Y + Size.Height + 10 > screen.WorkingArea.Height) ? Convert.ToInt32(Math.Max(0, screen.WorkingArea.Height - Size.Height - 10)) : pos.Y
+                Y = (pos.Y + Size.Height + 10 > screen.WorkingArea.Bottom) ? Convert.ToInt32(Math.Max(screen.WorkingArea.Top, screen.WorkingArea.Bottom - Size.Height - 10)) : pos.Y
             };
         }
 
