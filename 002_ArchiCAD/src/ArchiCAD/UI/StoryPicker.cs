@@ -40,8 +40,8 @@ namespace ArchiCAD.UI
             StoryGridView.DataStore = new DataStoreCollection<GridItem>(stories.Select(s =>
                 new GridItem { Tag = new StoryItemSelectorDialogVisualizer(s) }));
 
-            // Guarded so Last() is never called when no preselection was passed.
-            if (selected.Any())
+            // Guarded so Last() is never called when no preselected story is among the rows.
+            if (stories.Any(s => selected.Contains(s)))
             {
                 // Matching uses Contains and IndexOf, so it relies on Story equality; preselected
                 // stories the provider does not return are dropped.
