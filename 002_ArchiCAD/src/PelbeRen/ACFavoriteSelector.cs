@@ -498,7 +498,7 @@ namespace PelbeRen
                     }
                 case SettingsTypeManaged.PolyRoof:
                     {
-                        break;
+                        goto case SettingsTypeManaged.PlaneRoof;
                     }
                 // Any type without a case throws here, including during construction. A new
                 // SettingsTypeManaged value needs its own case before it can be shown.
