@@ -310,7 +310,7 @@ namespace PelbeRen
 	}
 
 	/// <summary>
-	/// Sorts layer rows by the flag of the chosen column. Every item's Tag must be a
+	/// Sorts layer rows by the flag or text of the chosen column. Every item's Tag must be a
 	/// LayerAttributeManaged or the cast throws.
 	/// </summary>
 	public class ListViewColumnSorter : System.Collections.IComparer
@@ -335,7 +335,7 @@ namespace PelbeRen
 			ObjectCompare = new System.Collections.CaseInsensitiveComparer();
 		}
 		
-		// This method is inherited from the IComparer interface.  It compares the two items by the layer flag of the sorted column.
+		// This method is inherited from the IComparer interface.  It compares the two items by the layer flag or text of the sorted column.
 		public int Compare(object x, object y)
 		{
 			var compareResult = 0;
@@ -362,8 +362,10 @@ namespace PelbeRen
 					compareResult = tagX.IsForceToWire.CompareTo(tagY.IsForceToWire);
 					break;
 				case 3:
+					compareResult = ObjectCompare.Compare(listviewX.SubItems[3].Text, listviewY.SubItems[3].Text);
 					break;
 				case 4:
+					compareResult = ObjectCompare.Compare(listviewX.SubItems[4].Text, listviewY.SubItems[4].Text);
 					break;
 			}
 
