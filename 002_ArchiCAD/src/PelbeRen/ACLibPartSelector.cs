@@ -91,6 +91,10 @@ namespace PelbeRen
 
 		private void OnDefaultLibPartCallback (LibPartManaged defaultlibpart)
 		{
+			if (Instances.ActiveCanvas.InvokeRequired) {
+				Instances.ActiveCanvas.BeginInvoke (new MethodInvoker (() => OnDefaultLibPartCallback (defaultlibpart)));
+				return;
+			}
 			// The default part must be stored before GetLibParts, which reads its TypeId.
 			mSelectedLibPart = defaultlibpart.Clone ();
 			GetLibParts ();
@@ -139,6 +143,9 @@ namespace PelbeRen
 
 		private void OnLibPartParamsCallback (LibPartManaged libPart, List<ParameterDataManaged> libPartParams)
 		{
+			if (mSelectedLibPart == null || !mSelectedLibPart.Equals (libPart)) {
+				return;
+			}
 			mSelectedLibPart.Params = libPartParams;
 			PopulateParameterView ();
 		}
@@ -715,8 +722,17 @@ namespace PelbeRen
 		private System.Windows.Forms.ProgressBar mParameterWaitIndicator;
 		private System.Windows.Forms.ProgressBar mMainWaitIndicator;
 
+		protected override void OnFormClosed (FormClosedEventArgs e)
+		{
+			ArchiCADLibPartManager.Instance.LibPartsChangedEvent -= OnLibPartsChanged;
+			base.OnFormClosed (e);
+		}
+
 		protected override void Dispose (bool disposing)
 		{
+			if (disposing) {
+				ArchiCADLibPartManager.Instance.LibPartsChangedEvent -= OnLibPartsChanged;
+			}
 			if (disposing && (components != null)) {
 				components.Dispose ();
 			}
