@@ -215,10 +215,10 @@ namespace PelbeRen
 			{
 				attrNameLabel.Text = attr.Name;
 				attrIndexLabel.Text = attr.Index.ToString();
-				attrFillPatternNameLabel.Text = attr.FillPattern.Name;
+				attrFillPatternNameLabel.Text = (attr.FillPattern != null) ? attr.FillPattern.Name : string.Empty;
 
 				// Pattern value 0 shows no image.
-				compositePictureBox.Image = (attr.FillPattern.FillPattern != 0) ?
+				compositePictureBox.Image = (attr.FillPattern != null && attr.FillPattern.FillPattern != 0) ?
 					Utility.CreateIconForFillPattern(attr.FillPattern, Utility.IconSize.Size_24x16, false) : null;
 				
 				HasTexturePictureBox.Visible = attr.HasTexture;
