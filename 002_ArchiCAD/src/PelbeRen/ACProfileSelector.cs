@@ -53,7 +53,10 @@ namespace PelbeRen
             {
               try
               {
-                imageList.Images.Add(System.Drawing.Image.FromStream(memoryStream, true, true));
+                using (System.Drawing.Image image = System.Drawing.Image.FromStream(memoryStream, true, true))
+                {
+                  imageList.Images.Add(new System.Drawing.Bitmap(image));
+                }
               }
               catch (Exception ex)
               {
@@ -246,7 +249,10 @@ namespace PelbeRen
           {
             try
             {
-              ProfilePictureBox.Image = System.Drawing.Image.FromStream(memoryStream, true, true);
+              using (System.Drawing.Image image = System.Drawing.Image.FromStream(memoryStream, true, true))
+              {
+                ProfilePictureBox.Image = new System.Drawing.Bitmap(image);
+              }
             }
             catch (Exception ex)
             {
