@@ -63,6 +63,7 @@ namespace PelbeRen
         private CandidateList candidateListProperties;
         private List<string> autoCompletePropertiesStrings;
         private bool doReloadData = true;
+        private bool autoCompletePropertiesBound = false;
         
         public ACPropertySelector(List<PropertyManaged> properties, List<ElemCategoryManaged> classifications, List<PropertyManaged> checkedProperties, ElemCategoryManaged previousCategory)
         {
@@ -258,15 +259,18 @@ namespace PelbeRen
                 }
             }
 
-            // Each repopulation builds a new candidate list and a new autocomplete object bound to
-            // the search box.
-            candidateListProperties = new CandidateList(autoCompletePropertiesStrings.ToArray());
+            // Each repopulation refreshes the candidate list of the single autocomplete object
+            // bound to the search box.
+            if (candidateListProperties == null)
+                candidateListProperties = new CandidateList(autoCompletePropertiesStrings.ToArray());
+            else
+                candidateListProperties.ReplaceCandidateList(autoCompletePropertiesStrings.ToArray());
 
             IEnumString propStrings = candidateListProperties;
 
             InitializePropertiesAutoComplete();
             InitializePropertiesEditControl();
-            iAutoCompleteProperties2.Init(new HandleRef(mSeachTextBox, mSeachTextBox.Handle), propStrings, string.Empty, string.Empty);
+            iAutoCompletePropertiesDropDown.ResetEnumerator();
         }
         #endregion
 
@@ -277,12 +281,15 @@ namespace PelbeRen
         /// </summary>
         private void InitializePropertiesEditControl()
         {
+            if (autoCompletePropertiesBound)
+                return;
             mSeachTextBox.AutoCompleteMode = AutoCompleteMode.Suggest;
 
             iAutoCompleteProperties2.SetOptions(0x111u);
 
             IEnumString propStrings = candidateListProperties;
             iAutoCompleteProperties2.Init(new HandleRef(mSeachTextBox, mSeachTextBox.Handle), propStrings, string.Empty, string.Empty);
+            autoCompletePropertiesBound = true;
         }
 
         /// <summary>
@@ -290,6 +297,8 @@ namespace PelbeRen
         /// </summary>
         private void InitializePropertiesAutoComplete()
         {
+            if (autoCompleteProperties != null)
+                return;
             Type AutoCompleteType = Type.GetTypeFromCLSID(new Guid("{00BB2763-6A77-11D0-A535-00C04FD7D062}"));
             autoCompleteProperties = Activator.CreateInstance(AutoCompleteType);
             // All three fields refer to the same COM object; each cast queries that object for the
