@@ -127,7 +127,7 @@ namespace PelbeRen
 
 		protected void OnDeactivate(object sender, EventArgs eventArgs)
 		{
-			DialogResult = mSelected.Count> 0 ? DialogResult.Cancel : DialogResult.OK;
+			DialogResult = mSelected.Count> 0 ? DialogResult.OK : DialogResult.Cancel;
 			Close();
 		}
 
