@@ -141,9 +141,9 @@ namespace PelbeRen
                                 angleSign = 2 * Math.PI - angleSign;
                             }
                             prof.Rotate(angleSign, new Vector3d(0.0, 0.0, 1.0), new Point3d(pointStart.x, pointStart.y, pointStart.z));
-                            // ProfileRotation is applied about world X after the plan rotation, so
-                            // the tilt is not about the beam's own axis.
-                            prof.Rotate(-beam.ProfileRotation.GetValueOrDefault(), new Vector3d(1.0, 0.0, 0.0), new Point3d(pointStart.x, pointStart.y, pointStart.z));
+                            // ProfileRotation is applied about the beam's plan direction after the
+                            // plan rotation, so the tilt is about the beam's own axis.
+                            prof.Rotate(-beam.ProfileRotation.GetValueOrDefault(), v, new Point3d(pointStart.x, pointStart.y, pointStart.z));
 
                             rail = new LineCurve(new Point3d(pointStart.x, pointStart.y, pointStart.z), new Point3d(pointEnd.x, pointEnd.y, pointEnd.z));
                         }
@@ -155,16 +155,16 @@ namespace PelbeRen
                             Arc arc = new Arc(p0, p2, p1);
 
                             // For an arc, the profile faces along the start tangent. The sign test
-                            // still uses the chord from start to end, not the tangent.
+                            // uses the tangent as well.
                             Vector3d v = arc.TangentAt(0);
                             Vector3d stanceRef = new Vector3d(1, 0, 0);
                             double angleSign = Vector3d.VectorAngle(v, stanceRef);
-                            if ((pointEnd.y - pointStart.y) < 0)
+                            if (v.Y < 0)
                             {
                                 angleSign = 2 * Math.PI - angleSign;
                             }
                             prof.Rotate(angleSign, new Vector3d(0.0, 0.0, 1.0), new Point3d(pointStart.x, pointStart.y, pointStart.z));
-                            prof.Rotate(-beam.ProfileRotation.GetValueOrDefault(), new Vector3d(1.0, 0.0, 0.0), new Point3d(pointStart.x, pointStart.y, pointStart.z));
+                            prof.Rotate(-beam.ProfileRotation.GetValueOrDefault(), v, new Point3d(pointStart.x, pointStart.y, pointStart.z));
 
                             rail = new ArcCurve(arc);
                         }
@@ -227,7 +227,7 @@ namespace PelbeRen
                     Vector3d v = arc.TangentAt(0);
                     Vector3d stanceRef = new Vector3d(1, 0, 0);
                     double angleSign = Vector3d.VectorAngle(v, stanceRef);
-                    if ((pointEnd.y - pointStart.y) < 0)
+                    if (v.Y < 0)
                     {
                         angleSign = 2 * Math.PI - angleSign;
                     }
