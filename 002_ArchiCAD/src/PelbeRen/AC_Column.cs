@@ -87,13 +87,13 @@ namespace PelbeRen
                                         // of its start point in X and Y. The first match wins.
                                         for (int k = 0; k < polyOut[i].nPolyArcs; k++)
                                         {
-                                            if (RhinoMath.EpsilonEquals(polyOut[i].polyArcs[k].startPoint.x, point1.X, 0.000001) &&
-                                                RhinoMath.EpsilonEquals(polyOut[i].polyArcs[k].startPoint.y, point1.Y, 0.000001))
+                                            if (RhinoMath.EpsilonEquals(polyOut[i].polyArcs[k].startPoint.x, polyOut[i].vertices[j].x, 0.000001) &&
+                                                RhinoMath.EpsilonEquals(polyOut[i].polyArcs[k].startPoint.y, polyOut[i].vertices[j].y, 0.000001))
                                             {
                                                 angle = polyOut[i].polyArcs[k].arcAngle;
-                                                middle = new Point3d(polyOut[i].polyArcs[k].midPoint.x,
-                                                    polyOut[i].polyArcs[k].midPoint.y,
-                                                    polyOut[i].polyArcs[k].midPoint.z);
+                                                middle = new Point3d(UnitConverter.ConvertFromAC2GrassHopper(polyOut[i].polyArcs[k].midPoint.x),
+                                                    UnitConverter.ConvertFromAC2GrassHopper(polyOut[i].polyArcs[k].midPoint.y),
+                                                    UnitConverter.ConvertFromAC2GrassHopper(polyOut[i].polyArcs[k].midPoint.z));
                                                 break;
                                             }
                                         }
@@ -115,7 +115,9 @@ namespace PelbeRen
 
                                     // Sweep rail from the first vertex straight up by height, then
                                     // shifted sideways for a slanted column.
-                                    var axis = new Point3d(polyOut[i].vertices[0].x, polyOut[i].vertices[0].y, polyOut[i].vertices[0].z + height);
+                                    Point3d railStart;
+                                    UnitConverter.ConvertFromAC2GrassHopper(polyOut[i].vertices[0], out railStart);
+                                    var axis = new Point3d(railStart.X, railStart.Y, railStart.Z + height);
 
                                     {
                                         var slantAngle = Value.SlantAngle ?? 0;
@@ -146,7 +148,7 @@ namespace PelbeRen
 
                                     var curveToExtrude =
                                         new LineCurve(
-                                            new Point3d(polyOut[i].vertices[0].x, polyOut[i].vertices[0].y, polyOut[i].vertices[0].z),
+                                            new Point3d(railStart.X, railStart.Y, railStart.Z),
                                             axis);
                                     var center = curvesToExtrude[0].GetBoundingBox(false).Center;
 
@@ -160,7 +162,7 @@ namespace PelbeRen
 
                                     var breps1 = Brep.CreateFromSweep(curveToExtrude, curvesToExtrude, false, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 
-                                    if (breps1 == null) continue;
+                                    if (breps1 == null || breps1.Length == 0) continue;
 
                                     // Profile coordinates are local to the column, so the swept
                                     // solid is moved to the centre point afterwards.
