@@ -80,13 +80,37 @@ namespace PelbeRen
 		{
 			mVersion = new GH_Version (1, 0, 0);
 			// Subscribes to a process-wide manager, so the manager holds a reference to this
-			// component until the finalizer unsubscribes.
+			// component until it leaves its document or the document is closed.
 			PelbeRenManager.Instance.ConnectionChangedEvent += new PelbeRenChangedDelegate (OnConnectionChangedEvent);
 		}
 
 		~AC_Component ()
 		{
 			PelbeRenManager.Instance.ConnectionChangedEvent -= new PelbeRenChangedDelegate (OnConnectionChangedEvent);
+		}
+
+		public override void AddedToDocument (GH_Document document)
+		{
+			PelbeRenManager.Instance.ConnectionChangedEvent -= new PelbeRenChangedDelegate (OnConnectionChangedEvent);
+			PelbeRenManager.Instance.ConnectionChangedEvent += new PelbeRenChangedDelegate (OnConnectionChangedEvent);
+			base.AddedToDocument (document);
+		}
+
+		public override void RemovedFromDocument (GH_Document document)
+		{
+			PelbeRenManager.Instance.ConnectionChangedEvent -= new PelbeRenChangedDelegate (OnConnectionChangedEvent);
+			base.RemovedFromDocument (document);
+		}
+
+		public override void DocumentContextChanged (GH_Document document, GH_DocumentContext context)
+		{
+			if (context == GH_DocumentContext.Close) {
+				PelbeRenManager.Instance.ConnectionChangedEvent -= new PelbeRenChangedDelegate (OnConnectionChangedEvent);
+			} else if (context == GH_DocumentContext.Open || context == GH_DocumentContext.Loaded) {
+				PelbeRenManager.Instance.ConnectionChangedEvent -= new PelbeRenChangedDelegate (OnConnectionChangedEvent);
+				PelbeRenManager.Instance.ConnectionChangedEvent += new PelbeRenChangedDelegate (OnConnectionChangedEvent);
+			}
+			base.DocumentContextChanged (document, context);
 		}
 
 		/// <summary>
