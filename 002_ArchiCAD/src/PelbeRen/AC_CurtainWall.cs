@@ -60,16 +60,16 @@ namespace PelbeRen
                 }
             };
 
-            // The condition tests half the panel thickness, but the full thickness is what gets
+            // The condition tests half the panel thickness, and half the thickness is what gets
             // stored.
             Action<CWPanelSettingsManaged> calcOffPanel = delegate(CWPanelSettingsManaged pS)
             {
                 if (pS != null)
                 {
                     if ((pS.Thickness / 2) > offMax && (pS.Thickness / 2) != null)
-                        offMax = (double) pS.Thickness;
+                        offMax = (double) (pS.Thickness / 2);
                     if ((pS.Thickness / 2) > offMin && (pS.Thickness / 2) != null)
-                        offMin = (double) pS.Thickness;
+                        offMin = (double) (pS.Thickness / 2);
                 }
             };
 
