@@ -307,7 +307,7 @@ namespace PelbeRen
 				if (sweep != null && sweep.Length > 0) {
 					// CapPlanarHoles closes the open sweep ends into a solid; a null result adds
 					// nothing.
-					Brep doorRepresentation = sweep[0].CapPlanarHoles (0);
+					Brep doorRepresentation = sweep[0].CapPlanarHoles (RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 					if (doorRepresentation != null)
 						mPreviewBreps.Add(doorRepresentation);
 				}
