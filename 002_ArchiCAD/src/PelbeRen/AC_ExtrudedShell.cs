@@ -66,12 +66,12 @@ namespace PelbeRen
             // Transformation to correct angle
             Transform aDistortTrans = Rhino.Geometry.Transform.Identity;
             // A distortion angle within model tolerance of 90 degrees means no shear; a null angle
-            // counts as 0 here and so does get sheared.
-            if (Math.Abs((shell.DistortionAng ?? 0) - Math.PI / 2) > RhinoDoc.ActiveDoc.ModelAbsoluteTolerance)
+            // counts as 90 degrees here and so is not sheared.
+            if (Math.Abs((shell.DistortionAng ?? Math.PI / 2) - Math.PI / 2) > RhinoDoc.ActiveDoc.ModelAbsoluteTolerance)
             {
-                // The shear factor is the sine of the angle, so 0 gives 0 and 30 degrees gives 0.5
-                // along Y per unit of X.
-                double aTan = Math.Sin(shell.DistortionAng ?? 0);
+                // The shear factor is the tangent of the angle's departure from 90 degrees, so 90
+                // gives 0 and 45 degrees gives 1 along Y per unit of X.
+                double aTan = Math.Tan(Math.PI / 2 - (shell.DistortionAng ?? Math.PI / 2));
                 aDistortTrans = Rhino.Geometry.Transform.Shear(Plane.WorldXY, new Vector3d(1, 0, 0), new Vector3d(0, aTan, 0), new Vector3d(0, 0, 1));
             }
             // Corrected Rhino profile
@@ -119,11 +119,11 @@ namespace PelbeRen
             double zMovBeg = 0;
             double zMovEnd = 0;
 
-            double begAngle = shell.BegPlaneTilt ?? 0;
-            double endAngle = shell.EndPlaneTilt ?? 0;
+            double begAngle = shell.BegPlaneTilt ?? Math.PI / 2;
+            double endAngle = shell.EndPlaneTilt ?? Math.PI / 2;
 
             // A tilt within tolerance of 90 degrees is a square end and needs no cut; a null tilt
-            // counts as 0, which is far from square and is cut.
+            // counts as 90 degrees, a square end that is not cut.
             bool begAngleCheck = Math.Abs((Math.PI / 2) - begAngle) > RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
             bool endAngleCheck = Math.Abs((Math.PI / 2) - endAngle) > RhinoDoc.ActiveDoc.ModelAbsoluteTolerance;
 
