@@ -135,9 +135,13 @@ namespace PelbeRen
 
 		public override void Read(GH_IO.Serialization.GH_IReader reader)
 		{
-			// Assigning through the property re-registers the library-part inputs before the base
-			// class reads its own state.
-			LibPart = Utility.IO.Read<LibPartManaged>(reader.FindChunk("AC_Settings_GDLState"));
+			// The library-part inputs are registered only when no library part was set yet, before
+			// the base class reads its own state; otherwise the existing inputs are kept.
+			LibPartManaged readLibPart = Utility.IO.Read<LibPartManaged>(reader.FindChunk("AC_Settings_GDLState"));
+			if (mLibPart == null)
+				LibPart = readLibPart;
+			else
+				mLibPart = readLibPart;
 			
 			base.Read(reader);
 		}
