@@ -94,15 +94,15 @@ namespace PelbeRen
 			// is returned either way.
 			objGuid = Guid.Empty;
 			foreach (var mPreviewBrep in mPreviewBreps) {
-				objGuid = doc.Objects.AddBrep (mPreviewBrep);
+				objGuid = doc.Objects.AddBrep (mPreviewBrep, att);
 			}
 			foreach (var curve in mPreviewCurves) {
-				objGuid = doc.Objects.AddCurve (curve);
+				objGuid = doc.Objects.AddCurve (curve, att);
 			}
 			// Exact type test: only AC_Mesh bakes meshes, others would duplicate their breps.
 			if (GetType () == typeof(AC_Mesh)) {
 				foreach (var mPreviewMesh in mPreviewMeshes) {
-					objGuid = doc.Objects.AddMesh (mPreviewMesh);
+					objGuid = doc.Objects.AddMesh (mPreviewMesh, att);
 				}
 			}
 			return true;
