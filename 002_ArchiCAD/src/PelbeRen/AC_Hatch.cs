@@ -152,6 +152,7 @@ namespace PelbeRen
 			// With no value nothing of the fill is written, and Read then finds no chunks for it.
 			if (Value != null)
 			{
+				writer.SetVersion("AC_Hatch", new GH_IO.Types.GH_Version(1, 0, 0));
 				Utility.IO.Write(writer.CreateChunk("AC_Hatch_Polyline"), Value.Polyline);
 				Utility.IO.Write(writer.CreateChunk("AC_Hatch_ViewPoint"), Value.ViewPoint);
 
