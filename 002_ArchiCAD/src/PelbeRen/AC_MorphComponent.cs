@@ -163,12 +163,16 @@ namespace PelbeRen
                 if (DA.GetData(2, ref mesh))
                 {
                     List<EdgeManaged> totalEdges = new List<EdgeManaged>();
+                    mesh = new GH_Mesh(mesh.Value.DuplicateMesh());
 
                     // Quads are split into triangles before anything else, so the faces, edges and
                     // normals below all describe triangles.
                     mesh.Value.Faces.ConvertQuadsToTriangles();
                     // Vertex normals are needed by IsSmoothEdge.
                     mesh.Value.Normals.ComputeNormals();
+
+                    int pointOffset = tMorph.Value.Points.Count;
+                    int edgeOffset = tMorph.Value.Edges.Count;
 
                     foreach (Point3f point in mesh.Value.TopologyVertices)
                     {
@@ -186,7 +190,7 @@ namespace PelbeRen
                         int edgeStart = -1;
                         bool hidden = false;
 
-                        EdgeManaged edge = new EdgeManaged(meshTopo.TopologyEdges.GetTopologyVertices(a).I, meshTopo.TopologyEdges.GetTopologyVertices(a).J, false);
+                        EdgeManaged edge = new EdgeManaged(meshTopo.TopologyEdges.GetTopologyVertices(a).I + pointOffset, meshTopo.TopologyEdges.GetTopologyVertices(a).J + pointOffset, false);
 
                         // Walks the faces attached to this edge; once a third face is reached, the
                         // edge is stored as hidden and keyed under both faces currently being
@@ -254,13 +258,13 @@ namespace PelbeRen
                         // face's direction; that decides the sign below.
                         int[] edges = mesh.Value.TopologyEdges.GetEdgesForFace(a, out faceIndex);
 
-                        polygon.AddPoint(meshTopo.TopologyVertices.TopologyVertexIndex(face.A));
-                        polygon.AddPoint(meshTopo.TopologyVertices.TopologyVertexIndex(face.B));
-                        polygon.AddPoint(meshTopo.TopologyVertices.TopologyVertexIndex(face.C));
+                        polygon.AddPoint(meshTopo.TopologyVertices.TopologyVertexIndex(face.A) + pointOffset);
+                        polygon.AddPoint(meshTopo.TopologyVertices.TopologyVertexIndex(face.B) + pointOffset);
+                        polygon.AddPoint(meshTopo.TopologyVertices.TopologyVertexIndex(face.C) + pointOffset);
 
                         if (face.IsQuad)
                         {
-                            polygon.AddPoint(mesh.Value.TopologyVertices.TopologyVertexIndex(face.D));
+                            polygon.AddPoint(mesh.Value.TopologyVertices.TopologyVertexIndex(face.D) + pointOffset);
                         }
 
                         for (int e = 0; e < edges.Length; e++)
@@ -280,7 +284,7 @@ namespace PelbeRen
 
                             // Edge references are 1-based and signed, so edge 0 can still carry a
                             // direction: +1 means it runs with the face and -1 means against it.
-                            polygon.AddEdge((edge + 1) * (faceIndex[e] ? 1 : -1));
+                            polygon.AddEdge((edge + edgeOffset + 1) * (faceIndex[e] ? 1 : -1));
                         }
 
                         tMorph.Value.Polygons.Add(polygon);
