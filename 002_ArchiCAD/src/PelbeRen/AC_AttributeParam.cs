@@ -133,6 +133,7 @@ namespace PelbeRen.ArchiCADAttributes
             {
                 ArchiCADAttributeManager.Instance.ValidateAttribute(new ValidateAttributesArgs() { Attribute = mACAttribute.Attribute, Callback = OnACAttributeValidate });
             }
+            base.AddedToDocument(document);
         }
 
         protected virtual void OnACAttributeValidate(ElementAttributeManaged attr)

@@ -223,6 +223,7 @@ namespace PelbeRen
 				};
 				ArchiCADStoryManager.Instance.ValidateStory (args);
 			}
+			base.AddedToDocument (document);
 		}
 		/// <summary>
 		/// Callback method from ArchiCADStoryManager.ValidateStory method

@@ -101,6 +101,7 @@ namespace PelbeRen
                         Callback = OnACViewpointValidate
                     });
             }
+            base.AddedToDocument(document);
         }
 
         /// <summary>
