@@ -53,6 +53,19 @@ namespace PelbeRen
 			PelbeRenManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
 		}
 
+		public override void AddedToDocument (GH_Document document)
+		{
+			PelbeRenManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+			PelbeRenManager.Instance.ConnectionChangedEvent += OnConnectionChanged;
+			base.AddedToDocument (document);
+		}
+
+		public override void RemovedFromDocument (GH_Document document)
+		{
+			PelbeRenManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+			base.RemovedFromDocument (document);
+		}
+
 		private void OnConnectionChanged (object sender, ConnectionChangedEventArgs args)
 		{
 			mIsConnected = args.ConnectionState;
