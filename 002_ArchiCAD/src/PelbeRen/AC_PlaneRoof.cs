@@ -167,7 +167,7 @@ namespace PelbeRen
                         var curveNormal = plane.Normal;
                         // The extrusion below uses -thickness along the normal; a downward normal
                         // is flipped so the slab always grows below the top surface.
-                        if (curveNormal.Z < 0) thickness = -thickness;
+                        var slabThickness = curveNormal.Z < 0 ? -thickness : thickness;
 
                         // EdgeAngle is measured from the roof plane, so a right angle means no
                         // taper. An angle within tolerance of 90° is treated as zero taper so the
@@ -182,7 +182,7 @@ namespace PelbeRen
 
                         if (Math.Abs(taperAngle) > RhinoDoc.ActiveDoc.ModelAngleToleranceRadians)
                         {
-                            breps = Brep.CreateFromTaperedExtrude(curve[0], -thickness, curveNormal,
+                            breps = Brep.CreateFromTaperedExtrude(curve[0], -slabThickness, curveNormal,
                                 curve[0].PointAtStart, taperAngle, ExtrudeCornerType.Sharp);
 
                             // An acute edge angle that gives more than one brep is discarded, and
@@ -197,7 +197,7 @@ namespace PelbeRen
                         {
                             // Fallback when there is no taper or the taper failed: a straight
                             // capped extrusion along the curve's plane.
-                            var breps1 = Extrusion.Create(curve[0], -thickness, true);
+                            var breps1 = Extrusion.Create(curve[0], -slabThickness, true);
                             if (breps1 != null)
                             {
                                 mPreviewBreps.Add(breps1.ToBrep());
