@@ -628,6 +628,7 @@ namespace PelbeRen
 
         public override void AddedToDocument(GH_Document document)
         {
+            SubscribeEvents();
             // A loaded document with properties checks them against the live list so renamed,
             // removed or changed properties update their inputs.
             if (mSelectedProperties.Count > 0)
@@ -635,6 +636,36 @@ namespace PelbeRen
                 ArchiCADPropertyManager.Instance.GetProperties(
                 new GetPropertiesArgs() {Callback = CheckPropertyParams});
             }
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            UnsubscribeEvents();
+            base.RemovedFromDocument(document);
+        }
+
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            if (context == GH_DocumentContext.Close)
+            {
+                UnsubscribeEvents();
+            }
+            base.DocumentContextChanged(document, context);
+        }
+
+        private void SubscribeEvents()
+        {
+            UnsubscribeEvents();
+            ArchiCADPropertyManager.Instance.PropertiesChangedEvent += OnPropertiesChangedEvent;
+            CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
+            PelbeRenManager.Instance.ConnectionChangedEvent += OnConnectionChangedEvent;
+        }
+
+        private void UnsubscribeEvents()
+        {
+            ArchiCADPropertyManager.Instance.PropertiesChangedEvent -= OnPropertiesChangedEvent;
+            CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+            PelbeRenManager.Instance.ConnectionChangedEvent -= OnConnectionChangedEvent;
         }
 
         public override void CollectData()
