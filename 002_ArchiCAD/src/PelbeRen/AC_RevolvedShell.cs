@@ -64,9 +64,9 @@ namespace PelbeRen
                                 locLists.Add(locList);
                             }
 
-                            // The same list object is cleared after being added to locLists, so
-                            // the run stored here is emptied as well.
-                            locList.Clear();
+                            // A new list is started after the run is added to locLists, so the
+                            // run stored here is kept.
+                            locList = new List<Curve>();
                             continue;
                         }
                     }
