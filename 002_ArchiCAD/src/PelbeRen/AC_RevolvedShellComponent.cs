@@ -275,7 +275,7 @@ namespace PelbeRen
                     var point1 = new Point2DManaged(pallpontok[0].X, 0);
                     var point2 = new Point2DManaged(pallpontok[1].X, 0);
 
-                    pallpontok.AddRange(new List<Point2DManaged> { point1, point2, pallpontok[0] });
+                    pallpontok.AddRange(new List<Point2DManaged> { point2, point1, pallpontok[0] });
 
                     curve1 = new PolyLine2DManaged(pallpontok, new List<Arc2DManaged>(), new List<int> { 1, 2, 3 });
                 }
@@ -319,11 +319,15 @@ namespace PelbeRen
 
                     if (plRef == Point3d.Unset)
                     {
-                        // When every end point is on the axis, arc midpoints are tried; every
-                        // segment here is cast to ArcCurve.
+                        // When every end point is on the axis, arc midpoints are tried; segments
+                        // that are not ArcCurve are skipped.
                         for (int k = 0; k < loclist.Count && plRef == Point3d.Unset; k++)
                         {
                             var arcData = loclist[k] as ArcCurve;
+                            if (arcData == null)
+                            {
+                                continue;
+                            }
                             var midpoint = arcData.Arc.MidPoint;
                             if (ax.DistanceTo(midpoint, false) > RhinoDoc.ActiveDoc.ModelAbsoluteTolerance)
                             {
