@@ -61,6 +61,40 @@ namespace PelbeRen
 			PelbeRenManager.Instance.ConnectionChangedEvent -= OnConnectionChangedEvent;
 		}
 		//==========================================================================================================
+		private void AttachEvents()
+		{
+			DetachEvents();
+			CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
+			PelbeRenManager.Instance.ConnectionChangedEvent += OnConnectionChangedEvent;
+		}
+		//==========================================================================================================
+		private void DetachEvents()
+		{
+			CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+			PelbeRenManager.Instance.ConnectionChangedEvent -= OnConnectionChangedEvent;
+		}
+		//==========================================================================================================
+		public override void AddedToDocument(GH_Document document)
+		{
+			base.AddedToDocument(document);
+			AttachEvents();
+		}
+		//==========================================================================================================
+		public override void RemovedFromDocument(GH_Document document)
+		{
+			DetachEvents();
+			base.RemovedFromDocument(document);
+		}
+		//==========================================================================================================
+		public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+		{
+			base.DocumentContextChanged(document, context);
+			if (context == GH_DocumentContext.Close)
+				DetachEvents();
+			else if (context == GH_DocumentContext.Open)
+				AttachEvents();
+		}
+		//==========================================================================================================
 		private void OnConnectionChangedEvent(object sender, ConnectionChangedEventArgs args)
 		{
 			// Only a disconnect adds an error and triggers a redraw. A reconnect just clears the
@@ -272,11 +306,13 @@ namespace PelbeRen
 				{
 					case 1:
 						// The state is rebuilt from the full type name written by Write. Renaming
-						// or moving a state class makes Type.GetType return null. That causes a
-						// NullReferenceException, which is swallowed, so the file loads with the
-						// default state instead.
+						// or moving a state class makes Type.GetType return null. The stored state is
+						// then skipped, so the file loads with the default state instead.
 						string stateType = reader.GetString("AC_StructuralSettings_StateName");
-						IAC_ComponentState settingsState = (IAC_ComponentState)Activator.CreateInstance(Type.GetType(stateType));
+						Type resolvedStateType = Type.GetType(stateType);
+						if (resolvedStateType == null)
+							break;
+						IAC_ComponentState settingsState = (IAC_ComponentState)Activator.CreateInstance(resolvedStateType);
 						// The state's data lives in its own chunk, so the state reads only its own
 						// fields.
 						settingsState.Read(reader.FindChunk("AC_StructuralSettings_ActiveState"));

@@ -480,6 +480,7 @@ namespace PelbeRen.ArchiCADSettings
 
         public override void AddedToDocument(GH_Document document)
         {
+            base.AddedToDocument(document);
             // A part loaded with a saved definition may no longer exist in the library, so it is
             // checked once the component joins a document.
             if (mLibPart != null)
