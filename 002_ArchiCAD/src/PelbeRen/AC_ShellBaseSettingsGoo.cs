@@ -60,8 +60,8 @@ namespace PelbeRen
 				if (readVersion.major == 1)
 				{
 
-					// The material and composite chunks are read into local objects only; the
-					// result is not assigned to Value.
+					// The material and composite chunks are read into local objects and then
+					// assigned to Value.
 					AC_BuildingMaterial mat = new AC_BuildingMaterial();
 					mat.Read(reader.FindChunk("AC_ShellBaseSettings_Materials"));
 
@@ -72,6 +72,8 @@ namespace PelbeRen
 					// sure of for major version 1.
 					Value.Thickness = reader.GetBoolean("AC_ShellBaseSettings_IsThicknessDefined") ? reader.GetDouble("AC_ShellBaseSettings_Thickness") : default(double?);
 					Value.Flipped = reader.GetBoolean("AC_ShellBaseSettings_IsFlippedDefined") ? reader.GetBoolean("AC_ShellBaseSettings_Flipped") : default(bool?);
+					Value.BuildingMaterial = mat.Value;
+					Value.Composite = composite.Value;
 				}
 			}
 			catch (Exception e)
