@@ -104,12 +104,11 @@ namespace PelbeRen
 							Arc arc = new Arc(ptFrom, ptThrough, ptTo);
 
 							// For arcs, the profile is aimed along the arc's tangent at the start.
-							// The quadrant is still chosen from the chord's dy, not from the
-							// tangent.
+							// The quadrant is chosen from the tangent's dy.
 							Vector3d vecRotate = arc.TangentAt(0);
 							Vector3d vecXAxis = new Vector3d(1, 0, 0);
 							double fAngle = Vector3d.VectorAngle(vecRotate, vecXAxis);
-							if ((pt2.y - pt1.y) < 0)
+							if (vecRotate.Y < 0)
 								fAngle = 2 * Math.PI - fAngle;
 							curveFrom.Rotate(fAngle, new Vector3d(0, 0, 1), new Point3d(pt1.x, pt1.y, pt1.z));
 
@@ -231,10 +230,10 @@ namespace PelbeRen
 				Curve curvePath;
 				if (Math.Abs(arcAngle) < RhinoDoc.ActiveDoc.ModelAngleToleranceRadians)
 				{
-					// A normal wall rotates its section into the wall direction and sweeps it
+					// A slanted wall rotates its section into the wall direction and sweeps it
 					// along the wall line. Other straight walls rotate their flat plan outline and
 					// extrude it upward by height.
-					if (wallElem.WallType == (int)AC_WallType.AC_Normal)
+					if (wallElem.WallType == (int)AC_WallType.AC_Slanted)
 					{
 						Vector3d vecRotate = new Vector3d(pt2.x - pt1.x, pt2.y - pt1.y, 0);
 						Vector3d vecXAxis = new Vector3d(1, 0, 0);
@@ -273,7 +272,7 @@ namespace PelbeRen
 					Vector3d vecRotate = arc.TangentAt(0);
 					Vector3d vecXAxis = new Vector3d(1, 0, 0);
 					double fAngle = Vector3d.VectorAngle(vecRotate, vecXAxis);
-					if ((pt2.y - pt1.y) < 0)
+					if (vecRotate.Y < 0)
 						fAngle = 2 * Math.PI - fAngle;
 					curveFrom.Rotate(fAngle, new Vector3d(0, 0, 1), new Point3d(pt1.x, pt1.y, pt1.z));
 
