@@ -150,7 +150,7 @@ namespace PelbeRen
 
                             // The slant is taken only for straight-profile walls. Other profile
                             // types keep the vertical default.
-                            _slantAngle = _wall.OutsideSlantAngle.GetValueOrDefault();
+                            _slantAngle = _wall.OutsideSlantAngle.GetValueOrDefault(Math.PI / 2);
                         }
                         else
                         {
@@ -161,7 +161,7 @@ namespace PelbeRen
                     case ModelElemStructureType.CompositeStructure:
                         if (_wall.ProfileType == 0)
                         {
-                            _slantAngle = _wall.OutsideSlantAngle.GetValueOrDefault();
+                            _slantAngle = _wall.OutsideSlantAngle.GetValueOrDefault(Math.PI / 2);
                         }
                         _localThk = UnitConverter.ConvertFromAC2GrassHopper(_wall.Thickness.GetValueOrDefault() + 0.100);
                         break;
@@ -270,7 +270,7 @@ namespace PelbeRen
                     Vector3d _vectorX = _arc.TangentAt(_hDistance / _arc.Radius);
                     Vector3d _vectorWorldRef = new Vector3d(1, 0, 0);
                     double _angle = Vector3d.VectorAngle(_vectorX, _vectorWorldRef);
-                    if (_end.y - _start.y < 0)
+                    if (_vectorX.Y < 0)
                     {
                         _angle = (Math.PI * 2) - _angle;
                     }
