@@ -190,6 +190,7 @@ namespace PelbeRen
             }
 
             int outputitailor = 0;
+            List<IGH_GeometricGoo> results = new List<IGH_GeometricGoo>();
             // Each element is handled on its own against the same union regions and hierarchy.
             for (int i = 0; i < geometries.Count; i++)
             {
@@ -461,7 +462,7 @@ namespace PelbeRen
                                     newCurPolylineACplane.polyArcs[j].endPoint.z = baseheight;
                                 }
                                 // The counter is advanced inside the constructor argument, so
-                                // outputitailor - 1 below is the index this element received.
+                                // each element receives its own index.
                                 SlabManaged newObj3d = new SlabManaged(InstanceGuid.ToString(), "", outputitailor++);
                                 newObj3d.Polyline = newCurPolylineACplane;
                                 SlabManaged CurObj3d = obj3d.Value;
@@ -476,7 +477,7 @@ namespace PelbeRen
                                 newObj3d.StructureType = CurObj3d.StructureType;
 
                                 AC_Slab output = new AC_Slab(newObj3d);
-                                DA.SetData(outputitailor - 1, output);
+                                results.Add(output);
                                 break;
                             }
                         case API_ElemTypeID.API_RoofID://roof
@@ -497,7 +498,7 @@ namespace PelbeRen
                                 newObj1.Favorite = CurObj1.Favorite;
                                 newObj1.StructureType = CurObj1.StructureType;
                                 AC_PlaneRoof output1 = new AC_PlaneRoof(newObj1);
-                                DA.SetData(outputitailor - 1, output1);
+                                results.Add(output1);
                                 break;
                             }
 
@@ -525,12 +526,13 @@ namespace PelbeRen
                                 newObj1.StructureType = CurObj1.StructureType;
 
                                 AC_Hatch output1 = new AC_Hatch(newObj1);
-                                DA.SetData(outputitailor - 1, output1);
+                                results.Add(output1);
                                 break;
                             }
                     }
                 }
             }
+            DA.SetDataList(0, results);
         }
 
         protected override string HtmlHelp_Source()
