@@ -235,9 +235,9 @@ namespace PelbeRen.ArchiCADAttributes
             }
 
             // Update persistent data, so the item shows up as valid on the UI
-            foreach (T prsistentParam in PersistentData.AllData(true).OfType<T>())
+            foreach (T prsistentParam in PersistentData.AllData(true).OfType<T>().ToList())
             {
-                // AllData yields a fresh enumeration, so removing and appending inside this loop
+                // The items are copied to a list first, so removing and appending inside this loop
                 // does not disturb it; the fresh T carries the updated attribute.
                 if (prsistentParam.Attribute.Type == attr.Type && prsistentParam.Attribute.Index == attr.Index)
                 {
