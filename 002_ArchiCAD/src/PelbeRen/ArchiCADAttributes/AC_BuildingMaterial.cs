@@ -94,8 +94,10 @@ namespace PelbeRen.ArchiCADAttributes {
 				// rethrown.
 				switch (version.major) {
 					case 1: {
-						// Writes into the existing Value, so Value must be non-null before Read is
-						// called.
+						// Writes into the existing Value, creating one first when Value is null.
+						if (this.Value == null) {
+							this.Value = new BuildingMaterialAttributeManaged();
+						}
 						this.Value.Id = reader.GetString("AC_BuildingMaterial_Id");
 
 						AC_FillPattern fillPatternReader = new AC_FillPattern();
