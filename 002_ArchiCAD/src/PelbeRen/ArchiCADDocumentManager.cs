@@ -123,7 +123,7 @@ namespace PelbeRen
             mActiveDocTimer.Dispose();
             if (Grasshopper.Instances.DocumentServer.DocumentCount > 0)
             {
-                ShowDialog();
+                Grasshopper.Instances.ActiveCanvas.BeginInvoke(new MethodInvoker(ShowDialog));
             }
         }
 
@@ -312,8 +312,9 @@ namespace PelbeRen
                     // not checked.
                     process.WaitForExit();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(Grasshopper.Instances.ActiveCanvas.FindForm(), ex.Message);
                 }
             }
         }
