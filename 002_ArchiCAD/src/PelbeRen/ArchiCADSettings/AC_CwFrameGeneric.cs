@@ -169,7 +169,7 @@ namespace PelbeRen.ArchiCADSettings
 
             // The flag is derived from whether a surface was assigned above, so it must be set
             // after the surface input is read.
-            settings.UseOwnMaterial = settings.Material == null;
+            settings.UseOwnMaterial = settings.Material != null;
 
             // Property settings
             GrassHopperConnection.PropertySettingsManaged properties = new GrassHopperConnection.PropertySettingsManaged();
