@@ -74,7 +74,7 @@ namespace PelbeRen.ArchiCADSettings
                 GH_ParamAccess.item
             );
             ((Param_Number)pManager[pManager.ParamCount - 1]).Optional = true;
-            // Offset is passed through unconverted, unlike Thickness, and may be negative.
+            // Offset is converted like Thickness, and may be negative.
             pManager.AddNumberParameter(Resources.Resources.CurtainWallSettingsComponent_RegisterInputParams_Offset,//"Offset",
                 Resources.Resources.CurtainWallSettingsComponent_RegisterInputParams_O,//"O",
                 Resources.Resources.CurtainWallSettingsComponent_RegisterInputParams_Offset_of_the_Panel_s_centerline_from_the_Curtain_Wall_s_reference_line_,//"Offset of the Panel's centerline from the Curtain Wall's reference line.",
@@ -216,7 +216,7 @@ namespace PelbeRen.ArchiCADSettings
                 GH_Number lOffset = null;
                 if (DA.GetData(3, ref lOffset))
                 {
-                    lCurtainWallSettings.Offset = lOffset.Value;
+                    lCurtainWallSettings.Offset = Utility.Geometry.Convert_ToAC(lOffset.Value);
                 }
                 AC_CwSchemeSettings lCwSchemeSettings = null;
                 if (DA.GetData<AC_CwSchemeSettings>(4, ref lCwSchemeSettings))
