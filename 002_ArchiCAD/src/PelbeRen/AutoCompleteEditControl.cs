@@ -125,9 +125,13 @@ namespace PelbeRen
                 // Reset in case newCandidateList.Length is less than size
                 Array.Clear (candidateWords, 0, size);
 
-                if (candidateWords != null)
+                if (newCandidateList != null)
                 {
-                    candidateWords = newCandidateList;
+                    candidateWords = (string[])newCandidateList.Clone ();
+                }
+                else
+                {
+                    candidateWords = new string[0];
                 }
                 
                 // A new list restarts enumeration from its first entry.
