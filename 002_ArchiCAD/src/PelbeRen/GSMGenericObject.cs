@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace PelbeRen
@@ -112,8 +113,8 @@ namespace PelbeRen
                         if (latestSource is Grasshopper.Kernel.Types.GH_Number)
                         {
                             Grasshopper.Kernel.Types.GH_Number number = latestSource as Grasshopper.Kernel.Types.GH_Number;
-                            // The number is written with the current culture's formatting.
-                            script += number.Value.ToString();
+                            // The number is written with invariant culture formatting.
+                            script += number.Value.ToString(CultureInfo.InvariantCulture);
                         }
                         else if (latestSource is Grasshopper.Kernel.Types.GH_Integer)
                         {
@@ -133,7 +134,7 @@ namespace PelbeRen
                                 if (goo is Grasshopper.Kernel.Types.GH_Number)
                                 {
                                     Grasshopper.Kernel.Types.GH_Number number = goo as Grasshopper.Kernel.Types.GH_Number;
-                                    script += number.Value.ToString();
+                                    script += number.Value.ToString(CultureInfo.InvariantCulture);
                                     break;
                                 }
                                 else if (goo is Grasshopper.Kernel.Types.GH_Integer)
@@ -196,7 +197,7 @@ namespace PelbeRen
                             if (goo is Grasshopper.Kernel.Types.GH_Number)
                             {
                                 Grasshopper.Kernel.Types.GH_Number number = goo as Grasshopper.Kernel.Types.GH_Number;
-                                script += number.Value.ToString();
+                                script += number.Value.ToString(CultureInfo.InvariantCulture);
                                 break;
                             }
                             else if (goo is Grasshopper.Kernel.Types.GH_Integer)
