@@ -55,7 +55,7 @@ namespace PelbeRen
                         }
                     }
                 }
-                else if (pGeometry.Attributes.Parent is Grasshopper.Kernel.Attributes.GH_ComponentAttributes)
+                else if (pGeometry.Attributes.Parent is Grasshopper.Kernel.Attributes.GH_ComponentAttributes && pGeometry.Kind == Grasshopper.Kernel.GH_ParamKind.output)
                 {
                     Grasshopper.Kernel.Attributes.GH_ComponentAttributes componentAttributes = pGeometry.Attributes.Parent as Grasshopper.Kernel.Attributes.GH_ComponentAttributes;
                     Grasshopper.Kernel.GH_Component ghComponent = componentAttributes.Owner as Grasshopper.Kernel.GH_Component;
