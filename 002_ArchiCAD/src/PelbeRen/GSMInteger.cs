@@ -93,7 +93,7 @@ namespace PelbeRen
                 }
 
             }
-            else if (pInteger.Attributes.Parent is GH_ComponentAttributes && Upward)
+            else if (pInteger.Attributes.Parent is GH_ComponentAttributes && Upward && pInteger.Kind == GH_ParamKind.output)
             {
                 GH_ComponentAttributes comAttr = pInteger.Attributes.Parent as GH_ComponentAttributes;
                 GH_Component gComp = comAttr.Owner as GH_Component;
