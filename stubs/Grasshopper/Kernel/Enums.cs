@@ -67,4 +67,12 @@ namespace Grasshopper.Kernel
 		PersistentData,
 		Sources,
 	}
+
+	public enum GH_DocumentContext
+	{
+		Open,
+		Close,
+		Loaded,
+		Unloaded,
+	}
 }

@@ -138,6 +138,16 @@ namespace Grasshopper.Kernel
 
 		#region document
 		/// <summary>
+		/// A component put into a document brings its parameters with it.
+		/// </summary>
+		public override void AddedToDocument(GH_Document document)
+		{
+			base.AddedToDocument(document);
+			foreach (var param in Params)
+				param.AddedToDocument(document);
+		}
+
+		/// <summary>
 		/// A component taken out of its document takes its parameters with it.
 		/// </summary>
 		public override void RemovedFromDocument(GH_Document document)

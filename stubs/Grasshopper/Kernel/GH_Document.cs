@@ -92,6 +92,20 @@ namespace Grasshopper.Kernel
 			return true;
 		}
 
+		/// <summary>
+		/// Tells every object, and each parameter of a component, that the document's context changed.
+		/// </summary>
+		internal void ContextChanged(GH_DocumentContext context)
+		{
+			foreach (var obj in mObjects.ToList())
+			{
+				obj.DocumentContextChanged(this, context);
+				if (obj is IGH_Component component)
+					foreach (var param in component.Params)
+						param.DocumentContextChanged(this, context);
+			}
+		}
+
 		private static void Isolate(IGH_Param param)
 		{
 			param.RemoveAllSources();

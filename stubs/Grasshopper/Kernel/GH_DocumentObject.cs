@@ -53,6 +53,7 @@ namespace Grasshopper.Kernel
 		GH_Document OnPingDocument();
 		void AddedToDocument(GH_Document document);
 		void RemovedFromDocument(GH_Document document);
+		void DocumentContextChanged(GH_Document document, GH_DocumentContext context);
 		void ExpireSolution(bool recompute);
 		void ExpirePreview(bool redraw);
 		void OnDisplayExpired(bool redraw);
@@ -142,6 +143,10 @@ namespace Grasshopper.Kernel
 		}
 
 		public virtual void RemovedFromDocument(GH_Document document)
+		{
+		}
+
+		public virtual void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
 		{
 		}
 		#endregion

@@ -24,7 +24,9 @@ namespace Grasshopper.Kernel
 
 		public void RemoveDocument(GH_Document document)
 		{
-			if (mDocuments.Remove(document)) DocumentRemoved?.Invoke(this, document);
+			if (!mDocuments.Remove(document)) return;
+			document.ContextChanged(GH_DocumentContext.Close);
+			DocumentRemoved?.Invoke(this, document);
 		}
 
 		public IEnumerator<GH_Document> GetEnumerator()
