@@ -80,7 +80,7 @@ namespace ArchiCAD.Base
                 try
                 {
                     var Orientation = InsertionPoint.Value;
-                    var c = AC_Utility.Geometry.GetPerpendicularToCurvePoint(OwnerWall.Curve, HPosition.Value);
+                    var c = AC_Utility.Geometry.GetPerpendicularToCurvePoint(OwnerWall.Curve, AC_Utility.Geometry.ConvertToGh(HPosition).Value);
                     // OSide flips the offset to the other face, so the point lands on the side the
                     // window opens toward.
                     Orientation.Transform(Transform.Translation((OSide.Value ? -1 : 1) * c.Line.UnitTangent));
