@@ -70,5 +70,21 @@ namespace ArchiCAD.Tests
             server.ChangeElement(guid, JObject.Parse(AC_Utility.Object.Serialize_Remoting(wall)));
             return guid;
         }
+
+        [Fact]
+        public async Task ExtrudedShellTakenFromTheModelGivesItsProfileWhereItWasDrawn()
+        {
+            using var server = await Host.Connect();
+            var profile = new PolylineCurve(new[] { new Point3d(1, 1, 0), new Point3d(3, 1, 0), new Point3d(3, 2, 0) });
+            server.ChangeElement(Guid.NewGuid(), JObject.Parse(AC_Utility.Object.Serialize_Remoting(new Base.AC_Shell_Extruded(profile, new Vector3d(0, 0, 2)))));
+
+            var deconstruct = new AC_Deconstruct_Shell_Extruded();
+            var document = Host.OpenDocument(deconstruct);
+            Host.PickFromModel(deconstruct.Params.Input[0]);
+
+            var curve = ((GH_Curve)Host.WaitForOutputs(deconstruct, 0)[0].Single()).Value;
+            Assert.Equal((profile.PointAtStart, profile.PointAtEnd), (curve.PointAtStart, curve.PointAtEnd));
+            Host.CloseDocumentAndDisconnect(document);
+        }
     }
 }
