@@ -411,14 +411,14 @@ namespace PelbeRen
                 {
                     if (pPointParamType != null)
                     {
-                        obj_ids.Add(doc.Objects.AddPoint(UnitConverter.ConvertFromAC2GrassHopper(pPointParamType.Value)));
+                        obj_ids.Add(doc.Objects.AddPoint(UnitConverter.ConvertFromAC2GrassHopper(pPointParamType.Value), att));
                     }
                 }
             }
         }
 
         /// <summary>
-        /// Same output as the overload that takes attributes.
+        /// Same output as the overload that takes attributes, with default attributes.
         /// </summary>
         public void BakeGeometry(Rhino.RhinoDoc doc, List<Guid> obj_ids)
         {
