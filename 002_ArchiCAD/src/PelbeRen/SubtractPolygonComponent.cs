@@ -110,6 +110,7 @@ namespace PelbeRen
 				}
 			}
             int index = 0;
+            List<IGH_GeometricGoo> outputs = new List<IGH_GeometricGoo>();
             for (int kk=0; kk<result.Count; kk++)
 			{
 				// Null entries are skipped silently; non-null entries of other types produce an
@@ -423,9 +424,7 @@ namespace PelbeRen
                                 newSlab.StructureType = sourceSlab.StructureType;
 
                                 AC_Slab ac_Slab = new AC_Slab(newSlab);
-                                // index was just incremented, so index - 1 is the number given to
-                                // this element and is used as the output index.
-                                DA.SetData(index - 1, ac_Slab);
+                                outputs.Add(ac_Slab);
 
                                 break;
                             }
@@ -449,7 +448,7 @@ namespace PelbeRen
                                 newRoof.StructureType = sourceRoof.StructureType;
 
                                 AC_PlaneRoof ac_PlaneRoof = new AC_PlaneRoof(newRoof);
-                                DA.SetData(index - 1, ac_PlaneRoof);
+                                outputs.Add(ac_PlaneRoof);
                                 break;
                             }
                         case (int)API_ElemTypeID.API_HatchID:
@@ -472,7 +471,7 @@ namespace PelbeRen
                                 newHatch.StructureType = sourceHatch.StructureType;
 
                                 AC_Hatch ac_Hatch2 = new AC_Hatch(newHatch);
-                                DA.SetData(index - 1, ac_Hatch2);
+                                outputs.Add(ac_Hatch2);
                                 break;
                             }
                         default:
@@ -480,6 +479,7 @@ namespace PelbeRen
                     }
                 }
 			}
+			DA.SetDataList(0, outputs);
 		}
 
 		protected override string HtmlHelp_Source()
