@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using PelbeRen.Resources;
@@ -133,7 +134,7 @@ namespace PelbeRen
         /// </summary>
         void OnPersistentDataValidate(GrassHopperConnection.NavigatorItemManaged item)
         {
-            foreach (var pd in PersistentData.AllData(true))
+            foreach (var pd in PersistentData.AllData(true).ToList())
             {
                 var npStructure = pd as ViewPointParameterType;
                 if (npStructure.Value.Guid == item.Guid)
