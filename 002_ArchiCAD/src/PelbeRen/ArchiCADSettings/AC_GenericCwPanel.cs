@@ -180,12 +180,11 @@ namespace PelbeRen.ArchiCADSettings
                 }
             }
 
-            // UseOwnMaterial is true only when no surface override was given at all. A single
-            // override turns it off.
+            // UseOwnMaterial is true when at least one surface override was given.
             panelSettings.UseOwnMaterial =
-                panelSettings.OuterSurfaceMaterial == null &&
-                panelSettings.InnerSurfaceMaterial == null &&
-                panelSettings.CutSurfaceMaterial   == null;
+                panelSettings.OuterSurfaceMaterial != null ||
+                panelSettings.InnerSurfaceMaterial != null ||
+                panelSettings.CutSurfaceMaterial   != null;
 
             // Property settings start empty so that ID and renovation below always have an object
             // to write into, even with input 6 unconnected.
