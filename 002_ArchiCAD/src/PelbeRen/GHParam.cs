@@ -163,7 +163,7 @@ namespace PelbeRen
 					}
 				}
 			}
-			else if (pBoolean.Attributes.Parent is GH.Kernel.Attributes.GH_ComponentAttributes && Upward)
+			else if (pBoolean.Attributes.Parent is GH.Kernel.Attributes.GH_ComponentAttributes && Upward && pBoolean.Kind == GH.Kernel.GH_ParamKind.output)
 			{
 				GH.Kernel.Attributes.GH_ComponentAttributes parentAttribute = pBoolean.Attributes.Parent as GH.Kernel.Attributes.GH_ComponentAttributes;
 				GH.Kernel.GH_Component component = parentAttribute.Owner as GH.Kernel.GH_Component;

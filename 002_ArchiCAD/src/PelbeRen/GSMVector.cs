@@ -78,7 +78,7 @@ namespace PelbeRen
                 }
 
                 // Check if the parameter is an internal GH_Component
-                else if (pVector.Attributes.Parent is GH_ComponentAttributes)
+                else if (pVector.Attributes.Parent is GH_ComponentAttributes && pVector.Kind == GH_ParamKind.output)
                 {
                     // A parameter with no sources that belongs to a component is exported through
                     // that component. The same item and upward flag are passed along.
