@@ -1,4 +1,5 @@
 using Grasshopper.Kernel;
+using System.Globalization;
 using Grasshopper.Kernel.Parameters;
 using MathComponents.DomainComponents;
 using Grasshopper.Kernel.Special;
@@ -156,7 +157,7 @@ namespace PelbeRen
                 {
                     GH_Structure<GH_Interval> intGoo = pInterval.VolatileData as GH_Structure<GH_Interval>;
                     GH_Interval pData = intGoo.get_DataItem(pInterval.VolatileDataCount - 1);
-                    str += pData.Value.Min.ToString();
+                    str += pData.Value.Min.ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -166,7 +167,7 @@ namespace PelbeRen
                         if (no == itm)
                         {
                             GH_Interval pData = goo as GH_Interval;
-                            str += pData.Value.Min.ToString();
+                            str += pData.Value.Min.ToString(CultureInfo.InvariantCulture);
                         }
 
                         ++no;
@@ -258,7 +259,7 @@ namespace PelbeRen
                 {
                     GH_Structure<GH_Interval> intGoo = pInterval.VolatileData as GH_Structure<GH_Interval>;
                     GH_Interval pData = intGoo.get_DataItem(pInterval.VolatileDataCount - 1);
-                    str += pData.Value.Max.ToString();
+                    str += pData.Value.Max.ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -268,7 +269,7 @@ namespace PelbeRen
                         if (no == itm)
                         {
                             GH_Interval pData = goo as GH_Interval;
-                            str += pData.Value.Max.ToString();
+                            str += pData.Value.Max.ToString(CultureInfo.InvariantCulture);
                         }
 
                         ++no;

@@ -1,4 +1,5 @@
 using GrasshopperPreview = Grasshopper.Kernel;
+using System.Globalization;
 
 namespace PelbeRen
 {
@@ -124,9 +125,8 @@ namespace PelbeRen
                         nr = UnitConverter.ConvertFromGrassHopper2AC(nr);
                     }
 
-                    // ToString uses the current culture, so a comma decimal separator can appear
-                    // in the script text.
-                    scriptString += nr.ToString();
+                    // Invariant culture keeps a point as the decimal separator in the script text.
+                    scriptString += nr.ToString(CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -153,7 +153,7 @@ namespace PelbeRen
                                 nr = UnitConverter.ConvertFromGrassHopper2AC(nr);
                             }
 
-                            scriptString += nr.ToString();
+                            scriptString += nr.ToString(CultureInfo.InvariantCulture);
                             break;
                         } // if
                         index++;

@@ -1,4 +1,5 @@
 using Grasshopper;
+using System.Globalization;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Special;
 using Grasshopper.Kernel.Types;
@@ -72,7 +73,7 @@ namespace PelbeRen
             }
             else if (sliderAccuracy == GH_SliderAccuracy.Float)
             {
-                strOutputParamPart += "\t<Value>" + value + "</Value>\n";
+                strOutputParamPart += "\t<Value>" + value.ToString(CultureInfo.InvariantCulture) + "</Value>\n";
             }
 
             if (sliderAccuracy == GH_SliderAccuracy.Integer)
@@ -90,8 +91,8 @@ namespace PelbeRen
 
             // Generate GSM Script part
             model.ScriptParamScriptPart += "VALUES \"" + varName + "\" RANGE ["
-                                           + minimum + ", "
-                                           + maximum + "]\n";
+                                           + minimum.ToString(CultureInfo.InvariantCulture) + ", "
+                                           + maximum.ToString(CultureInfo.InvariantCulture) + "]\n";
 
             return variableName;
         }

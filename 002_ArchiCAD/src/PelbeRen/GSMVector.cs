@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Globalization;
 using Grasshopper.Kernel;
 using Grasshopper.Kernel.Parameters;
 using Grasshopper.Kernel.Special;
@@ -102,10 +103,10 @@ namespace PelbeRen
                         GH_Vector vector = goo as GH_Vector;
 
                         script += "	DIM Unit_V[3] " + "\n";
-                        // Components are written with the current culture's number format.
-                        script += "	Unit_V[1] = " + vector.Value.X.ToString() + "\n";
-                        script += "	Unit_V[2] = " + vector.Value.Y.ToString() + "\n";
-                        script += "	Unit_V[3] = " + vector.Value.Z.ToString() + "\n";   
+                        // Components are written with invariant culture number format.
+                        script += "	Unit_V[1] = " + vector.Value.X.ToString(CultureInfo.InvariantCulture) + "\n";
+                        script += "	Unit_V[2] = " + vector.Value.Y.ToString(CultureInfo.InvariantCulture) + "\n";
+                        script += "	Unit_V[3] = " + vector.Value.Z.ToString(CultureInfo.InvariantCulture) + "\n";   
                     }
                     else
                     {
@@ -123,9 +124,9 @@ namespace PelbeRen
                                     GH_Vector vector = param as GH_Vector;
 
                                     script += "	DIM Unit_V[3] " + "\n";
-                                    script += "	Unit_V[1] = " + vector.Value.X.ToString() + "\n";
-                                    script += "	Unit_V[2] = " + vector.Value.Y.ToString() + "\n";
-                                    script += "	Unit_V[3] = " + vector.Value.Z.ToString() + "\n";   
+                                    script += "	Unit_V[1] = " + vector.Value.X.ToString(CultureInfo.InvariantCulture) + "\n";
+                                    script += "	Unit_V[2] = " + vector.Value.Y.ToString(CultureInfo.InvariantCulture) + "\n";
+                                    script += "	Unit_V[3] = " + vector.Value.Z.ToString(CultureInfo.InvariantCulture) + "\n";   
                                 }
                             
                                 break;
@@ -160,9 +161,9 @@ namespace PelbeRen
                         GH_Vector vector = goo as GH_Vector;
 
                         script += "	DIM Unit_V[3] " + "\n";
-                        script += "	Unit_V[1] = " + vector.Value.X.ToString() + "\n";
-                        script += "	Unit_V[2] = " + vector.Value.Y.ToString() + "\n";
-                        script += "	Unit_V[3] = " + vector.Value.Z.ToString() + "\n";   
+                        script += "	Unit_V[1] = " + vector.Value.X.ToString(CultureInfo.InvariantCulture) + "\n";
+                        script += "	Unit_V[2] = " + vector.Value.Y.ToString(CultureInfo.InvariantCulture) + "\n";
+                        script += "	Unit_V[3] = " + vector.Value.Z.ToString(CultureInfo.InvariantCulture) + "\n";   
                     }
                     else
                     {
@@ -177,9 +178,9 @@ namespace PelbeRen
                                     GH_Vector vector = param as GH_Vector;
 
                                     script += "	DIM Unit_V[3] " + "\n";
-                                    script += "	Unit_V[1] = " + vector.Value.X.ToString() + "\n";
-                                    script += "	Unit_V[2] = " + vector.Value.Y.ToString() + "\n";
-                                    script += "	Unit_V[3] = " + vector.Value.Z.ToString() + "\n";   
+                                    script += "	Unit_V[1] = " + vector.Value.X.ToString(CultureInfo.InvariantCulture) + "\n";
+                                    script += "	Unit_V[2] = " + vector.Value.Y.ToString(CultureInfo.InvariantCulture) + "\n";
+                                    script += "	Unit_V[3] = " + vector.Value.Z.ToString(CultureInfo.InvariantCulture) + "\n";   
                                 }
                             
                                 break;
