@@ -71,5 +71,22 @@ namespace ArchiCAD.Tests
                 Host.CloseDocumentAndDisconnect(document);
             }
         }
+
+        // A component that solves again within the 600 ms before its batch is sent replaces its request; the caller of
+        // the first request gets an answer too, and does not wait for ever.
+        [Fact]
+        public async Task AReplacedRequestIsAnswered()
+        {
+            using var server = await Host.Connect();
+            var cache = new AC_CommandCache<Types.IAC_Elem, Commands.AC_CreateElements>(100);
+            Types.IAC_Elem Wall(double x) => new Types.AC_Wall(new AC_Wall(AC_Line.ConvertToAc(new Line(new Point3d(0, 0, 0), new Point3d(x, 0, 0)))));
+            var owner = System.Guid.NewGuid();
+            var first = cache.CacheElements(owner, new[] { Wall(5) });
+            var second = cache.CacheElements(owner, new[] { Wall(6) });
+            Assert.True(await second);
+            Assert.Same(first, await Task.WhenAny(first, Task.Delay(5000)));
+            Assert.True(await first);
+            AC_ConnectionManager.Instance.BreakConnection();
+        }
     }
 }
