@@ -224,8 +224,9 @@ namespace ArchiCAD.Components
                 subComponent.LibPart = await AC_LibPartManager.Instance.GetDefaultLibPartAsync(Base.AC_Elem_Type.CurtainWall_Frame);
                 // ExpireSolution is dispatched through AC_Utility.Invoke instead of being called
                 // here. This is because the await may resume off the solver thread and outside the
-                // current solution.
-                AC_Utility.Invoke(new Action(() => ExpireSolution(true)));
+                // current solution. Without a default part no new solution is scheduled.
+                if (subComponent.LibPart != null)
+                    AC_Utility.Invoke(new Action(() => ExpireSolution(true)));
             }
             else
                 base.CollectData();
