@@ -473,7 +473,7 @@ namespace ArchiCAD.Components
                 Phase = GH_SolutionPhase.Failed; // Cheat base.CollectData();
                 mLibPart = await AC_LibPartManager.Instance.GetDefaultLibPartAsync(mGDLType);
 
-                if (Phase == GH_SolutionPhase.Failed) // Reset phase if no one else interfered.
+                if (mLibPart != null && Phase == GH_SolutionPhase.Failed) // Reset phase if no one else interfered.
                 {
                     AC_Utility.Invoke(new Action(() => ExpireSolution(true)));
                 }
