@@ -45,8 +45,8 @@ namespace ArchiCAD.Components
         }
 
         /// <summary>
-        /// Handlers are only removed here, so the shared project and connection manager keep
-        /// calling this component until it is finalized.
+        /// Handlers are also removed when the component leaves its document, and added again when
+        /// it is added to one.
         /// </summary>
         ~AC_Profile_Settings()
         {
@@ -262,10 +262,24 @@ namespace ArchiCAD.Components
         public override void AddedToDocument(GH_Document document)
         {
             base.AddedToDocument(document);
+            Environment.Environment.Project.AttributeModified -= OnAttributeChangedEvent;
+            Environment.Environment.Project.AttributeModified += OnAttributeChangedEvent;
+            Environment.Environment.Project.AttributeDeleted -= OnAttributeChangedEvent;
+            Environment.Environment.Project.AttributeDeleted += OnAttributeChangedEvent;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent += ValidateOnConnectionChanged;
             // Validation needs the live project, so it only runs when a connection is enabled.
             if (IsConnectionEnabled) {
                 ValidateProfile();
             }
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            Environment.Environment.Project.AttributeModified -= OnAttributeChangedEvent;
+            Environment.Environment.Project.AttributeDeleted -= OnAttributeChangedEvent;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
+            base.RemovedFromDocument(document);
         }
 
         public virtual IGH_Param CreateParameter(GH_ParameterSide side, int index)
