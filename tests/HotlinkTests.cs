@@ -43,5 +43,26 @@ namespace ArchiCAD.Tests
             Assert.False(((GH_Boolean)outputs[1].First()).Value);
             Host.CloseDocumentAndDisconnect(document);
         }
+
+        // In the adjust-elevation state, true at the ignore-top-floor-links input reaches the model as true.
+        [Fact]
+        public async Task IgnoreTopFloorLinksOfTheSettingsReachesTheModel()
+        {
+            using var server = await Host.Connect();
+            var settings = new AC_Hotlink_Settings();
+            var hotlink = new Components.AC_Hotlink();
+            var document = Host.OpenDocument(() =>
+            {
+                Host.Click(settings, "AC_Hotlink_Settings_Comp_ContextMenu", "AC_Hotlink_Settings_Comp_ContextMenu_AdjustElevation");
+                ((Param_Boolean)settings.Params.Input.Single(p => p.Name == "AC_Hotlink_Settings_Comp_IParam8_Name")).SetPersistentData(new GH_Boolean(true));
+                ((PersistentParams.HotlinkModule)hotlink.Params.Input[1]).SetPersistentData(new GeneralData<Model.Elements.HotlinkModule>(new Model.Elements.HotlinkModule { Name = "Module", Location = "/modules/Module.pln" }));
+                ((Param_Point)hotlink.Params.Input[2]).SetPersistentData(new GH_Point(new Point3d(1, 2, 0)));
+                hotlink.Params.Input[3].AddSource(settings.Params.Output[0]);
+            }, settings, hotlink);
+
+            Host.WaitFor(() => server.GetElements().Count > 0);
+            Assert.True((bool)server.GetElements().Single()["IgnoreTopFloorLinks"]);
+            Host.CloseDocumentAndDisconnect(document);
+        }
     }
 }
