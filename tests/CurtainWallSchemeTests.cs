@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using ArchiCAD.Components;
 using Grasshopper.Kernel.Parameters;
@@ -48,6 +49,26 @@ namespace ArchiCAD.Tests
             var sent = server.GetElements().Single()["Scheme"];
             Assert.Equal("Frame A", (string)sent["FrameClasses"].Single()["Name"]);
             Assert.Equal("Panel A", (string)sent["PanelClasses"].Single()["Name"]);
+            Host.CloseDocumentAndDisconnect(document);
+        }
+
+        // With no frame part in the library, a frame class asks for the default part and then waits, instead of
+        // solving and asking again without end.
+        [Fact]
+        public async Task FrameClassWithNoDefaultPartInTheLibraryStopsAsking()
+        {
+            using var server = await Host.Connect();
+            lock (server.Model)
+                foreach (var part in server.Model["libParts"].Where(l => (int)l["TypeID"] == 39).ToList())
+                    part.Remove();
+            var document = Host.OpenDocument(new AC_CurtainWall_Frame_Settings());
+
+            int Asked() => server.Served.Count(s => s == "AC_JSON_Cmd_GetDefaultLibPart");
+            Assert.True(Host.WaitFor(() => Asked() > 0));
+            Thread.Sleep(500);
+            int asked = Asked();
+            Thread.Sleep(1000);
+            Assert.Equal(asked, Asked());
             Host.CloseDocumentAndDisconnect(document);
         }
     }
