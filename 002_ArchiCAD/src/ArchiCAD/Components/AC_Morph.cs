@@ -136,17 +136,15 @@ namespace ArchiCAD.Components
                 // belongs to the base class.
                 base.SolveInstance(dataAccess);
                 GH_Curve gcurve = null;
-                // GetData returning false leaves gcurve null, so the IsValid check only matters
-                // when a fetched value is kept; an invalid fetched curve still goes into the
-                // append branch.
-                if (dataAccess.GetData(1, ref gcurve) || (gcurve?.IsValid == false))
+                // Only a curve that arrives and is valid goes into the append branch.
+                if (dataAccess.GetData(1, ref gcurve) && (gcurve?.IsValid == true))
                 {
                     // Each accepted geometry is appended as its own morph part, so a curve and a
                     // mesh given together yield one combined element.
                     morphData.Append(new Base.AC_Morph(gcurve.Value));
                 }
                 GH_Mesh gmesh = null;
-                if (dataAccess.GetData(2, ref gmesh) || (gmesh?.IsValid == false))
+                if (dataAccess.GetData(2, ref gmesh) && (gmesh?.IsValid == true))
                 {
                     morphData.Append(new Base.AC_Morph(gmesh.Value));
                 }
