@@ -157,8 +157,8 @@ namespace ArchiCAD.Components
             foreach (var curve in curves)
             {
                 Base.AC_Beam tmp = null;
-                // Only arc and line pieces get a beam; for any other piece tmp is still null when
-                // settings are assigned or the beam is wrapped.
+                // Only arc and line pieces get a beam; for any other piece tmp is still null, the
+                // settings step is skipped and the wrapper receives null.
                 if (curve is AC_Arc)
                 {
                     tmp = new Base.AC_Beam(curve as AC_Arc);
@@ -167,7 +167,7 @@ namespace ArchiCAD.Components
                 {
                     tmp = new Base.AC_Beam(curve as AC_Line);
                 }
-                if (settings is not null)
+                if (settings is not null && tmp is not null)
                 {
                     // The same settings value is assigned to every beam made from this curve.
                     tmp.Settings = settings.Value;
