@@ -48,9 +48,9 @@ namespace ArchiCAD.UI
             var pos = Mouse.Position;
             var screen = Screen.FromPoint(pos);
             // Flips left of the pointer if the dialog would pass the right edge, and keeps a 10 px
-            // bottom margin, clamped at 0.
+            // bottom margin, clamped at the working-area top.
             if (pos.X + this.ClientSize.Width > screen.WorkingArea.Right) pos.X -= this.ClientSize.Width;
-            if (pos.Y + this.ClientSize.Height + 10 > screen.WorkingArea.Height) pos.Y = Math.Max(0, screen.WorkingArea.Height - this.ClientSize.Height - 10);
+            if (pos.Y + this.ClientSize.Height + 10 > screen.WorkingArea.Bottom) pos.Y = Math.Max(screen.WorkingArea.Top, screen.WorkingArea.Bottom - this.ClientSize.Height - 10);
 
             this.Location = new Point(pos);
         }
