@@ -639,10 +639,10 @@ namespace ArchiCAD.UI
             if (mousePoint.X + ClientSize.Width > screen.WorkingArea.Right)
                 mousePoint.X -= ClientSize.Width;
 
-            // Compares with the working area height, not its bottom, and keeps a 10-unit margin; Y
-            // is clamped at 0.
-            if (mousePoint.Y + ClientSize.Height + 10 > screen.WorkingArea.Height)
-                mousePoint.Y = Math.Max(0, screen.WorkingArea.Height - ClientSize.Height - 10);
+            // Compares with the working area bottom and keeps a 10-unit margin; Y is clamped at the
+            // working area top.
+            if (mousePoint.Y + ClientSize.Height + 10 > screen.WorkingArea.Bottom)
+                mousePoint.Y = Math.Max(screen.WorkingArea.Top, screen.WorkingArea.Bottom - ClientSize.Height - 10);
 
             Location = new Point(mousePoint);
 
