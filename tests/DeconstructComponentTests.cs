@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ArchiCAD.Base;
@@ -84,6 +85,28 @@ namespace ArchiCAD.Tests
 
             var curve = ((GH_Curve)Host.WaitForOutputs(deconstruct, 0)[0].Single()).Value;
             Assert.Equal((profile.PointAtStart, profile.PointAtEnd), (curve.PointAtStart, curve.PointAtEnd));
+            Host.CloseDocumentAndDisconnect(document);
+        }
+
+        [Fact]
+        public async Task PropertySettingsAfterAnUnreadableIdStayWithTheirElement()
+        {
+            using var server = await Host.Connect();
+            PutWall(server);
+
+            // The element IDs come from an empty text, which is no ID, and then from the wall.
+            var text = new Grasshopper.Kernel.Parameters.Param_String();
+            text.SetPersistentData(new GH_String(""));
+            var element = new PersistentParams.AC_Wall();
+            var get = new GetPropertySettings();
+            get.Params.Input[0].AddSource(text);
+            get.Params.Input[0].AddSource(element);
+            var document = Host.OpenDocument(text, element, get);
+            Host.PickFromModel(element);
+
+            List<IGH_Goo> settings = null;
+            Assert.True(Host.WaitFor(() => (settings = get.Params.Output[0].VolatileData.AllData(false).ToList()).Count == 2 && settings[1] != null));
+            Assert.Null(settings[0]);
             Host.CloseDocumentAndDisconnect(document);
         }
     }
