@@ -29,8 +29,8 @@ namespace ArchiCAD.Parameters.Attributes {
 
 
         protected GeneralAttributeParameter(string name, string nickname, string description, string category, string subcategory, GH_ParamAccess access) : base(name, nickname, description, category, subcategory, access) {
-            // Subscribing to the project-wide events keeps the parameter alive while the project
-            // lives; the finalizer removes the handlers.
+            // Subscribing to the project-wide events keeps the parameter alive while subscribed;
+            // removing it from its document removes the handlers, adding it again restores them.
             ArchiCAD.Environment.Environment.Project.AttributeCreated += OnAttributeCreated;
             ArchiCAD.Environment.Environment.Project.AttributeModified += OnAttributeModified;
             ArchiCAD.Environment.Environment.Project.AttributeDeleted += OnAttributeDeleted;
@@ -39,6 +39,23 @@ namespace ArchiCAD.Parameters.Attributes {
             ArchiCAD.Environment.Environment.Project.AttributeCreated -= OnAttributeCreated;
             ArchiCAD.Environment.Environment.Project.AttributeModified -= OnAttributeModified;
             ArchiCAD.Environment.Environment.Project.AttributeDeleted -= OnAttributeDeleted;
+        }
+
+        public override void AddedToDocument(GH_Document document) {
+            base.AddedToDocument(document);
+            ArchiCAD.Environment.Environment.Project.AttributeCreated -= OnAttributeCreated;
+            ArchiCAD.Environment.Environment.Project.AttributeModified -= OnAttributeModified;
+            ArchiCAD.Environment.Environment.Project.AttributeDeleted -= OnAttributeDeleted;
+            ArchiCAD.Environment.Environment.Project.AttributeCreated += OnAttributeCreated;
+            ArchiCAD.Environment.Environment.Project.AttributeModified += OnAttributeModified;
+            ArchiCAD.Environment.Environment.Project.AttributeDeleted += OnAttributeDeleted;
+        }
+
+        public override void RemovedFromDocument(GH_Document document) {
+            ArchiCAD.Environment.Environment.Project.AttributeCreated -= OnAttributeCreated;
+            ArchiCAD.Environment.Environment.Project.AttributeModified -= OnAttributeModified;
+            ArchiCAD.Environment.Environment.Project.AttributeDeleted -= OnAttributeDeleted;
+            base.RemovedFromDocument(document);
         }
 
         /// <summary>
