@@ -31,9 +31,8 @@ namespace ArchiCAD.PersistentParameters
             Resources.Resources.AC_ARCHICAD,
             Resources.Resources.AC_Parameters))
         {
-            // All three viewpoint events are subscribed for the lifetime of the instance; the
-            // finalizer removes them, but it cannot run while the project still holds these
-            // delegates.
+            // All three viewpoint events are subscribed here; they are removed when the parameter
+            // is removed from its document and restored when it is added again.
             Environment.Environment.Project.ViewpointCreated += OnViewpointCreated;
             Environment.Environment.Project.ViewpointModified += OnViewpointModified;
             Environment.Environment.Project.ViewpointDeleted += OnViewpointDeleted;
@@ -44,6 +43,25 @@ namespace ArchiCAD.PersistentParameters
             Environment.Environment.Project.ViewpointCreated -= OnViewpointCreated;
             Environment.Environment.Project.ViewpointModified -= OnViewpointModified;
             Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
+        }
+
+        public override void AddedToDocument(GH_Document document)
+        {
+            base.AddedToDocument(document);
+            Environment.Environment.Project.ViewpointCreated -= OnViewpointCreated;
+            Environment.Environment.Project.ViewpointModified -= OnViewpointModified;
+            Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
+            Environment.Environment.Project.ViewpointCreated += OnViewpointCreated;
+            Environment.Environment.Project.ViewpointModified += OnViewpointModified;
+            Environment.Environment.Project.ViewpointDeleted += OnViewpointDeleted;
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            Environment.Environment.Project.ViewpointCreated -= OnViewpointCreated;
+            Environment.Environment.Project.ViewpointModified -= OnViewpointModified;
+            Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
+            base.RemovedFromDocument(document);
         }
 
         /// <summary>
