@@ -144,8 +144,8 @@ namespace ArchiCAD.PersistentParameters.Attributes
 		protected GeneralAttributeParameter(string name, string nickname, string description, string category, string subcategory)
 			: base(name, nickname, description, category, subcategory)
 		{
-			// These subscriptions make the project keep this parameter reachable, so the finalizer
-			// cannot run while the handlers are attached.
+			// These subscriptions make the project keep this parameter reachable; they are removed
+			// when the parameter is removed from its document and restored when it is added again.
 			Environment.Environment.Project.AttributeCreated += OnAttributeCreated;
 			Environment.Environment.Project.AttributeModified += OnAttributeModified;
 			Environment.Environment.Project.AttributeDeleted += OnAttributeDeleted;
@@ -156,6 +156,25 @@ namespace ArchiCAD.PersistentParameters.Attributes
 			Environment.Environment.Project.AttributeCreated -= OnAttributeCreated;
 			Environment.Environment.Project.AttributeModified -= OnAttributeModified;
 			Environment.Environment.Project.AttributeDeleted -= OnAttributeDeleted;
+		}
+
+		public override void AddedToDocument(GH_Document document)
+		{
+			base.AddedToDocument(document);
+			Environment.Environment.Project.AttributeCreated -= OnAttributeCreated;
+			Environment.Environment.Project.AttributeModified -= OnAttributeModified;
+			Environment.Environment.Project.AttributeDeleted -= OnAttributeDeleted;
+			Environment.Environment.Project.AttributeCreated += OnAttributeCreated;
+			Environment.Environment.Project.AttributeModified += OnAttributeModified;
+			Environment.Environment.Project.AttributeDeleted += OnAttributeDeleted;
+		}
+
+		public override void RemovedFromDocument(GH_Document document)
+		{
+			Environment.Environment.Project.AttributeCreated -= OnAttributeCreated;
+			Environment.Environment.Project.AttributeModified -= OnAttributeModified;
+			Environment.Environment.Project.AttributeDeleted -= OnAttributeDeleted;
+			base.RemovedFromDocument(document);
 		}
 
 		#endregion
