@@ -308,7 +308,11 @@ namespace ArchiCAD.PersistentParams
 		/// Removing the parameter from the document clears what it synced, the same way as emptying
 		/// its data.
 		/// </summary>
-		public override async void RemovedFromDocument(GH_Document document) => await ClearDataInternal();
+		public override async void RemovedFromDocument(GH_Document document)
+		{
+			base.RemovedFromDocument(document);
+			await ClearDataInternal();
+		}
 
 		protected async void PromptPluralHandler(object sender, EventArgs args)
 		{

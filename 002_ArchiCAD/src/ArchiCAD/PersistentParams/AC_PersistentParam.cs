@@ -47,12 +47,39 @@ namespace ArchiCAD.PersistentParams
 
         /// <summary>
         /// Unsubscribes when the object is finalized. The singleton's events keep the parameter
-        /// referenced while they are subscribed.
+        /// referenced while they are subscribed, so removing it from its document or closing the
+        /// document unsubscribes too.
         /// </summary>
         ~AC_PersistentParam()
         {
             AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
             AC_ConnectionManager.Instance.ConnectionSuspendedEvent -= OnConnectionSuspendedStatusChanged;
+        }
+
+        public override void AddedToDocument(GH_Document document)
+        {
+            base.AddedToDocument(document);
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+            AC_ConnectionManager.Instance.ConnectionSuspendedEvent -= OnConnectionSuspendedStatusChanged;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent += OnConnectionChanged;
+            AC_ConnectionManager.Instance.ConnectionSuspendedEvent += OnConnectionSuspendedStatusChanged;
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            base.RemovedFromDocument(document);
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+            AC_ConnectionManager.Instance.ConnectionSuspendedEvent -= OnConnectionSuspendedStatusChanged;
+        }
+
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            base.DocumentContextChanged(document, context);
+            if (context == GH_DocumentContext.Close)
+            {
+                AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+                AC_ConnectionManager.Instance.ConnectionSuspendedEvent -= OnConnectionSuspendedStatusChanged;
+            }
         }
 
         private void OnConnectionChanged(object sender, ConnectionChangedEventArgs args)
