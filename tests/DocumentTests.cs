@@ -93,5 +93,19 @@ namespace ArchiCAD.Tests
 
             Host.OnUiThread(() => Assert.True(new AC_Profile_Settings().Read(archive)));
         }
+
+        [Fact]
+        public async Task AParameterDeletedFromTheCanvasNoLongerTakesConnectionNotices()
+        {
+            using var server = await Host.Connect();
+            var pen = new Parameters.Pen();
+            var document = Host.OpenDocument(pen);
+            Host.OnUiThread(() => document.RemoveObject(pen, false));
+
+            // The connection ends: the deleted parameter is let go by the connection manager and shows no notice.
+            AC_ConnectionManager.Instance.BreakConnection();
+            Assert.Empty(pen.RuntimeMessages(GH_RuntimeMessageLevel.Error));
+            Host.CloseDocumentAndDisconnect(document);
+        }
     }
 }
