@@ -69,13 +69,11 @@ namespace ArchiCAD.Dialogs
 		{
 			Screen lScreen = Screen.FromPoint(parent.Location);
 			Rectangle lControlRect = parent.RectangleToScreen(parent.ClientRectangle);
-			// Working area is compared without its origin, so on a monitor not at the desktop
-			// origin the test uses a screen-local width against desktop coordinates.
-			bool lIsExtendsRight = (lControlRect.Right + this.Size.Width) > lScreen.WorkingArea.Width;
-			bool lIsExtendsBottom = (lControlRect.Top + this.Size.Height) > lScreen.WorkingArea.Height;
+			bool lIsExtendsRight = (lControlRect.Right + this.Size.Width) > lScreen.WorkingArea.Right;
+			bool lIsExtendsBottom = (lControlRect.Top + this.Size.Height) > lScreen.WorkingArea.Bottom;
 			// Flips to the parent's left edge when the panel would overflow on the right.
 			int lNewX = lIsExtendsRight ? lControlRect.Left - this.Size.Width : lControlRect.Right;
-			int lNewY = lIsExtendsBottom ? lScreen.WorkingArea.Height - this.Size.Height : lControlRect.Top;
+			int lNewY = lIsExtendsBottom ? lScreen.WorkingArea.Bottom - this.Size.Height : lControlRect.Top;
 			this.Location = new Point(lNewX, lNewY);
 		}
 		protected override void Dispose(bool disposing)
