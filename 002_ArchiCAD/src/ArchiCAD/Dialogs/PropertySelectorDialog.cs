@@ -146,13 +146,13 @@ namespace ArchiCAD.Dialogs
 		{
 			//If dialog would got out of the screen, correct this situation
 			System.Drawing.Point point = Cursor.Position;
-			if (point.X + this.Size.Width > Screen.FromPoint(point).WorkingArea.Width)
+			if (point.X + this.Size.Width > Screen.FromPoint(point).WorkingArea.Right)
 			{
 				point.X = point.X - this.Size.Width;
 			}
-			if (point.Y + this.Size.Height > Screen.FromPoint(point).WorkingArea.Height)
+			if (point.Y + this.Size.Height > Screen.FromPoint(point).WorkingArea.Bottom)
 			{
-				point.Y = Screen.FromPoint(point).WorkingArea.Height - this.Size.Height;
+				point.Y = Screen.FromPoint(point).WorkingArea.Bottom - this.Size.Height;
 			}
 			this.SetDesktopLocation(point.X, point.Y);
 		}
