@@ -50,14 +50,14 @@ namespace ArchiCAD.Dialogs
 		private void OnLoad(object sender, EventArgs eventArgs)
 		{
 			var position = Cursor.Position;
-			// Opens at the cursor, flipped left when it would pass the working area's width and
-			// pushed up to fit its height.
-			if (position.X + Size.Width > Screen.FromPoint(position).WorkingArea.Width) {
+			// Opens at the cursor, flipped left when it would pass the working area's right edge
+			// and pushed up to fit above its bottom.
+			if (position.X + Size.Width > Screen.FromPoint(position).WorkingArea.Right) {
 				position.X -= Size.Width;
 			}
 
-			if (position.Y + Size.Height > Screen.FromPoint(position).WorkingArea.Height) {
-				position.Y = Screen.FromPoint(position).WorkingArea.Height - Size.Height;
+			if (position.Y + Size.Height > Screen.FromPoint(position).WorkingArea.Bottom) {
+				position.Y = Screen.FromPoint(position).WorkingArea.Bottom - Size.Height;
 			}
 
 			SetDesktopLocation(position.X, position.Y);
