@@ -252,10 +252,24 @@ namespace ArchiCAD.Dialogs
 
         ~AC_ActiveDocumentSelector()
         {
-            // The finalizer unsubscribes, but the singleton's event keeps a reference to this
-            // dialog, so it is not collected and this code does not run while that subscription
-            // lasts.
             AC_ConnectionManager.Instance.ConnectionChangedEvent -= ConnectionChangedEvent;
+        }
+
+        /// <summary>
+        /// The singleton's event would keep a closed dialog alive, so it is left on close and taken
+        /// again if the dialog is shown again.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= ConnectionChangedEvent;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent += ConnectionChangedEvent;
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= ConnectionChangedEvent;
+            base.OnClosed(e);
         }
 
         private async void Check()
