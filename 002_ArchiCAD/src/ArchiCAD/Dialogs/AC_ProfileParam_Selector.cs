@@ -297,7 +297,7 @@ namespace ArchiCAD.Dialogs
                 ProfileListViewButton.Checked = false;
                 ViewChanged(true);
             }
-            else
+            else if (!ProfileListViewButton.Checked)
                 ProfileGridViewButton.Checked = true;
         }
 
@@ -308,7 +308,7 @@ namespace ArchiCAD.Dialogs
                 ProfileGridViewButton.Checked = false;
                 ViewChanged(false);
             }
-            else
+            else if (!ProfileGridViewButton.Checked)
                 ProfileListViewButton.Checked = true;
         }
 
