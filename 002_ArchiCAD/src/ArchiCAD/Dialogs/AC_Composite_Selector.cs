@@ -577,9 +577,9 @@ namespace ArchiCAD.Dialogs
       args.DrawBackground();
       args.DrawFocusRectangle();
 
-      var image = AC_Utility.Image.ScaleImage(args.Index == 0 ? Resources.ImageResources.ProfileSelector_Preview_Thumbnails: Resources.ImageResources.ProfileSelector_Preview_List, args.Bounds.Size);
-
-      args.Graphics.DrawImage(image, args.Bounds.X, args.Bounds.Y);
+      using (var source = args.Index == 0 ? Resources.ImageResources.ProfileSelector_Preview_Thumbnails: Resources.ImageResources.ProfileSelector_Preview_List)
+      using (var image = AC_Utility.Image.ScaleImage(source, args.Bounds.Size))
+        args.Graphics.DrawImage(image, args.Bounds.X, args.Bounds.Y);
     }
 
     private void ComboBox_SelectedIndexChanged(object sender, System.EventArgs args)
@@ -640,8 +640,9 @@ namespace ArchiCAD.Dialogs
 
         if(image != null)
         {
-          image = AC_Utility.Image.ScaleImage(image, args.Bounds.Size);
-          args.Graphics.DrawImage(image, args.Bounds.X, args.Bounds.Y);
+          using (image)
+          using (var scaled = AC_Utility.Image.ScaleImage(image, args.Bounds.Size))
+            args.Graphics.DrawImage(scaled, args.Bounds.X, args.Bounds.Y);
         }
         return;
       }
