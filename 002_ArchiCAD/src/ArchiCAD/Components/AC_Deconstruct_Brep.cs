@@ -356,7 +356,7 @@ public abstract class AC_Deconstruct_Brep : AC_Deconstruct_Elem, IGH_VariablePar
         }
         catch(NullReferenceException)
         {
-            return false;
+            return base.Read(reader);
         }
 
         return base.Read(reader);

@@ -122,13 +122,13 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // Subclasses read their own key first, then reach this one through base.Read, so
-                // both keys must be present.
+                // Subclasses read their own key first, then reach this one through base.Read; a
+                // missing key is tolerated.
                 reader.GetVersion("BaseDeconstructComponent");
             }
             catch(NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);
