@@ -133,8 +133,8 @@ public sealed class AC_Deconstruct_Beam : AC_Deconstruct_Brep
     }
 
     /// <summary>
-    /// A missing version entry shows up as NullReferenceException, and the read is then reported as
-    /// failed without reading the base data.
+    /// A missing version entry shows up as NullReferenceException, which is tolerated; the base data
+    /// is still read.
     /// </summary>
     public override bool Read(GH_IO.Serialization.GH_IReader reader)
     {
@@ -144,7 +144,7 @@ public sealed class AC_Deconstruct_Beam : AC_Deconstruct_Brep
         }
         catch(NullReferenceException)
         {
-            return false;
+            return base.Read(reader);
         }
 
         return base.Read(reader);

@@ -121,13 +121,12 @@ namespace ArchiCAD.Components {
         /// <inheritdoc />
         public override bool Read(GH_IReader reader) {
             try {
-                // The key must match Write, or files saved by this component will fail to read.
+                // The key must match Write.
                 reader.GetVersion("AC_DeconstructBeamComponent");
             }
             catch (NullReferenceException) {
-                // A missing version entry is reported as a failed read instead of reaching
-                // base.Read.
-                return false;
+                // A missing version entry is tolerated, and base.Read still runs.
+                return base.Read(reader);
             }
 
             return base.Read(reader);

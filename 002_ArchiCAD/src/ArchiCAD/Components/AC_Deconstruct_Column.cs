@@ -168,13 +168,13 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // Only checks that the key exists; a definition saved without it makes the read
-                // fail before the base state is loaded.
+                // Only probes the key; a definition saved without it still has its base state
+                // loaded.
                 reader.GetVersion("ColumnDeconstructComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);
@@ -186,8 +186,7 @@ namespace ArchiCAD.Components
         /// <param name="writer">The writer which is used to write the archive.</param>
         public override bool Write(GH_IWriter writer)
         {
-            // The key must stay identical to the one Read asks for, or saved definitions stop
-            // reopening.
+            // The key must stay identical to the one Read asks for.
             writer.SetVersion("ColumnDeconstructComponent", mVersion);
 
             return base.Write(writer);

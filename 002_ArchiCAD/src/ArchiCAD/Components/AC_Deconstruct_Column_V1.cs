@@ -127,13 +127,12 @@ namespace ArchiCAD.Components {
         /// <inheritdoc />
         public override bool Read(GH_IReader reader) {
             try {
-                // The key must match Write exactly, or saved files will fail to read.
+                // The key must match Write exactly.
                 reader.GetVersion("ColumnDeconstructComponent");
             }
             catch (NullReferenceException) {
-                // A missing version entry is reported as a failed read instead of reaching
-                // base.Read.
-                return false;
+                // A missing version entry is tolerated, and base.Read still runs.
+                return base.Read(reader);
             }
 
             return base.Read(reader);

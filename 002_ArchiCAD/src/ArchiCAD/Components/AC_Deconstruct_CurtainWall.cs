@@ -147,9 +147,8 @@ namespace ArchiCAD.Components
             }
             catch(NullReferenceException)
             {
-                // A missing version key rejects the whole definition instead of reading it with
-                // defaults.
-                return false;
+                // A missing version key is tolerated, and the definition is still read.
+                return base.Read(reader);
             }
 
             return base.Read(reader);

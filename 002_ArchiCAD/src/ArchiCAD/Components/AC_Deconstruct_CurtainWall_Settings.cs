@@ -127,16 +127,16 @@ namespace ArchiCAD.Components
 		}
 
 		/// <summary>
-		/// Loading fails only when the version lookup throws a NullReferenceException. The value it
-		/// returns is never compared.
+		/// A NullReferenceException from the version lookup is tolerated. The value it returns is
+		/// never compared.
 		/// </summary>
 		public override bool Read (GH_IO.Serialization.GH_IReader reader)
 		{
       try {
-        // This key has to match Write exactly, or saved files fail to read.
+        // This key has to match Write exactly.
         reader.GetVersion ("AC_CurtainWallDeconstructSettingsComponent");
       } catch (NullReferenceException) {
-        return false;
+        return base.Read (reader);
       }
 
 			return base.Read (reader);

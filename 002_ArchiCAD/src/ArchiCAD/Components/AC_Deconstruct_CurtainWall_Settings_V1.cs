@@ -188,8 +188,8 @@ namespace ArchiCAD.Components
 		/// <inheritdoc />
 		public override bool Read(GH_IReader reader)
 		{
-			// A NullReferenceException from the version probe makes Read return false, and the
-			// base state is not read.
+			// A NullReferenceException from the version probe is tolerated, and the base state is
+			// still read.
 			try
 			{
 				// ReSharper disable once UnusedVariable
@@ -197,7 +197,7 @@ namespace ArchiCAD.Components
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 
 			return base.Read(reader);
@@ -206,8 +206,7 @@ namespace ArchiCAD.Components
 		/// <inheritdoc />
 		public override bool Write(GH_IWriter writer)
 		{
-			// The key must equal the one read in Read. A mismatch makes files saved here fail to
-			// load.
+			// The key must equal the one read in Read.
 			writer.SetVersion("AC_CurtainWallDeconstructSettingsComponent", mVersion);
 			return base.Write(writer);
 		}

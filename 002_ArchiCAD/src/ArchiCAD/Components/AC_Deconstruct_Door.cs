@@ -151,12 +151,12 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // Fails the read when the door key is absent, before the base state is read.
+                // The base state is still read when the door key is absent.
                 reader.GetVersion("AC_DeconstructDoor");
             }
             catch(NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

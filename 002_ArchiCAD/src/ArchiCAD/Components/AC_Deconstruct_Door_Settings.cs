@@ -118,8 +118,8 @@ namespace ArchiCAD.Components
 		}
 
 		/// <summary>
-		/// The file is rejected only when the version lookup throws a NullReferenceException,
-		/// meaning the key is absent. Any stored version is accepted.
+		/// A NullReferenceException from the version lookup, meaning the key is absent, is
+		/// tolerated. Any stored version is accepted.
 		/// </summary>
 		public override bool Read (GH_IO.Serialization.GH_IReader reader)
 		{
@@ -127,7 +127,7 @@ namespace ArchiCAD.Components
         // The key must match the one used in Write.
         reader.GetVersion ("AC_DoorSettingsDeconstructComponent");
       } catch (NullReferenceException) {
-        return false;
+        return base.Read (reader);
       }
 
 			return base.Read (reader);

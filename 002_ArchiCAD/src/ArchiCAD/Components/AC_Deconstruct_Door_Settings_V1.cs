@@ -156,10 +156,10 @@ namespace ArchiCAD.Components
         {
             try {
                 // The chunk name must match the one in Write exactly. If GetVersion throws
-                // NullReferenceException, the file is treated as unreadable for this component.
+                // NullReferenceException, the base data is still read.
                 reader.GetVersion("AC_DoorSettingsDeconstructComponent");
             } catch (NullReferenceException) {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

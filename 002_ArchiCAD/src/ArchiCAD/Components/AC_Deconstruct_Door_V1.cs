@@ -80,10 +80,9 @@ namespace ArchiCAD.Components
 
         public override bool Read(GH_IReader reader)
         {
-            // The version value itself is ignored; only its presence is checked, and a missing
-            // entry aborts the read.
+            // The version value itself is ignored, and a missing entry is tolerated.
             try { reader.GetVersion("AC_DeconstructDoor"); }
-            catch (NullReferenceException) { return false; }
+            catch (NullReferenceException) { return base.Read(reader); }
 
             return base.Read(reader);
         }

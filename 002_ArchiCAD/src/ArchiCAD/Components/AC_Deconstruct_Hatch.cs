@@ -131,12 +131,12 @@ namespace ArchiCAD.Components {
 
         public override bool Read(GH_IReader reader) {
             try {
-                // The chunk key must match the one in Write; a missing key throws, and the read
-                // then fails.
+                // The chunk key must match the one in Write; a missing key throws, and the base
+                // data is still read.
                 reader.GetVersion("FillDeconstructComponent");
             }
             catch (NullReferenceException) {
-                return false; // <== Needed for upwards compatibility
+                return base.Read(reader); // <== Needed for upwards compatibility
             }
             return base.Read(reader);
         }

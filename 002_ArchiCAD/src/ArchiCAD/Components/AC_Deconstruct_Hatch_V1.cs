@@ -154,21 +154,20 @@ namespace ArchiCAD.Components
         /// Handles the reading of the GH_IO version.
         /// </summary>
         /// <param name="reader">The reader, to be used to read version info.</param>
-        /// <returns>False if the version could not be read, otherwise the result of the base reader.</returns>
+        /// <returns>The result of the base reader.</returns>
         public override bool Read(GH_IReader reader)
         {
             try
             {
                 // The returned version is discarded; this call only checks that the key can be
-                // read. A NullReferenceException, such as from a missing key, is the failure case
-                // caught below.
+                // read. A NullReferenceException, such as from a missing key, is caught below.
                 reader.GetVersion("FillDeconstructComponent");
             }
             catch (NullReferenceException)
             {
-                // Returning false skips base.Read entirely, so none of the base-class state is
-                // restored for this component.
-                return false;
+                // A missing version entry from older files is tolerated, and the base data is still
+                // read.
+                return base.Read(reader);
             }
 
             return base.Read(reader);
@@ -181,7 +180,7 @@ namespace ArchiCAD.Components
         /// <returns>The result of the base writer.</returns>
         public override bool Write(GH_IWriter writer)
         {
-            // The key must match the one in Read exactly, or a saved file will fail to load.
+            // The key must match the one in Read exactly.
             writer.SetVersion("FillDeconstructComponent", mVersion);
             return base.Write(writer);
         }

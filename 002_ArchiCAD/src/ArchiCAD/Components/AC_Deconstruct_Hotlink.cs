@@ -117,12 +117,12 @@ namespace ArchiCAD.Components {
 
         public override bool Read(GH_IReader reader) {
             try {
-                // A missing "HotlinkDeconstructComponent" chunk throws, and the catch turns that
-                // into a failed read.
+                // A missing "HotlinkDeconstructComponent" chunk throws, and the catch still reads
+                // the base data.
                 reader.GetVersion("HotlinkDeconstructComponent");
             }
             catch (NullReferenceException) {
-                return false; // <== Needed for upwards compatibility
+                return base.Read(reader); // <== Needed for upwards compatibility
             }
             return base.Read(reader);
         }

@@ -164,11 +164,11 @@ namespace ArchiCAD.Components {
 
         public override bool Read(GH_IReader reader) {
             try {
-                // A missing chunk throws, and the read then fails.
+                // A missing chunk throws, and the base data is still read.
                 reader.GetVersion("MeshDeconstructComponent");
             }
             catch (NullReferenceException) {
-                return false; // <== Needed for upwards compatibility
+                return base.Read(reader); // <== Needed for upwards compatibility
             }
             return base.Read(reader);
         }

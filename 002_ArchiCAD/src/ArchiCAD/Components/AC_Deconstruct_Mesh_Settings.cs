@@ -184,9 +184,9 @@ namespace ArchiCAD.Components
 
 		public override bool Read (GH_IReader reader)
 		{
-			// The key must match Write's key exactly. A failed lookup makes Read return false
-			// without reading the base state.
-			try { reader.GetVersion ("AC_MeshDeconstructSettingsComponent"); } catch (NullReferenceException) { return false; }
+			// The key must match Write's key exactly. A failed lookup is tolerated and the base
+			// state is still read.
+			try { reader.GetVersion ("AC_MeshDeconstructSettingsComponent"); } catch (NullReferenceException) { return base.Read (reader); }
 			return base.Read (reader);
 		}
 

@@ -160,10 +160,10 @@ namespace ArchiCAD.Components
         {
             try {
                 // The chunk name must equal the string in Write. If GetVersion throws
-                // NullReferenceException, the load fails for this component.
+                // NullReferenceException, the base data is still read.
                 reader.GetVersion("AC_MeshDeconstructSettingsComponent");
             } catch (NullReferenceException) {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

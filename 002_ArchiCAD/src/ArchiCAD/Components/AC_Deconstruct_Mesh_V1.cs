@@ -150,7 +150,7 @@ namespace ArchiCAD.Components
         /// Handles the reading of the GH_IO version.
         /// </summary>
         /// <param name="reader">The reader, to be used to read version info.</param>
-        /// <returns>False if the version could not be read, otherwise the result of the base reader.</returns>
+        /// <returns>The result of the base reader.</returns>
         public override bool Read(GH_IReader reader)
         {
             try
@@ -161,8 +161,9 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                // Loading fails without calling base.Read, so base-class state is not restored.
-                return false;
+                // A missing version entry from older files is tolerated, and the base data is still
+                // read.
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -124,15 +124,15 @@ namespace ArchiCAD.Components
         public override bool Read(GH_IO.Serialization.GH_IReader reader)
         {
             // The version is read only to check that the key can be read; its value is not kept or
-            // compared with mVersion. Only a NullReferenceException is caught here, and it makes
-            // Read fail before the base state is loaded.
+            // compared with mVersion. Only a NullReferenceException is caught here, and the base
+            // state is still loaded.
             try
             {
                 //read version
                 reader.GetVersion("AC_MorphDeconstructComponent");
             }
             catch (NullReferenceException e)
-            { return false; }
+            { return base.Read(reader); }
 
             // Base data is read after the version key, the same order Write uses.
             return base.Read(reader);
@@ -143,8 +143,7 @@ namespace ArchiCAD.Components
         {
             //write version
             writer.SetVersion("AC_MorphDeconstructComponent", mVersion);
-            // The key string must match the one in Read exactly, or files written here will not
-            // load back.
+            // The key string must match the one in Read exactly.
             return base.Write(writer);
         }
     }

@@ -163,8 +163,8 @@ namespace ArchiCAD.Components
 		public override bool Read (GH_IReader reader)
 		{
 			// Uses this component's own version key, which must match Write. If the lookup throws
-			// NullReferenceException, Read returns false.
-			try { reader.GetVersion ("AC_MorphDeconstructSettingsComponent"); } catch (NullReferenceException) { return false; }
+			// NullReferenceException, Read still reads the base data.
+			try { reader.GetVersion ("AC_MorphDeconstructSettingsComponent"); } catch (NullReferenceException) { return base.Read (reader); }
 			return base.Read (reader);
 		}
 

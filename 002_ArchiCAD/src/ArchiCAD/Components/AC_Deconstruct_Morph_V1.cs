@@ -126,7 +126,7 @@ namespace ArchiCAD.Components
         /// Handles the reading of the GH_IO version.
         /// </summary>
         /// <param name="reader">The reader, to be used to read version info.</param>
-        /// <returns>False if the version could not be read, otherwise the result of the base reader.</returns>
+        /// <returns>The result of the base reader.</returns>
         public override bool Read(GH_IReader reader)
         {
             try
@@ -137,8 +137,9 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                // Load fails before base.Read runs.
-                return false;
+                // A missing version entry from older files is tolerated, and the base data is still
+                // read.
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -120,15 +120,15 @@ namespace ArchiCAD.Components
         //read from .gh file
         public override bool Read(GH_IO.Serialization.GH_IReader reader)
         {
-            // Only the presence of the version key is checked; a NullReferenceException while
-            // reading it makes the whole Read return false without loading base data.
+            // The version key is only probed; a NullReferenceException while reading it is
+            // tolerated and base data is still loaded.
             try
             {
                 //read version
                 reader.GetVersion("AC_ObjectDeconstructComponent");
             }
             catch (NullReferenceException e)
-            { return false; }
+            { return base.Read(reader); }
 
             // Base data follows the version key, matching the order in Write.
             return base.Read(reader);

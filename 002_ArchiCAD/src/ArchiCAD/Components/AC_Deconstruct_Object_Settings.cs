@@ -174,8 +174,8 @@ namespace ArchiCAD.Components
 		public override bool Read (GH_IReader reader)
 		{
 			// Reads this component's version key, which must match Write. A NullReferenceException
-			// during the lookup makes Read return false.
-			try { reader.GetVersion ("AC_ObjectSettingsDeconstructComponent"); } catch (NullReferenceException) { return false; }
+			// during the lookup is tolerated.
+			try { reader.GetVersion ("AC_ObjectSettingsDeconstructComponent"); } catch (NullReferenceException) { return base.Read (reader); }
 			return base.Read (reader);
 		}
 

@@ -154,10 +154,10 @@ namespace ArchiCAD.Components
         {
             try {
                 // Must use the same chunk name as Write. If GetVersion throws
-                // NullReferenceException, the load fails for this component.
+                // NullReferenceException, the base data is still read.
                 reader.GetVersion("AC_ObjectSettingsDeconstructComponent");
             } catch (NullReferenceException) {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -141,15 +141,14 @@ namespace ArchiCAD.Components
         //read from .gh file
         public override bool Read(GH_IO.Serialization.GH_IReader reader)
         {
-            // The version value read here is discarded; only a NullReferenceException is treated
-            // as a failed read.
+            // The version value read here is discarded; a NullReferenceException is tolerated.
             try
             {
                 //read version
                 reader.GetVersion("AC_PolylineDeconstructComponent");
             }
             catch (NullReferenceException e)
-            { return false; }
+            { return base.Read(reader); }
 
             // Base data is read after the version key, mirroring Write.
             return base.Read(reader);
@@ -160,7 +159,7 @@ namespace ArchiCAD.Components
         {
             //write version
             writer.SetVersion("AC_PolylineDeconstructComponent", mVersion);
-            // The key must match Read exactly or saved files fail to reload.
+            // The key must match Read exactly.
             return base.Write(writer);
         }
     }

@@ -122,13 +122,13 @@ namespace ArchiCAD.Components
     {
       try
       {
-        // Only the presence of the version matters here, since its value is discarded. A
-        // NullReferenceException from a missing entry makes the read fail.
+        // The version's value is discarded. A NullReferenceException from a missing entry is
+        // tolerated.
         reader.GetVersion("AC_PolylineDeconstructSettingsComponent");
       }
       catch (NullReferenceException)
       {
-        return false;
+        return base.Read(reader);
       }
 
       return base.Read(reader);

@@ -159,16 +159,15 @@ namespace ArchiCAD.Components
 
         public override bool Read(GH_IReader reader)
         {
-            // Only the presence of the version entry is checked; its value is read and ignored.
+            // The version entry's value is read and ignored.
             try
             {
                 reader.GetVersion("AC_PlaneRoofDeconstructComponent");
             }
             catch (NullReferenceException)
             {
-                // A document without the version entry fails to load here instead of reaching the
-                // base read.
-                return false;
+                // A document without the version entry still reaches the base read.
+                return base.Read(reader);
             }
 
             return base.Read(reader);

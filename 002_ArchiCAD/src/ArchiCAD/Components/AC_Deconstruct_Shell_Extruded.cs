@@ -181,12 +181,12 @@ namespace ArchiCAD.Components {
 
         public override bool Read(GH_IReader reader) {
             try {
-                // A missing version chunk surfaces as a NullReferenceException, which the catch
-                // turns into a failed read.
+                // A missing version chunk surfaces as a NullReferenceException; the catch still
+                // reads the base data.
                 reader.GetVersion("AC_ExtrudedShell_DeconstructComponent");
             }
             catch (NullReferenceException) {
-                return false; // <== Needed for upwards compatibility
+                return base.Read(reader); // <== Needed for upwards compatibility
             }
             return base.Read(reader);
         }

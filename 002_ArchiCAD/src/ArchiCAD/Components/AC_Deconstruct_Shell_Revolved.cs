@@ -191,15 +191,15 @@ namespace ArchiCAD.Components
         //read from .gh file
         public override bool Read(GH_IO.Serialization.GH_IReader reader)
         {
-            // The version key is only probed; a NullReferenceException makes Read return false
-            // before the base state loads.
+            // The version key is only probed; after a NullReferenceException the base state still
+            // loads.
             try
             {
                 //read version
                 reader.GetVersion("AC_RevolvedShellDeconstructComponent");
             }
             catch (NullReferenceException e)
-            { return false; }
+            { return base.Read(reader); }
 
             // Base data comes after the version key, the same order as in Write.
             return base.Read(reader);
@@ -210,7 +210,7 @@ namespace ArchiCAD.Components
         {
             //write version
             writer.SetVersion("AC_RevolvedShellDeconstructComponent", mVersion);
-            // The key string must stay identical to the one in Read for saved definitions to load.
+            // The key string must stay identical to the one in Read.
             return base.Write(writer);
         }
     }

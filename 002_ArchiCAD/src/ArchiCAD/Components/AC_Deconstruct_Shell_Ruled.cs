@@ -175,14 +175,14 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // The version value is discarded; only a missing entry matters.
+                // The version value is discarded.
                 reader.GetVersion("AC_RuledShellDeconstructComponent");
             }
             catch (NullReferenceException)
             {
-                // A missing version entry makes the whole read fail before the base state is
-                // loaded.
-                return false;
+                // A missing version entry from older files is tolerated, and the base data is still
+                // read.
+                return base.Read(reader);
             }
 
             return base.Read(reader);

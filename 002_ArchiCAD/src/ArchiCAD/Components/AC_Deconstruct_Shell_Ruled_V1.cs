@@ -137,12 +137,12 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // A missing header makes the read fail before the base state is read.
+                // A missing header is tolerated, and the base state is still read.
                 reader.GetVersion("AC_RuledShellDeconstructComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -116,13 +116,13 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // Only whether the entry exists matters; the version read is not used.
+                // The version read is not used.
                 reader.GetVersion("AC_SplineDeconstructComponent");
             }
             catch (NullReferenceException)
             {
-                // A document without this entry fails to load at this point.
-                return false;
+                // A document without this entry still has its base data read.
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -122,12 +122,12 @@ namespace ArchiCAD.Components
             try
             {
                 // A missing version chunk surfaces here as a NullReferenceException, and the read
-                // then fails instead of continuing with base data.
+                // still continues with base data.
                 reader.GetVersion("TextDeconstructComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);
@@ -135,7 +135,7 @@ namespace ArchiCAD.Components
 
         public override Boolean Write(GH_IWriter writer)
         {
-            // Must use the same chunk name that Read looks for, or saved files will not load back.
+            // Must use the same chunk name that Read looks for.
             writer.SetVersion("TextDeconstructComponent", mVersion);
 
             return base.Write(writer);

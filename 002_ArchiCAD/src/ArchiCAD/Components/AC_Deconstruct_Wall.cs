@@ -160,13 +160,12 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // A missing chunk throws a NullReferenceException, so the load returns false
-                // before base.Read runs.
+                // A missing chunk throws a NullReferenceException, and base.Read still runs.
                 reader.GetVersion("DeconstructWallComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -131,15 +131,14 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // Only the presence of the key is checked and the value is discarded; a
-                // NullReferenceException thrown while reading it fails the whole load.
+                // The value is discarded; a NullReferenceException thrown while reading it is
+                // tolerated.
                 reader.GetVersion("DeconstructWallComponent");
             }
             catch (NullReferenceException)
             {
-                // The base Read is skipped, so none of the component's other saved state is
-                // restored.
-                return false;
+                // The base Read still runs, so the component's other saved state is restored.
+                return base.Read(reader);
             }
 
             return base.Read(reader);
@@ -150,8 +149,7 @@ namespace ArchiCAD.Components
         /// </summary>
         public override bool Write(GH_IWriter writer)
         {
-            // The key must stay identical to the one in Read, or files saved by this class will no
-            // longer load.
+            // The key must stay identical to the one in Read.
             writer.SetVersion("DeconstructWallComponent", mVersion);
 
             return base.Write(writer);

@@ -137,13 +137,13 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // A NullReferenceException from reading the version makes the whole read fail; the
-                // version value itself is not used.
+                // A NullReferenceException from reading the version is tolerated; the version value
+                // itself is not used.
                 reader.GetVersion("AC_WindowSettingsDeconstructComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

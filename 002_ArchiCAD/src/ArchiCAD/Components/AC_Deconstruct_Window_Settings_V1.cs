@@ -149,19 +149,19 @@ namespace ArchiCAD.Components
         }
 
         /// <summary>
-        /// Reading fails when the version entry cannot be read, which rejects data not written by
-        /// this component.
+        /// A version entry that cannot be read (an older file) is tolerated, and the base data is
+        /// still read.
         /// </summary>
         public override bool Read(GH_IReader reader)
         {
             try
             {
-                // The version value is read only to prove the entry exists; it is not compared.
+                // The version value is read but not compared.
                 GH_Version version = reader.GetVersion("AC_WindowSettingsDeconstructComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);
@@ -169,7 +169,7 @@ namespace ArchiCAD.Components
 
         public override bool Write(GH_IWriter writer)
         {
-            // The key must match the one Read looks for, or files saved here will not load again.
+            // The key must match the one Read looks for.
             writer.SetVersion("AC_WindowSettingsDeconstructComponent", mVersion);
 
             return base.Write(writer);
