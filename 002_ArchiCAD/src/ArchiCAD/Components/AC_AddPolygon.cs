@@ -113,7 +113,7 @@ namespace ArchiCAD.Components
         }
 
         /// <summary>
-        /// Returns false when the version entry cannot be read; the version itself is not checked.
+        /// A missing version entry from older files is tolerated; the version itself is not checked.
         /// </summary>
         public override bool Read(GH_IReader reader)
         {
@@ -123,7 +123,7 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

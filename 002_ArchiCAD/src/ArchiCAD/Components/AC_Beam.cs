@@ -43,8 +43,7 @@ namespace ArchiCAD.Components
                 Resources.Resources.AC_ARCHICAD,
                 Resources.Resources.AC_Design)
         {
-            // Stored under the AC_BeamComponent key; files that lack this key are not read back at
-            // all.
+            // Stored under the AC_BeamComponent key; files that lack this key are still read back.
             mVersion = new GH_Version(1, 0, 0);
         }
 
@@ -187,7 +186,8 @@ namespace ArchiCAD.Components
         /// </summary>
         public override bool Read(GH_IReader reader)
         {
-            // A missing version entry makes Read return false before the base data is read.
+            // A missing version entry from older files is tolerated, and the base data is still
+            // read.
             try
             {
                 // Get values written in previous version
@@ -196,7 +196,7 @@ namespace ArchiCAD.Components
             catch (NullReferenceException)
             {
                 // This is to allow backwards compatibility
-                return false;
+                return base.Read(reader);
             }
             return base.Read(reader);
         }

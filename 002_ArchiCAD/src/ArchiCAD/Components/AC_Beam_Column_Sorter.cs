@@ -72,15 +72,14 @@ namespace ArchiCAD.Components {
         /// <param name="reader">Reader for the compoennt input</param>
         /// <returns>Status of the operation</returns>
         public override bool Read(GH_IReader reader) {
-            // The chunk key "AC_BeamColumnAlternator" must match the one used in Write; renaming
-            // either one stops older files from loading.
+            // The chunk key "AC_BeamColumnAlternator" must match the one used in Write.
             try {
                 reader.GetVersion("AC_BeamColumnAlternator");
             }
             catch (NullReferenceException) {
-                // A missing version entry is reported as a failed read instead of letting
-                // base.Read run on data without it.
-                return false;
+                // A missing version entry from older files is tolerated, and base.Read still
+                // runs.
+                return base.Read(reader);
             }
             return base.Read(reader);
         }

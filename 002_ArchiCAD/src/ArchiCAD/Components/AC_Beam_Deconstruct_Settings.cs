@@ -223,12 +223,12 @@ namespace ArchiCAD.Components {
         /// <inheritdoc/>
         public override bool Read(GH_IReader reader) {
 
-            // A missing version key makes GetVersion throw a NullReferenceException, and that
-            // rejects the file before base data is read.
+            // A missing version key makes GetVersion throw a NullReferenceException; the file is
+            // still accepted and the base data is read.
             try {
                 _ = reader.GetVersion("AC_BeamDeconsSettingsComponent");
             } catch (NullReferenceException) {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

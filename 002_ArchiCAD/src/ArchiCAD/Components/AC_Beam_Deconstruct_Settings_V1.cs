@@ -248,8 +248,8 @@ namespace ArchiCAD.Components
 		/// <inheritdoc />
 		public override bool Read(GH_IReader reader)
 		{
-			// A NullReferenceException while reading the version key makes the read fail with
-			// false, and base.Read is skipped.
+			// A NullReferenceException while reading the version key (an older file) is tolerated,
+			// and base.Read still runs.
 			try
 			{
 				// ReSharper disable once UnusedVariable
@@ -257,7 +257,7 @@ namespace ArchiCAD.Components
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 
 			return base.Read(reader);
@@ -266,8 +266,7 @@ namespace ArchiCAD.Components
 		/// <inheritdoc />
 		public override bool Write(GH_IWriter writer)
 		{
-			// The key must match the string used in Read, otherwise files written here fail to
-			// reload.
+			// The key must match the string used in Read.
 			writer.SetVersion("AC_BeamDeconsSettingsComponent", mVersion);
 			return base.Write(writer);
 		}

@@ -109,15 +109,14 @@ namespace ArchiCAD.Components
             try
             {
                 // A major version other than 1 throws NotSupportedException, which this catch does
-                // not handle; only a NullReferenceException while reading the version turns into a
-                // failed read.
+                // not handle; a NullReferenceException while reading the version (missing entry) is
+                // tolerated.
                 if (reader.GetVersion("AC_BeamSettingsComponent").major != 1) throw new NotSupportedException();
             }
             catch (NullReferenceException)
             {
-                // Returning false here stops base.Read from running, so no inputs or state are
-                // restored from this chunk.
-                return false;
+                // The base data is still read, so inputs and state are restored from this chunk.
+                return base.Read(reader);
             }
 
             return base.Read(reader);

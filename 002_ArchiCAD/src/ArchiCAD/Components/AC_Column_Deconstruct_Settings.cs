@@ -216,17 +216,16 @@ namespace ArchiCAD.Components
 		}
 
 		/// <summary>
-		/// The file is rejected only when GetVersion throws a NullReferenceException, which happens
-		/// when the chunk lacks this key. The version value that is read is discarded.
+		/// When GetVersion throws a NullReferenceException, which happens when the chunk lacks this
+		/// key, the base data is still read. The version value that is read is discarded.
 		/// </summary>
 		public override bool Read (GH_IO.Serialization.GH_IReader reader)
 		{
       try {
-        // This key must stay identical to the one in Write, or previously saved files stop
-        // loading.
+        // This key must stay identical to the one in Write.
         reader.GetVersion ("AC_ColumnDeconsSettingsComponent");
       } catch (NullReferenceException) {
-        return false;
+        return base.Read (reader);
       }
 
 			return base.Read (reader);

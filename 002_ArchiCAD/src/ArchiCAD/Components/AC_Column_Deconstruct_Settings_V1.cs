@@ -264,8 +264,8 @@ namespace ArchiCAD.Components
 		/// <inheritdoc />
 		public override bool Read(GH_IReader reader)
 		{
-			// If reading the version key throws a NullReferenceException, Read returns false
-			// without calling base.Read.
+			// If reading the version key throws a NullReferenceException, Read still calls
+			// base.Read.
 			try
 			{
 				// ReSharper disable once UnusedVariable
@@ -273,7 +273,7 @@ namespace ArchiCAD.Components
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 
 			return base.Read(reader);
@@ -282,8 +282,7 @@ namespace ArchiCAD.Components
 		/// <inheritdoc />
 		public override bool Write(GH_IWriter writer)
 		{
-			// Must use the same key string as Read, or reloading a saved file fails at the version
-			// probe.
+			// Must use the same key string as Read.
 			writer.SetVersion("AC_ColumnDeconsSettingsComponent", mVersion);
 			return base.Write(writer);
 		}

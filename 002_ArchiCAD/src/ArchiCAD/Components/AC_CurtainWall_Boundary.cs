@@ -132,20 +132,18 @@ namespace ArchiCAD.Components
 		public override bool Read(GH_IReader reader)
 		{
 			// A file saved without the version entry makes GetVersion throw
-			// NullReferenceException; that is reported as a failed read instead of letting the
-			// exception escape.
+			// NullReferenceException; that is tolerated and the base data is still read.
 			try {
 				reader.GetVersion("AC_CurtainWallBoundaryComponent");
 			} catch (NullReferenceException) {
-				return false;
+				return base.Read(reader);
 			}
 			return base.Read(reader);
 		}
 
 		public override bool Write(GH_IWriter writer)
 		{
-			// Writes the same key that Read expects, so the two strings must stay identical or
-			// saved documents will stop loading.
+			// Writes the same key that Read expects, so the two strings must stay identical.
 			writer.SetVersion("AC_CurtainWallBoundaryComponent", mVersion);
 			return base.Write(writer);
 		}

@@ -55,23 +55,20 @@ namespace ArchiCAD.Components
 
     /// <summary>
     /// The version value read here is discarded. The call only checks that the version entry can be
-    /// read; a NullReferenceException from it makes Read report failure, and the base state is then
-    /// never read.
+    /// read; a NullReferenceException from it is tolerated, and the base state is still read.
     /// </summary>
     public override bool Read(GH_IReader reader)
     {
       try
       {
         // The key is the name of AC_CwFrameSettingsComponent, not of this class, and must match
-        // the key used in Write. Changing either side alone stops documents saved by the other
-        // from loading.
+        // the key used in Write.
         reader.GetVersion("AC_CwFrameSettingsComponent");
       }
       catch (NullReferenceException)
       {
-        // Returning false here skips base.Read entirely, so nothing else stored for this component
-        // is restored.
-        return false;
+        // A missing version entry from older files is tolerated, and the base data is still read.
+        return base.Read(reader);
       }
 
       // Base data is read only after the version entry has been read without an exception.

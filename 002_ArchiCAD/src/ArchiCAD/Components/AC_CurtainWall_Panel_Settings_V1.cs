@@ -368,13 +368,12 @@ namespace ArchiCAD.Components
 			try
 			{
 				// The version value is not used; the call only checks that the key exists. A
-				// NullReferenceException from the reader is treated as a failed load instead of
-				// being passed on.
+				// NullReferenceException from the reader is tolerated and the base data is still read.
 				reader.GetVersion("AC_CwPanelSettingsComponent");
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 			return base.Read(reader);
 		}

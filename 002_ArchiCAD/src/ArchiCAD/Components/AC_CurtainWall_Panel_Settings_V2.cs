@@ -192,13 +192,13 @@ namespace ArchiCAD.Components
 		{
 			try
 			{
-				// Only checks that the version entry exists; a NullReferenceException makes Read
-				// return false.
+				// Only probes the version entry; a NullReferenceException is tolerated and the base
+				// data is still read.
 				reader.GetVersion("AC_CwPanelSettingsComponent");
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 			return base.Read(reader);
 		}

@@ -189,8 +189,8 @@ namespace ArchiCAD.Components
         #endregion
         #region Serialization
         /// <summary>
-        /// A missing version entry surfaces as NullReferenceException and makes the whole read
-        /// fail, so files saved without the tag will not load this component.
+        /// A missing version entry surfaces as NullReferenceException and is tolerated, so files
+        /// saved without the tag still load this component.
         /// </summary>
         public override bool Read(GH_IReader reader)
         {
@@ -200,7 +200,7 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -324,8 +324,7 @@ namespace ArchiCAD.Components
 		}
 
 		/// <summary>
-		/// Reading fails when the version entry for this component is absent, so a file saved
-		/// without it is rejected instead of being read with missing data.
+		/// A file saved without the version entry for this component is still read.
 		/// </summary>
 		public override bool Read (GH_IReader reader)
 		{
@@ -335,7 +334,7 @@ namespace ArchiCAD.Components
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read (reader);
 			}
 
 			return base.Read (reader);

@@ -143,12 +143,12 @@ namespace ArchiCAD.Components
 		{
 			try
 			{
-				// The version is not used; a NullReferenceException here ends the load with false.
+				// The version is not used; a NullReferenceException here is tolerated.
 				reader.GetVersion("AC_CWSchemeSettingsComponent");
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 			return base.Read(reader);
 		}

@@ -218,8 +218,8 @@ namespace ArchiCAD.Components
         #endregion
         #region Serialization
         /// <summary>
-        /// A missing version entry raises NullReferenceException and fails the read of the whole
-        /// component.
+        /// A missing version entry raises NullReferenceException, which is tolerated; the base data
+        /// is still read.
         /// </summary>
         public override bool Read(GH_IReader reader)
         {
@@ -229,7 +229,7 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -234,13 +234,13 @@ namespace ArchiCAD.Components
 		{
 			try
 			{
-				// GetVersion throws NullReferenceException when the key is absent. The load is
-				// then reported as failed and base state is not read.
+				// GetVersion throws NullReferenceException when the key is absent. That is
+				// tolerated and base state is still read.
 				reader.GetVersion("AC_CurtainWallSettingsComponent");
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 			return base.Read(reader);
 		}

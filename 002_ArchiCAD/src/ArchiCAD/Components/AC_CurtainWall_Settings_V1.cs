@@ -100,12 +100,11 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                // Loading stops without reading base data when the version key cannot be read.
-                return false;
+                // Base data is still read when the version key cannot be read.
+                return base.Read(reader);
             }
 
-            // The version value is discarded; only its presence is required before the base reads
-            // the stored parameters.
+            // The version value is discarded before the base reads the stored parameters.
             return base.Read(reader);
         }
 
