@@ -182,13 +182,12 @@ namespace ArchiCAD.Components {
         /// <inheritdoc/>
         public override bool Read(GH_IReader reader) {
 
-            // Files written without this version key make GetVersion throw. That is treated as a
-            // foreign or corrupt chunk, and loading is refused instead of continuing with base
-            // data.
+            // Files written without this version key make GetVersion throw. Loading then continues
+            // with the base data.
             try {
                 _ = reader.GetVersion("AC_ZoneDeconstructComponent");
             } catch (NullReferenceException) {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -143,8 +143,8 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                // Skips the base Read, so the component's other saved state is not restored.
-                return false;
+                // Still runs the base Read, so the component's other saved state is restored.
+                return base.Read(reader);
             }
 
             return base.Read(reader);

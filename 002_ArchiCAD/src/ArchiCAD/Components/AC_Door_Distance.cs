@@ -125,8 +125,8 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                // Abandons the load before the base class reads its own "BaseComponent" chunk.
-                return false;
+                // The base class still reads its own "BaseComponent" chunk.
+                return base.Read(reader);
             }
             return base.Read(reader);
         }

@@ -85,7 +85,7 @@ namespace ArchiCAD.Components
         }
 
         /// <summary>
-        /// Load fails only when the version entry cannot be read; its value is ignored.
+        /// A version entry that cannot be read is tolerated; its value is ignored.
         /// </summary>
         public override bool Read(GH_IReader reader)
         {
@@ -95,7 +95,7 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

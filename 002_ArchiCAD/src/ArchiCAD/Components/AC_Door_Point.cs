@@ -125,9 +125,8 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                // A false return tells Grasshopper the read failed. The base data is then not
-                // read.
-                return false;
+                // A missing entry is tolerated, and the base data is still read.
+                return base.Read(reader);
             }
             return base.Read(reader);
         }

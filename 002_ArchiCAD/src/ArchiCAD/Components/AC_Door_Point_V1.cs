@@ -98,20 +98,19 @@ namespace ArchiCAD.Components {
 		{
 			try {
 				// The only purpose of this read is to test for the version entry written by Write.
-				// Files without it are treated as old and rejected.
+				// Files without it are treated as old and still load their base data.
 				reader.GetVersion("AC_Door_Point");
 			}
 			catch (NullReferenceException) {
 				// It's an old file.
-				return false;
+				return base.Read (reader);
 			}
 			return base.Read (reader);
 		}
 
 		public override bool Write (GH_IWriter writer)
 		{
-			// The key must match the one Read looks for, or files saved by this component will
-			// fail to load again.
+			// The key must match the one Read looks for.
 			writer.SetVersion ("AC_Door_Point", mVersion);
 			return base.Write (writer);
 		}

@@ -190,12 +190,12 @@ namespace ArchiCAD.Components
             try
             {
                 // Reading the version here only tests that the key is present. A
-                // NullReferenceException marks unreadable data.
+                // NullReferenceException marks an older file, whose base data is still read.
                 reader.GetVersion("BaseComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
             return base.Read(reader);
         }

@@ -151,13 +151,13 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // Must match the "FillComponent" key in Write. A NullReferenceException here fails
-                // the whole load.
+                // Must match the "FillComponent" key in Write. A NullReferenceException here (older
+                // files) is tolerated, and the base data is still read.
                 reader.GetVersion("FillComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
             return base.Read(reader);
         }
@@ -167,8 +167,7 @@ namespace ArchiCAD.Components
         /// </summary>
         public override bool Write(GH_IWriter writer)
         {
-            // Written before the base "BaseComponent" version; both are needed for Read to
-            // succeed.
+            // Written before the base "BaseComponent" version.
             writer.SetVersion("FillComponent", mVersion);
             return base.Write(writer);
         }

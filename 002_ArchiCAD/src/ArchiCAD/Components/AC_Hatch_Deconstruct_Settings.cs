@@ -97,7 +97,7 @@ namespace ArchiCAD.Components {
 				reader.GetVersion("AC_HatchDeconsSettingsComponent");
 			}
 			catch (NullReferenceException){
-				return false;
+				return base.Read(reader);
 			}
 			return base.Read(reader);
 		}

@@ -152,7 +152,7 @@ namespace ArchiCAD.Components
 			}
 			catch (NullReferenceException) {
 				// It's an old file.
-				return false;
+				return base.Read (reader);
 			}
 			return base.Read (reader);
 		}

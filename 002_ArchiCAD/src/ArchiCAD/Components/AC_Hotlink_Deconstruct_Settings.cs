@@ -153,8 +153,8 @@ namespace ArchiCAD.Components
 		public override bool Read (GH_IReader reader)
 		{
 			// The version key must match the one used in Write. If fetching it throws
-			// NullReferenceException, Read returns false and the base state is not read.
-			try { reader.GetVersion ("AC_HotlinkDeconsSettingsComponent"); } catch (NullReferenceException) { return false; }
+			// NullReferenceException, the base state is still read.
+			try { reader.GetVersion ("AC_HotlinkDeconsSettingsComponent"); } catch (NullReferenceException) { return base.Read (reader); }
 			return base.Read (reader);
 		}
 

@@ -177,13 +177,13 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // Throws NullReferenceException when the version entry is missing, and the read
-                // then fails.
+                // Throws NullReferenceException when the version entry is missing; the base data is
+                // then still read.
                 reader.GetVersion("MeshComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

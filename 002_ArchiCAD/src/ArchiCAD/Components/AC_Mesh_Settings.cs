@@ -236,15 +236,15 @@ namespace ArchiCAD.Components
 			try
 			{
 				// Used only as a presence check: a file saved without this version key makes the
-				// call throw NullReferenceException, and the load is then rejected. The returned
-				// version is not compared with mVersion.
+				// call throw NullReferenceException, and the base data is then still read. The
+				// returned version is not compared with mVersion.
 				reader.GetVersion("AC_MeshSettingsComponent");
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
-			// The base class state is read only after the version check has passed.
+			// The base class state is read whether or not the version entry was found.
 			return base.Read(reader);
 		}
 

@@ -190,13 +190,13 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // Only checks that the version key exists. A file without it makes the reader
-                // throw here, and the method reports failure instead of reading the base data.
+                // Only checks that the version key exists. A file without it makes the reader throw
+                // here, and the base data is then still read.
                 reader.GetVersion("AC_MorphComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -207,13 +207,13 @@ namespace ArchiCAD.Components
 			try
 			{
 				// Serves only to detect the key: when it is missing the call throws
-				// NullReferenceException and Read returns false. The version value itself is not
-				// checked.
+				// NullReferenceException and the base data is still read. The version value itself
+				// is not checked.
 				reader.GetVersion("AC_MorphSettingsComponent");
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 			return base.Read(reader);
 		}

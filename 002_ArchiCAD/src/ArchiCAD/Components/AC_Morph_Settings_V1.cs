@@ -139,8 +139,8 @@ namespace ArchiCAD.Components
 		#region I/O
 
 		/// <summary>
-		/// A missing version entry surfaces as NullReferenceException here, which makes the read
-		/// fail instead of continuing with base.Read.
+		/// A missing version entry surfaces as NullReferenceException here, and the read still
+		/// continues with base.Read.
 		/// </summary>
 		public override bool Read(GH_IReader reader)
 		{
@@ -148,7 +148,7 @@ namespace ArchiCAD.Components
 			{
 				reader.GetVersion("AC_MorphSettingsComponent");
 			}
-			catch (NullReferenceException) { return false; }
+			catch (NullReferenceException) { return base.Read(reader); }
 			return base.Read(reader);
 		}
 		public override bool Write(GH_IWriter writer)

@@ -186,17 +186,16 @@ namespace ArchiCAD.Components
         /// <inheritdoc cref="GH_Component.Read"/>
         public override bool Read(GH_IO.Serialization.GH_IReader reader)
         {
-            // A missing version key causes the reader to throw; catching that makes the load
-            // report false instead of crashing.
+            // A missing version key causes the reader to throw; catching that lets the load go on
+            // instead of crashing.
             try
             {
                 reader.GetVersion("AC_ObjectComponent");
             }
             catch (NullReferenceException)
             {
-                // Returning here skips base.Read, so none of the component's base data is restored
-                // from such a file.
-                return false;
+                // base.Read still restores the component's base data from such a file.
+                return base.Read(reader);
             }
 
             return base.Read(reader);
@@ -206,8 +205,7 @@ namespace ArchiCAD.Components
         /// <inheritdoc cref="GH_Component.Write"/>
         public override bool Write(GH_IO.Serialization.GH_IWriter writer)
         {
-            // Must pair with the key read in Read; renaming it on one side only would make every
-            // saved file fail to load.
+            // Must pair with the key read in Read.
             writer.SetVersion("AC_ObjectComponent", mVersion);
 
             return base.Write(writer);

@@ -233,15 +233,15 @@ namespace ArchiCAD.Components
         /// <inheritdoc cref="GH_Component.Read"/>
         public override bool Read(GH_IO.Serialization.GH_IReader reader)
         {
-            // A missing "AC_PolylineComponent" key makes the reader throw. That is turned into a
-            // failed load, and the base read is skipped.
+            // A missing "AC_PolylineComponent" key makes the reader throw. That is tolerated, and
+            // the base data is still read.
             try
             {
                 reader.GetVersion("AC_PolylineComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -99,7 +99,7 @@ namespace ArchiCAD.Components
 				var version = reader.GetVersion("AC_PolylineSettingsComponent");
 			}
 			catch (NullReferenceException) {
-				return false;
+				return base.Read(reader);
 			}
 
 			return base.Read(reader);

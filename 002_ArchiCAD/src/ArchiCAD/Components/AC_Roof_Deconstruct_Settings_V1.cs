@@ -95,15 +95,13 @@ namespace ArchiCAD.Components
     {
       try
       {
-        // The version key read here must match the key written in Write, or definitions saved by
-        // this component fail to load.
+        // The version key read here must match the key written in Write.
         reader.GetVersion("AC_RoofDeconsSettingsComponent");
       }
       catch(NullReferenceException)
       {
-        // Reaching this catch makes the whole read report failure, and base state is then not
-        // restored.
-        return false;
+        // Reaching this catch (older files) still restores the base state.
+        return base.Read(reader);
       }
 
       return base.Read(reader);

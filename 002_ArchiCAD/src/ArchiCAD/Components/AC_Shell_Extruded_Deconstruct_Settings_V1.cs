@@ -100,12 +100,12 @@ namespace ArchiCAD.Components
       try
       {
         // The version key must match the one written in Write; if reading it throws a
-        // NullReferenceException, the load is reported as failed.
+        // NullReferenceException, the base data is still read.
         reader.GetVersion("AC_Shell_ExtrudedDeconsSettingsComponent");
       }
       catch(NullReferenceException)
       {
-        return false;
+        return base.Read(reader);
       }
 
       return base.Read(reader);

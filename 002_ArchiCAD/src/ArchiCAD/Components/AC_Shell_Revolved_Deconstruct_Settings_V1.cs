@@ -96,13 +96,13 @@ namespace ArchiCAD.Components
     {
       try
       {
-        // The key must equal the one written in Write; a NullReferenceException here aborts the
-        // load with false.
+        // The key must equal the one written in Write; after a NullReferenceException here the base
+        // data is still read.
         reader.GetVersion("AC_Shell_RevolvedDeconsSettingsComponent");
       }
       catch(NullReferenceException)
       {
-        return false;
+        return base.Read(reader);
       }
 
       return base.Read(reader);

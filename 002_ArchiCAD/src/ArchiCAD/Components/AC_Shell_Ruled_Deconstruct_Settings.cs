@@ -170,8 +170,8 @@ namespace ArchiCAD.Components
 		}
 
 		/// <summary>
-		/// A missing version key makes GetVersion throw NullReferenceException, which is reported
-		/// as a failed read and base.Read is skipped; other exceptions are not caught here.
+		/// A missing version key makes GetVersion throw NullReferenceException, which is tolerated
+		/// and base.Read still runs; other exceptions are not caught here.
 		/// </summary>
 		public override bool Read(GH_IReader reader)
 		{
@@ -181,7 +181,7 @@ namespace ArchiCAD.Components
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 
 			return base.Read(reader);

@@ -146,8 +146,8 @@ namespace ArchiCAD.Components
 
 		/// <summary>
 		/// The chunk name must match the one used in Write. A NullReferenceException during the
-		/// version lookup makes Read return false without calling base.Read, so none of the base
-		/// component state is restored. The version that is read is never used.
+		/// version lookup is tolerated, and base.Read still restores the base component state. The
+		/// version that is read is never used.
 		/// </summary>
 		public override bool Read(GH_IReader reader)
 		{
@@ -157,7 +157,7 @@ namespace ArchiCAD.Components
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 			return base.Read(reader);
 		}
@@ -286,8 +286,8 @@ namespace ArchiCAD.Components
 		}
 
 		/// <summary>
-		/// The key must equal the one in Write. A NullReferenceException on the lookup aborts
-		/// loading with false and skips base.Read.
+		/// The key must equal the one in Write. After a NullReferenceException on the lookup,
+		/// base.Read still runs.
 		/// </summary>
 		public override bool Read(GH_IReader reader)
 		{
@@ -297,7 +297,7 @@ namespace ArchiCAD.Components
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 			return base.Read(reader);
 		}
@@ -445,8 +445,8 @@ namespace ArchiCAD.Components
 		}
 
 		/// <summary>
-		/// The key must match Write. A NullReferenceException during the version lookup returns
-		/// false before base.Read runs.
+		/// The key must match Write. After a NullReferenceException during the version lookup,
+		/// base.Read still runs.
 		/// </summary>
 		public override bool Read(GH_IReader reader)
 		{
@@ -456,7 +456,7 @@ namespace ArchiCAD.Components
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 			return base.Read(reader);
 		}

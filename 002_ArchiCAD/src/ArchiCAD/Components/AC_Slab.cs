@@ -155,13 +155,13 @@ namespace ArchiCAD.Components
             try
             {
                 // Only the presence of the key is checked; the version value is not compared. A
-                // NullReferenceException from the lookup is treated as a document this component
-                // cannot read.
+                // NullReferenceException from the lookup marks an older document, whose base data
+                // is still read.
                 reader.GetVersion("AC_SlabComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

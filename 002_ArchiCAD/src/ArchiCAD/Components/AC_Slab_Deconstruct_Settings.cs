@@ -182,8 +182,8 @@ namespace ArchiCAD.Components
 		}
 
 		/// <summary>
-		/// If the version key is missing, NullReferenceException is turned into a failed read and
-		/// base.Read is not called.
+		/// If the version key is missing, the NullReferenceException is tolerated and base.Read is
+		/// still called.
 		/// </summary>
 		public override bool Read(GH_IReader reader)
 		{
@@ -193,7 +193,7 @@ namespace ArchiCAD.Components
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 
 			return base.Read(reader);

@@ -174,13 +174,13 @@ namespace ArchiCAD.Components
             try
             {
                 // Only the presence of the key is checked, not the stored version. A
-                // NullReferenceException while reading it fails the whole Read, so the base state
-                // is never read.
+                // NullReferenceException while reading it is tolerated, and the base state is still
+                // read.
                 reader.GetVersion("AC_SplineComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

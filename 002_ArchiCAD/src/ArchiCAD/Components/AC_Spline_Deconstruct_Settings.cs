@@ -132,8 +132,8 @@ namespace ArchiCAD.Components
 		}
 
 		/// <summary>
-		/// A missing version key makes GetVersion throw NullReferenceException, which becomes a
-		/// failed read without calling base.Read.
+		/// A missing version key makes GetVersion throw NullReferenceException, which is tolerated
+		/// and base.Read is still called.
 		/// </summary>
 		public override bool Read(GH_IReader reader)
 		{
@@ -143,7 +143,7 @@ namespace ArchiCAD.Components
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 
 			return base.Read(reader);

@@ -131,13 +131,13 @@ public sealed class AC_SubtractPolygon : AC_Elem
         {
             try
             {
-                // A NullReferenceException while fetching the version makes loading fail without
-                // reaching the base Read.
+                // A NullReferenceException while fetching the version is tolerated, and the base
+                // Read is still reached.
                 reader.GetVersion("AC_SubtractPolygonComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -198,13 +198,12 @@ namespace ArchiCAD.Components
             try
             {
                 // Only checks that the "TextComponent" key can be read; the version value is
-                // ignored. A NullReferenceException makes Read return false before the base state
-                // is read.
+                // ignored. A NullReferenceException is tolerated, and the base state is still read.
                 reader.GetVersion("TextComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -168,12 +168,12 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // The version value is ignored; only a throwing read stops loading.
+                // The version value is ignored; a throwing read (older files) is tolerated.
                 reader.GetVersion("AC_TextDeconsSettingsComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -244,7 +244,7 @@ namespace ArchiCAD.Components
             try{
                 reader.GetVersion("AC_WallDeconsSettingsComponent");
             }catch(NullReferenceException) {
-                return false;
+                return base.Read(reader);
             }
                 
 
@@ -476,7 +476,7 @@ namespace ArchiCAD.Components
             try{
                 reader.GetVersion("AC_WallDeconsSettingsComponent");
             }catch(NullReferenceException) {
-                return false;
+                return base.Read(reader);
             }
                 
 

@@ -214,9 +214,9 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                // A missing version entry that throws NullReferenceException makes the read fail
-                // before base data is read.
-                return false;
+                // A missing version entry that throws NullReferenceException is tolerated, and base
+                // data is still read.
+                return base.Read(reader);
             }
 
             return base.Read(reader);
@@ -224,7 +224,7 @@ namespace ArchiCAD.Components
 
         public override bool Write(GH_IWriter writer)
         {
-            // Must use the same key as Read, or saved documents will fail to load.
+            // Must use the same key as Read.
             writer.SetVersion("AC_WallDeconsSettingsComponent", mVersion);
             return base.Write(writer);
         }

@@ -145,9 +145,9 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                // A missing version marker is treated as an unreadable file, and the base state is
-                // not restored.
-                return false;
+                // A missing version marker is treated as an older file, and the base state is still
+                // restored.
+                return base.Read(reader);
             }
 
             return base.Read(reader);

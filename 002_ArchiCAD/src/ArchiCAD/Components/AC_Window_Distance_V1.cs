@@ -103,13 +103,13 @@ public sealed class AC_Window_Distance_V1 : AC_Elem
         {
             try
             {
-                // A NullReferenceException while reading the version makes loading fail, and the
-                // base state is then not read.
+                // A NullReferenceException while reading the version is tolerated, and the base
+                // state is then still read.
                 reader.GetVersion("AC_Window");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -102,13 +102,13 @@ public sealed class AC_Window_Point_V1 : AC_Elem
         {
             try
             {
-                // Fetching the key is the only validation. A NullReferenceException here makes
-                // Read return false.
+                // Fetching the key is the only validation. A NullReferenceException here is
+                // tolerated, and the base data is still read.
                 reader.GetVersion("AC_Window_Point");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -165,9 +165,9 @@ namespace ArchiCAD.Components
             catch (NullReferenceException)
             {
                 // This is to allow backwards compatibility
-                return false;
+                return base.Read(reader);
             }
-            // The base class reads its own data only after the version entry was found.
+            // The base class reads its own data whether or not the version entry was found.
             return base.Read(reader);
         }
 

@@ -159,8 +159,8 @@ namespace ArchiCAD.Components
         }
 
         /// <summary>
-        /// Load fails when the version entry cannot be read, guarding against data not written by
-        /// this component.
+        /// A version entry that cannot be read (older files) is tolerated, and the base data is
+        /// still read.
         /// </summary>
         public override bool Read(GH_IReader reader)
         {
@@ -171,7 +171,7 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

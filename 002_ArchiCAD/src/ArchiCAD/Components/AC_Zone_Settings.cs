@@ -193,8 +193,8 @@ namespace ArchiCAD.Components
         }
 
         /// <summary>
-        /// Only NullReferenceException from the version lookup returns false; base data is read
-        /// only after it succeeds.
+        /// A NullReferenceException from the version lookup is tolerated; base data is read either
+        /// way.
         /// </summary>
         public override bool Read(GH_IO.Serialization.GH_IReader reader)
         {
@@ -205,7 +205,7 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -169,8 +169,8 @@ namespace ArchiCAD.Components
 
         #region (De)Serialization
         /// <summary>
-        /// If reading the version throws a NullReferenceException, Read reports failure without
-        /// reading the base component data.
+        /// If reading the version throws a NullReferenceException, Read still reads the base
+        /// component data.
         /// </summary>
         public override bool Read(GH_IO.Serialization.GH_IReader reader)
         {
@@ -180,7 +180,7 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

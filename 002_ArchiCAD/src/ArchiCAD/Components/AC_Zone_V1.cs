@@ -157,9 +157,9 @@ namespace ArchiCAD.Components
 
 		public override bool Read (GH_IReader reader)
 		{
-			// A null reference thrown while reading the version is treated as a failed read, so
-			// the base data is not read at all.
-			try { reader.GetVersion ("AC_ZoneComponent"); } catch (NullReferenceException) { return false; }
+			// A null reference thrown while reading the version is tolerated, and the base data is
+			// still read.
+			try { reader.GetVersion ("AC_ZoneComponent"); } catch (NullReferenceException) { return base.Read (reader); }
 			return base.Read (reader);
 		}
 

@@ -128,8 +128,8 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                // A missing version entry ends the read as failed, and the base state is not read.
-                return false;
+                // A missing version entry is tolerated, and the base state is still read.
+                return base.Read(reader);
             }
 
             return base.Read(reader);
@@ -244,7 +244,7 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -109,13 +109,13 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // The version value is discarded; only the presence of the entry decides success.
+                // The version value is discarded; only the presence of the entry is tested.
                 reader.GetVersion("AC_SlabDeconstructComponent");
             }
             catch (NullReferenceException)
             {
-                // A missing entry ends the read as failed, skipping the base read.
-                return false;
+                // A missing entry is tolerated, and the base read still runs.
+                return base.Read(reader);
             }
 
             return base.Read(reader);
@@ -228,7 +228,7 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);
