@@ -45,7 +45,7 @@ namespace ArchiCAD
                 }
                 catch (NullReferenceException)
                 {
-                    return false;
+                    return base.Read(reader);
                 }
 
 

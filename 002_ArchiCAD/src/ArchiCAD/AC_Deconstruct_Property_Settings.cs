@@ -99,7 +99,7 @@ namespace ArchiCAD
                 }
                 catch (NullReferenceException)
                 {
-                    return false;
+                    return base.Read(reader);
                 }
 
 
@@ -146,7 +146,7 @@ namespace ArchiCAD
                 }
                 catch (NullReferenceException)
                 {
-                    return false;
+                    return base.Read(reader);
                 }
 
 
@@ -193,7 +193,7 @@ namespace ArchiCAD
                 }
                 catch (NullReferenceException)
                 {
-                    return false;
+                    return base.Read(reader);
                 }
 
 
@@ -240,7 +240,7 @@ namespace ArchiCAD
                 }
                 catch (NullReferenceException)
                 {
-                    return false;
+                    return base.Read(reader);
                 }
 
 
@@ -287,7 +287,7 @@ namespace ArchiCAD
                 }
                 catch (NullReferenceException)
                 {
-                    return false;
+                    return base.Read(reader);
                 }
 
 
@@ -334,7 +334,7 @@ namespace ArchiCAD
                 }
                 catch (NullReferenceException)
                 {
-                    return false;
+                    return base.Read(reader);
                 }
 
 
@@ -381,7 +381,7 @@ namespace ArchiCAD
                 }
                 catch (NullReferenceException)
                 {
-                    return false;
+                    return base.Read(reader);
                 }
 
 
@@ -428,7 +428,7 @@ namespace ArchiCAD
                 }
                 catch (NullReferenceException)
                 {
-                    return false;
+                    return base.Read(reader);
                 }
 
 
@@ -475,7 +475,7 @@ namespace ArchiCAD
                 }
                 catch (NullReferenceException)
                 {
-                    return false;
+                    return base.Read(reader);
                 }
 
 
@@ -522,7 +522,7 @@ namespace ArchiCAD
                 }
                 catch (NullReferenceException)
                 {
-                    return false;
+                    return base.Read(reader);
                 }
 
 
@@ -569,7 +569,7 @@ namespace ArchiCAD
                 }
                 catch (NullReferenceException)
                 {
-                    return false;
+                    return base.Read(reader);
                 }
 
 
@@ -616,7 +616,7 @@ namespace ArchiCAD
                 }
                 catch (NullReferenceException)
                 {
-                    return false;
+                    return base.Read(reader);
                 }
 
 

@@ -52,13 +52,13 @@ namespace ArchiCAD
         {
             try
             {
-                // Unlike the railing components, a missing version key here makes Read return
-                // false and skips the base read.
+                // A missing version entry from older files is tolerated, and the base data is still
+                // read.
                 reader.GetVersion("AC_Deconstruct_Settings_Component");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

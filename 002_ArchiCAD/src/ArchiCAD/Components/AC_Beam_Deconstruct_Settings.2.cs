@@ -30,13 +30,12 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // If the version key is missing, Read returns false before the base read, so this
-                // class's key is always checked first.
+                // If the version key is missing, as in older files, the base data is still read.
                 reader.GetVersion("AC_BeamDeconsSettingsComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -30,13 +30,12 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // If the version key is missing, Read returns false and the base read never runs,
-                // so the key is checked before any other data.
+                // If the version key is missing, as in older files, the base data is still read.
                 reader.GetVersion("AC_ColumnDeconsSettingsComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

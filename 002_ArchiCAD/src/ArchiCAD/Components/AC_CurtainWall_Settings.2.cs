@@ -35,12 +35,12 @@ namespace ArchiCAD.Components
             try
             {
                 // The key strings in this file use different spellings; each Read key must match
-                // its own Write key exactly, or saved files fail to load.
+                // its own Write key exactly.
                 reader.GetVersion("AC_CurtainWallDeconstructSettingsComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);
@@ -78,12 +78,12 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // A missing frame key makes Read return false before any base data is read.
+                // A missing frame key is tolerated, and the base data is still read.
                 reader.GetVersion("AC_CurtainWall_Frame_DeconsSettingsComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);
@@ -121,12 +121,12 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // A missing panel key makes Read return false before any base data is read.
+                // A missing panel key is tolerated, and the base data is still read.
                 reader.GetVersion("AC_CurtainWall_Panel_DeconsSettingsComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);
@@ -170,7 +170,7 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -157,12 +157,12 @@ namespace ArchiCAD.Components {
 
 		override public bool Read (GH_IReader reader) {
 			try {
-				// Only a NullReferenceException from this call is treated as an unreadable file.
-				// The version number read here is not kept or compared.
+				// A NullReferenceException from this call (older files) is tolerated, and the base
+				// data is still read. The version number read here is not kept or compared.
 				reader.GetVersion ("AC_CurtainWall_Frame_DeconsSettingsComponent");
 			}
 			catch (NullReferenceException) {
-				return false;
+				return base.Read (reader);
 			}
 
 			return base.Read (reader);

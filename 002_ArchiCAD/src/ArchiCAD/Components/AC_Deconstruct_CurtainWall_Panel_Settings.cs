@@ -140,12 +140,12 @@ namespace ArchiCAD.Components {
 
 		override public bool Read (GH_IReader reader) {
 			try {
-				// Only a NullReferenceException counts as failure here. The version value itself
-				// is ignored.
+				// A NullReferenceException here (older files) is tolerated, and the base data is
+				// still read. The version value itself is ignored.
 				reader.GetVersion ("AC_CurtainWall_Panel_DeconsSettingsComponent");
 			}
 			catch (NullReferenceException) {
-				return false;
+				return base.Read (reader);
 			}
 
 			return base.Read (reader);

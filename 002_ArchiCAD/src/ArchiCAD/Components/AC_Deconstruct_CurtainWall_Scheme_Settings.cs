@@ -115,7 +115,7 @@ namespace ArchiCAD.Components {
 				reader.GetVersion ("AC_CWScheme_DeconstructSettingsComponent");
 			}
 			catch (NullReferenceException) {
-				return false;
+				return base.Read (reader);
 			}
 
 			return base.Read (reader);

@@ -31,12 +31,12 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // If the version key is missing, Read returns false and the base read is skipped.
+                // If the version key is missing, the base data is still read.
                 reader.GetVersion("AC_DoorSettingsDeconstructComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

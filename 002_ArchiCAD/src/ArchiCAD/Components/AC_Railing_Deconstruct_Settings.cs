@@ -144,12 +144,12 @@ namespace ArchiCAD.Components
 		public override bool Read (GH_IReader reader)
 		{
 			try {
-				// A NullReferenceException from reading the key makes loading fail. Otherwise the
+				// A NullReferenceException from reading the key (older files) is tolerated. The
 				// version value is ignored.
 				reader.GetVersion ("AC_RailingDeconsSettingsComponent");
 			}
 			catch (NullReferenceException) {
-				return false;
+				return base.Read (reader);
 			}
 
 			return base.Read (reader);

@@ -130,7 +130,7 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

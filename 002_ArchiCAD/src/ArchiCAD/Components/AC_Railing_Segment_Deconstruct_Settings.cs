@@ -311,15 +311,14 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // The returned version is discarded. This call only serves to fail when the key is
-                // absent.
+                // The returned version is discarded. This call only tests whether the key is
+                // present.
                 reader.GetVersion("AC_RailingSegmentDeconsSettingsComponent");
             }
             catch (NullReferenceException)
             {
-                // A file without the version entry makes this component fail to load, and
-                // base.Read is never reached.
-                return false; // Empty GH_Version is considered not Valid!
+                // A file without the version entry still loads through base.Read.
+                return base.Read(reader);
             }
             return base.Read(reader);
         }

@@ -292,12 +292,12 @@ namespace ArchiCAD.Components
 		public override bool Read (GH_IReader reader)
 		{
 			try {
-				// Only NullReferenceException is caught, and then loading fails. The value read is
-				// discarded, so any stored version is accepted.
+				// Only NullReferenceException is caught, and then the base data is still read. The
+				// value read is discarded, so any stored version is accepted.
 				reader.GetVersion ("AC_StairDeconsSettingsComponent");
 			}
 			catch (NullReferenceException) {
-				return false;
+				return base.Read (reader);
 			}
 
 			// Base class state is read only after the version key has been handled.
