@@ -103,11 +103,11 @@ namespace ArchiCAD
 		public override bool Read(GH_IReader reader)
 		{
 			try {
-				// The version value is not used; reading it checks that the chunk exists, and when
-				// it is absent the whole read fails with false.
+				// The version value is not used; when the entry is absent, as in older files, the
+				// base data is still read.
 				reader.GetVersion("AC_Deconstruct_Settings_Component");
 			} catch(NullReferenceException) {
-				return false;
+				return base.Read(reader);
 			}
 
 			return base.Read(reader);
@@ -202,7 +202,7 @@ namespace ArchiCAD
 		public override bool Read(GH_IReader reader)
 		{
 			try {
-				// Unlike the deconstruct variant, a missing version here is ignored and reading
+				// Like the deconstruct variant, a missing version here is ignored and reading
 				// continues with the base data.
 				reader.GetVersion("AC_BaseComponent");
 			} catch(NullReferenceException) {

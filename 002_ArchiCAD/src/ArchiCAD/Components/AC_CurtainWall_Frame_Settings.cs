@@ -233,8 +233,8 @@ namespace ArchiCAD.Components
         }
 
         /// <summary>
-        /// Files without this component's version key make GetVersion throw. The read then reports
-        /// failure instead of loading state it cannot identify.
+        /// Files without this component's version key make GetVersion throw. Such older files are
+        /// tolerated, and the base data is still read.
         /// </summary>
         public override bool Read(GH_IO.Serialization.GH_IReader reader)
         {
@@ -244,7 +244,7 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
             return base.Read(reader);
         }

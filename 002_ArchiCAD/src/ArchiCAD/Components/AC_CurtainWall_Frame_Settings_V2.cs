@@ -216,12 +216,12 @@ namespace ArchiCAD.Components
             try
             {
                 // The version is read under the same key that Write uses. A NullReferenceException
-                // here makes Read return false before the base state is read.
+                // here (older files) is tolerated, and the base state is still read.
                 reader.GetVersion("AC_CwFrameSettingsComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
             return base.Read(reader);
         }

@@ -30,12 +30,12 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // If the version key is missing, Read returns false and the base read never runs.
+                // If the version key is missing, the base data is still read.
                 reader.GetVersion("AC_MorphDeconstructSettingsComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -143,8 +143,8 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                // Documents lacking this entry are refused rather than passed on to the base.
-                return false;
+                // Documents lacking this entry are still passed on to the base.
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -189,13 +189,13 @@ namespace ArchiCAD.Components
 		{
 			try
 			{
-				// A missing version entry surfaces as a NullReferenceException, and the file is
-				// then rejected rather than half-read.
+				// A missing version entry surfaces as a NullReferenceException; such older files
+				// still load their base data.
 				reader.GetVersion("AC_HotlinkComponent");
 			}
 			catch (NullReferenceException)
 			{
-				return false;
+				return base.Read(reader);
 			}
 
 			return base.Read(reader);

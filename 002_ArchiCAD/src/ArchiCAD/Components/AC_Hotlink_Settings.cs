@@ -79,15 +79,15 @@ namespace ArchiCAD.Components
 
         public override bool Read(GH_IO.Serialization.GH_IReader reader)
         {
-            // A NullReferenceException while reading the version entry makes Read return false
-            // without calling base.Read, so the base state is not restored from this archive.
+            // A NullReferenceException while reading the version entry (older files) is tolerated,
+            // and base.Read still restores the base state from this archive.
             try
             {
                 reader.GetVersion("AC_HotlinkSettingsComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
             return base.Read(reader);
         }
@@ -95,7 +95,7 @@ namespace ArchiCAD.Components
         public override bool Write(GH_IO.Serialization.GH_IWriter writer)
         {
             // The version is written before base.Write, under the same key that Read looks for.
-            // Renaming the key would make files saved earlier fail to load.
+            // Renaming the key would make files saved earlier read as older files.
             writer.SetVersion("AC_HotlinkSettingsComponent", mVersion);
             return base.Write(writer);
         }

@@ -134,13 +134,13 @@ namespace ArchiCAD.Components
         {
             try
             {
-                // A missing version entry throws NullReferenceException and makes Read return
-                // false.
+                // A missing version entry throws NullReferenceException; the base data is then
+                // still read.
                 reader.GetVersion("AC_MorphComponent");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -97,8 +97,7 @@ namespace ArchiCAD.Components
         #region Serialization / Deserialization
 
         /// <summary>
-        /// The component key must exist in the file. If the version chunk is missing, the read
-        /// fails before base.Read runs.
+        /// If the version chunk is missing, as in older files, base.Read still runs.
         /// </summary>
         public override bool Read(GH_IReader reader)
         {
@@ -108,7 +107,7 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

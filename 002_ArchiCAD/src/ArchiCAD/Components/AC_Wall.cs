@@ -149,8 +149,8 @@ namespace ArchiCAD.Components
     }
 
     /// <summary>
-    /// A missing version entry surfaces as a NullReferenceException and is reported as a failed
-    /// read rather than an exception.
+    /// A missing version entry surfaces as a NullReferenceException and is tolerated; the base data
+    /// is still read.
     /// </summary>
     public override Boolean Read(GH_IO.Serialization.GH_IReader reader)
     {
@@ -160,7 +160,7 @@ namespace ArchiCAD.Components
       }
       catch (NullReferenceException)
       {
-        return false;
+        return base.Read(reader);
       }
 
       return base.Read(reader);

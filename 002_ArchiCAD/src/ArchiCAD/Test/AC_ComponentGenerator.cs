@@ -213,14 +213,14 @@ namespace ArchiCAD.Test {
 
 
         /// <summary>
-        /// A missing version entry is treated as a failed read before the base data is read.
+        /// A missing version entry is tolerated, and the base data is still read.
         /// </summary>
         public override bool Read(GH_IReader reader) {
             try {
                 reader.GetVersion("AC_ComponentGenerator");
             }
             catch (NullReferenceException) {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);
