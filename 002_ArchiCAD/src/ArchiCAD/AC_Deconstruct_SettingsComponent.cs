@@ -390,12 +390,12 @@ namespace ArchiCAD
 			// GetNestedType looks up the bare nested name. With no "+", IndexOf gives -1 and the
 			// whole string is kept.
 			string stateName = fullStateName.Substring(fullStateName.IndexOf("+") + 1);
-			// States must be non-public nested types of the concrete component; a null type from
-			// GetNestedType makes CreateInstance throw.
-			var activeState = (IAC_SubComponent) Activator.CreateInstance(
-					GetType().GetNestedType(stateName, System.Reflection.BindingFlags.NonPublic),
-					InstanceGuid
-				);
+			// States must be non-public nested types of the concrete component; a name that no
+			// longer resolves is skipped, so the default state is used.
+			Type stateType = GetType().GetNestedType(stateName, System.Reflection.BindingFlags.NonPublic);
+			if (stateType == null)
+				return;
+			var activeState = (IAC_SubComponent) Activator.CreateInstance(stateType, InstanceGuid);
 
 			activeState.Read(reader.FindChunk("AC_StructuralSettings_ActiveState"));
 
@@ -407,10 +407,10 @@ namespace ArchiCAD
 			// Version 2 stores the bare nested type name, so the mapped legacy full names here
 			// would not resolve as nested types.
 			string stateName = GetNewTypeName(reader.GetString("AC_ActiveState_Name"));
-			var activeState = (IAC_SubComponent) Activator.CreateInstance(
-					GetType().GetNestedType(stateName, System.Reflection.BindingFlags.NonPublic),
-					InstanceGuid
-				);
+			Type stateType = GetType().GetNestedType(stateName, System.Reflection.BindingFlags.NonPublic);
+			if (stateType == null)
+				return;
+			var activeState = (IAC_SubComponent) Activator.CreateInstance(stateType, InstanceGuid);
 			activeState.Read(reader.FindChunk("AC_ActiveState_Data"));
 
 			LoadState(activeState);
