@@ -146,8 +146,8 @@ namespace PelbeRen
 						}
 						
 						// Only a composite-profile wall takes its outside slant angle; a missing
-						// angle reads as 0.
-						slantAngle = wall.OutsideSlantAngle.GetValueOrDefault();
+						// angle keeps the vertical default.
+						slantAngle = wall.OutsideSlantAngle.GetValueOrDefault(Math.PI / 2);
 						break;
 					}
 					outerThickness = UnitConverter.ConvertFromAC2GrassHopper(wall.Thickness.GetValueOrDefault() + 0.1);
@@ -155,7 +155,7 @@ namespace PelbeRen
 
 				case (ModelElemStructureType.StructureType_Composite):
 					if (wall.ProfileType != null && wall.ProfileType == (int) WallPofileType.ProfileType_Composite) {
-						slantAngle = wall.OutsideSlantAngle.GetValueOrDefault();
+						slantAngle = wall.OutsideSlantAngle.GetValueOrDefault(Math.PI / 2);
 					}
 					outerThickness = UnitConverter.ConvertFromAC2GrassHopper(wall.Thickness.GetValueOrDefault() + 0.1);
 					break;
@@ -289,8 +289,7 @@ namespace PelbeRen
 
 				double rotationAngle = Vector3d.VectorAngle (wallRefDirection, xAxis);
 
-				// The direction test uses the wall's endpoints, not the arc tangent at the door.
-				if (wallRefEnd.y - wallRefStart.y < 0) {
+				if (wallRefDirection.Y < 0) {
 					rotationAngle = 2 * Math.PI - rotationAngle;
 				}
 
