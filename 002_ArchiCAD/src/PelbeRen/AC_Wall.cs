@@ -147,8 +147,8 @@ namespace PelbeRen
 
 				// Slant angles are used only for non-composite slanted walls. Every other case
 				// uses pi/2, which means vertical faces.
-				double fAngleBeta = ((wallElem.StructureType != ModelElemStructureType.Composite) && (wallElem.WallType == (int)AC_WallType.AC_Slanted)) ? wallElem.OutsideSlantAngle.GetValueOrDefault() : Math.PI / 2;
-				double fAngleAlpha = ((wallElem.StructureType != ModelElemStructureType.Composite) && (wallElem.WallType == (int)AC_WallType.AC_Slanted)) ? wallElem.InsideSlantAngle.GetValueOrDefault() : Math.PI / 2;
+				double fAngleBeta = ((wallElem.StructureType != ModelElemStructureType.Composite) && (wallElem.WallType == (int)AC_WallType.AC_Slanted)) ? wallElem.OutsideSlantAngle.GetValueOrDefault(Math.PI / 2) : Math.PI / 2;
+				double fAngleAlpha = ((wallElem.StructureType != ModelElemStructureType.Composite) && (wallElem.WallType == (int)AC_WallType.AC_Slanted)) ? wallElem.InsideSlantAngle.GetValueOrDefault(Math.PI / 2) : Math.PI / 2;
 
 				if (wallElem.WallType == (int)AC_WallType.AC_Slanted && wallElem.StructureType == ModelElemStructureType.Composite && wallElem.Composite != null)
 				{
