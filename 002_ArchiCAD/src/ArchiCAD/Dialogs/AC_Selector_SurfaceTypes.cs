@@ -65,12 +65,12 @@ namespace ArchiCAD.Dialogs
 			
 			// Opens at the cursor, flipping to the left of it when the form would run past the
 			// right edge of the working area.
-			if (location.X + Size.Width > Screen.FromPoint(location).WorkingArea.Width) {
+			if (location.X + Size.Width > Screen.FromPoint(location).WorkingArea.Right) {
 				location.X -= Size.Width;
 			}
 
-			if (location.Y + Size.Height > Screen.FromPoint(location).WorkingArea.Height) {
-				location.Y = Screen.FromPoint(location).WorkingArea.Height - Size.Height;
+			if (location.Y + Size.Height > Screen.FromPoint(location).WorkingArea.Bottom) {
+				location.Y = Screen.FromPoint(location).WorkingArea.Bottom - Size.Height;
 			}
 
 			SetDesktopLocation(location.X, location.Y);			
