@@ -158,11 +158,11 @@ namespace PelbeRen
 		/// </summary>
 		private void OnLoad (object sender, EventArgs eventArgs) {
 			var mousePosition = Cursor.Position;
-			if (mousePosition.X + Size.Width > Screen.FromControl (this).WorkingArea.Width) {
+			if (mousePosition.X + Size.Width > Screen.FromControl (this).WorkingArea.Right) {
 				mousePosition.X -= Size.Width;
 			}
-			if (mousePosition.Y + Size.Height > Screen.FromControl (this).WorkingArea.Height) {
-				mousePosition.Y = Screen.FromControl (this).WorkingArea.Height - Size.Height;
+			if (mousePosition.Y + Size.Height > Screen.FromControl (this).WorkingArea.Bottom) {
+				mousePosition.Y = Screen.FromControl (this).WorkingArea.Bottom - Size.Height;
 			}
 			SetDesktopLocation (mousePosition.X, mousePosition.Y);
 		}
