@@ -99,10 +99,10 @@ namespace PelbeRen
         private void OnLoad(object sender, EventArgs eventArgs)
         {
             Point pt = Cursor.Position;
-            if (pt.X + Size.Width > Screen.FromControl(this).WorkingArea.Width)
+            if (pt.X + Size.Width > Screen.FromControl(this).WorkingArea.Right)
                 pt.X = pt.X - Size.Width;
-            if (pt.Y + Size.Height > Screen.FromControl(this).WorkingArea.Height)
-                pt.Y = Screen.FromControl(this).WorkingArea.Height - Size.Height;
+            if (pt.Y + Size.Height > Screen.FromControl(this).WorkingArea.Bottom)
+                pt.Y = Screen.FromControl(this).WorkingArea.Bottom - Size.Height;
 
             SetDesktopLocation(pt.X, pt.Y);
         }
