@@ -117,10 +117,10 @@ namespace PelbeRen
 			// 1920-wide working area, 2130 overflows, so the form opens at X 1470, left of the
 			// cursor. A bottom overflow pins it to the bottom edge instead.
 			var mousepos = Cursor.Position;
-			if (mousepos.X + Size.Width > Screen.FromControl(this).WorkingArea.Width)
+			if (mousepos.X + Size.Width > Screen.FromControl(this).WorkingArea.Right)
 				mousepos.X = mousepos.X - Size.Width;
-			if (mousepos.Y + Size.Height > Screen.FromControl(this).WorkingArea.Height)
-				mousepos.Y = Screen.FromControl(this).WorkingArea.Height - Size.Height;
+			if (mousepos.Y + Size.Height > Screen.FromControl(this).WorkingArea.Bottom)
+				mousepos.Y = Screen.FromControl(this).WorkingArea.Bottom - Size.Height;
 
 			SetDesktopLocation(mousepos.X, mousepos.Y);
 		}
