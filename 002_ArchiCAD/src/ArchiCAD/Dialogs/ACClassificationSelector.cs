@@ -150,13 +150,13 @@ namespace ArchiCAD.Dialogs
 		void OnLoad(object sender, System.EventArgs eventArgs)
 		{
 			var cursor = System.Windows.Forms.Cursor.Position;
-			if (cursor.X + this.Size.Width > Screen.DisplayBounds.Width)
+			if (cursor.X + this.Size.Width > Screen.DisplayBounds.Right)
 			{
 				cursor.X = cursor.X - this.Size.Width;
 			}
-			if (cursor.Y + this.Size.Height > Screen.DisplayBounds.Height)
+			if (cursor.Y + this.Size.Height > Screen.DisplayBounds.Bottom)
 			{
-				cursor.Y = (int)Screen.DisplayBounds.Height - this.Size.Height;
+				cursor.Y = (int)Screen.DisplayBounds.Bottom - this.Size.Height;
 			}
 
 			this.Location = new Eto.Drawing.Point(cursor.X, cursor.Y);
