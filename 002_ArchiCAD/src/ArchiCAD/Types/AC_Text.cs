@@ -68,18 +68,15 @@ namespace ArchiCAD.Types
 
         #region Casts and conversions
         /// <summary>
-        /// Uses an out parameter and no override, so it declares a separate method beside the base
-        /// CastTo and does not replace it. It reads mPreviewText with no null check, so the preview
-        /// must be built first.
+        /// The text cast needs the preview to be built; other targets go to the base cast.
         /// </summary>
-        public bool CastTo<T>(out T target)
+        public override bool CastTo<T>(ref T target)
         {
-            if (typeof(T).IsAssignableFrom(typeof(GH_String))) {
+            if (mPreviewText != null && typeof(T).IsAssignableFrom(typeof(GH_String))) {
                 target = (T)(object)new GH_String(mPreviewText.RichText);
                 return true;
             }
-            target = default;
-            return false;
+            return base.CastTo(ref target);
         }
         #endregion
 
