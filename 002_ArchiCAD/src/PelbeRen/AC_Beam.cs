@@ -176,9 +176,7 @@ namespace PelbeRen
                             if (breps != null && breps.Length > 0)
                             {
                                 Brep cappedBrep;
-                                // The zero tolerance means only holes that are exactly planar get
-                                // capped.
-                                cappedBrep = breps[0].CapPlanarHoles(0);
+                                cappedBrep = breps[0].CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 
                                 // export only if capping is successful
                                 if (cappedBrep != null)
@@ -242,7 +240,7 @@ namespace PelbeRen
                     if (breps != null && breps.Length > 0)
                     {
                         Brep cappedBrep;
-                        cappedBrep = breps[0].CapPlanarHoles(0);
+                        cappedBrep = breps[0].CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 
                         // export only if capping is successful
                         if (cappedBrep != null)

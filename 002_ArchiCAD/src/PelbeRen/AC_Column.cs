@@ -171,9 +171,8 @@ namespace PelbeRen
 
                                     if (breps1.Length > 0)
                                     {
-                                        // A cap of 0 closes planar openings only; an uncapped or
-                                        // failed result is skipped rather than added.
-                                        var bCap = breps1[0].CapPlanarHoles(0);
+                                        // An uncapped or failed result is skipped rather than added.
+                                        var bCap = breps1[0].CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
                                         if (bCap != null)
                                         {
                                             this.mPreviewBreps.Add(bCap);
@@ -233,7 +232,7 @@ namespace PelbeRen
                             if (breps == null || breps.Length <= 0)
                                 break;
 
-                            var bCap = breps[0].CapPlanarHoles(0);
+                            var bCap = breps[0].CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
                             if (bCap == null)
                             {
                                 break;
@@ -295,7 +294,7 @@ namespace PelbeRen
                                     if (breps == null || breps.Length <= 0)
                                         break;
 
-                                    var bCap = breps[0].CapPlanarHoles(0);
+                                    var bCap = breps[0].CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
                                     if (bCap == null)
                                     {
                                         break;
@@ -323,7 +322,7 @@ namespace PelbeRen
                                     if (breps == null || breps.Length <= 0)
                                         break;
 
-                                    var bCap = breps[0].CapPlanarHoles(0);
+                                    var bCap = breps[0].CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
                                     if (bCap == null)
                                     {
                                         break;

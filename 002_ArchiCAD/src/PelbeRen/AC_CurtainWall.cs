@@ -141,7 +141,7 @@ namespace PelbeRen
                                                 borderBoundary.PointAtStart + plane.Normal * (offMax + offMin) * flipVal);
 
                 Rhino.Geometry.Brep breps = Rhino.Geometry.Brep.CreateFromSweep(l, borderBoundary,
-                    true, Rhino.RhinoDoc.ActiveDoc.ModelAbsoluteTolerance)[0].CapPlanarHoles(0);
+                    true, Rhino.RhinoDoc.ActiveDoc.ModelAbsoluteTolerance)[0].CapPlanarHoles(Rhino.RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 
                 mPreviewBreps.Add(breps);
             }
@@ -294,7 +294,7 @@ namespace PelbeRen
                     {
                         if (closed)
                         {
-                            Rhino.Geometry.Brep final = breps.CapPlanarHoles(0);
+                            Rhino.Geometry.Brep final = breps.CapPlanarHoles(Rhino.RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 
                             if (final != null)
                             {

@@ -207,7 +207,7 @@ namespace PelbeRen
 
             // Capping is only attempted on solids; if CapPlanarHoles returns null the uncapped
             // brep is kept rather than lost.
-            Func<Brep, Brep> capped = bs => isSolid && bs != null ? bs.CapPlanarHoles(0) ?? bs : bs;
+            Func<Brep, Brep> capped = bs => isSolid && bs != null ? bs.CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance) ?? bs : bs;
 
             Brep aFirstCut = capped(aExtruded[0]);
 

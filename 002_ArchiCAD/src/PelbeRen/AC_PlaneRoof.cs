@@ -151,7 +151,7 @@ namespace PelbeRen
                                 RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
                             if (breps != null && breps.Length > 0)
                             {
-                                var breps1 = breps[0].CapPlanarHoles(0);
+                                var breps1 = breps[0].CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
                                 if (breps1 != null)
                                 {
                                     mPreviewBreps.Add(breps1);
@@ -209,7 +209,7 @@ namespace PelbeRen
                             {
                                 if (roofBrep != null)
                                 {
-                                    var breps1 = roofBrep.CapPlanarHoles(0);
+                                    var breps1 = roofBrep.CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
                                     if (breps1 != null)
                                     {
                                         mPreviewBreps.Add(breps1);

@@ -89,7 +89,7 @@ namespace PelbeRen
                         {
                             if (brep != null)
                             {
-                                Brep capped = brep.CapPlanarHoles(0.0);
+                                Brep capped = brep.CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
                                 if (capped != null)
                                 {
                                     this.mPreviewBreps.Add(capped);

@@ -117,12 +117,11 @@ namespace PelbeRen
 
 						if (curveFrom != null && curvePath.IsValid)
 						{
-							// Only the first brep returned by the sweep is kept. Capping uses a
-							// tolerance of zero.
+							// Only the first brep returned by the sweep is kept.
 							Brep[] breps = Brep.CreateFromSweep(curvePath, curveFrom, false, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 							if (breps != null && breps.Length > 0)
 							{
-								Brep brep = breps[0].CapPlanarHoles(0);
+								Brep brep = breps[0].CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 								if (brep != null)
 								{
 									mPreviewBreps.Add(brep);
@@ -284,7 +283,7 @@ namespace PelbeRen
 					Brep[] breps = Brep.CreateFromSweep(curvePath, curveFrom, false, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 					if (breps != null && breps.Length > 0)
 					{
-						Brep brep = breps[0].CapPlanarHoles(0);
+						Brep brep = breps[0].CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 						if (brep != null)
 						{
 							mPreviewBreps.Add(brep);

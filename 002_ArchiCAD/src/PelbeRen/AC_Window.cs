@@ -290,7 +290,7 @@ namespace PelbeRen
 
                     if (_sweep.Length > 0)
                     {
-                        Rhino.Geometry.Brep _cleanSwept = _sweep[0].CapPlanarHoles(0);
+                        Rhino.Geometry.Brep _cleanSwept = _sweep[0].CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 
                         if (_cleanSwept != null)
                         {
