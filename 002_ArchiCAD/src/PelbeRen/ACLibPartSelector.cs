@@ -121,7 +121,9 @@ namespace PelbeRen
 				if (libPart.Icon != null) {
 					using (var iconData = new MemoryStream (libPart.Icon)) {
 						try {
-							mLibPartListView.LargeImageList.Images.Add (System.Drawing.Image.FromStream (iconData, true, true));
+							using (var icon = System.Drawing.Image.FromStream (iconData, true, true)) {
+								mLibPartListView.LargeImageList.Images.Add (new System.Drawing.Bitmap (icon));
+							}
 						} catch (Exception) {
 							mLibPartListView.LargeImageList.Images.Add (PelbeRen.Resources.Resources.ACObjectLarge);
 						}
