@@ -97,5 +97,16 @@ namespace ArchiCAD.Tests
             Assert.Equal("AC_CurtainWall_Scheme_Settings_Base_Pattern_Error4 0", scheme.RuntimeMessages(GH_RuntimeMessageLevel.Error).Single());
             Host.CloseDocumentAndDisconnect(document);
         }
+
+        [Fact]
+        public void SavedStateNameThatNoLongerResolvesLoadsWithTheDefaultState()
+        {
+            Host.StartUiThread();
+            var chunk = new GH_Chunk("Component");
+            Assert.True(new AC_Column_Settings().Write(chunk));
+            chunk.SetString("AC_ActiveState_Name", "RemovedState");
+
+            Assert.True(new AC_Column_Settings().Read(chunk));
+        }
     }
 }
