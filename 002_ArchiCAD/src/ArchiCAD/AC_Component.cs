@@ -33,6 +33,22 @@ namespace ArchiCAD
 			AC_ConnectionManager.Instance.ConnectionSuspendedEvent -= OnACSuspendedConnectionEvent;
 		}
 
+		public override void AddedToDocument(GH_Document document)
+		{
+			base.AddedToDocument(document);
+			AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChangedEvent;
+			AC_ConnectionManager.Instance.ConnectionSuspendedEvent -= OnACSuspendedConnectionEvent;
+			AC_ConnectionManager.Instance.ConnectionChangedEvent += OnConnectionChangedEvent;
+			AC_ConnectionManager.Instance.ConnectionSuspendedEvent += OnACSuspendedConnectionEvent;
+		}
+
+		public override void RemovedFromDocument(GH_Document document)
+		{
+			base.RemovedFromDocument(document);
+			AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChangedEvent;
+			AC_ConnectionManager.Instance.ConnectionSuspendedEvent -= OnACSuspendedConnectionEvent;
+		}
+
 		private void OnConnectionChangedEvent(object sender, ConnectionChangedEventArgs args)
 		{
 			RuntimeMessageHandling.ManageConnectionEvent(this, args.ConnectionStatus);
