@@ -42,6 +42,36 @@ namespace ArchiCAD.Parameters
 			Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
 		}
 
+		public override void AddedToDocument(GH_Document document)
+		{
+			base.AddedToDocument(document);
+			Environment.Environment.Project.ViewpointCreated -= OnViewpointCreated;
+			Environment.Environment.Project.ViewpointModified -= OnViewpointModified;
+			Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
+			Environment.Environment.Project.ViewpointCreated += OnViewpointCreated;
+			Environment.Environment.Project.ViewpointModified += OnViewpointModified;
+			Environment.Environment.Project.ViewpointDeleted += OnViewpointDeleted;
+		}
+
+		public override void RemovedFromDocument(GH_Document document)
+		{
+			base.RemovedFromDocument(document);
+			Environment.Environment.Project.ViewpointCreated -= OnViewpointCreated;
+			Environment.Environment.Project.ViewpointModified -= OnViewpointModified;
+			Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
+		}
+
+		public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+		{
+			base.DocumentContextChanged(document, context);
+			if (context == GH_DocumentContext.Close)
+			{
+				Environment.Environment.Project.ViewpointCreated -= OnViewpointCreated;
+				Environment.Environment.Project.ViewpointModified -= OnViewpointModified;
+				Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
+			}
+		}
+
 		private void OnViewpointCreated(object sender, ViewpointEventArgs args)
 		{
 			// With nothing picked, the id passed is null, so the match depends on whether the id
