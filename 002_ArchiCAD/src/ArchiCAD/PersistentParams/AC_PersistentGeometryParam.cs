@@ -49,12 +49,39 @@ namespace ArchiCAD.PersistentParams
 
         /// <summary>
         /// Unsubscribes when the object is finalized. Because the singleton's event still
-        /// references the parameter, this may not run while the subscription exists.
+        /// references the parameter, this may not run while the subscription exists, so removing
+        /// it from its document or closing the document unsubscribes too.
         /// </summary>
         ~AC_PersistentGeometryParam()
         {
             AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
             AC_ConnectionManager.Instance.ConnectionSuspendedEvent -= OnConnectionSuspendedStatusChanged;
+        }
+
+        public override void AddedToDocument(GH_Document document)
+        {
+            base.AddedToDocument(document);
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+            AC_ConnectionManager.Instance.ConnectionSuspendedEvent -= OnConnectionSuspendedStatusChanged;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent += OnConnectionChanged;
+            AC_ConnectionManager.Instance.ConnectionSuspendedEvent += OnConnectionSuspendedStatusChanged;
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            base.RemovedFromDocument(document);
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+            AC_ConnectionManager.Instance.ConnectionSuspendedEvent -= OnConnectionSuspendedStatusChanged;
+        }
+
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            base.DocumentContextChanged(document, context);
+            if (context == GH_DocumentContext.Close)
+            {
+                AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+                AC_ConnectionManager.Instance.ConnectionSuspendedEvent -= OnConnectionSuspendedStatusChanged;
+            }
         }
 
         private void OnConnectionChanged(object sender, ConnectionChangedEventArgs args)
