@@ -294,6 +294,10 @@ namespace ArchiCAD.Components {
 		public virtual bool CanRemoveParameter (GH_ParameterSide side, int index) {return false;}
 		public override async void AddedToDocument (GH_Document document) {
 			base.AddedToDocument (document);
+			AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChangedEvent;
+			AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
+			AC_LibPartManager.Instance.LibPartsChanged += OnLibPartsChangedEvent;
+			AC_ConnectionManager.Instance.ConnectionChangedEvent += ValidateOnConnectionChanged;
 
 			if (!IsConnectionEnabled)
 				return;
@@ -310,6 +314,18 @@ namespace ArchiCAD.Components {
 				}
 
 				AC_Utility.Invoke(() => ExpireSolution(true));
+			}
+		}
+		public override void RemovedFromDocument (GH_Document document) {
+			AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChangedEvent;
+			AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
+			base.RemovedFromDocument (document);
+		}
+		public override void DocumentContextChanged (GH_Document document, GH_DocumentContext context) {
+			base.DocumentContextChanged (document, context);
+			if (context == GH_DocumentContext.Close) {
+				AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChangedEvent;
+				AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
 			}
 		}
 		public virtual IGH_Param CreateParameter (GH_ParameterSide side, int index) {return null;}
