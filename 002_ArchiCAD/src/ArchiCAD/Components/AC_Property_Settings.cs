@@ -42,8 +42,9 @@ namespace ArchiCAD.Components
                 ParameterServer = parameterServer;
                 PropertyProvider = propertyProvider;
 
-                // Handlers are attached to static project and settings events for the lifetime of
-                // the registry, so the component keeps receiving them.
+                // Handlers are attached to static project and settings events; they are removed when
+                // the component leaves its document or the document closes, and restored when the
+                // component is added to a document again.
                 Environment.Environment.Project.PropertyDefinitionModified += Project_PropertyDefinitionModified;
                 Environment.Environment.Project.PropertyDefinitionDeleted += Project_PropertyDefinitionDeleted;
                 Environment.Environment.Project.ClassificationItemModified += ClassificationItemModified;
@@ -56,6 +57,27 @@ namespace ArchiCAD.Components
             #endregion
 
             #region Methods
+
+            public void Subscribe()
+            {
+                Unsubscribe();
+                Environment.Environment.Project.PropertyDefinitionModified += Project_PropertyDefinitionModified;
+                Environment.Environment.Project.PropertyDefinitionDeleted += Project_PropertyDefinitionDeleted;
+                Environment.Environment.Project.ClassificationItemModified += ClassificationItemModified;
+                Environment.Environment.Project.ClassificationItemDeleted += ClassificationItemDeleted;
+                CentralSettings.CanvasFullNamesChanged += CentralSettings_CanvasFullNamesChanged;
+                AC_ConnectionManager.Instance.ConnectionChangedEvent += OnConnectionChangedEvent;
+            }
+
+            public void Unsubscribe()
+            {
+                Environment.Environment.Project.PropertyDefinitionModified -= Project_PropertyDefinitionModified;
+                Environment.Environment.Project.PropertyDefinitionDeleted -= Project_PropertyDefinitionDeleted;
+                Environment.Environment.Project.ClassificationItemModified -= ClassificationItemModified;
+                Environment.Environment.Project.ClassificationItemDeleted -= ClassificationItemDeleted;
+                CentralSettings.CanvasFullNamesChanged -= CentralSettings_CanvasFullNamesChanged;
+                AC_ConnectionManager.Instance.ConnectionChangedEvent -= OnConnectionChangedEvent;
+            }
 
             public void ShowSelector()
             {
@@ -558,6 +580,22 @@ namespace ArchiCAD.Components
                 ParameterRegistry.ValidateParameters();
 
             base.AddedToDocument(document);
+            ParameterRegistry.Subscribe();
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            ParameterRegistry.Unsubscribe();
+            base.RemovedFromDocument(document);
+        }
+
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            base.DocumentContextChanged(document, context);
+            if (context == GH_DocumentContext.Close)
+            {
+                ParameterRegistry.Unsubscribe();
+            }
         }
 
         #endregion
