@@ -57,8 +57,8 @@ public abstract class AC_Deconstruct_Brep : AC_Deconstruct_Elem, IGH_VariablePar
         public SurfaceType()
         {
             mVersion = new GH_Version(1, 0, 0);
-            // Each instance subscribes to a static event, so the settings hold a reference to it
-            // and the finalizer's unsubscribe cannot run while that subscription exists.
+            // Each instance subscribes to a static event, so the settings hold a reference to it;
+            // the owning component unsubscribes it when it leaves its document.
             CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
         }
 
@@ -302,6 +302,25 @@ public abstract class AC_Deconstruct_Brep : AC_Deconstruct_Elem, IGH_VariablePar
         // The index equals the list position, so types must only be appended and never removed or
         // reordered.
         mSurfaceTypes.Add(new SurfaceType(name, mSurfaceTypes.Count));
+    }
+
+    public override void AddedToDocument(GH_Document document)
+    {
+        base.AddedToDocument(document);
+        foreach(SurfaceType type in mSurfaceTypes)
+        {
+            CentralSettings.CanvasFullNamesChanged -= type.FullNamesChanged;
+            CentralSettings.CanvasFullNamesChanged += type.FullNamesChanged;
+        }
+    }
+
+    public override void RemovedFromDocument(GH_Document document)
+    {
+        base.RemovedFromDocument(document);
+        foreach(SurfaceType type in mSurfaceTypes)
+        {
+            CentralSettings.CanvasFullNamesChanged -= type.FullNamesChanged;
+        }
     }
 
     public virtual bool CanInsertParameter(GH_ParameterSide side, int index)
