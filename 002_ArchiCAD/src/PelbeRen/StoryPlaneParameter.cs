@@ -143,8 +143,8 @@ namespace PelbeRen
 				Resources.Resources.AC_ARCHICAD, 
 				Resources.Resources.AC_Input)) 
 		{
-			// The singleton keeps this parameter reachable through these handlers, so the
-			// finalizer that removes them cannot run while they are attached.
+			// The singleton keeps this parameter reachable through these handlers, so they are
+			// removed when the parameter leaves its document and attached again when it is added.
 			ArchiCADStoryManager.Instance.StoryCreated += OnACStoryCreated;
 			ArchiCADStoryManager.Instance.StoryChanged += OnACStoryChanged;
 			ArchiCADStoryManager.Instance.StoryDeleted += OnACStoryDeleted;
@@ -215,6 +215,14 @@ namespace PelbeRen
 		/// <param name="document">GH_document in which this parameter was added</param>
 		public override void AddedToDocument (GH_Document document)
 		{
+			ArchiCADStoryManager.Instance.StoryCreated -= OnACStoryCreated;
+			ArchiCADStoryManager.Instance.StoryChanged -= OnACStoryChanged;
+			ArchiCADStoryManager.Instance.StoryDeleted -= OnACStoryDeleted;
+			ArchiCADStoryManager.Instance.StoryValidate -= OnStoryValidate;
+			ArchiCADStoryManager.Instance.StoryCreated += OnACStoryCreated;
+			ArchiCADStoryManager.Instance.StoryChanged += OnACStoryChanged;
+			ArchiCADStoryManager.Instance.StoryDeleted += OnACStoryDeleted;
+			ArchiCADStoryManager.Instance.StoryValidate += OnStoryValidate;
 			//Revalidate existing stories
 			foreach (StoryPlaneParameterType item in mStoryPlane) {
 				ValidateStoryArgs args = new ValidateStoryArgs {
@@ -224,6 +232,14 @@ namespace PelbeRen
 				ArchiCADStoryManager.Instance.ValidateStory (args);
 			}
 			base.AddedToDocument (document);
+		}
+		public override void RemovedFromDocument (GH_Document document)
+		{
+			ArchiCADStoryManager.Instance.StoryCreated -= OnACStoryCreated;
+			ArchiCADStoryManager.Instance.StoryChanged -= OnACStoryChanged;
+			ArchiCADStoryManager.Instance.StoryDeleted -= OnACStoryDeleted;
+			ArchiCADStoryManager.Instance.StoryValidate -= OnStoryValidate;
+			base.RemovedFromDocument (document);
 		}
 		/// <summary>
 		/// Callback method from ArchiCADStoryManager.ValidateStory method
