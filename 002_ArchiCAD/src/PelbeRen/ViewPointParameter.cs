@@ -25,8 +25,8 @@ namespace PelbeRen
                 Resources.Resources.AC_ARCHICAD,
                 Resources.Resources.AC_Input))
         {
-            // Subscribes to the singleton manager, as the persistent parameter does, and
-            // unsubscribes in the finalizer.
+            // Subscribes to the singleton manager, as the persistent parameter does; unsubscribes
+            // when the parameter leaves its document and subscribes again when it is added.
             ArchiCADViewpointManager.Instance.ViewpointCreated +=
                 OnACViewpointCreated;
             ArchiCADViewpointManager.Instance.ViewpointChanged +=
@@ -92,6 +92,14 @@ namespace PelbeRen
 
         public override void AddedToDocument(GH_Document document)
         {
+            ArchiCADViewpointManager.Instance.ViewpointCreated -= OnACViewpointCreated;
+            ArchiCADViewpointManager.Instance.ViewpointChanged -= OnACViewpointChanged;
+            ArchiCADViewpointManager.Instance.ViewpointDeleted -= OnACViewpointDeleted;
+            ArchiCADViewpointManager.Instance.ViewpointValidate -= OnViewpointValidate;
+            ArchiCADViewpointManager.Instance.ViewpointCreated += OnACViewpointCreated;
+            ArchiCADViewpointManager.Instance.ViewpointChanged += OnACViewpointChanged;
+            ArchiCADViewpointManager.Instance.ViewpointDeleted += OnACViewpointDeleted;
+            ArchiCADViewpointManager.Instance.ViewpointValidate += OnViewpointValidate;
             if (mNavigatorItem != null)
             {
                 ArchiCADViewpointManager.Instance.ValidateViewpoint
@@ -102,6 +110,15 @@ namespace PelbeRen
                     });
             }
             base.AddedToDocument(document);
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            ArchiCADViewpointManager.Instance.ViewpointCreated -= OnACViewpointCreated;
+            ArchiCADViewpointManager.Instance.ViewpointChanged -= OnACViewpointChanged;
+            ArchiCADViewpointManager.Instance.ViewpointDeleted -= OnACViewpointDeleted;
+            ArchiCADViewpointManager.Instance.ViewpointValidate -= OnViewpointValidate;
+            base.RemovedFromDocument(document);
         }
 
         /// <summary>
