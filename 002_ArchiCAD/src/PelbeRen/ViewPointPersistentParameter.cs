@@ -25,7 +25,8 @@ namespace PelbeRen
                 Resources.Resources.AC_Parameters))
         {
             // Subscribing to the singleton manager keeps this instance reachable from it, so the
-            // finalizer that unsubscribes can only run after the manager has released it.
+            // handlers are removed when the parameter leaves its document and attached again when
+            // it is added.
             ArchiCADViewpointManager.Instance.ViewpointCreated +=
                 OnACViewpointCreated;
             ArchiCADViewpointManager.Instance.ViewpointChanged +=
@@ -97,6 +98,14 @@ namespace PelbeRen
         /// </summary>
         public override void AddedToDocument(GH_Document document)
         {
+            ArchiCADViewpointManager.Instance.ViewpointCreated -= OnACViewpointCreated;
+            ArchiCADViewpointManager.Instance.ViewpointChanged -= OnACViewpointChanged;
+            ArchiCADViewpointManager.Instance.ViewpointDeleted -= OnACViewpointDeleted;
+            ArchiCADViewpointManager.Instance.ViewpointValidate -= OnViewpointValidate;
+            ArchiCADViewpointManager.Instance.ViewpointCreated += OnACViewpointCreated;
+            ArchiCADViewpointManager.Instance.ViewpointChanged += OnACViewpointChanged;
+            ArchiCADViewpointManager.Instance.ViewpointDeleted += OnACViewpointDeleted;
+            ArchiCADViewpointManager.Instance.ViewpointValidate += OnViewpointValidate;
             foreach (var item in PersistentData.AllData(true))
             {
                 var npStructure = item as ViewPointParameterType;
@@ -107,6 +116,16 @@ namespace PelbeRen
                        Callback = OnPersistentDataValidate
                    });
             }
+            base.AddedToDocument(document);
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            ArchiCADViewpointManager.Instance.ViewpointCreated -= OnACViewpointCreated;
+            ArchiCADViewpointManager.Instance.ViewpointChanged -= OnACViewpointChanged;
+            ArchiCADViewpointManager.Instance.ViewpointDeleted -= OnACViewpointDeleted;
+            ArchiCADViewpointManager.Instance.ViewpointValidate -= OnViewpointValidate;
+            base.RemovedFromDocument(document);
         }
 
         /// <summary>
