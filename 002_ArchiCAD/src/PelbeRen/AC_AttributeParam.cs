@@ -40,6 +40,19 @@ namespace PelbeRen
             PelbeRenManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
         }
 
+        public override void AddedToDocument(GH_Document document)
+        {
+            PelbeRenManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+            PelbeRenManager.Instance.ConnectionChangedEvent += OnConnectionChanged;
+            base.AddedToDocument(document);
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            PelbeRenManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+            base.RemovedFromDocument(document);
+        }
+
         private void OnConnectionChanged(object sender, ConnectionChangedEventArgs args)
         {
             mIsConnected = args.ConnectionState;
@@ -127,6 +140,14 @@ namespace PelbeRen.ArchiCADAttributes
 
         public override void AddedToDocument(GH_Document document)
         {
+            ArchiCADAttributeManager.Instance.AttributeCreated -= OnACAttributeCreated;
+            ArchiCADAttributeManager.Instance.AttributeChanged -= OnACAttributeChanged;
+            ArchiCADAttributeManager.Instance.AttributeDeleted -= OnACAttributeDeleted;
+            ArchiCADAttributeManager.Instance.AttributeValidate -= OnAttributeValidate;
+            ArchiCADAttributeManager.Instance.AttributeCreated += OnACAttributeCreated;
+            ArchiCADAttributeManager.Instance.AttributeChanged += OnACAttributeChanged;
+            ArchiCADAttributeManager.Instance.AttributeDeleted += OnACAttributeDeleted;
+            ArchiCADAttributeManager.Instance.AttributeValidate += OnAttributeValidate;
             // A loaded document may refer to an attribute changed or deleted since saving, so it
             // is rechecked when added.
             if (mACAttribute != null)
@@ -134,6 +155,15 @@ namespace PelbeRen.ArchiCADAttributes
                 ArchiCADAttributeManager.Instance.ValidateAttribute(new ValidateAttributesArgs() { Attribute = mACAttribute.Attribute, Callback = OnACAttributeValidate });
             }
             base.AddedToDocument(document);
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            ArchiCADAttributeManager.Instance.AttributeCreated -= OnACAttributeCreated;
+            ArchiCADAttributeManager.Instance.AttributeChanged -= OnACAttributeChanged;
+            ArchiCADAttributeManager.Instance.AttributeDeleted -= OnACAttributeDeleted;
+            ArchiCADAttributeManager.Instance.AttributeValidate -= OnAttributeValidate;
+            base.RemovedFromDocument(document);
         }
 
         protected virtual void OnACAttributeValidate(ElementAttributeManaged attr)
