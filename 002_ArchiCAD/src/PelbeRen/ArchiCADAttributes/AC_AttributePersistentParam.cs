@@ -49,7 +49,8 @@ namespace PelbeRen.ArchiCADAttributes
 
         /// <summary>
         /// Unsubscribing here only runs if the finalizer runs, and the manager's delegates keep
-        /// this object reachable until then.
+        /// this object reachable until then, so the handlers are also removed when the parameter
+        /// leaves its document.
         /// </summary>
         ~AC_AttributePersistentParam()
         {
@@ -210,6 +211,14 @@ namespace PelbeRen.ArchiCADAttributes
         /// <param name="document"></param>
         public override void AddedToDocument(GH_Document document)
         {
+            ArchiCADAttributeManager.Instance.AttributeCreated -= OnACAttributeCreated;
+            ArchiCADAttributeManager.Instance.AttributeChanged -= OnACAttributeChanged;
+            ArchiCADAttributeManager.Instance.AttributeDeleted -= OnACAttributeDeleted;
+            ArchiCADAttributeManager.Instance.AttributeValidate -= OnAttributeValidate;
+            ArchiCADAttributeManager.Instance.AttributeCreated += OnACAttributeCreated;
+            ArchiCADAttributeManager.Instance.AttributeChanged += OnACAttributeChanged;
+            ArchiCADAttributeManager.Instance.AttributeDeleted += OnACAttributeDeleted;
+            ArchiCADAttributeManager.Instance.AttributeValidate += OnAttributeValidate;
             // Go through the persistent data and ask for an update
             foreach (T prsistentParam in PersistentData.AllData(true).OfType<T>())
             {
@@ -221,6 +230,16 @@ namespace PelbeRen.ArchiCADAttributes
                     Callback = OnPersistentDataValidate
                 });
             }
+            base.AddedToDocument(document);
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            ArchiCADAttributeManager.Instance.AttributeCreated -= OnACAttributeCreated;
+            ArchiCADAttributeManager.Instance.AttributeChanged -= OnACAttributeChanged;
+            ArchiCADAttributeManager.Instance.AttributeDeleted -= OnACAttributeDeleted;
+            ArchiCADAttributeManager.Instance.AttributeValidate -= OnAttributeValidate;
+            base.RemovedFromDocument(document);
         }
 
         /// <summary>
