@@ -68,7 +68,8 @@ namespace PelbeRen.ArchiCADSettings
 
         /// <summary>
         /// This component has to remove itself from the LibPart Manager to avoid receiving update callks,
-        /// after the component is destroyed.
+        /// after the component is destroyed; it also does so when it leaves its document or the
+        /// document closes.
         /// </summary>
         ~AC_GDLSettingsComponent()
         {
@@ -481,6 +482,8 @@ namespace PelbeRen.ArchiCADSettings
         public override void AddedToDocument(GH_Document document)
         {
             base.AddedToDocument(document);
+            ArchiCADLibPartManager.Instance.LibPartsChangedEvent -= OnLibPartsChangedEvent;
+            ArchiCADLibPartManager.Instance.LibPartsChangedEvent += OnLibPartsChangedEvent;
             // A part loaded with a saved definition may no longer exist in the library, so it is
             // checked once the component joins a document.
             if (mLibPart != null)
@@ -492,6 +495,19 @@ namespace PelbeRen.ArchiCADSettings
                 };
                 ArchiCADLibPartManager.Instance.ValidateLibPart(validationArgs);
             }
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            ArchiCADLibPartManager.Instance.LibPartsChangedEvent -= OnLibPartsChangedEvent;
+            base.RemovedFromDocument(document);
+        }
+
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            base.DocumentContextChanged(document, context);
+            if (context == GH_DocumentContext.Close)
+                ArchiCADLibPartManager.Instance.LibPartsChangedEvent -= OnLibPartsChangedEvent;
         }
 
         public override void CollectData()
