@@ -218,6 +218,14 @@ namespace ArchiCAD.PersistentParams
         public override async void AddedToDocument(GH_Document document)
         {
             base.AddedToDocument(document);
+            AC_NavigatorItemManager.Instance.NavigatorItemCreated -= OnNavigatorItemCreated;
+            AC_NavigatorItemManager.Instance.NavigatorItemChanged -= OnNavigatorItemChanged;
+            AC_NavigatorItemManager.Instance.NavigatorItemDeleted -= OnNavigatorItemDeleted;
+            AC_NavigatorItemManager.Instance.NavigatorItemValidate -= OnNavigatorItemValidate;
+            AC_NavigatorItemManager.Instance.NavigatorItemCreated += OnNavigatorItemCreated;
+            AC_NavigatorItemManager.Instance.NavigatorItemChanged += OnNavigatorItemChanged;
+            AC_NavigatorItemManager.Instance.NavigatorItemDeleted += OnNavigatorItemDeleted;
+            AC_NavigatorItemManager.Instance.NavigatorItemValidate += OnNavigatorItemValidate;
 
             if (IsConnected)
             {
@@ -234,6 +242,15 @@ namespace ArchiCAD.PersistentParams
                 }
             }
 
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            AC_NavigatorItemManager.Instance.NavigatorItemCreated -= OnNavigatorItemCreated;
+            AC_NavigatorItemManager.Instance.NavigatorItemChanged -= OnNavigatorItemChanged;
+            AC_NavigatorItemManager.Instance.NavigatorItemDeleted -= OnNavigatorItemDeleted;
+            AC_NavigatorItemManager.Instance.NavigatorItemValidate -= OnNavigatorItemValidate;
+            base.RemovedFromDocument(document);
         }
         #endregion 
 
