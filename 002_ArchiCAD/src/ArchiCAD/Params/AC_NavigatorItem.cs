@@ -56,8 +56,8 @@ namespace ArchiCAD.Params
         }
 
         /// <summary>
-        /// Handlers are only detached here, so until collection this object keeps receiving manager
-        /// events.
+        /// Handlers are also detached when the parameter leaves its document, and attached again
+        /// when it is added.
         /// </summary>
         ~AC_NavigatorItem()
         {
@@ -162,6 +162,14 @@ namespace ArchiCAD.Params
         public override async void AddedToDocument(GH_Document document)
         {
             base.AddedToDocument(document);
+            AC_NavigatorItemManager.Instance.NavigatorItemCreated -= OnNavigatorItemCreated;
+            AC_NavigatorItemManager.Instance.NavigatorItemChanged -= OnNavigatorItemChanged;
+            AC_NavigatorItemManager.Instance.NavigatorItemDeleted -= OnNavigatorItemDeleted;
+            AC_NavigatorItemManager.Instance.NavigatorItemValidate -= OnNavigatorItemValidate;
+            AC_NavigatorItemManager.Instance.NavigatorItemCreated += OnNavigatorItemCreated;
+            AC_NavigatorItemManager.Instance.NavigatorItemChanged += OnNavigatorItemChanged;
+            AC_NavigatorItemManager.Instance.NavigatorItemDeleted += OnNavigatorItemDeleted;
+            AC_NavigatorItemManager.Instance.NavigatorItemValidate += OnNavigatorItemValidate;
 
             if (IsConnected && mNavigatorItem != null)
             {
@@ -169,6 +177,15 @@ namespace ArchiCAD.Params
                 mNavigatorItem2.Value = await AC_NavigatorItemManager.Instance.ValidateNavigatorItem(mNavigatorItem.Value);
                 ExpireSolution(true);
             }
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            AC_NavigatorItemManager.Instance.NavigatorItemCreated -= OnNavigatorItemCreated;
+            AC_NavigatorItemManager.Instance.NavigatorItemChanged -= OnNavigatorItemChanged;
+            AC_NavigatorItemManager.Instance.NavigatorItemDeleted -= OnNavigatorItemDeleted;
+            AC_NavigatorItemManager.Instance.NavigatorItemValidate -= OnNavigatorItemValidate;
+            base.RemovedFromDocument(document);
         }
 
         public override void CreateAttributes()
