@@ -46,7 +46,8 @@ namespace ArchiCAD.Params
         protected AC_Attr(string name, string nickname, string description, string category, string subcategory, GH_ParamAccess access) : base(name, nickname, description, category, subcategory, access)
         {
             // Subscribing to the singleton keeps this parameter reachable from the manager, so the
-            // finalizer below does not run while these handlers stay attached.
+            // handlers are detached when the parameter leaves its document and attached again when
+            // it is added.
             AC_AttributeManager.Instance.AttributeCreated += OnAcAttributeCreated;
             AC_AttributeManager.Instance.AttributeChanged += OnAcAttributeChanged;
             AC_AttributeManager.Instance.AttributeDeleted += OnAcAttributeDeleted;
@@ -176,6 +177,14 @@ namespace ArchiCAD.Params
         public override async void AddedToDocument(GH_Document document)
         {
             base.AddedToDocument(document);
+            AC_AttributeManager.Instance.AttributeCreated -= OnAcAttributeCreated;
+            AC_AttributeManager.Instance.AttributeChanged -= OnAcAttributeChanged;
+            AC_AttributeManager.Instance.AttributeDeleted -= OnAcAttributeDeleted;
+            AC_AttributeManager.Instance.AttributeValidate -= OnAcAttributeValidate;
+            AC_AttributeManager.Instance.AttributeCreated += OnAcAttributeCreated;
+            AC_AttributeManager.Instance.AttributeChanged += OnAcAttributeChanged;
+            AC_AttributeManager.Instance.AttributeDeleted += OnAcAttributeDeleted;
+            AC_AttributeManager.Instance.AttributeValidate += OnAcAttributeValidate;
             if (mAcAttribute != null && IsConnected)
             {
                 var acData = mAcAttribute.EmitAcAttribute();
@@ -185,6 +194,15 @@ namespace ArchiCAD.Params
                 mAcAttribute.LoadAcAttribute(validatedAcData);
                 ExpireSolution(true);
             }
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            AC_AttributeManager.Instance.AttributeCreated -= OnAcAttributeCreated;
+            AC_AttributeManager.Instance.AttributeChanged -= OnAcAttributeChanged;
+            AC_AttributeManager.Instance.AttributeDeleted -= OnAcAttributeDeleted;
+            AC_AttributeManager.Instance.AttributeValidate -= OnAcAttributeValidate;
+            base.RemovedFromDocument(document);
         }
 
         #endregion
