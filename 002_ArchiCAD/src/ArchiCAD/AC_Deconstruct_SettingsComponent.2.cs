@@ -16,8 +16,8 @@ namespace ArchiCAD
           : base(name, nickname, description, category, subCategory)
         {
             mVersion = new GH_Version(1, 0, 0);
-            // The subscription keeps the component reachable from the static event, so the
-            // finalizer may not run while the subscription is still held.
+            // The subscription keeps the component reachable from the static event, so it is
+            // released when the component leaves its document or the document closes.
             CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
         }
 
@@ -34,6 +34,26 @@ namespace ArchiCAD
         ~AC_Deconstruct_SettingsComponent()
         {
             CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+        }
+
+        public override void AddedToDocument(GH_Document document)
+        {
+            base.AddedToDocument(document);
+            CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+            CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+            base.RemovedFromDocument(document);
+        }
+
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            base.DocumentContextChanged(document, context);
+            if (context == GH_DocumentContext.Close)
+                CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
         }
 
         protected override void AfterSolveInstance()

@@ -1,6 +1,7 @@
 using GH_IO.Serialization;
 using GH_IO.Types;
 using Grasshopper;
+using Grasshopper.Kernel;
 using System;
 
 namespace ArchiCAD
@@ -18,8 +19,8 @@ namespace ArchiCAD
 			// constructor, which runs after this one.
 			this.mVersion = new GH_Version (1, 0, 0);
 
-			// The handler is detached only in the finalizer, so the static event keeps each
-			// instance reachable until then.
+			// The static event keeps each instance reachable, so the handler is detached when the
+			// component leaves its document or the document closes.
 			CentralSettings.CanvasFullNamesChanged += this.FullNamesChanged;
 		}
 
@@ -38,6 +39,26 @@ namespace ArchiCAD
 		~AC_SettingsComponent ()
 		{
 			CentralSettings.CanvasFullNamesChanged -= this.FullNamesChanged;
+		}
+
+		public override void AddedToDocument (GH_Document document)
+		{
+			base.AddedToDocument (document);
+			CentralSettings.CanvasFullNamesChanged -= this.FullNamesChanged;
+			CentralSettings.CanvasFullNamesChanged += this.FullNamesChanged;
+		}
+
+		public override void RemovedFromDocument (GH_Document document)
+		{
+			CentralSettings.CanvasFullNamesChanged -= this.FullNamesChanged;
+			base.RemovedFromDocument (document);
+		}
+
+		public override void DocumentContextChanged (GH_Document document, GH_DocumentContext context)
+		{
+			base.DocumentContextChanged (document, context);
+			if (context == GH_DocumentContext.Close)
+				CentralSettings.CanvasFullNamesChanged -= this.FullNamesChanged;
 		}
 
 		protected override void AfterSolveInstance ()
