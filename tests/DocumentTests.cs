@@ -107,5 +107,19 @@ namespace ArchiCAD.Tests
             Assert.Empty(pen.RuntimeMessages(GH_RuntimeMessageLevel.Error));
             Host.CloseDocumentAndDisconnect(document);
         }
+
+        [Fact]
+        public async Task AComponentDeletedFromTheCanvasNoLongerTakesConnectionNotices()
+        {
+            using var server = await Host.Connect();
+            var wall = new Components.AC_Wall();
+            var document = Host.OpenDocument(wall);
+            Host.OnUiThread(() => document.RemoveObject(wall, false));
+
+            // The connection ends: the deleted component is let go by the connection manager and shows no notice.
+            AC_ConnectionManager.Instance.BreakConnection();
+            Assert.Empty(wall.RuntimeMessages(GH_RuntimeMessageLevel.Error));
+            Host.CloseDocumentAndDisconnect(document);
+        }
     }
 }
