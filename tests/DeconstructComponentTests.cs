@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ArchiCAD.Base;
@@ -69,6 +70,44 @@ namespace ArchiCAD.Tests
             Guid guid = Guid.NewGuid();
             server.ChangeElement(guid, JObject.Parse(AC_Utility.Object.Serialize_Remoting(wall)));
             return guid;
+        }
+
+        [Fact]
+        public async Task ExtrudedShellTakenFromTheModelGivesItsProfileWhereItWasDrawn()
+        {
+            using var server = await Host.Connect();
+            var profile = new PolylineCurve(new[] { new Point3d(1, 1, 0), new Point3d(3, 1, 0), new Point3d(3, 2, 0) });
+            server.ChangeElement(Guid.NewGuid(), JObject.Parse(AC_Utility.Object.Serialize_Remoting(new Base.AC_Shell_Extruded(profile, new Vector3d(0, 0, 2)))));
+
+            var deconstruct = new AC_Deconstruct_Shell_Extruded();
+            var document = Host.OpenDocument(deconstruct);
+            Host.PickFromModel(deconstruct.Params.Input[0]);
+
+            var curve = ((GH_Curve)Host.WaitForOutputs(deconstruct, 0)[0].Single()).Value;
+            Assert.Equal((profile.PointAtStart, profile.PointAtEnd), (curve.PointAtStart, curve.PointAtEnd));
+            Host.CloseDocumentAndDisconnect(document);
+        }
+
+        [Fact]
+        public async Task PropertySettingsAfterAnUnreadableIdStayWithTheirElement()
+        {
+            using var server = await Host.Connect();
+            PutWall(server);
+
+            // The element IDs come from an empty text, which is no ID, and then from the wall.
+            var text = new Grasshopper.Kernel.Parameters.Param_String();
+            text.SetPersistentData(new GH_String(""));
+            var element = new PersistentParams.AC_Wall();
+            var get = new GetPropertySettings();
+            get.Params.Input[0].AddSource(text);
+            get.Params.Input[0].AddSource(element);
+            var document = Host.OpenDocument(text, element, get);
+            Host.PickFromModel(element);
+
+            List<IGH_Goo> settings = null;
+            Assert.True(Host.WaitFor(() => (settings = get.Params.Output[0].VolatileData.AllData(false).ToList()).Count == 2 && settings[1] != null));
+            Assert.Null(settings[0]);
+            Host.CloseDocumentAndDisconnect(document);
         }
     }
 }

@@ -16,8 +16,8 @@ namespace ArchiCAD
           : base(name, nickname, description, category, subCategory)
         {
             mVersion = new GH_Version(1, 0, 0);
-            // The subscription keeps the component reachable from the static event, so the
-            // finalizer may not run while the subscription is still held.
+            // The subscription keeps the component reachable from the static event, so it is
+            // released when the component leaves its document or the document closes.
             CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
         }
 
@@ -36,6 +36,26 @@ namespace ArchiCAD
             CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
         }
 
+        public override void AddedToDocument(GH_Document document)
+        {
+            base.AddedToDocument(document);
+            CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+            CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+            base.RemovedFromDocument(document);
+        }
+
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            base.DocumentContextChanged(document, context);
+            if (context == GH_DocumentContext.Close)
+                CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+        }
+
         protected override void AfterSolveInstance()
         {
         }
@@ -52,13 +72,13 @@ namespace ArchiCAD
         {
             try
             {
-                // Unlike the railing components, a missing version key here makes Read return
-                // false and skips the base read.
+                // A missing version entry from older files is tolerated, and the base data is still
+                // read.
                 reader.GetVersion("AC_Deconstruct_Settings_Component");
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);

@@ -44,13 +44,35 @@ namespace ArchiCAD
 			base(name, nickname, description, category, subCategory)
 		{
 			mVersion = new GH_Version(1, 0, 0);
-
-			CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
 		}
 
 		~AC_Deconstruct_SettingsComponent()
 		{
 			CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+		}
+
+		public override void AddedToDocument(GH_Document document)
+		{
+			base.AddedToDocument(document);
+
+			CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+			CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
+		}
+
+		public override void RemovedFromDocument(GH_Document document)
+		{
+			CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+
+			base.RemovedFromDocument(document);
+		}
+
+		public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+		{
+			base.DocumentContextChanged(document, context);
+
+			if (context == GH_DocumentContext.Close) {
+				CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+			}
 		}
 
 		protected override void AfterSolveInstance()
@@ -81,11 +103,11 @@ namespace ArchiCAD
 		public override bool Read(GH_IReader reader)
 		{
 			try {
-				// The version value is not used; reading it checks that the chunk exists, and when
-				// it is absent the whole read fails with false.
+				// The version value is not used; when the entry is absent, as in older files, the
+				// base data is still read.
 				reader.GetVersion("AC_Deconstruct_Settings_Component");
 			} catch(NullReferenceException) {
-				return false;
+				return base.Read(reader);
 			}
 
 			return base.Read(reader);
@@ -121,13 +143,35 @@ namespace ArchiCAD
 			base(name, nickname, description, category, subCategory)
 		{
 			mVersion = new GH_Version(1, 0, 0);
-
-			CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
 		}
 
 		~AC_SettingsComponent()
 		{
 			CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+		}
+
+		public override void AddedToDocument(GH_Document document)
+		{
+			base.AddedToDocument(document);
+
+			CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+			CentralSettings.CanvasFullNamesChanged += FullNamesChanged;
+		}
+
+		public override void RemovedFromDocument(GH_Document document)
+		{
+			CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+
+			base.RemovedFromDocument(document);
+		}
+
+		public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+		{
+			base.DocumentContextChanged(document, context);
+
+			if (context == GH_DocumentContext.Close) {
+				CentralSettings.CanvasFullNamesChanged -= FullNamesChanged;
+			}
 		}
 
 		protected override void AfterSolveInstance()
@@ -158,7 +202,7 @@ namespace ArchiCAD
 		public override bool Read(GH_IReader reader)
 		{
 			try {
-				// Unlike the deconstruct variant, a missing version here is ignored and reading
+				// Like the deconstruct variant, a missing version here is ignored and reading
 				// continues with the base data.
 				reader.GetVersion("AC_BaseComponent");
 			} catch(NullReferenceException) {
@@ -346,12 +390,12 @@ namespace ArchiCAD
 			// GetNestedType looks up the bare nested name. With no "+", IndexOf gives -1 and the
 			// whole string is kept.
 			string stateName = fullStateName.Substring(fullStateName.IndexOf("+") + 1);
-			// States must be non-public nested types of the concrete component; a null type from
-			// GetNestedType makes CreateInstance throw.
-			var activeState = (IAC_SubComponent) Activator.CreateInstance(
-					GetType().GetNestedType(stateName, System.Reflection.BindingFlags.NonPublic),
-					InstanceGuid
-				);
+			// States must be non-public nested types of the concrete component; a name that no
+			// longer resolves is skipped, so the default state is used.
+			Type stateType = GetType().GetNestedType(stateName, System.Reflection.BindingFlags.NonPublic);
+			if (stateType == null)
+				return;
+			var activeState = (IAC_SubComponent) Activator.CreateInstance(stateType, InstanceGuid);
 
 			activeState.Read(reader.FindChunk("AC_StructuralSettings_ActiveState"));
 
@@ -363,10 +407,10 @@ namespace ArchiCAD
 			// Version 2 stores the bare nested type name, so the mapped legacy full names here
 			// would not resolve as nested types.
 			string stateName = GetNewTypeName(reader.GetString("AC_ActiveState_Name"));
-			var activeState = (IAC_SubComponent) Activator.CreateInstance(
-					GetType().GetNestedType(stateName, System.Reflection.BindingFlags.NonPublic),
-					InstanceGuid
-				);
+			Type stateType = GetType().GetNestedType(stateName, System.Reflection.BindingFlags.NonPublic);
+			if (stateType == null)
+				return;
+			var activeState = (IAC_SubComponent) Activator.CreateInstance(stateType, InstanceGuid);
 			activeState.Read(reader.FindChunk("AC_ActiveState_Data"));
 
 			LoadState(activeState);
@@ -454,7 +498,7 @@ namespace ArchiCAD
 			OnDisplayExpired(true);
 		}
 
-		public sealed override void RemovedFromDocument(GH_Document document)
+		public override void RemovedFromDocument(GH_Document document)
 		{
 			base.RemovedFromDocument(document);
 

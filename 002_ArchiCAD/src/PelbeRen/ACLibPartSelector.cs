@@ -91,6 +91,10 @@ namespace PelbeRen
 
 		private void OnDefaultLibPartCallback (LibPartManaged defaultlibpart)
 		{
+			if (Instances.ActiveCanvas.InvokeRequired) {
+				Instances.ActiveCanvas.BeginInvoke (new MethodInvoker (() => OnDefaultLibPartCallback (defaultlibpart)));
+				return;
+			}
 			// The default part must be stored before GetLibParts, which reads its TypeId.
 			mSelectedLibPart = defaultlibpart.Clone ();
 			GetLibParts ();
@@ -117,7 +121,9 @@ namespace PelbeRen
 				if (libPart.Icon != null) {
 					using (var iconData = new MemoryStream (libPart.Icon)) {
 						try {
-							mLibPartListView.LargeImageList.Images.Add (System.Drawing.Image.FromStream (iconData, true, true));
+							using (var icon = System.Drawing.Image.FromStream (iconData, true, true)) {
+								mLibPartListView.LargeImageList.Images.Add (new System.Drawing.Bitmap (icon));
+							}
 						} catch (Exception) {
 							mLibPartListView.LargeImageList.Images.Add (PelbeRen.Resources.Resources.ACObjectLarge);
 						}
@@ -139,6 +145,9 @@ namespace PelbeRen
 
 		private void OnLibPartParamsCallback (LibPartManaged libPart, List<ParameterDataManaged> libPartParams)
 		{
+			if (mSelectedLibPart == null || !mSelectedLibPart.Equals (libPart)) {
+				return;
+			}
 			mSelectedLibPart.Params = libPartParams;
 			PopulateParameterView ();
 		}
@@ -151,11 +160,11 @@ namespace PelbeRen
 		/// </summary>
 		private void OnLoad (object sender, EventArgs eventArgs) {
 			var mousePosition = Cursor.Position;
-			if (mousePosition.X + Size.Width > Screen.FromControl (this).WorkingArea.Width) {
+			if (mousePosition.X + Size.Width > Screen.FromControl (this).WorkingArea.Right) {
 				mousePosition.X -= Size.Width;
 			}
-			if (mousePosition.Y + Size.Height > Screen.FromControl (this).WorkingArea.Height) {
-				mousePosition.Y = Screen.FromControl (this).WorkingArea.Height - Size.Height;
+			if (mousePosition.Y + Size.Height > Screen.FromControl (this).WorkingArea.Bottom) {
+				mousePosition.Y = Screen.FromControl (this).WorkingArea.Bottom - Size.Height;
 			}
 			SetDesktopLocation (mousePosition.X, mousePosition.Y);
 		}
@@ -715,8 +724,17 @@ namespace PelbeRen
 		private System.Windows.Forms.ProgressBar mParameterWaitIndicator;
 		private System.Windows.Forms.ProgressBar mMainWaitIndicator;
 
+		protected override void OnFormClosed (FormClosedEventArgs e)
+		{
+			ArchiCADLibPartManager.Instance.LibPartsChangedEvent -= OnLibPartsChanged;
+			base.OnFormClosed (e);
+		}
+
 		protected override void Dispose (bool disposing)
 		{
+			if (disposing) {
+				ArchiCADLibPartManager.Instance.LibPartsChangedEvent -= OnLibPartsChanged;
+			}
 			if (disposing && (components != null)) {
 				components.Dispose ();
 			}

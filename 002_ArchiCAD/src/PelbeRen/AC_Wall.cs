@@ -104,12 +104,11 @@ namespace PelbeRen
 							Arc arc = new Arc(ptFrom, ptThrough, ptTo);
 
 							// For arcs, the profile is aimed along the arc's tangent at the start.
-							// The quadrant is still chosen from the chord's dy, not from the
-							// tangent.
+							// The quadrant is chosen from the tangent's dy.
 							Vector3d vecRotate = arc.TangentAt(0);
 							Vector3d vecXAxis = new Vector3d(1, 0, 0);
 							double fAngle = Vector3d.VectorAngle(vecRotate, vecXAxis);
-							if ((pt2.y - pt1.y) < 0)
+							if (vecRotate.Y < 0)
 								fAngle = 2 * Math.PI - fAngle;
 							curveFrom.Rotate(fAngle, new Vector3d(0, 0, 1), new Point3d(pt1.x, pt1.y, pt1.z));
 
@@ -118,12 +117,11 @@ namespace PelbeRen
 
 						if (curveFrom != null && curvePath.IsValid)
 						{
-							// Only the first brep returned by the sweep is kept. Capping uses a
-							// tolerance of zero.
+							// Only the first brep returned by the sweep is kept.
 							Brep[] breps = Brep.CreateFromSweep(curvePath, curveFrom, false, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 							if (breps != null && breps.Length > 0)
 							{
-								Brep brep = breps[0].CapPlanarHoles(0);
+								Brep brep = breps[0].CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 								if (brep != null)
 								{
 									mPreviewBreps.Add(brep);
@@ -148,8 +146,8 @@ namespace PelbeRen
 
 				// Slant angles are used only for non-composite slanted walls. Every other case
 				// uses pi/2, which means vertical faces.
-				double fAngleBeta = ((wallElem.StructureType != ModelElemStructureType.Composite) && (wallElem.WallType == (int)AC_WallType.AC_Slanted)) ? wallElem.OutsideSlantAngle.GetValueOrDefault() : Math.PI / 2;
-				double fAngleAlpha = ((wallElem.StructureType != ModelElemStructureType.Composite) && (wallElem.WallType == (int)AC_WallType.AC_Slanted)) ? wallElem.InsideSlantAngle.GetValueOrDefault() : Math.PI / 2;
+				double fAngleBeta = ((wallElem.StructureType != ModelElemStructureType.Composite) && (wallElem.WallType == (int)AC_WallType.AC_Slanted)) ? wallElem.OutsideSlantAngle.GetValueOrDefault(Math.PI / 2) : Math.PI / 2;
+				double fAngleAlpha = ((wallElem.StructureType != ModelElemStructureType.Composite) && (wallElem.WallType == (int)AC_WallType.AC_Slanted)) ? wallElem.InsideSlantAngle.GetValueOrDefault(Math.PI / 2) : Math.PI / 2;
 
 				if (wallElem.WallType == (int)AC_WallType.AC_Slanted && wallElem.StructureType == ModelElemStructureType.Composite && wallElem.Composite != null)
 				{
@@ -231,10 +229,10 @@ namespace PelbeRen
 				Curve curvePath;
 				if (Math.Abs(arcAngle) < RhinoDoc.ActiveDoc.ModelAngleToleranceRadians)
 				{
-					// A normal wall rotates its section into the wall direction and sweeps it
+					// A slanted wall rotates its section into the wall direction and sweeps it
 					// along the wall line. Other straight walls rotate their flat plan outline and
 					// extrude it upward by height.
-					if (wallElem.WallType == (int)AC_WallType.AC_Normal)
+					if (wallElem.WallType == (int)AC_WallType.AC_Slanted)
 					{
 						Vector3d vecRotate = new Vector3d(pt2.x - pt1.x, pt2.y - pt1.y, 0);
 						Vector3d vecXAxis = new Vector3d(1, 0, 0);
@@ -273,7 +271,7 @@ namespace PelbeRen
 					Vector3d vecRotate = arc.TangentAt(0);
 					Vector3d vecXAxis = new Vector3d(1, 0, 0);
 					double fAngle = Vector3d.VectorAngle(vecRotate, vecXAxis);
-					if ((pt2.y - pt1.y) < 0)
+					if (vecRotate.Y < 0)
 						fAngle = 2 * Math.PI - fAngle;
 					curveFrom.Rotate(fAngle, new Vector3d(0, 0, 1), new Point3d(pt1.x, pt1.y, pt1.z));
 
@@ -285,7 +283,7 @@ namespace PelbeRen
 					Brep[] breps = Brep.CreateFromSweep(curvePath, curveFrom, false, RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 					if (breps != null && breps.Length > 0)
 					{
-						Brep brep = breps[0].CapPlanarHoles(0);
+						Brep brep = breps[0].CapPlanarHoles(RhinoDoc.ActiveDoc.ModelAbsoluteTolerance);
 						if (brep != null)
 						{
 							mPreviewBreps.Add(brep);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using PelbeRen.Resources;
@@ -24,7 +25,8 @@ namespace PelbeRen
                 Resources.Resources.AC_Parameters))
         {
             // Subscribing to the singleton manager keeps this instance reachable from it, so the
-            // finalizer that unsubscribes can only run after the manager has released it.
+            // handlers are removed when the parameter leaves its document and attached again when
+            // it is added.
             ArchiCADViewpointManager.Instance.ViewpointCreated +=
                 OnACViewpointCreated;
             ArchiCADViewpointManager.Instance.ViewpointChanged +=
@@ -96,6 +98,14 @@ namespace PelbeRen
         /// </summary>
         public override void AddedToDocument(GH_Document document)
         {
+            ArchiCADViewpointManager.Instance.ViewpointCreated -= OnACViewpointCreated;
+            ArchiCADViewpointManager.Instance.ViewpointChanged -= OnACViewpointChanged;
+            ArchiCADViewpointManager.Instance.ViewpointDeleted -= OnACViewpointDeleted;
+            ArchiCADViewpointManager.Instance.ViewpointValidate -= OnViewpointValidate;
+            ArchiCADViewpointManager.Instance.ViewpointCreated += OnACViewpointCreated;
+            ArchiCADViewpointManager.Instance.ViewpointChanged += OnACViewpointChanged;
+            ArchiCADViewpointManager.Instance.ViewpointDeleted += OnACViewpointDeleted;
+            ArchiCADViewpointManager.Instance.ViewpointValidate += OnViewpointValidate;
             foreach (var item in PersistentData.AllData(true))
             {
                 var npStructure = item as ViewPointParameterType;
@@ -106,6 +116,16 @@ namespace PelbeRen
                        Callback = OnPersistentDataValidate
                    });
             }
+            base.AddedToDocument(document);
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            ArchiCADViewpointManager.Instance.ViewpointCreated -= OnACViewpointCreated;
+            ArchiCADViewpointManager.Instance.ViewpointChanged -= OnACViewpointChanged;
+            ArchiCADViewpointManager.Instance.ViewpointDeleted -= OnACViewpointDeleted;
+            ArchiCADViewpointManager.Instance.ViewpointValidate -= OnViewpointValidate;
+            base.RemovedFromDocument(document);
         }
 
         /// <summary>
@@ -133,7 +153,7 @@ namespace PelbeRen
         /// </summary>
         void OnPersistentDataValidate(GrassHopperConnection.NavigatorItemManaged item)
         {
-            foreach (var pd in PersistentData.AllData(true))
+            foreach (var pd in PersistentData.AllData(true).ToList())
             {
                 var npStructure = pd as ViewPointParameterType;
                 if (npStructure.Value.Guid == item.Guid)

@@ -43,8 +43,7 @@ namespace ArchiCAD.Components
                 Resources.Resources.AC_ARCHICAD,
                 Resources.Resources.AC_Design)
         {
-            // Stored under the AC_BeamComponent key; files that lack this key are not read back at
-            // all.
+            // Stored under the AC_BeamComponent key; files that lack this key are still read back.
             mVersion = new GH_Version(1, 0, 0);
         }
 
@@ -157,8 +156,8 @@ namespace ArchiCAD.Components
             foreach (var curve in curves)
             {
                 Base.AC_Beam tmp = null;
-                // Only arc and line pieces get a beam; for any other piece tmp is still null when
-                // settings are assigned or the beam is wrapped.
+                // Only arc and line pieces get a beam; for any other piece tmp is still null, the
+                // settings step is skipped and the wrapper receives null.
                 if (curve is AC_Arc)
                 {
                     tmp = new Base.AC_Beam(curve as AC_Arc);
@@ -167,7 +166,7 @@ namespace ArchiCAD.Components
                 {
                     tmp = new Base.AC_Beam(curve as AC_Line);
                 }
-                if (settings is not null)
+                if (settings is not null && tmp is not null)
                 {
                     // The same settings value is assigned to every beam made from this curve.
                     tmp.Settings = settings.Value;
@@ -187,7 +186,8 @@ namespace ArchiCAD.Components
         /// </summary>
         public override bool Read(GH_IReader reader)
         {
-            // A missing version entry makes Read return false before the base data is read.
+            // A missing version entry from older files is tolerated, and the base data is still
+            // read.
             try
             {
                 // Get values written in previous version
@@ -196,7 +196,7 @@ namespace ArchiCAD.Components
             catch (NullReferenceException)
             {
                 // This is to allow backwards compatibility
-                return false;
+                return base.Read(reader);
             }
             return base.Read(reader);
         }

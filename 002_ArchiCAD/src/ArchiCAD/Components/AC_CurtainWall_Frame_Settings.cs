@@ -40,8 +40,8 @@ namespace ArchiCAD.Components
                   Resources.AC_CurtainWall_Frame_Settings_Comp_Description,
                   Resources.AC_ARCHICAD, Resources.AC_Settings, typeof(AC_CurtainWall_GDLNormal))
         {
-            // The managers are singletons, so they keep a reference to this component until the
-            // finalizer below removes both handlers.
+            // The managers are singletons, so they keep a reference to this component until
+            // RemovedFromDocument removes both handlers.
             AC_LibPartManager.Instance.LibPartsChanged += OnLibPartsChangedEvent;
             AC_ConnectionManager.Instance.ConnectionChangedEvent += ValidateOnConnectionChanged;
         }
@@ -186,8 +186,19 @@ namespace ArchiCAD.Components
         public override async void AddedToDocument(GH_Document document)
         {
             base.AddedToDocument(document);
+            AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChangedEvent;
+            AC_LibPartManager.Instance.LibPartsChanged += OnLibPartsChangedEvent;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent += ValidateOnConnectionChanged;
             if (IsConnectionEnabled)
                 await ValidateLibPart();
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChangedEvent;
+            AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
+            base.RemovedFromDocument(document);
         }
 
         /// <summary>
@@ -213,16 +224,17 @@ namespace ArchiCAD.Components
                 subComponent.LibPart = await AC_LibPartManager.Instance.GetDefaultLibPartAsync(Base.AC_Elem_Type.CurtainWall_Frame);
                 // ExpireSolution is dispatched through AC_Utility.Invoke instead of being called
                 // here. This is because the await may resume off the solver thread and outside the
-                // current solution.
-                AC_Utility.Invoke(new Action(() => ExpireSolution(true)));
+                // current solution. Without a default part no new solution is scheduled.
+                if (subComponent.LibPart != null)
+                    AC_Utility.Invoke(new Action(() => ExpireSolution(true)));
             }
             else
                 base.CollectData();
         }
 
         /// <summary>
-        /// Files without this component's version key make GetVersion throw. The read then reports
-        /// failure instead of loading state it cannot identify.
+        /// Files without this component's version key make GetVersion throw. Such older files are
+        /// tolerated, and the base data is still read.
         /// </summary>
         public override bool Read(GH_IO.Serialization.GH_IReader reader)
         {
@@ -232,7 +244,7 @@ namespace ArchiCAD.Components
             }
             catch (NullReferenceException)
             {
-                return false;
+                return base.Read(reader);
             }
             return base.Read(reader);
         }

@@ -294,6 +294,10 @@ namespace ArchiCAD.Components {
 		public virtual bool CanRemoveParameter (GH_ParameterSide side, int index) {return false;}
 		public override async void AddedToDocument (GH_Document document) {
 			base.AddedToDocument (document);
+			AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChangedEvent;
+			AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
+			AC_LibPartManager.Instance.LibPartsChanged += OnLibPartsChangedEvent;
+			AC_ConnectionManager.Instance.ConnectionChangedEvent += ValidateOnConnectionChanged;
 
 			if (!IsConnectionEnabled)
 				return;
@@ -312,6 +316,18 @@ namespace ArchiCAD.Components {
 				AC_Utility.Invoke(() => ExpireSolution(true));
 			}
 		}
+		public override void RemovedFromDocument (GH_Document document) {
+			AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChangedEvent;
+			AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
+			base.RemovedFromDocument (document);
+		}
+		public override void DocumentContextChanged (GH_Document document, GH_DocumentContext context) {
+			base.DocumentContextChanged (document, context);
+			if (context == GH_DocumentContext.Close) {
+				AC_LibPartManager.Instance.LibPartsChanged -= OnLibPartsChangedEvent;
+				AC_ConnectionManager.Instance.ConnectionChangedEvent -= ValidateOnConnectionChanged;
+			}
+		}
 		public virtual IGH_Param CreateParameter (GH_ParameterSide side, int index) {return null;}
 		public virtual bool DestroyParameter (GH_ParameterSide side, int index) {return false;}
 		#endregion
@@ -319,8 +335,10 @@ namespace ArchiCAD.Components {
 		public override bool Read (GH_IReader reader) {
 			try {
 				BinaryFormatter binaryFormatter = new BinaryFormatter (new SurrogateSelector (), new StreamingContext (StreamingContextStates.File));
-				using (MemoryStream memoryStream = new MemoryStream (reader.GetByteArray ("AC_GDL_LibPart"))) {
-					mLibPart = (AC_LibPart) binaryFormatter.Deserialize (memoryStream);
+				if (reader.ItemExists ("AC_GDL_LibPart")) {
+					using (MemoryStream memoryStream = new MemoryStream (reader.GetByteArray ("AC_GDL_LibPart"))) {
+						mLibPart = (AC_LibPart) binaryFormatter.Deserialize (memoryStream);
+					}
 				}
 
 				int paramMapCount = reader.GetInt32 ("AC_GDL_ParamMapCount");

@@ -132,14 +132,14 @@ namespace ArchiCAD.Components
       {
         ACE.AC_Wall wall = null;
 
-        // A segment that is neither an arc nor a line leaves wall null; the settings step and the
-        // wrapper then receive null.
+        // A segment that is neither an arc nor a line leaves wall null; the settings step is then
+        // skipped and the wrapper receives null.
         if (curve is ACE.AC_Arc)
           wall = new ACE.AC_Wall(curve as ACE.AC_Arc);
         if (curve is ACE.AC_Line)
           wall = new ACE.AC_Wall(curve as ACE.AC_Line);
         // All walls from one curve share the same settings value.
-        if (data != null)
+        if (data != null && wall != null)
           wall.Settings = data.Value;
 
         walls.Add(new TYPES.AC_Wall(wall));
@@ -149,8 +149,8 @@ namespace ArchiCAD.Components
     }
 
     /// <summary>
-    /// A missing version entry surfaces as a NullReferenceException and is reported as a failed
-    /// read rather than an exception.
+    /// A missing version entry surfaces as a NullReferenceException and is tolerated; the base data
+    /// is still read.
     /// </summary>
     public override Boolean Read(GH_IO.Serialization.GH_IReader reader)
     {
@@ -160,7 +160,7 @@ namespace ArchiCAD.Components
       }
       catch (NullReferenceException)
       {
-        return false;
+        return base.Read(reader);
       }
 
       return base.Read(reader);

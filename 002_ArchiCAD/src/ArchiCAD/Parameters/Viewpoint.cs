@@ -42,6 +42,36 @@ namespace ArchiCAD.Parameters
 			Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
 		}
 
+		public override void AddedToDocument(GH_Document document)
+		{
+			base.AddedToDocument(document);
+			Environment.Environment.Project.ViewpointCreated -= OnViewpointCreated;
+			Environment.Environment.Project.ViewpointModified -= OnViewpointModified;
+			Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
+			Environment.Environment.Project.ViewpointCreated += OnViewpointCreated;
+			Environment.Environment.Project.ViewpointModified += OnViewpointModified;
+			Environment.Environment.Project.ViewpointDeleted += OnViewpointDeleted;
+		}
+
+		public override void RemovedFromDocument(GH_Document document)
+		{
+			base.RemovedFromDocument(document);
+			Environment.Environment.Project.ViewpointCreated -= OnViewpointCreated;
+			Environment.Environment.Project.ViewpointModified -= OnViewpointModified;
+			Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
+		}
+
+		public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+		{
+			base.DocumentContextChanged(document, context);
+			if (context == GH_DocumentContext.Close)
+			{
+				Environment.Environment.Project.ViewpointCreated -= OnViewpointCreated;
+				Environment.Environment.Project.ViewpointModified -= OnViewpointModified;
+				Environment.Environment.Project.ViewpointDeleted -= OnViewpointDeleted;
+			}
+		}
+
 		private void OnViewpointCreated(object sender, ViewpointEventArgs args)
 		{
 			// With nothing picked, the id passed is null, so the match depends on whether the id
@@ -122,8 +152,8 @@ namespace ArchiCAD.Parameters
 			}
 			catch (NullReferenceException)
 			{
-				// A missing stored reference makes the read fail before the base data is read.
-				return false;
+				// A missing stored reference means nothing was picked; the base data is still read.
+				ViewpointData = null;
 			}
 
 			return base.Read(reader);
@@ -132,7 +162,7 @@ namespace ArchiCAD.Parameters
 		public override bool Write(GH_IWriter writer)
 		{
 			// With nothing picked no reference fields are written, so Read then finds none and
-			// returns false.
+			// leaves nothing picked.
 			if (ViewpointData != null)
 			{
 				var viewpointRef = new Ref<GeneralViewpoint>(ViewpointData);

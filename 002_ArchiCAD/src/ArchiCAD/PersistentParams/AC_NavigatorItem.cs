@@ -155,7 +155,7 @@ namespace ArchiCAD.PersistentParams
         {
             bool changed = false;
 
-            foreach (Types.AC_NavigatorItem item in PersistentData)
+            foreach (Types.AC_NavigatorItem item in PersistentData.AllData(false).ToList())
             {
                 if (item != null)
                 {
@@ -218,6 +218,14 @@ namespace ArchiCAD.PersistentParams
         public override async void AddedToDocument(GH_Document document)
         {
             base.AddedToDocument(document);
+            AC_NavigatorItemManager.Instance.NavigatorItemCreated -= OnNavigatorItemCreated;
+            AC_NavigatorItemManager.Instance.NavigatorItemChanged -= OnNavigatorItemChanged;
+            AC_NavigatorItemManager.Instance.NavigatorItemDeleted -= OnNavigatorItemDeleted;
+            AC_NavigatorItemManager.Instance.NavigatorItemValidate -= OnNavigatorItemValidate;
+            AC_NavigatorItemManager.Instance.NavigatorItemCreated += OnNavigatorItemCreated;
+            AC_NavigatorItemManager.Instance.NavigatorItemChanged += OnNavigatorItemChanged;
+            AC_NavigatorItemManager.Instance.NavigatorItemDeleted += OnNavigatorItemDeleted;
+            AC_NavigatorItemManager.Instance.NavigatorItemValidate += OnNavigatorItemValidate;
 
             if (IsConnected)
             {
@@ -234,6 +242,15 @@ namespace ArchiCAD.PersistentParams
                 }
             }
 
+        }
+
+        public override void RemovedFromDocument(GH_Document document)
+        {
+            AC_NavigatorItemManager.Instance.NavigatorItemCreated -= OnNavigatorItemCreated;
+            AC_NavigatorItemManager.Instance.NavigatorItemChanged -= OnNavigatorItemChanged;
+            AC_NavigatorItemManager.Instance.NavigatorItemDeleted -= OnNavigatorItemDeleted;
+            AC_NavigatorItemManager.Instance.NavigatorItemValidate -= OnNavigatorItemValidate;
+            base.RemovedFromDocument(document);
         }
         #endregion 
 

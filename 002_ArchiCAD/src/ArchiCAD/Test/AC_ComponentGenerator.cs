@@ -104,6 +104,8 @@ namespace ArchiCAD.Test {
 
                 // Rows hold 50 components. Index 0, 50, 100 and so on starts a new row at x = 0
                 // and drops y by the height plus 50; the others step right by the width plus 20.
+                mainComponent.CreateAttributes();
+                mainComponent.Attributes.PerformLayout();
                 x = (i % 50 == 0) ? 0 : x + 20 + (int)mainComponent.Attributes.Bounds.Width;
                 y = (i % 50 == 0) ? y + 50 + (int)mainComponent.Attributes.Bounds.Height : y;
                 mainComponent.Attributes.Pivot = new PointF(x, y);
@@ -134,6 +136,7 @@ namespace ArchiCAD.Test {
             GH_Cluster cluster = new GH_Cluster();
 
             cluster.Description = numberOfObjects + " " + mProxy.Desc.Name;
+            cluster.CreateAttributes();
             cluster.Attributes.Pivot = point;
             cluster.CreateFromDocument(doc);
 
@@ -210,14 +213,14 @@ namespace ArchiCAD.Test {
 
 
         /// <summary>
-        /// A missing version entry is treated as a failed read before the base data is read.
+        /// A missing version entry is tolerated, and the base data is still read.
         /// </summary>
         public override bool Read(GH_IReader reader) {
             try {
                 reader.GetVersion("AC_ComponentGenerator");
             }
             catch (NullReferenceException) {
-                return false;
+                return base.Read(reader);
             }
 
             return base.Read(reader);
