@@ -72,7 +72,5 @@ namespace Grasshopper.Kernel
 	{
 		Open,
 		Close,
-		Loaded,
-		Unloaded,
 	}
 }
