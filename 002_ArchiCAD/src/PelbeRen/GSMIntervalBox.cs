@@ -60,12 +60,12 @@ namespace PelbeRen
 
                         script += "\tadd " + X + ", " + Y + ", " + Z + "\n";
 
-                        X = intervalX.Min <= intervalX.Max ? maxX : minX;
-                        Y = intervalY.Min <= intervalY.Max ? maxY : minY;
-                        Z = intervalZ.Min <= intervalZ.Max ? maxZ : minZ;
+                        X = intervalX.Min <= intervalX.Max ? "(" + maxX + ") - (" + minX + ")" : "(" + minX + ") - (" + maxX + ")";
+                        Y = intervalY.Min <= intervalY.Max ? "(" + maxY + ") - (" + minY + ")" : "(" + minY + ") - (" + maxY + ")";
+                        Z = intervalZ.Min <= intervalZ.Max ? "(" + maxZ + ") - (" + minZ + ")" : "(" + minZ + ") - (" + maxZ + ")";
 
-                        // The corner written as BLOCK is the opposite end of each interval from
-                        // the one written by add.
+                        // BLOCK gets the length of each interval, measured from the corner
+                        // written by add.
                         script += "\tBLOCK " + X + ", " + Y + ", " + Z + "\n";
 
                         script += "ENDGROUP\n";
