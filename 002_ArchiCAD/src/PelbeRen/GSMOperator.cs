@@ -334,6 +334,8 @@ namespace PelbeRen
                             scriptString += "\tEQ" + Item + "\t= 0\n";
                             scriptString += "\tIQ" + Item + "\t= 1\n";
                             scriptString += "ENDIF\n";
+                            model.Script3DPart += scriptString;
+                            scriptString = string.Empty;
                             break;
                         }
                         index++;
