@@ -86,20 +86,20 @@ namespace PelbeRen
                     // of an affine transform is always 0,0,0,1, so it is left out. The translation
                     // column is not converted by UnitConverter.
                     scriptString += "\tXFORM ";
-                    scriptString += transform.M00 + ",";
-                    scriptString += transform.M01 + ",";
-                    scriptString += transform.M02 + ",";
-                    scriptString += transform.M03 + ",\n";
+                    scriptString += transform.M00.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                    scriptString += transform.M01.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                    scriptString += transform.M02.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                    scriptString += transform.M03.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\n";
                     scriptString += "\t\t\t";
-                    scriptString += transform.M10 + ",";
-                    scriptString += transform.M11 + ",";
-                    scriptString += transform.M12 + ",";
-                    scriptString += transform.M13 + ",\n";
+                    scriptString += transform.M10.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                    scriptString += transform.M11.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                    scriptString += transform.M12.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                    scriptString += transform.M13.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\n";
                     scriptString += "\t\t\t";
-                    scriptString += transform.M20 + ",";
-                    scriptString += transform.M21 + ",";
-                    scriptString += transform.M22 + ",";
-                    scriptString += transform.M23;
+                    scriptString += transform.M20.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                    scriptString += transform.M21.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                    scriptString += transform.M22.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                    scriptString += transform.M23.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     scriptString += "\n";
                 }
                 else
@@ -117,20 +117,20 @@ namespace PelbeRen
 
                             Rhino.Geometry.Transform transform = Rhino.Geometry.Transform.PlaneToPlane(Rhino.Geometry.Plane.WorldXY, gh_plane.Value);
                             scriptString += "\tXFORM ";
-                            scriptString += transform.M00 + ",";
-                            scriptString += transform.M01 + ",";
-                            scriptString += transform.M02 + ",";
-                            scriptString += transform.M03 + ",\n";
+                            scriptString += transform.M00.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                            scriptString += transform.M01.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                            scriptString += transform.M02.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                            scriptString += transform.M03.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\n";
                             scriptString += "\t\t\t";
-                            scriptString += transform.M10 + ",";
-                            scriptString += transform.M11 + ",";
-                            scriptString += transform.M12 + ",";
-                            scriptString += transform.M13 + ",\n";
+                            scriptString += transform.M10.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                            scriptString += transform.M11.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                            scriptString += transform.M12.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                            scriptString += transform.M13.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\n";
                             scriptString += "\t\t\t";
-                            scriptString += transform.M20 + ",";
-                            scriptString += transform.M21 + ",";
-                            scriptString += transform.M22 + ",";
-                            scriptString += transform.M23;
+                            scriptString += transform.M20.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                            scriptString += transform.M21.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                            scriptString += transform.M22.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
+                            scriptString += transform.M23.ToString(System.Globalization.CultureInfo.InvariantCulture);
                             scriptString += "\n";
                             break;
                         }
