@@ -72,9 +72,9 @@ namespace PelbeRen
             }
             else if (typeof(Q).IsAssignableFrom(typeof(GH_Point)))
             {
-                // The coordinates are copied as stored, without UnitConverter. Preview, clipping
-                // box and bake all go through UnitConverter.ConvertFromAC2GrassHopper.
-                object ptr = new GH_Point(new Rhino.Geometry.Point3d(this.Value.GetPoint().x, this.Value.GetPoint().y, this.Value.GetPoint().z));
+                // The coordinates go through UnitConverter.ConvertFromAC2GrassHopper, like preview,
+                // clipping box and bake.
+                object ptr = new GH_Point(UnitConverter.ConvertFromAC2GrassHopper(this.Value));
                 target = (Q)ptr;
                 return true;
             }
@@ -98,6 +98,13 @@ namespace PelbeRen
         public override bool Write(GH_IWriter writer)
         {
             var elem = this.Value;
+            if (elem == null)
+            {
+                writer.SetVersion("ArchiCADPointVersion", new GH_IO.Types.GH_Version(1, 2, 0));
+                writer.SetPoint3D(Resources.Resources.PointParamType_ToString_Point, new GH_IO.Types.GH_Point3D(0, 0, 0));
+                writer.SetBoolean("HasPointInfo", false);
+                return base.Write(writer);
+            }
             var point = this.Value.GetPoint();
             // The element's own version is written here. Read branches on its major and minor
             // numbers, so these numbers decide which keys are expected when the file is opened
@@ -108,6 +115,7 @@ namespace PelbeRen
             // The key is the localized resource string, the same one Read uses. Changing that
             // resource text changes the key under which the point is stored and looked up.
             writer.SetPoint3D(Resources.Resources.PointParamType_ToString_Point, gh_Point);
+            writer.SetBoolean("HasPointInfo", true);
 
             writer.SetInt32("NeigId", elem.GetNeigId());
             writer.SetString("ElemGuid", elem.GetElemGuid());
@@ -195,6 +203,7 @@ namespace PelbeRen
                 }
                 else if (archiCADPointVersion.major == 2)
                 {
+                    gh_Point = reader.GetPoint3D(Resources.Resources.PointParamType_ToString_Point);
 
                     neigId = reader.GetInt32("NeigId");
                     elemGuid = reader.GetString("ElemGuid");
