@@ -129,6 +129,13 @@ namespace PelbeRen
 			//This access to the main window is a hack
 			//It seems that the main menu is not loaded at startup
 			var mainMenu = Instances.DocumentEditor.MainMenuStrip;
+			if (mainMenu != null && mainMenu.InvokeRequired)
+			{
+				// Menu changes must run on the UI thread that owns the menu.
+				aTimer.Stop();
+				mainMenu.BeginInvoke(new ElapsedEventHandler(OnTimedEvent), source, e);
+				return;
+			}
 			if (mainMenu != null)
 			{
 				// The first main menu item is treated as the File menu.
