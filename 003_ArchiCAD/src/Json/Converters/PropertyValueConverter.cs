@@ -19,7 +19,9 @@ namespace ArchiCAD.Json.Converters
             JObject jObject = new JObject();
             jObject.Add(
                 Json.FieldNameProvider.PropertyValue.Value,
-                value.Value.GetType().IsGenericType ? JArray.FromObject(value.Value) : JToken.FromObject(value.Value)
+                value.Type == PropertyDefinitionType.MultiEnum
+                    ? new JArray(((System.Collections.IEnumerable)value.Value).Cast<object>().Select(e => new JObject(new JProperty(Json.FieldNameProvider.PropertyValue.EnumValueId, JToken.FromObject(e)))))
+                    : value.Value.GetType().IsGenericType ? JArray.FromObject(value.Value) : JToken.FromObject(value.Value)
             );
             jObject.Add(
                 Json.FieldNameProvider.PropertyValue.Type,
