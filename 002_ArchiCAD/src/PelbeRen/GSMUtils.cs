@@ -25,7 +25,7 @@ namespace PelbeRen
             decimal maximum = ghNumberSlider.Slider.Maximum;
             float value = ghNumberSlider.Slider.ValueF;
             // The value is converted to the target units before it is written. The minimum and
-            // maximum of the range are written without this conversion.
+            // maximum of the range are converted the same way when they are written.
             value = UnitConverter.ConvertFromGrassHopper2AC(value);
 
             // Names are numbered from the current variable count, so the first slider becomes
@@ -52,7 +52,7 @@ namespace PelbeRen
             string strOutputParamPart = string.Empty;
 
             // Generate GSM Param part
-            if (sliderAccuracy == GH_SliderAccuracy.Integer)
+            if (sliderAccuracy != GH_SliderAccuracy.Float)
             {
                 strOutputParamPart += "<Integer Name=\"" + varName + "\">\n";
             }
@@ -65,7 +65,7 @@ namespace PelbeRen
             strOutputParamPart += "\t<Flags>\n";
             strOutputParamPart += "\t\t<ParFlg_Child/>\n";
             strOutputParamPart += "\t</Flags>\n";
-            if (sliderAccuracy == GH_SliderAccuracy.Integer)
+            if (sliderAccuracy != GH_SliderAccuracy.Float)
             {
                 // An integer slider writes its converted value truncated toward zero, so 2.9
                 // becomes 2.
@@ -76,7 +76,7 @@ namespace PelbeRen
                 strOutputParamPart += "\t<Value>" + value.ToString(CultureInfo.InvariantCulture) + "</Value>\n";
             }
 
-            if (sliderAccuracy == GH_SliderAccuracy.Integer)
+            if (sliderAccuracy != GH_SliderAccuracy.Float)
             {
                 strOutputParamPart += "</Integer>\n";
             }
@@ -91,8 +91,8 @@ namespace PelbeRen
 
             // Generate GSM Script part
             model.ScriptParamScriptPart += "VALUES \"" + varName + "\" RANGE ["
-                                           + minimum.ToString(CultureInfo.InvariantCulture) + ", "
-                                           + maximum.ToString(CultureInfo.InvariantCulture) + "]\n";
+                                           + UnitConverter.ConvertFromGrassHopper2AC((float)minimum).ToString(CultureInfo.InvariantCulture) + ", "
+                                           + UnitConverter.ConvertFromGrassHopper2AC((float)maximum).ToString(CultureInfo.InvariantCulture) + "]\n";
 
             return variableName;
         }
