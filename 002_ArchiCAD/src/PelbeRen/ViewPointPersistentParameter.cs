@@ -79,13 +79,12 @@ namespace PelbeRen
 
         void OnACViewpointDeleted(object sender, ViewpointChangedEventArgs args)
         {
-            foreach (var item in PersistentData.AllData(true))
+            foreach (var item in PersistentData.AllData(true).ToList())
             {
                 var npStructure = item as ViewPointParameterType;
                 if (npStructure.Value.Guid == args.Guid)
                 {
-                    // The item is removed from the collection while AllData is still enumerating
-                    // it.
+                    // The item is removed from the collection; the loop runs over a copy of it.
                     PersistentData.RemoveData(item);
                     ExpireSolution(true);
                 }
