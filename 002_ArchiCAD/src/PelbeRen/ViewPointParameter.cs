@@ -26,7 +26,8 @@ namespace PelbeRen
                 Resources.Resources.AC_Input))
         {
             // Subscribes to the singleton manager, as the persistent parameter does; unsubscribes
-            // when the parameter leaves its document and subscribes again when it is added.
+            // when the parameter leaves its document or the document closes, and subscribes again
+            // when it is added.
             ArchiCADViewpointManager.Instance.ViewpointCreated +=
                 OnACViewpointCreated;
             ArchiCADViewpointManager.Instance.ViewpointChanged +=
@@ -110,6 +111,18 @@ namespace PelbeRen
                     });
             }
             base.AddedToDocument(document);
+        }
+
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            if (context == GH_DocumentContext.Close)
+            {
+                ArchiCADViewpointManager.Instance.ViewpointCreated -= OnACViewpointCreated;
+                ArchiCADViewpointManager.Instance.ViewpointChanged -= OnACViewpointChanged;
+                ArchiCADViewpointManager.Instance.ViewpointDeleted -= OnACViewpointDeleted;
+                ArchiCADViewpointManager.Instance.ViewpointValidate -= OnViewpointValidate;
+            }
+            base.DocumentContextChanged(document, context);
         }
 
         public override void RemovedFromDocument(GH_Document document)
