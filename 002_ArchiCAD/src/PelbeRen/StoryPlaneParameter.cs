@@ -144,7 +144,8 @@ namespace PelbeRen
 				Resources.Resources.AC_Input)) 
 		{
 			// The singleton keeps this parameter reachable through these handlers, so they are
-			// removed when the parameter leaves its document and attached again when it is added.
+			// removed when the parameter leaves its document or the document closes, and attached
+			// again when it is added.
 			ArchiCADStoryManager.Instance.StoryCreated += OnACStoryCreated;
 			ArchiCADStoryManager.Instance.StoryChanged += OnACStoryChanged;
 			ArchiCADStoryManager.Instance.StoryDeleted += OnACStoryDeleted;
@@ -233,6 +234,17 @@ namespace PelbeRen
 			}
 			base.AddedToDocument (document);
 		}
+		public override void DocumentContextChanged (GH_Document document, GH_DocumentContext context)
+		{
+			if (context == GH_DocumentContext.Close) {
+				ArchiCADStoryManager.Instance.StoryCreated -= OnACStoryCreated;
+				ArchiCADStoryManager.Instance.StoryChanged -= OnACStoryChanged;
+				ArchiCADStoryManager.Instance.StoryDeleted -= OnACStoryDeleted;
+				ArchiCADStoryManager.Instance.StoryValidate -= OnStoryValidate;
+			}
+			base.DocumentContextChanged (document, context);
+		}
+
 		public override void RemovedFromDocument (GH_Document document)
 		{
 			ArchiCADStoryManager.Instance.StoryCreated -= OnACStoryCreated;

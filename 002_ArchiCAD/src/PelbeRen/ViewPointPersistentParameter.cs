@@ -25,8 +25,8 @@ namespace PelbeRen
                 Resources.Resources.AC_Parameters))
         {
             // Subscribing to the singleton manager keeps this instance reachable from it, so the
-            // handlers are removed when the parameter leaves its document and attached again when
-            // it is added.
+            // handlers are removed when the parameter leaves its document or the document closes,
+            // and attached again when it is added.
             ArchiCADViewpointManager.Instance.ViewpointCreated +=
                 OnACViewpointCreated;
             ArchiCADViewpointManager.Instance.ViewpointChanged +=
@@ -116,6 +116,18 @@ namespace PelbeRen
                    });
             }
             base.AddedToDocument(document);
+        }
+
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            if (context == GH_DocumentContext.Close)
+            {
+                ArchiCADViewpointManager.Instance.ViewpointCreated -= OnACViewpointCreated;
+                ArchiCADViewpointManager.Instance.ViewpointChanged -= OnACViewpointChanged;
+                ArchiCADViewpointManager.Instance.ViewpointDeleted -= OnACViewpointDeleted;
+                ArchiCADViewpointManager.Instance.ViewpointValidate -= OnViewpointValidate;
+            }
+            base.DocumentContextChanged(document, context);
         }
 
         public override void RemovedFromDocument(GH_Document document)
