@@ -111,6 +111,7 @@ namespace PelbeRen
 			}
             int index = 0;
             List<IGH_GeometricGoo> outputs = new List<IGH_GeometricGoo>();
+            Dictionary<int, List<Curve>> pieceHoles = new Dictionary<int, List<Curve>>();
             for (int kk=0; kk<result.Count; kk++)
 			{
 				// Null entries are skipped silently; non-null entries of other types produce an
@@ -164,6 +165,10 @@ namespace PelbeRen
 					{
 						cuttingCurves.Add(subtractCurves[j]);
 					}
+					if (pieceHoles.ContainsKey(kk))
+					{
+						cuttingCurves.AddRange(pieceHoles[kk]);
+					}
 
 					// Index 0 is the outer contour and later entries are existing holes; the holes
 					// join the cutters so they are merged with new holes rather than lost.
@@ -209,17 +214,21 @@ namespace PelbeRen
 									outline = differences[0];
 									if (differences.Length > 1)
 									{
-										// The existing holes of the source are appended to
-										// subtractCurves, which only later elements read, since
-										// cuttingCurves for this element was filled before the
-										// loop.
+										// The existing holes of the source are kept for the extra
+										// pieces only, since cuttingCurves for this element was
+										// filled before the loop.
+										List<Curve> pieceCutters = new List<Curve>();
 										if (polylines.Count > 1)
 										{
 											for (int l = 1; l < polylines.Count; l++)
 											{
 												Curve innerCurve = Utility.CreateCurveFromPolyLine(polylines[l]);
-												subtractCurves.Add(innerCurve);
+												pieceCutters.Add(innerCurve);
 											}
+										}
+										if (pieceHoles.ContainsKey(kk))
+										{
+											pieceCutters.AddRange(pieceHoles[kk]);
 										}
 										// Extra pieces are appended to result itself, so the outer
 										// loop over result.Count visits them later and cuts them
@@ -227,6 +236,7 @@ namespace PelbeRen
 										for (int m = 1; m < differences.Length; m++)
 										{
 											PolyLineManaged piecePolyline = Utility.CreatePolyLineFromCurve(differences[m], true);
+											pieceHoles[result.Count] = pieceCutters;
 											switch (elemTypeID)
                                             {
                                                 case (int) API_ElemTypeID.API_SlabID:
