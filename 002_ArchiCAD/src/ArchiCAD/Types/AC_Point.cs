@@ -54,7 +54,7 @@ namespace ArchiCAD.Types
             // The cast needs a value to be set.
             if (Value != null && typeof(T).IsAssignableFrom(typeof(GH_Point)))
             {
-                object o = new GH_Point(new Point3d(Value.Point.X, Value.Point.Y, Value.Point.Z));
+                object o = new GH_Point(AC_Utility.Geometry.ConvertToGh(Value.Point));
                 target = (T)o;
                 return true;
             }
