@@ -3,6 +3,9 @@ using System.Threading.Tasks;
 using ArchiCAD.Model.Attributes;
 using ArchiCAD.Types;
 using GH_IO.Serialization;
+using Grasshopper.Kernel.Types;
+using Rhino;
+using Rhino.Geometry;
 using Xunit;
 
 namespace ArchiCAD.Tests
@@ -25,6 +28,23 @@ namespace ArchiCAD.Tests
             var value = read.PersistentData.AllData(true).Cast<Ref<Layer>>().Single().Value;
             Assert.Equal((layer.Id, layer.Name), (value.Id, value.Get.Name));
             AC_ConnectionManager.Instance.BreakConnection();
+        }
+
+        [Fact]
+        public void PointCastToAGrasshopperPointIsInTheDocumentUnitsAsItsPreview()
+        {
+            RhinoDoc.ActiveDoc.ModelUnitSystem = UnitSystem.Millimeters;
+            try
+            {
+                var point = new AC_Point(new Base.AC_Point { Point = new Base.AC_Point3D(1, 2, 3) });
+                GH_Point target = null;
+                Assert.True(point.CastTo(ref target));
+                Assert.Equal(new Point3d(1000, 2000, 3000), target.Value);
+            }
+            finally
+            {
+                RhinoDoc.ActiveDoc.ModelUnitSystem = UnitSystem.Meters;
+            }
         }
     }
 }

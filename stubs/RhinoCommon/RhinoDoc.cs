@@ -7,6 +7,7 @@ namespace Rhino
 {
     public enum UnitSystem
     {
+        Millimeters = 2,
         Meters = 4,
     }
 
