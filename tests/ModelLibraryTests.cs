@@ -49,6 +49,14 @@ namespace ArchiCAD.Tests
         }
 
         [Fact]
+        public void MultiEnumPropertyValueWrittenToTheWireReadsBack()
+        {
+            var id = JObject.Parse("{\"type\":\"DisplayValue\",\"displayValue\":\"EI60\"}").ToObject<EnumValueId>();
+            var written = JsonConvert.SerializeObject(new PropertyValue(new System.Collections.Generic.List<EnumValueId> { id }, PropertyDefinitionType.MultiEnum));
+            Assert.Equal("EI60", JsonConvert.DeserializeObject<PropertyValue>(written).EnumValueIdList.Single().DisplayValue);
+        }
+
+        [Fact]
         public void StoryItemMissingARequiredFieldReadsAsNull()
         {
             Assert.Null(JObject.Parse("{\"storyNavigatorItem\":{\"navigatorItemId\":{\"guid\":\"" + G2 + "\"},\"prefix\":\"1.\",\"name\":\"Ground\",\"floorNumber\":1}}").ToObject<Story>());
