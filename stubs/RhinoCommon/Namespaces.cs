@@ -6,10 +6,3 @@ namespace Rhino.Runtime
     {
     }
 }
-
-namespace Rhino.Renderer
-{
-    internal static class NamespaceMarker
-    {
-    }
-}
