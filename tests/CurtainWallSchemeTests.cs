@@ -59,7 +59,7 @@ namespace ArchiCAD.Tests
         {
             using var server = await Host.Connect();
             lock (server.Model)
-                foreach (var part in server.Model["libParts"].Where(l => (int)l["TypeID"] == 39).ToList())
+                foreach (var part in server.Model["libParts"].Where(l => (int)l["TypeID"] == (int)Base.AC_Elem_Type.CurtainWall_Frame).ToList())
                     part.Remove();
             var document = Host.OpenDocument(new AC_CurtainWall_Frame_Settings());
 

@@ -22,8 +22,8 @@ namespace ArchiCAD.Tests
             {
                 Settings = new Model.Settings.Wall
                 {
-                    StructureType = AC_Elem_Structure.AC_Basic, WallType = 0, Height = 3, Thickness = 0.25,
-                    ReferenceLineLocation = 1, Offset = 0.1, Layer = new Ref<Layer>(layer), HomeStory = new Ref<Story>(story), Id = "W-1"
+                    StructureType = AC_Elem_Structure.AC_Basic, WallType = (int)AC_Wall_Types.STRAIGHT, Height = 3, Thickness = 0.25,
+                    ReferenceLineLocation = (int)AC_Wall_ReferenceLinePositions.CENTER, Offset = 0.1, Layer = new Ref<Layer>(layer), HomeStory = new Ref<Story>(story), Id = "W-1"
                 }
             };
 
@@ -33,7 +33,7 @@ namespace ArchiCAD.Tests
 
             var settings = read.Settings;
             Assert.Equal((new Point3d(0, 0, 0), new Point3d(5, 2, 0)), (read.Curve.PointAtStart, read.Curve.PointAtEnd));
-            Assert.Equal((3.0, 0.25, 0.1, 1, 0, "W-1"), (settings.Height.Value, settings.Thickness.Value, settings.Offset.Value, settings.ReferenceLineLocation.Value, settings.WallType.Value, settings.Id));
+            Assert.Equal((3.0, 0.25, 0.1, (int)AC_Wall_ReferenceLinePositions.CENTER, (int)AC_Wall_Types.STRAIGHT, "W-1"), (settings.Height.Value, settings.Thickness.Value, settings.Offset.Value, settings.ReferenceLineLocation.Value, settings.WallType.Value, settings.Id));
             Assert.Equal((AC_Elem_Structure.AC_Basic, "Walls", "1. Ground"), (settings.StructureType.Value, settings.Layer.Get.Name, settings.HomeStory.Get.ToString()));
             // The project's database outlives this test; the stories a connected project lists are its own.
             GlobalDatabase.Get.RemoveObject(layer);

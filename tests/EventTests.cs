@@ -34,7 +34,7 @@ namespace ArchiCAD.Tests
             Assert.True(Host.WaitFor(() => InModel() is JObject wall && ((double)wall["EndPoint"]["X"], (double)wall["EndPoint"]["Y"]) == (line.To.X, line.To.Y)));
 
             // A lock notice (ElementLockChanged) locks the elements the definition made.
-            server.Enqueue(new JObject { ["Type"] = 13, ["Lock"] = true });
+            server.Enqueue(new JObject { ["Type"] = (int)Events.AC_Event_Type.ElementLockChanged, ["Lock"] = true });
             Assert.True(Host.WaitFor(() => { lock (server.Model) return (bool?)server.Model["locked"][Made().ToString()] == true; }));
             Host.CloseDocumentAndDisconnect(document);
         }

@@ -42,7 +42,7 @@ namespace ArchiCAD.Tests
             // The created elements are sent after the solution ends.
             Host.WaitFor(() => server.GetElements().Count > 0);
             var stored = server.GetElements().Single();
-            Assert.Equal((1, 0, 0.3), ((int)stored["Type"], (int)stored["Structure"], (double)stored["Thickness"]));
+            Assert.Equal(((int)Base.AC_Elem_Type.Wall, (int)Base.AC_Elem_Structure.AC_Basic, 0.3), ((int)stored["Type"], (int)stored["Structure"], (double)stored["Thickness"]));
             Assert.Equal((layer.Id.Id, story.Id.Id), ((Guid)stored["LayerId"]["guid"], (Guid)stored["HomeStory"]["guid"]));
             Host.CloseDocumentAndDisconnect(document);
         }
