@@ -661,7 +661,7 @@ namespace ArchiCAD.Model
 			// gives null.
 			int index = propertyDefinition.PossibleEnumValues.ToList ().FindIndex (enumValue => enumValue.Id.Equals (enumValueId));
 
-			return (index >= 0) ? index : (int?) null;
+			return (index >= 0) ? index : null;
 		}
 	}
 
