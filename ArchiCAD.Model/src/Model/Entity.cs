@@ -629,11 +629,11 @@ namespace ArchiCAD.Model
 		{
 			// The value must be an IEnumerable<object> whose items are strings. Any other item
 			// type throws during Cast.
-			List<string> cachedValue = ((IEnumerable<object>) value).Cast<string> ().ToList ();
-			if (cachedValue == null)
+			List<string> strings = ((IEnumerable<object>) value).Cast<string> ().ToList ();
+			if (strings == null)
 				throw new InvalidCastException ();
 
-			return new PropertyValue (cachedValue, propertyDefinition.Type);
+			return new PropertyValue (strings, propertyDefinition.Type);
 		}
 
 		static PropertyValue CreateSingleEnumValue (PropertyDefinition propertyDefinition, object value)
@@ -644,8 +644,8 @@ namespace ArchiCAD.Model
 		static PropertyValue CreateMultiEnumValue (PropertyDefinition propertyDefinition, object value)
 		{
 			// Items must be boxed ints. A boxed long or a string number throws during Cast.
-			List<EnumValueId> cachedValue = ((IEnumerable<object>) value).Cast<int> ().Select (v => CreateEnumValue (propertyDefinition, v)).ToList ();
-			return new PropertyValue (cachedValue, propertyDefinition.Type);
+			List<EnumValueId> enumValueIds = ((IEnumerable<object>) value).Cast<int> ().Select (v => CreateEnumValue (propertyDefinition, v)).ToList ();
+			return new PropertyValue (enumValueIds, propertyDefinition.Type);
 		}
 
 		static EnumValueId CreateEnumValue (PropertyDefinition propertyDefinition, int index)
