@@ -59,7 +59,7 @@ namespace ArchiCAD.Environment
 
         private AttributeManager AttributeManager { get; }
 
-        private ViewpoinManager ViewpointManager { get; }
+        private ViewpointManager ViewpointManager { get; }
 
         private PropertyManager PropertyManager { get; } = new PropertyManager();
 
@@ -71,7 +71,7 @@ namespace ArchiCAD.Environment
             // The attribute manager and the environment share one database instance, so Clear on
             // either side empties the same store.
             AttributeManager = new AttributeManager(ModelDatabase, new AttributeQuery(Executor));
-            ViewpointManager = new ViewpoinManager(ModelDatabase);
+            ViewpointManager = new ViewpointManager(ModelDatabase);
         }
 
         public IAttributeProvider AttributeProvider => new AttributeProvider(AttributeManager);

@@ -15,7 +15,7 @@ namespace ArchiCAD.Environment
     /// </summary>
     public sealed class ViewpointProvider : IViewpointProvider
     {
-        private ViewpoinManager ViewManager { get; }
+        private ViewpointManager ViewManager { get; }
 
         /// <summary>
         /// The tree is rebuilt from the store on every get, so callers should keep the result
@@ -26,7 +26,7 @@ namespace ArchiCAD.Environment
             get { return ViewManager.GetViewTree(); }
         }
         
-        public ViewpointProvider(ViewpoinManager viewManager)
+        public ViewpointProvider(ViewpointManager viewManager)
         {
             ViewManager = viewManager;
         }

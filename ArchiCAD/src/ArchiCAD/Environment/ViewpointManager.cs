@@ -24,11 +24,11 @@ namespace ArchiCAD.Environment
     /// Keeps the local store of saved views in step with change notifications and builds the
     /// container tree shown in the UI.
     /// </summary>
-    public class ViewpoinManager
+    public class ViewpointManager
     {
         private IDatabase Database { get; }
 
-        public ViewpoinManager(IDatabase database)
+        public ViewpointManager(IDatabase database)
         {
             this.Database = database;
         }

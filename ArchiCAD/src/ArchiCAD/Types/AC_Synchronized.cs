@@ -3,7 +3,7 @@ namespace ArchiCAD.Types
     /// <summary>
     /// Members are listed in the order an element moves through synchronization.
     /// </summary>
-    public enum AC_Syncronized
+    public enum AC_Synchronized
     {
         Not_Synchronized,
         Synchronizing,
