@@ -132,7 +132,7 @@ namespace ArchiCAD
             if (libParts == null)
                 return;
             mLibParts = libParts;
-            mHorizonatalSplitter.Visible = true;
+            mHorizontalSplitter.Visible = true;
             mVerticalSplitter.Visible = true;
             PopulateTreeView();
             mVerticalSplitter.Visible = true;
@@ -799,7 +799,7 @@ namespace ArchiCAD
         }
 
         private System.Windows.Forms.SplitContainer mVerticalSplitter;
-        private System.Windows.Forms.SplitContainer mHorizonatalSplitter;
+        private System.Windows.Forms.SplitContainer mHorizontalSplitter;
         private System.Windows.Forms.TextBox mParameterSearchBox;
         private System.Windows.Forms.Label mParameterSearchLabel;
         private System.Windows.Forms.Label mLibPartSearchLabel;
@@ -833,7 +833,7 @@ namespace ArchiCAD
         private void InitializeComponent()
         {
             this.mVerticalSplitter = new System.Windows.Forms.SplitContainer();
-            this.mHorizonatalSplitter = new System.Windows.Forms.SplitContainer();
+            this.mHorizontalSplitter = new System.Windows.Forms.SplitContainer();
             this.mLibPartTreeView = new System.Windows.Forms.TreeView();
             this.mLibPartSearchLabel = new System.Windows.Forms.Label();
             this.mLibPartSearchBox = new System.Windows.Forms.TextBox();
@@ -855,10 +855,10 @@ namespace ArchiCAD
             this.mVerticalSplitter.Panel1.SuspendLayout();
             this.mVerticalSplitter.Panel2.SuspendLayout();
             this.mVerticalSplitter.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.mHorizonatalSplitter)).BeginInit();
-            this.mHorizonatalSplitter.Panel1.SuspendLayout();
-            this.mHorizonatalSplitter.Panel2.SuspendLayout();
-            this.mHorizonatalSplitter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.mHorizontalSplitter)).BeginInit();
+            this.mHorizontalSplitter.Panel1.SuspendLayout();
+            this.mHorizontalSplitter.Panel2.SuspendLayout();
+            this.mHorizontalSplitter.SuspendLayout();
             this.SuspendLayout();
             // 
             // mVerticalSplitter
@@ -871,7 +871,7 @@ namespace ArchiCAD
             // 
             // mVerticalSplitter.Panel1
             // 
-            this.mVerticalSplitter.Panel1.Controls.Add(this.mHorizonatalSplitter);
+            this.mVerticalSplitter.Panel1.Controls.Add(this.mHorizontalSplitter);
             this.mVerticalSplitter.Panel1MinSize = 250;
             // 
             // mVerticalSplitter.Panel2
@@ -886,27 +886,27 @@ namespace ArchiCAD
             this.mVerticalSplitter.TabIndex = 0;
             this.mVerticalSplitter.Visible = false;
             // 
-            // mHorizonatalSplitter
+            // mHorizontalSplitter
             // 
-            this.mHorizonatalSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.mHorizonatalSplitter.Location = new System.Drawing.Point(0, 0);
-            this.mHorizonatalSplitter.Name = "splitContainer2";
-            this.mHorizonatalSplitter.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.mHorizontalSplitter.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.mHorizontalSplitter.Location = new System.Drawing.Point(0, 0);
+            this.mHorizontalSplitter.Name = "splitContainer2";
+            this.mHorizontalSplitter.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
-            // mHorizonatalSplitter.Panel1
+            // mHorizontalSplitter.Panel1
             // 
-            this.mHorizonatalSplitter.Panel1.Controls.Add(this.mLibPartTreeView);
-            this.mHorizonatalSplitter.Panel1.Controls.Add(this.mLibPartSearchLabel);
-            this.mHorizonatalSplitter.Panel1.Controls.Add(this.mLibPartSearchBox);
-            this.mHorizonatalSplitter.Panel1MinSize = 200;
+            this.mHorizontalSplitter.Panel1.Controls.Add(this.mLibPartTreeView);
+            this.mHorizontalSplitter.Panel1.Controls.Add(this.mLibPartSearchLabel);
+            this.mHorizontalSplitter.Panel1.Controls.Add(this.mLibPartSearchBox);
+            this.mHorizontalSplitter.Panel1MinSize = 200;
             // 
-            // mHorizonatalSplitter.Panel2
+            // mHorizontalSplitter.Panel2
             // 
-            this.mHorizonatalSplitter.Panel2.Controls.Add(this.mLibPartListView);
-            this.mHorizonatalSplitter.Panel2MinSize = 150;
-            this.mHorizonatalSplitter.Size = new System.Drawing.Size(296, 462);
-            this.mHorizonatalSplitter.SplitterDistance = 265;
-            this.mHorizonatalSplitter.TabIndex = 0;
+            this.mHorizontalSplitter.Panel2.Controls.Add(this.mLibPartListView);
+            this.mHorizontalSplitter.Panel2MinSize = 150;
+            this.mHorizontalSplitter.Size = new System.Drawing.Size(296, 462);
+            this.mHorizontalSplitter.SplitterDistance = 265;
+            this.mHorizontalSplitter.TabIndex = 0;
             // 
             // mLibPartTreeView
             // 
@@ -1119,11 +1119,11 @@ namespace ArchiCAD
             this.mVerticalSplitter.Panel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.mVerticalSplitter)).EndInit();
             this.mVerticalSplitter.ResumeLayout(false);
-            this.mHorizonatalSplitter.Panel1.ResumeLayout(false);
-            this.mHorizonatalSplitter.Panel1.PerformLayout();
-            this.mHorizonatalSplitter.Panel2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.mHorizonatalSplitter)).EndInit();
-            this.mHorizonatalSplitter.ResumeLayout(false);
+            this.mHorizontalSplitter.Panel1.ResumeLayout(false);
+            this.mHorizontalSplitter.Panel1.PerformLayout();
+            this.mHorizontalSplitter.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.mHorizontalSplitter)).EndInit();
+            this.mHorizontalSplitter.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 

@@ -24,6 +24,6 @@ namespace ArchiCAD.Base
 
         IEnumerable<Rhino.Geometry.Brep> GenerateBrepPreview();
 
-        IEnumerable<Rhino.Geometry.Brep> GenerateSurfaceTypeBreps(int surfaceTpe);
+        IEnumerable<Rhino.Geometry.Brep> GenerateSurfaceTypeBreps(int surfaceType);
     }
 }

@@ -37,8 +37,8 @@ namespace ArchiCAD.Commands
             Request request = new Request(mLibPartBuilders, mGuid);
             string requestStr = AC_Utility.Object.Serialize_Remoting(new AC_AddonCommandRequest<Request>(AC_Resources.AC_JSON_Cmd_CreateLibPart, request));
 
-            string ouput = await AC_ConnectionManager.Instance.SendAsync(AC_Resources.AC_JSON_Cmd_CreateLibPart, requestStr, false);
-            AC_AddonCommandResponse<Response> response = AC_Utility.Object.Deserialize_Remoting<AC_AddonCommandResponse<Response>>(ouput);
+            string output = await AC_ConnectionManager.Instance.SendAsync(AC_Resources.AC_JSON_Cmd_CreateLibPart, requestStr, false);
+            AC_AddonCommandResponse<Response> response = AC_Utility.Object.Deserialize_Remoting<AC_AddonCommandResponse<Response>>(output);
             Response result = response != null && response.Succeeded ? response.Result : null;
 
             return result != null ? result.LibParts : null;

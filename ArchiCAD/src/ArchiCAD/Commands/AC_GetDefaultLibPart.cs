@@ -33,8 +33,8 @@ namespace ArchiCAD.Commands
             Request request = new Request(mType);
             string requestStr = AC_Utility.Object.Serialize_Remoting(new AC_AddonCommandRequest<Request>(AC_Resources.AC_JSON_Cmd_GetDefaultLibPart, request));
 
-            string ouput = await AC_ConnectionManager.Instance.SendAsync(AC_Resources.AC_JSON_Cmd_GetDefaultLibPart, requestStr, false);
-            AC_AddonCommandResponse<Response> response = AC_Utility.Object.Deserialize_Remoting<AC_AddonCommandResponse<Response>>(ouput);
+            string output = await AC_ConnectionManager.Instance.SendAsync(AC_Resources.AC_JSON_Cmd_GetDefaultLibPart, requestStr, false);
+            AC_AddonCommandResponse<Response> response = AC_Utility.Object.Deserialize_Remoting<AC_AddonCommandResponse<Response>>(output);
             Response result = response != null && response.Succeeded ? response.Result : null;
 
             return result != null ? result.LibPart : null;

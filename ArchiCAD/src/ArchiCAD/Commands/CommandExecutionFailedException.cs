@@ -53,7 +53,7 @@ namespace ArchiCAD.Commands
         }
     }
 
-    public static class CommandFailedExcpetionFactory
+    public static class CommandFailedExceptionFactory
     {
         /// <summary>
         /// Only code 4001 is split into the more specific exception types. Every other code becomes

@@ -32,7 +32,7 @@ namespace ArchiCAD.Components
             /// true, while every other entry switches to the state that differs in just that one
             /// choice.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 var structureMenuItem = Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structureMenuItem.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) =>
@@ -115,7 +115,7 @@ namespace ArchiCAD.Components
             /// Same menu layout as the other profile states. Here the marked, empty entries are
             /// Profile, top Vertical and bottom Horizontal.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 var structureMenuItem = Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structureMenuItem.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) =>
@@ -191,7 +191,7 @@ namespace ArchiCAD.Components
             /// Current choices: Profile, top Vertical and bottom Custom. Each of these has an empty
             /// handler.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 var structureMenuItem = Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structureMenuItem.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) =>
@@ -264,7 +264,7 @@ namespace ArchiCAD.Components
             /// Current choices: Profile, top Horizontal and bottom Vertical. The other entries
             /// switch one choice each.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 var structureMenuItem = Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structureMenuItem.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) =>

@@ -18,7 +18,7 @@ namespace ArchiCAD.Components
             /// the current state is checked and its handler is empty. Any entry that names another
             /// variant hands that variant's type to NotifyStateChange along with the group's label.
             /// </summary>
-            public override void AppendtMenuItems(System.Windows.Forms.ToolStripDropDown menu)
+            public override void AppendMenuItems(System.Windows.Forms.ToolStripDropDown menu)
             {
                 var structureItem = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
                 GH_DocumentObject.Menu_AppendItem(structureItem.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) => NotifyStateChange(typeof(SC_Rectangular_TopHorizontalCut_BottomHorizontalCut), Resources.Resources.AC_Beam_Settings_Comp_Structure), ImageResources.Settings_Beam_ContextMenu_Rectangular, true, false);
@@ -83,7 +83,7 @@ namespace ArchiCAD.Components
             /// end cut. Each entry switches to the variant that differs from this one in that
             /// single choice and keeps the other two.
             /// </summary>
-            public override void AppendtMenuItems(System.Windows.Forms.ToolStripDropDown menu)
+            public override void AppendMenuItems(System.Windows.Forms.ToolStripDropDown menu)
             {
                 var structureItem = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
                 GH_DocumentObject.Menu_AppendItem(structureItem.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) => NotifyStateChange(typeof(SC_Rectangular_TopHorizontalCut_BottomCustomCut), Resources.Resources.AC_Beam_Settings_Comp_Structure), ImageResources.Settings_Beam_ContextMenu_Rectangular, true, false);
@@ -138,7 +138,7 @@ namespace ArchiCAD.Components
             /// In the menu, both custom top and vertical bottom appear as the checked, inert
             /// entries; every other entry moves to the neighbouring variant.
             /// </summary>
-            public override void AppendtMenuItems(System.Windows.Forms.ToolStripDropDown menu)
+            public override void AppendMenuItems(System.Windows.Forms.ToolStripDropDown menu)
             {
                 var structureItem = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
                 GH_DocumentObject.Menu_AppendItem(structureItem.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) => NotifyStateChange(typeof(SC_Rectangular_TopCustomCut_BottomVerticalCut), Resources.Resources.AC_Beam_Settings_Comp_Structure), ImageResources.Settings_Beam_ContextMenu_Rectangular, true, false);
@@ -190,7 +190,7 @@ namespace ArchiCAD.Components
             /// The checked entries are profile, custom top and horizontal bottom, matching the
             /// values set in CreateInstanceT.
             /// </summary>
-            public override void AppendtMenuItems(System.Windows.Forms.ToolStripDropDown menu)
+            public override void AppendMenuItems(System.Windows.Forms.ToolStripDropDown menu)
             {
                 var structureItem = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
                 GH_DocumentObject.Menu_AppendItem(structureItem.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (s, a) => NotifyStateChange(typeof(SC_Rectangular_TopCustomCut_BottomHorizontalCut), Resources.Resources.AC_Beam_Settings_Comp_Structure), ImageResources.Settings_Beam_ContextMenu_Rectangular, true, false);

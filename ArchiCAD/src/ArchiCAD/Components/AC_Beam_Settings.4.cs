@@ -25,7 +25,7 @@ namespace ArchiCAD.Components {
             /// item swaps in the state class that differs only on that axis and keeps the other two
             /// choices.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structures = Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
 
                 // Switching the structure keeps both custom cuts, so the target is the rectangular
@@ -129,7 +129,7 @@ namespace ArchiCAD.Components {
             /// Every target here keeps two of the three current choices. Going from
             /// vertical/vertical to a horizontal top gives TopHorizontalCut_BottomVerticalCut.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structures = Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
 
                 Menu_AppendItem(structures.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (_, __) => NotifyStateChange(typeof(AC_Beam_Settings.SC_Rectangular_TopVerticalCut_BottomVerticalCut), Resources.Resources.AC_Beam_Settings_Comp_Structure), ImageResources.Settings_Beam_ContextMenu_Rectangular, true, false);
@@ -184,7 +184,7 @@ namespace ArchiCAD.Components {
             /// The structure and top-cut items keep the horizontal bottom cut in their target
             /// classes.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structures = Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
 
                 Menu_AppendItem(structures.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (_, __) => NotifyStateChange(typeof(AC_Beam_Settings.SC_Rectangular_TopVerticalCut_BottomHorizontalCut), Resources.Resources.AC_Beam_Settings_Comp_Structure), ImageResources.Settings_Beam_ContextMenu_Rectangular, true, false);
@@ -242,7 +242,7 @@ namespace ArchiCAD.Components {
             /// Leaving Custom for another bottom cut picks a class that does not register the
             /// slot-7 input, so that input goes away with the state switch.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structures = Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
 
                 Menu_AppendItem(structures.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, (_, __) => NotifyStateChange(typeof(AC_Beam_Settings.SC_Rectangular_TopVerticalCut_BottomCustomCut), Resources.Resources.AC_Beam_Settings_Comp_Structure), ImageResources.Settings_Beam_ContextMenu_Rectangular, true, false);

@@ -23,7 +23,7 @@ namespace ArchiCAD.Components
 			/// current state gets no handler and is checked (last argument true); every other entry
 			/// switches to the state that differs only in that one choice.
 			/// </summary>
-			public override void AppendtMenuItems(ToolStripDropDown menu)
+			public override void AppendMenuItems(ToolStripDropDown menu)
 			{
 				ToolStripMenuItem Menu_Structure = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure, null);
 				GH_DocumentObject.Menu_AppendItem(Menu_Structure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, null, ImageResources.Settings_Beam_ContextMenu_Rectangular, true, true);
@@ -90,7 +90,7 @@ namespace ArchiCAD.Components
 			/// Same layout as the other rectangular states; here the bottom custom cut item is the
 			/// checked, inert one.
 			/// </summary>
-			public override void AppendtMenuItems(ToolStripDropDown menu)
+			public override void AppendMenuItems(ToolStripDropDown menu)
 			{
 				ToolStripMenuItem Menu_Structure = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure, null);
 				GH_DocumentObject.Menu_AppendItem(Menu_Structure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, null, ImageResources.Settings_Beam_ContextMenu_Rectangular, true, true);
@@ -149,7 +149,7 @@ namespace ArchiCAD.Components
 			/// The top horizontal and bottom vertical items are checked and have no handlers, since
 			/// choosing them would not change the state.
 			/// </summary>
-			public override void AppendtMenuItems(ToolStripDropDown menu)
+			public override void AppendMenuItems(ToolStripDropDown menu)
 			{
 				ToolStripMenuItem Menu_Structure = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure, null);
 				GH_DocumentObject.Menu_AppendItem(Menu_Structure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, null, ImageResources.Settings_Beam_ContextMenu_Rectangular, true, true);
@@ -205,7 +205,7 @@ namespace ArchiCAD.Components
 			/// Both horizontal items are checked; each of the other items changes exactly one
 			/// choice away from this state.
 			/// </summary>
-			public override void AppendtMenuItems(ToolStripDropDown menu)
+			public override void AppendMenuItems(ToolStripDropDown menu)
 			{
 				ToolStripMenuItem Menu_Structure = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure, null);
 				GH_DocumentObject.Menu_AppendItem(Menu_Structure.DropDown, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Rectangular, null, ImageResources.Settings_Beam_ContextMenu_Rectangular, true, true);

@@ -28,7 +28,7 @@ namespace ArchiCAD.Components
             /// handler and are drawn checked, so picking them does nothing. Every other entry
             /// changes exactly one of shape, top cut or bottom cut and keeps the other two.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 var menuItemStructure = Grasshopper.Kernel.GH_DocumentObject.Menu_AppendItem(menu, RSS.AC_Beam_Settings_Comp_ContextMenu_Structure);
 
@@ -108,7 +108,7 @@ namespace ArchiCAD.Components
             /// Menu for the custom-top, vertical-bottom state. Rectangular, TopCustomCut and
             /// BottomVerticalCut are the checked entries.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 var menuItemStructure = Grasshopper.Kernel.GH_DocumentObject.Menu_AppendItem(menu, RSS.AC_Beam_Settings_Comp_ContextMenu_Structure);
 
@@ -173,7 +173,7 @@ namespace ArchiCAD.Components
             /// Menu for the custom-top, horizontal-bottom state. Rectangular, TopCustomCut and
             /// BottomHorizontalCut are the checked entries.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 var menuItemStructure = Grasshopper.Kernel.GH_DocumentObject.Menu_AppendItem(menu, RSS.AC_Beam_Settings_Comp_ContextMenu_Structure);
 
@@ -240,7 +240,7 @@ namespace ArchiCAD.Components
             /// Menu for the state with both cuts custom. Picking any other cut entry leads to a
             /// state with only one custom input.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 var menuItemStructure = Grasshopper.Kernel.GH_DocumentObject.Menu_AppendItem(menu, RSS.AC_Beam_Settings_Comp_ContextMenu_Structure);
 

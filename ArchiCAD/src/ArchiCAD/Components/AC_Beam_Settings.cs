@@ -57,7 +57,7 @@ namespace ArchiCAD.Components
 
             // The state-specific menu items are fenced by separators on both sides so they stay
             // grouped apart from the base menu entries.
-            StateManager.ActiveState.AppendtMenuItems(menu);
+            StateManager.ActiveState.AppendMenuItems(menu);
 
             GH_DocumentObject.Menu_AppendSeparator(menu);
         }

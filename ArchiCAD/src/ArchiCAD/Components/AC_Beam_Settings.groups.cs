@@ -24,7 +24,7 @@ namespace ArchiCAD.Components
 					IsCircleBased = true
 				});
 			//Context Menu 
-			public override void AppendtMenuItems(ToolStripDropDown menu)
+			public override void AppendMenuItems(ToolStripDropDown menu)
 			{
 				var itemStructure = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
 				
@@ -108,7 +108,7 @@ namespace ArchiCAD.Components
 					IsCircleBased = true
 				});
 			//Context Menu 
-			public override void AppendtMenuItems(ToolStripDropDown menu)
+			public override void AppendMenuItems(ToolStripDropDown menu)
 			{
 				// This menu mirrors the other variants. Only the target types and the current
 				// entries differ.
@@ -191,7 +191,7 @@ namespace ArchiCAD.Components
 					IsCircleBased = true
 				});
 			//Context Menu 
-			public override void AppendtMenuItems(ToolStripDropDown menu)
+			public override void AppendMenuItems(ToolStripDropDown menu)
 			{
 				var itemStructure = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
 				
@@ -272,7 +272,7 @@ namespace ArchiCAD.Components
 					IsCircleBased = true
 				});
 			//Context Menu 
-			public override void AppendtMenuItems(ToolStripDropDown menu)
+			public override void AppendMenuItems(ToolStripDropDown menu)
 			{
 				var itemStructure = GH_DocumentObject.Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);
 				

@@ -132,7 +132,7 @@ namespace ArchiCAD.Components
             /// nothing. Every other entry switches to the variant that changes just one aspect: the
             /// structure, the top cut or the bottom cut.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 ToolStripMenuItem structureMenu = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure);
                 // A structure switch keeps both current cuts. It moves to the rectangular or
@@ -272,7 +272,7 @@ namespace ArchiCAD.Components
             /// current one, and the bottom-vertical entry leads back to
             /// SC_Profile_TopVerticalCut_BottomVerticalCut.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 ToolStripMenuItem structureMenu = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure);
                 // The structure switch carries the horizontal bottom cut over to the rectangular
@@ -406,7 +406,7 @@ namespace ArchiCAD.Components
 
             #region ContextMenu
 
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 ToolStripMenuItem structureMenu = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure);
                 // Moving to another structure keeps the custom bottom cut, so the target variants

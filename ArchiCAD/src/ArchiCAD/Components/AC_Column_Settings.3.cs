@@ -20,7 +20,7 @@ namespace ArchiCAD.Components
             // ----------------------------------------------------------------------------------------
 
             public override void
-            AppendtMenuItems(ToolStripDropDown menu)
+            AppendMenuItems(ToolStripDropDown menu)
             {
                 // The structure submenu swaps only the cross-section. Each target state keeps this
                 // state's top and bottom cut types, so switching structure never resets the end
@@ -88,7 +88,7 @@ namespace ArchiCAD.Components
             // ----------------------------------------------------------------------------------------
 
             public override void
-            AppendtMenuItems(ToolStripDropDown menu)
+            AppendMenuItems(ToolStripDropDown menu)
             {
                 // This is the same menu layout as the other profile states. Only the targets and
                 // the checked entries change, and both follow from this state's horizontal top and
@@ -149,7 +149,7 @@ namespace ArchiCAD.Components
             // ----------------------------------------------------------------------------------------
 
             public override void
-            AppendtMenuItems(ToolStripDropDown menu)
+            AppendMenuItems(ToolStripDropDown menu)
             {
                 // The checked entries must agree with CreateInstanceT: profile structure,
                 // horizontal top cut, custom bottom cut.
@@ -209,7 +209,7 @@ namespace ArchiCAD.Components
             // ----------------------------------------------------------------------------------------
 
             public override void
-            AppendtMenuItems(ToolStripDropDown menu)
+            AppendMenuItems(ToolStripDropDown menu)
             {
                 // The checked entries must agree with CreateInstanceT: profile structure, custom
                 // top cut, vertical bottom cut.

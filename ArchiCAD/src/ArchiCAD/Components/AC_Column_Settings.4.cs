@@ -30,7 +30,7 @@ namespace ArchiCAD.Components
             /// choice has no handler and a final true argument. Every other item switches to the
             /// class that differs only in that one choice.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 var menuStructure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure);
                 {
@@ -131,7 +131,7 @@ namespace ArchiCAD.Components
             /// items and the target types change, because each target keeps two of the three
             /// choices fixed.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 var menuStructure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure);
                 {
@@ -262,7 +262,7 @@ namespace ArchiCAD.Components
             /// Vertical is marked as current in both cut submenus, and Circular is marked in the
             /// structure submenu. These must match what CreateInstanceT sets.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 var menuStructure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure);
                 {
@@ -349,7 +349,7 @@ namespace ArchiCAD.Components
             /// The current choices are Circular, Top Vertical and Bottom Horizontal. Each other
             /// item changes exactly one of them.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 var menuStructure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure);
                 {

@@ -22,7 +22,7 @@ namespace ArchiCAD.Components
             /// this state's current choice is checked and has no handler. Every other item switches
             /// to the state that differs in that one setting only.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 ToolStripMenuItem tool_Structure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure, null);
                 Menu_AppendItem(tool_Structure.DropDown, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Rectangular, (s, a) =>
@@ -109,7 +109,7 @@ namespace ArchiCAD.Components
             /// These items follow the same layout as the other states. Each target type differs
             /// from this one in a single setting.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 ToolStripMenuItem tool_Structure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure, null);
                 Menu_AppendItem(tool_Structure.DropDown, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Rectangular, (s, a) =>
@@ -182,7 +182,7 @@ namespace ArchiCAD.Components
                 return new Types.Settings<ArchiCAD.Model.Settings.Column>(new ArchiCAD.Model.Settings.Column() { ColumnType = Base.AC_Elem_Structure.AC_Basic, TopCutType = Model.Settings.Column.AC_Column_CutTypes.Horizontal, BottomCutType = Model.Settings.Column.AC_Column_CutTypes.Vertical, IsCircleBased = true });
             }
 
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 ToolStripMenuItem tool_Structure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure, null);
                 Menu_AppendItem(tool_Structure.DropDown, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Rectangular, (s, a) =>
@@ -260,7 +260,7 @@ namespace ArchiCAD.Components
                 return new Types.Settings<ArchiCAD.Model.Settings.Column>(new ArchiCAD.Model.Settings.Column() { ColumnType = Base.AC_Elem_Structure.AC_Basic, TopCutType = Model.Settings.Column.AC_Column_CutTypes.Horizontal, BottomCutType = Model.Settings.Column.AC_Column_CutTypes.Custom, IsCircleBased = true });
             }
 
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 ToolStripMenuItem tool_Structure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure, null);
                 Menu_AppendItem(tool_Structure.DropDown, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Rectangular, (s, a) =>

@@ -22,7 +22,7 @@ namespace ArchiCAD.Components
             /// the other two choices carry over. Adding a cut or structure type means updating this
             /// method in every state class.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 ToolStripMenuItem structureSubMenu = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure, null);
                 // The second argument to NotifyStateChange names the menu group that changed, so
@@ -85,7 +85,7 @@ namespace ArchiCAD.Components
             /// Like the other states, the Bottom Horizontal item is checked here and every other
             /// item keeps the two choices it does not change.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 ToolStripMenuItem structureSubMenu = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure, null);
                 Menu_AppendItem(structureSubMenu.DropDown, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Rectangular, (sender, arg) => NotifyStateChange(typeof(SC_Rectangular_TopCustomCut_BottomHorizontalCut), Resources.Resources.AC_Column_Settings_Comp_Structure), Resources.ImageResources.Settings_Column_ContextMenu_Rectangular, true, false);
@@ -138,7 +138,7 @@ namespace ArchiCAD.Components
             /// Both cut submenus check their Custom item here. Choosing Horizontal or Vertical at
             /// either end moves to a state with one fewer cut input.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 ToolStripMenuItem structureSubMenu = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure, null);
                 Menu_AppendItem(structureSubMenu.DropDown, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Rectangular, (sender, arg) => NotifyStateChange(typeof(SC_Rectangular_TopCustomCut_BottomCustomCut), Resources.Resources.AC_Column_Settings_Comp_Structure), Resources.ImageResources.Settings_Column_ContextMenu_Rectangular, true, false);
@@ -219,7 +219,7 @@ namespace ArchiCAD.Components
                 });
             }
 
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 ToolStripMenuItem structureSubMenu = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure, null);
                 Menu_AppendItem(structureSubMenu.DropDown, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Rectangular, null, Resources.ImageResources.Settings_Column_ContextMenu_Rectangular, true, true);

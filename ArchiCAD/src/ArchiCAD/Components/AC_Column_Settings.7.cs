@@ -15,7 +15,7 @@ namespace ArchiCAD.Components
             /// (shape, top cut or bottom cut) and keeps the other two. The current choice is added
             /// checked and with no click handler, so picking it again does nothing.
             /// </summary>
-            public override void AppendtMenuItems(System.Windows.Forms.ToolStripDropDown menu)
+            public override void AppendMenuItems(System.Windows.Forms.ToolStripDropDown menu)
             {
                 System.Windows.Forms.ToolStripMenuItem structure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure);
                 // The last two arguments are the enabled and checked flags. The current shape is
@@ -73,7 +73,7 @@ namespace ArchiCAD.Components
             /// The shape and top-cut submenus keep the vertical bottom cut. The bottom-cut submenu
             /// keeps the custom top cut.
             /// </summary>
-            public override void AppendtMenuItems(System.Windows.Forms.ToolStripDropDown menu)
+            public override void AppendMenuItems(System.Windows.Forms.ToolStripDropDown menu)
             {
                 System.Windows.Forms.ToolStripMenuItem structure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure);
                 // Rectangular is the current shape, so it is checked with no handler.
@@ -117,7 +117,7 @@ namespace ArchiCAD.Components
             /// </summary>
             protected override Settings<Column> CreateInstanceT() => new Settings<Column>(new Column { ColumnType = ArchiCAD.Base.AC_Elem_Structure.AC_Basic, TopCutType = Column.AC_Column_CutTypes.Custom, BottomCutType = Column.AC_Column_CutTypes.Horizontal, IsCircleBased = false });
 
-            public override void AppendtMenuItems(System.Windows.Forms.ToolStripDropDown menu)
+            public override void AppendMenuItems(System.Windows.Forms.ToolStripDropDown menu)
             {
                 System.Windows.Forms.ToolStripMenuItem structure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structure.DropDown, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Rectangular, default, Resources.ImageResources.Settings_Column_ContextMenu_Rectangular, true, true);
@@ -166,7 +166,7 @@ namespace ArchiCAD.Components
             /// </summary>
             protected override Settings<Column> CreateInstanceT() => new Settings<Column>(new Column { ColumnType = ArchiCAD.Base.AC_Elem_Structure.AC_Basic, TopCutType = Column.AC_Column_CutTypes.Custom, BottomCutType = Column.AC_Column_CutTypes.Custom, IsCircleBased = false });
 
-            public override void AppendtMenuItems(System.Windows.Forms.ToolStripDropDown menu)
+            public override void AppendMenuItems(System.Windows.Forms.ToolStripDropDown menu)
             {
                 System.Windows.Forms.ToolStripMenuItem structure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structure.DropDown, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Rectangular, default, Resources.ImageResources.Settings_Column_ContextMenu_Rectangular, true, true);

@@ -36,7 +36,7 @@ namespace ArchiCAD.Components
             /// gets a handler and false. If you add or move a variant, keep this pairing so that
             /// exactly one entry per submenu shows as checked and choosing it does nothing.
             /// </summary>
-            public override void AppendtMenuItems(System.Windows.Forms.ToolStripDropDown menu)
+            public override void AppendMenuItems(System.Windows.Forms.ToolStripDropDown menu)
             {
                 var revertToStructure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure, null);
 
@@ -179,7 +179,7 @@ namespace ArchiCAD.Components
 
             #region Context Menu
 
-            public override void AppendtMenuItems(System.Windows.Forms.ToolStripDropDown menu)
+            public override void AppendMenuItems(System.Windows.Forms.ToolStripDropDown menu)
             {
                 var revertToStructure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure, null);
 
@@ -307,7 +307,7 @@ namespace ArchiCAD.Components
 
             #region Context Menu
 
-            public override void AppendtMenuItems(System.Windows.Forms.ToolStripDropDown menu)
+            public override void AppendMenuItems(System.Windows.Forms.ToolStripDropDown menu)
             {
                 var revertToStructure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure, null);
 
@@ -436,7 +436,7 @@ namespace ArchiCAD.Components
 
             #region Context Menu
 
-            public override void AppendtMenuItems(System.Windows.Forms.ToolStripDropDown menu)
+            public override void AppendMenuItems(System.Windows.Forms.ToolStripDropDown menu)
             {
                 var revertToStructure = Menu_AppendItem(menu, Resources.Resources.AC_Column_Settings_Comp_ContextMenu_Structure, null);
 

@@ -45,7 +45,7 @@ namespace ArchiCAD.Components
             Menu_AppendSeparator(menu);
             // Lets the active column type add its own items to the menu, such as the switches to
             // circular, profiled or rectangular. The list changes with the current state.
-            StateManager.ActiveState.AppendtMenuItems(menu);
+            StateManager.ActiveState.AppendMenuItems(menu);
             Menu_AppendSeparator(menu);
         }
 

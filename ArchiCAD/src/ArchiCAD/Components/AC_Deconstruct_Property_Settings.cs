@@ -436,14 +436,14 @@ namespace ArchiCAD.Components
 
       private void Project_PropertyDefinitionModified(object sender, PropertyDefinitionEventArgs eventArgs)
       {
-        IEnumerable<ObjectId> parameterPropertyIds = ParameterMap.Keys.Intersect(eventArgs.PropertyDefintionIds)
+        IEnumerable<ObjectId> parameterPropertyIds = ParameterMap.Keys.Intersect(eventArgs.PropertyDefinitionIds)
           .ToList();
         if (parameterPropertyIds.Any())
         {
           GH_ComponentParamServer.IGH_SyncObject syncObject = ParameterServer.EmitSyncObject();
           // Downstream recipients are copied before unregistering, because removing the output
           // drops its wires.
-          var oldReceipients = parameterPropertyIds.ToDictionary(k => k, v => ParameterMap[v].Recipients.ToList());
+          var oldRecipients = parameterPropertyIds.ToDictionary(k => k, v => ParameterMap[v].Recipients.ToList());
           UnregisterParameters(parameterPropertyIds);
           // Outputs are rebuilt from the modified definition, since its type or collection flag
           // may have changed the parameter kind or access. The rebuilt outputs move to the end.
@@ -451,9 +451,9 @@ namespace ArchiCAD.Components
 
           foreach (KeyValuePair<ObjectId, IGH_Param> entry in ParameterMap)
           {
-            if (oldReceipients.ContainsKey(entry.Key))
+            if (oldRecipients.ContainsKey(entry.Key))
             {
-              foreach (IGH_Param param in oldReceipients[entry.Key])
+              foreach (IGH_Param param in oldRecipients[entry.Key])
               {
                 // Each recipient is rewired to the replacement output, so connections survive the
                 // rebuild.
@@ -471,7 +471,7 @@ namespace ArchiCAD.Components
 
       private void Project_PropertyDefinitionDeleted(object sender, PropertyDefinitionEventArgs eventArgs)
       {
-        IEnumerable<ObjectId> parameterPropertyIds = ParameterMap.Keys.Intersect(eventArgs.PropertyDefintionIds)
+        IEnumerable<ObjectId> parameterPropertyIds = ParameterMap.Keys.Intersect(eventArgs.PropertyDefinitionIds)
           .ToList();
         if (parameterPropertyIds.Any())
         {

@@ -126,13 +126,13 @@ namespace ArchiCAD.Components
                     Optional = true
                 };
                 RegisterInputParam (id);
-                Param_Integer rennovationStatus = new Param_Integer {
+                Param_Integer renovationStatus = new Param_Integer {
                     Name = Resources.AC_Settings_Comp_RenovationStatus_Name,
                     NickName = Resources.AC_Settings_Comp_RenovationStatus_NickName,
                     Description = Resources.AC_Fill_Settings_Comp_RenovationStatus_Description,
                     Optional = true
                 };
-                RegisterInputParam (rennovationStatus);
+                RegisterInputParam (renovationStatus);
                 //Outputs
                 RegisterOutputParam (new PPSettings.Hatch {
                     Name = Resources.AC_Hatch_Settings_Comp_CoverFill_OParam1_Name,

@@ -147,14 +147,14 @@ namespace ArchiCAD.Components {
 			// either one alone is enough.
 			var hasPoints = dataAccess.GetDataList(1, ghpoints);
 			GH_Curve boundingCurve = null;
-			var hasBounddary = dataAccess.GetData(3, ref boundingCurve);
-			if (hasPoints || hasBounddary)
+			var hasBoundary = dataAccess.GetData(3, ref boundingCurve);
+			if (hasPoints || hasBoundary)
 			{
 
 				// A missing input is passed on as null, not as an empty list, so AC_Mesh can tell
 				// that it is absent.
 				List<Point3d> points = hasPoints ? ghpoints.Select(p => p.Value).ToList() : null;
-				Curve curve = hasBounddary ? boundingCurve.Value : null;
+				Curve curve = hasBoundary ? boundingCurve.Value : null;
 				Base.AC_Mesh acMesh = new Base.AC_Mesh(points, curve);
 				Settings<ArchiCAD.Model.Settings.Mesh> settings = null;
 				// The settings are optional. Without them, the mesh keeps whatever settings

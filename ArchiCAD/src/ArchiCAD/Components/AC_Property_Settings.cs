@@ -426,7 +426,7 @@ namespace ArchiCAD.Components
             {
                 // Materialised with ToList because the selection is modified afterwards and a
                 // deferred Intersect would see the changed list.
-                IEnumerable<ObjectId> propertiesToReregister = SelectedProperties.Intersect(eventArgs.PropertyDefintionIds).ToList();
+                IEnumerable<ObjectId> propertiesToReregister = SelectedProperties.Intersect(eventArgs.PropertyDefinitionIds).ToList();
 
                 if (propertiesToReregister.Any())
                 {
@@ -439,7 +439,7 @@ namespace ArchiCAD.Components
             {
                 // Materialised before RemoveAll so the ids to unregister are not lost when the
                 // selection shrinks.
-                IEnumerable<ObjectId> propertiesToDelete = SelectedProperties.Intersect(eventArgs.PropertyDefintionIds).ToList();
+                IEnumerable<ObjectId> propertiesToDelete = SelectedProperties.Intersect(eventArgs.PropertyDefinitionIds).ToList();
 
                 if (propertiesToDelete.Any())
                 {

@@ -233,7 +233,7 @@ namespace ArchiCAD.Components {
 
 		#region ISC
 
-		public virtual void AppendtMenuItems(ToolStripDropDown menu) {
+		public virtual void AppendMenuItems(ToolStripDropDown menu) {
 		}
 
 		/// <summary>

@@ -107,7 +107,7 @@ namespace ArchiCAD.Components {
 
 		#region Methods
 
-		public virtual void AppendtMenuItems(ToolStripDropDown menu) {
+		public virtual void AppendMenuItems(ToolStripDropDown menu) {
 		}
 
 		/// <summary>

@@ -54,7 +54,7 @@ namespace ArchiCAD.Components {
             GH_DocumentObject.Menu_AppendSeparator(menu);
             // ActiveState is read each time the menu opens, so the menu always matches the state
             // the user picked last.
-            StateManager.ActiveState.AppendtMenuItems(menu);
+            StateManager.ActiveState.AppendMenuItems(menu);
             GH_DocumentObject.Menu_AppendSeparator(menu);
         }
 
@@ -349,7 +349,7 @@ namespace ArchiCAD.Components {
             /// and has no click handler. Every other entry switches to the state that differs from
             /// this one in only that dimension, passing the label of the dimension being changed.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structSubmenu = Menu_AppendItem(menu, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Basic, null, Resources.ImageResources.Settings_Wall_ContextMenu_Basic, true, true);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Composite, (s, a) => this.NotifyStateChange(typeof(SC_CompositeSlantedCRL), Resources.Resources.AC_Wall_Settings_Comp_Structure), Resources.ImageResources.Settings_Wall_ContextMenu_Composite);
@@ -391,7 +391,7 @@ namespace ArchiCAD.Components {
             /// Same menu layout as the center variant, with Outside checked. Switching structure to
             /// composite keeps the outside reference line.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structSubmenu = Menu_AppendItem(menu, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Basic, null, Resources.ImageResources.Settings_Wall_ContextMenu_Basic, true, true);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Composite, (s, a) => this.NotifyStateChange(typeof(SC_CompositeSlantedORL), Resources.Resources.AC_Wall_Settings_Comp_Structure), Resources.ImageResources.Settings_Wall_ContextMenu_Composite);
@@ -429,7 +429,7 @@ namespace ArchiCAD.Components {
             /// Switching to composite keeps the inside reference line. Switching to trapezoid goes
             /// to the outside-line trapezoid state, since basic trapezoid exists only there.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structSubmenu = Menu_AppendItem(menu, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Basic, null, Resources.ImageResources.Settings_Wall_ContextMenu_Basic, true, true);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Composite, (s, a) => this.NotifyStateChange(typeof(SC_CompositeSlantedIRL), Resources.Resources.AC_Wall_Settings_Comp_Structure), Resources.ImageResources.Settings_Wall_ContextMenu_Composite);
@@ -466,7 +466,7 @@ namespace ArchiCAD.Components {
             /// <summary>
             /// Straight switches to the outside-line straight state, so the reference line is kept.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structSubmenu = Menu_AppendItem(menu, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Basic, null, Resources.ImageResources.Settings_Wall_ContextMenu_Basic, true, true);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Composite, (s, a) => this.NotifyStateChange(typeof(SC_CompositeTrapezoidORL), Resources.Resources.AC_Wall_Settings_Comp_Structure), Resources.ImageResources.Settings_Wall_ContextMenu_Composite);
@@ -519,7 +519,7 @@ namespace ArchiCAD.Components {
             /// Switching to basic keeps the reference line. Trapezoid goes to the outside-line
             /// composite trapezoid.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structSubmenu = Menu_AppendItem(menu, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Basic, (s, a) => this.NotifyStateChange(typeof(SC_BasicSlantedCRL), Resources.Resources.AC_Wall_Settings_Comp_Structure), Resources.ImageResources.Settings_Wall_ContextMenu_Basic);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Composite, null, Resources.ImageResources.Settings_Wall_ContextMenu_Composite, true, true);
@@ -563,7 +563,7 @@ namespace ArchiCAD.Components {
             /// Switching to basic keeps the outside line. Trapezoid keeps it as well, since a
             /// composite trapezoid exists for the outside line.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structSubmenu = Menu_AppendItem(menu, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Basic, (s, a) => this.NotifyStateChange(typeof(SC_BasicSlantedORL), Resources.Resources.AC_Wall_Settings_Comp_Structure), Resources.ImageResources.Settings_Wall_ContextMenu_Basic);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Composite, null, Resources.ImageResources.Settings_Wall_ContextMenu_Composite, true, true);
@@ -605,7 +605,7 @@ namespace ArchiCAD.Components {
             /// Switching to basic keeps the inside line. Trapezoid goes to the outside-line
             /// composite trapezoid.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structSubmenu = Menu_AppendItem(menu, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Basic, (s, a) => this.NotifyStateChange(typeof(SC_BasicSlantedIRL), Resources.Resources.AC_Wall_Settings_Comp_Structure), Resources.ImageResources.Settings_Wall_ContextMenu_Basic);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Composite, null, Resources.ImageResources.Settings_Wall_ContextMenu_Composite, true, true);
@@ -652,7 +652,7 @@ namespace ArchiCAD.Components {
             /// Basic has no core lines, so switching to basic goes to the basic center line state.
             /// Trapezoid goes to the core outside composite trapezoid.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structSubmenu = Menu_AppendItem(menu, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Basic, (s, a) => this.NotifyStateChange(typeof(SC_BasicSlantedCRL), Resources.Resources.AC_Wall_Settings_Comp_Structure), Resources.ImageResources.Settings_Wall_ContextMenu_Basic);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Composite, null, Resources.ImageResources.Settings_Wall_ContextMenu_Composite, true, true);
@@ -693,7 +693,7 @@ namespace ArchiCAD.Components {
             /// <summary>
             /// Basic goes to the basic center line state. Trapezoid keeps the core outside line.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structSubmenu = Menu_AppendItem(menu, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Basic, (s, a) => this.NotifyStateChange(typeof(SC_BasicSlantedCRL), Resources.Resources.AC_Wall_Settings_Comp_Structure), Resources.ImageResources.Settings_Wall_ContextMenu_Basic);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Composite, null, Resources.ImageResources.Settings_Wall_ContextMenu_Composite, true, true);
@@ -735,7 +735,7 @@ namespace ArchiCAD.Components {
             /// Basic goes to the basic center line state. Trapezoid goes to the core outside
             /// composite trapezoid.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structSubmenu = Menu_AppendItem(menu, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Basic, (s, a) => this.NotifyStateChange(typeof(SC_BasicSlantedCRL), Resources.Resources.AC_Wall_Settings_Comp_Structure), Resources.ImageResources.Settings_Wall_ContextMenu_Basic);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Composite, null, Resources.ImageResources.Settings_Wall_ContextMenu_Composite, true, true);
@@ -779,7 +779,7 @@ namespace ArchiCAD.Components {
             /// Only the outside and core outside lines are offered, split by the same separator as
             /// the straight composite menus. Straight keeps the outside line.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structSubmenu = Menu_AppendItem(menu, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Basic, (s, a) => this.NotifyStateChange(typeof(SC_BasicSlantedORL), Resources.Resources.AC_Wall_Settings_Comp_Structure), Resources.ImageResources.Settings_Wall_ContextMenu_Basic);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Composite, null, Resources.ImageResources.Settings_Wall_ContextMenu_Composite, true, true);
@@ -818,7 +818,7 @@ namespace ArchiCAD.Components {
             /// Basic goes to the basic center line state. Straight keeps the core outside line.
             /// Outside switches to the other composite trapezoid.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structSubmenu = Menu_AppendItem(menu, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Basic, (s, a) => this.NotifyStateChange(typeof(SC_BasicSlantedCRL), Resources.Resources.AC_Wall_Settings_Comp_Structure), Resources.ImageResources.Settings_Wall_ContextMenu_Basic);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Composite, null, Resources.ImageResources.Settings_Wall_ContextMenu_Composite, true, true);
@@ -867,7 +867,7 @@ namespace ArchiCAD.Components {
             /// Basic and composite both switch to their center-line straight states, whatever the
             /// user last chose before picking a profile.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu) {
+            public override void AppendMenuItems(ToolStripDropDown menu) {
                 ToolStripMenuItem structSubmenu = Menu_AppendItem(menu, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Structure);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Basic, (s, a) => this.NotifyStateChange(typeof(SC_BasicSlantedCRL), Resources.Resources.AC_Wall_Settings_Comp_Structure), Resources.ImageResources.Settings_Wall_ContextMenu_Basic);
                 Menu_AppendItem(structSubmenu.DropDown, Resources.Resources.AC_Wall_Settings_Comp_ContextMenu_Composite, (s, a) => this.NotifyStateChange(typeof(SC_CompositeSlantedCRL), Resources.Resources.AC_Wall_Settings_Comp_Structure), Resources.ImageResources.Settings_Wall_ContextMenu_Composite);

@@ -47,10 +47,10 @@ namespace ArchiCAD.Components
 
 		protected override string HtmlHelp_Source ()
 		{
-			GH_HtmlFormatter HtmlFormater = new GH_HtmlFormatter (this);
+			GH_HtmlFormatter htmlFormatter = new GH_HtmlFormatter (this);
 			// The remark text comes from the slab component's resource entry.
-			HtmlFormater.AddRemark (Resources.Resources.AC_Slab_Comp_Html_Remark, GH_HtmlFormatterPalette.Black, GH_HtmlFormatterPalette.Red);
-			return base.HtmlHelp_Source () + HtmlFormater.HtmlFormat ();
+			htmlFormatter.AddRemark (Resources.Resources.AC_Slab_Comp_Html_Remark, GH_HtmlFormatterPalette.Black, GH_HtmlFormatterPalette.Red);
+			return base.HtmlHelp_Source () + htmlFormatter.HtmlFormat ();
 		}
 
 		protected override void RegisterInputParams (GH_InputParamManager pManager)

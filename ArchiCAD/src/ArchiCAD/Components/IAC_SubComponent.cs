@@ -89,7 +89,7 @@ namespace ArchiCAD.Components
         /// <summary>
         /// Adds the sub component menu items to the megnu
         /// </summary>
-        void AppendtMenuItems(ToolStripDropDown menu);        
+        void AppendMenuItems(ToolStripDropDown menu);        
 
         /// <summary>
         /// This function is called after each update to the main component

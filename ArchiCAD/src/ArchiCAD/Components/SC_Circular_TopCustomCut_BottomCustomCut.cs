@@ -50,7 +50,7 @@ namespace ArchiCAD.Components
             /// The items with no handler (Circular, Top Custom, Bottom Custom) mark the current
             /// state. Each other item changes exactly one of the three choices.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 // Changing the structure keeps both cuts custom.
                 var mainMenu = Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);

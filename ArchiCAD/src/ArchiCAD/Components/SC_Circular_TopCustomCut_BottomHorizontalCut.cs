@@ -29,7 +29,7 @@ namespace ArchiCAD.Components
             /// Every other entry switches to the variant that differs from this one in just that
             /// single choice.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 // Changing the structure keeps both current cuts, Top Custom and Bottom
                 // Horizontal, and only swaps the section shape.

@@ -40,7 +40,7 @@ namespace ArchiCAD.Components
             /// One item in each submenu is marked current and has no handler. Every other item
             /// moves to the variant that differs in that one choice alone.
             /// </summary>
-            public override void AppendtMenuItems(ToolStripDropDown menu)
+            public override void AppendMenuItems(ToolStripDropDown menu)
             {
                 // Changing the structure keeps the vertical cuts at both ends.
                 var mainMenu = Menu_AppendItem(menu, Resources.Resources.AC_Beam_Settings_Comp_ContextMenu_Structure);

@@ -32,8 +32,8 @@ namespace ArchiCAD.Dialogs
             foreach (string item in paramNames)
             {
                 // Ten spaces plus " - " indent each name as a bullet under the header.
-                string offsetedItem = "          " + @" - " + item;
-                textBuilder.AppendLine(offsetedItem);
+                string indentedItem = "          " + @" - " + item;
+                textBuilder.AppendLine(indentedItem);
             }
 
             textBuilder.AppendLine();

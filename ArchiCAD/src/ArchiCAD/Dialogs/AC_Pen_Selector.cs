@@ -143,14 +143,14 @@ namespace ArchiCAD.Dialogs
 			var width = Convert.ToInt32(17f * mScaleFactor.Width);
 			var height = Convert.ToInt32(17f * mScaleFactor.Height);
 			mListView.TileSize = new Size(width, height);
-			ListViewItem lilwit;
+			ListViewItem listViewItem;
 			foreach (var pen in mItems) {
-				lilwit = new ListViewItem();
-				lilwit.Tag = pen;
-				mListView.Items.Add(lilwit);
+				listViewItem = new ListViewItem();
+				listViewItem.Tag = pen;
+				mListView.Items.Add(listViewItem);
 				if (mSelected != null && mSelected.Equals(pen)) {
-					lilwit.Selected = true;
-					lilwit.EnsureVisible();
+					listViewItem.Selected = true;
+					listViewItem.EnsureVisible();
 				}
 			}
 		}

@@ -10,7 +10,7 @@ namespace ArchiCAD.Dialogs
 	{
 		private IContainer components;
 		private PictureBox mPropertySearchPictureBox;
-		private TextBox mSeachTextBox;
+		private TextBox mSearchTextBox;
 		private Button mSelectButton;
 		private ColumnHeader mName;
 		private TreeView mTreeView;
@@ -31,7 +31,7 @@ namespace ArchiCAD.Dialogs
 		{
 			this.components = new System.ComponentModel.Container();
 			this.mPropertySearchPictureBox = new System.Windows.Forms.PictureBox();
-			this.mSeachTextBox = new System.Windows.Forms.TextBox();
+			this.mSearchTextBox = new System.Windows.Forms.TextBox();
 			this.mSelectButton = new System.Windows.Forms.Button();
 			this.mTreeView = new System.Windows.Forms.TreeView();
 			this.mListView = new System.Windows.Forms.ListView();
@@ -48,14 +48,14 @@ namespace ArchiCAD.Dialogs
 			this.mPropertySearchPictureBox.TabIndex = 4;
 			this.mPropertySearchPictureBox.TabStop = false;
 			// 
-			// mSeachTextBox
+			// mSearchTextBox
 			// 
-			this.mSeachTextBox.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
-			this.mSeachTextBox.Location = new System.Drawing.Point(30, 3);
-			this.mSeachTextBox.Name = "mSeachTextBox";
-			this.mSeachTextBox.Size = new System.Drawing.Size(215, 20);
-			this.mSeachTextBox.TabIndex = 1;
-			this.mSeachTextBox.TextChanged += new System.EventHandler(this.ClassificationsSearchBox_TextChanged);
+			this.mSearchTextBox.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+			this.mSearchTextBox.Location = new System.Drawing.Point(30, 3);
+			this.mSearchTextBox.Name = "mSeachTextBox";
+			this.mSearchTextBox.Size = new System.Drawing.Size(215, 20);
+			this.mSearchTextBox.TabIndex = 1;
+			this.mSearchTextBox.TextChanged += new System.EventHandler(this.ClassificationsSearchBox_TextChanged);
 			// 
 			// mSelectButton
 			// 
@@ -115,7 +115,7 @@ namespace ArchiCAD.Dialogs
 			this.Controls.Add(this.mListView);
 			this.Controls.Add(this.mTreeView);
 			this.Controls.Add(this.mPropertySearchPictureBox);
-			this.Controls.Add(this.mSeachTextBox);
+			this.Controls.Add(this.mSearchTextBox);
 			this.Controls.Add(this.mSelectButton);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.Name = "ClassificationSelector";

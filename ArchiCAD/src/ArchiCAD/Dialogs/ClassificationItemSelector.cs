@@ -39,7 +39,7 @@ namespace ArchiCAD.Dialogs
 		{
 			// Empty text brings the tree back; otherwise the list is rebuilt from every node at
 			// any depth on each keystroke.
-			if (string.IsNullOrEmpty(mSeachTextBox.Text)) {
+			if (string.IsNullOrEmpty(mSearchTextBox.Text)) {
 				mTreeView.Visible = true;
 				mListView.Visible = false;
 
@@ -51,7 +51,7 @@ namespace ArchiCAD.Dialogs
 			mListView.Items.Clear();
 
 			foreach (TreeNode node in GetAllNodes()) {
-				if (node.Text.IndexOf(mSeachTextBox.Text, StringComparison.CurrentCultureIgnoreCase) != -1) {
+				if (node.Text.IndexOf(mSearchTextBox.Text, StringComparison.CurrentCultureIgnoreCase) != -1) {
 					mListView.Items.Add(new ListViewItem {
 						Text = node.Text,
 						Tag = node.Tag

@@ -74,9 +74,9 @@ namespace ArchiCAD.Environment
         /// <summary>
         /// Unknown notification kinds throw synchronously instead of returning a faulted task.
         /// </summary>
-        public Task<bool> ProcessAttributeChanges(AttributeNotificationType notificaionType, Type attributeType, IEnumerable<ObjectId> attributeIds)
+        public Task<bool> ProcessAttributeChanges(AttributeNotificationType notificationType, Type attributeType, IEnumerable<ObjectId> attributeIds)
         {
-            switch(notificaionType)
+            switch(notificationType)
             {
                 case AttributeNotificationType.Created:
                     return AddAttributes(attributeType, attributeIds);
@@ -89,9 +89,9 @@ namespace ArchiCAD.Environment
             }
         }
 
-        public Task<bool> ProcessAttributeFolderChanges(AttributeFolderNotificationType notificaionType, Type attributeType, IEnumerable<ObjectId> attributeFolderIds)
+        public Task<bool> ProcessAttributeFolderChanges(AttributeFolderNotificationType notificationType, Type attributeType, IEnumerable<ObjectId> attributeFolderIds)
         {
-            switch (notificaionType)
+            switch (notificationType)
             {
                 case AttributeFolderNotificationType.Created:
                     return AddFolders(attributeType, attributeFolderIds);

@@ -30,7 +30,7 @@ namespace ArchiCAD.Environment
             {
                 // Entries added before a failure stay in the cache, so a false result can leave a
                 // partial cache; call Clear before retrying.
-                return (await Task.WhenAll(GetAllPropertyGroups(), GetAllPropertyDefintions())).All(r => r is true);
+                return (await Task.WhenAll(GetAllPropertyGroups(), GetAllPropertyDefinitions())).All(r => r is true);
             }
             catch (Exception)
             {
@@ -267,7 +267,7 @@ namespace ArchiCAD.Environment
         /// Queries all definition ids, then their details. The result of each TryAdd is ignored, so
         /// an id that is already cached keeps its old value.
         /// </summary>
-        private async Task<bool> GetAllPropertyDefintions()
+        private async Task<bool> GetAllPropertyDefinitions()
         {
             try
             {
@@ -287,7 +287,7 @@ namespace ArchiCAD.Environment
             return false;
         }
         /// <summary>
-        /// Same sequence as GetAllPropertyDefintions, applied to property groups.
+        /// Same sequence as GetAllPropertyDefinitions, applied to property groups.
         /// </summary>
         private async Task<bool> GetAllPropertyGroups()
         {

@@ -12,7 +12,7 @@ namespace ArchiCAD.Environment
         /// <summary>
         /// The sequence is stored as given, not copied.
         /// </summary>
-        public IEnumerable<ObjectId> PropertyDefintionIds { get; }
-        public PropertyDefinitionEventArgs(IEnumerable<ObjectId> propertyDefintionIds) => this.PropertyDefintionIds = propertyDefintionIds;
+        public IEnumerable<ObjectId> PropertyDefinitionIds { get; }
+        public PropertyDefinitionEventArgs(IEnumerable<ObjectId> propertyDefinitionIds) => this.PropertyDefinitionIds = propertyDefinitionIds;
     }
 }

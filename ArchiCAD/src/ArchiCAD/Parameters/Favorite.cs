@@ -161,7 +161,7 @@ namespace ArchiCAD.Parameters
 				// kept and base reading still runs.
 				AddRuntimeMessage (GH_RuntimeMessageLevel.Warning, Resources.Resources.ArchiCADFavoriteSettingsParameter_SerializationException_RuntimeMessage);
 				// Flags the problem so one message box is shown when the next document is added.
-				SerializationWarningDialog.ErrorOccured = true;
+				SerializationWarningDialog.ErrorOccurred = true;
 			}
 
 			return base.Read (reader);
@@ -186,7 +186,7 @@ namespace ArchiCAD.Parameters
 	/// </summary>
 	public static class SerializationWarningDialog
 	{
-		public static bool ErrorOccured;
+		public static bool ErrorOccurred;
 
 		static SerializationWarningDialog ()
 		{
@@ -196,11 +196,11 @@ namespace ArchiCAD.Parameters
 
 		private static void OnNewDocument (GH_DocumentServer sender, GH_Document doc)
 		{
-			if (ErrorOccured) {
+			if (ErrorOccurred) {
 				MessageBox.Show (Resources.Resources.ArchiCADFavoriteSettingsParameter_SerializationException_MessageBoxMessage, MessageBoxType.Warning);
 			}
 			// Reset every time so the next document only reports its own errors.
-			ErrorOccured = false;
+			ErrorOccurred = false;
 		}
 	}
 }

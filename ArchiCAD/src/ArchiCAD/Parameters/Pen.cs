@@ -107,8 +107,8 @@ namespace ArchiCAD.Parameters
 
             // Only the index of the stored pen is used; its other values are replaced by the
             // current table entry.
-            ArchiCAD.Model.Pen actcurrentPen = ArchiCAD.Environment.Environment.Project.AttributeProvider.ActiveModelPens [PenData.Index];
-            if (actcurrentPen == null)
+            ArchiCAD.Model.Pen currentPen = ArchiCAD.Environment.Environment.Project.AttributeProvider.ActiveModelPens [PenData.Index];
+            if (currentPen == null)
             {
                 this.AddRuntimeMessage(GH_RuntimeMessageLevel.Error, Resources.Resources.Missing_Attribute_Param_Warning_Pen);
                 // A null item is still added so the output has one entry at path {0} next to the
@@ -118,7 +118,7 @@ namespace ArchiCAD.Parameters
             }
             // The stored pen is replaced with the current one, so the next save writes the table's
             // values.
-            PenData = actcurrentPen;
+            PenData = currentPen;
 
             AddVolatileData (new GH_Path (0), 0, new GeneralData<ArchiCAD.Model.Pen> (PenData));
 		}

@@ -348,7 +348,7 @@ namespace ArchiCAD.UI
                         Checked = active,
                         Enabled = true,
                         Visible = true,
-                        Style = UI.Styles.AttributePickerToogleButtonStyle,
+                        Style = UI.Styles.AttributePickerToggleButtonStyle,
                     };
                     button.CheckedChanged += OnCheckedChanged;
                     rightButtonLayout.Cells.Add(new TableCell(button, false));

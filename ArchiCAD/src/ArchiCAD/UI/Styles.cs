@@ -38,7 +38,7 @@ namespace ArchiCAD.UI
 
         public static string AttributePickerTreeStyle { get; } = "AttributePickerTreeStyle";
 
-        public static string AttributePickerToogleButtonStyle { get; } = "AttributePickerToogleButtonStyle";
+        public static string AttributePickerToggleButtonStyle { get; } = "AttributePickerToggleButtonStyle";
         
         public static string AttributePickerButtonStyle { get; } = "AttributePickerButtonStyle";
         
@@ -57,7 +57,7 @@ namespace ArchiCAD.UI
                 handler.Control.CellStyle = style;
             });
 
-            Style.Add<ToggleButtonHandler>(AttributePickerToogleButtonStyle, handler =>
+            Style.Add<ToggleButtonHandler>(AttributePickerToggleButtonStyle, handler =>
             {
                 handler.Control.Padding = new System.Windows.Thickness(0);
             });

@@ -29,7 +29,7 @@ namespace ArchiCAD.Commands.Http
 
             // Failure is signalled by an exception built from the error code and message, not by a
             // null return.
-            return ReadResponseContnet(serializer, responseContent);
+            return ReadResponseContent(serializer, responseContent);
         }
 
         System.Net.Http.HttpContent CreateRequestContent(Serializer serializer)
@@ -43,7 +43,7 @@ namespace ArchiCAD.Commands.Http
             return serializer.Serialize(request);
         }
 
-        TValue ReadResponseContnet(Serializer serializer, System.Net.Http.HttpContent content)
+        TValue ReadResponseContent(Serializer serializer, System.Net.Http.HttpContent content)
         {
             var response = serializer.Deserialize<Response>(content);
 
@@ -54,7 +54,7 @@ namespace ArchiCAD.Commands.Http
                 return response.Result.Get;
             }
 
-            throw CommandFailedExcpetionFactory.CreateException(response.ErrorStatus.Code, response.ErrorStatus.Message);
+            throw CommandFailedExceptionFactory.CreateException(response.ErrorStatus.Code, response.ErrorStatus.Message);
         }
 
         [JsonObject(MemberSerialization.OptIn)]

@@ -18,10 +18,10 @@ namespace ArchiCAD.ModelVisualization.Attributes
         /// Splits the bounds into two halves, the cut fill on the left and the cut surface colour
         /// on the right, with a gap between them.
         /// </summary>
-        public static void Draw(BuildingMaterial buldingMaterial, Graphics graphics, RectangleF bounds, PenCollection drawingPens)
+        public static void Draw(BuildingMaterial buildingMaterial, Graphics graphics, RectangleF bounds, PenCollection drawingPens)
         {
-            FillPattern fillPattern = buldingMaterial.CutFill?.Get;
-            Material material = buldingMaterial.CutSurface?.Get;
+            FillPattern fillPattern = buildingMaterial.CutFill?.Get;
+            Material material = buildingMaterial.CutSurface?.Get;
 
             // Each half is 2 units narrower than half the width, so for a width of 40 the left
             // half spans 0 to 18 and the right half starts at 21.
@@ -31,7 +31,7 @@ namespace ArchiCAD.ModelVisualization.Attributes
             if (fillPattern == null)
                 DrawMissingImage(graphics, rect1);
             else
-                Draw(fillPattern, graphics, rect1, drawingPens[buldingMaterial.CutFillPenIndex].Color);
+                Draw(fillPattern, graphics, rect1, drawingPens[buildingMaterial.CutFillPenIndex].Color);
 
             RectangleF rect2 = new RectangleF(bounds.X + bounds.Width / 2 + 1, bounds.Y, bounds.Width / 2 - 2, bounds.Height);
 
@@ -41,10 +41,10 @@ namespace ArchiCAD.ModelVisualization.Attributes
                 Draw(material, graphics, rect2);
         }
 
-        public static void Draw(BuildingMaterial buldingMaterial, Eto.Drawing.Graphics graphics, Eto.Drawing.RectangleF bounds, PenCollection drawingPens)
+        public static void Draw(BuildingMaterial buildingMaterial, Eto.Drawing.Graphics graphics, Eto.Drawing.RectangleF bounds, PenCollection drawingPens)
         {
-            FillPattern fillPattern = buldingMaterial.CutFill?.Get;
-            Material material = buldingMaterial.CutSurface?.Get;
+            FillPattern fillPattern = buildingMaterial.CutFill?.Get;
+            Material material = buildingMaterial.CutSurface?.Get;
 
             // Here each half is only 1 unit narrower, so the two halves are not laid out exactly
             // as in the System.Drawing version.
@@ -53,7 +53,7 @@ namespace ArchiCAD.ModelVisualization.Attributes
             if (fillPattern == null)
                 DrawMissingImage(graphics, rect1);
             else
-                Draw(fillPattern, graphics, rect1, ToEto(drawingPens[buldingMaterial.CutFillPenIndex].Color));
+                Draw(fillPattern, graphics, rect1, ToEto(drawingPens[buildingMaterial.CutFillPenIndex].Color));
 
             Eto.Drawing.RectangleF rect2 = new Eto.Drawing.RectangleF(bounds.Location + new Eto.Drawing.PointF(bounds.Width / 2 + 1, 0), new Eto.Drawing.SizeF(bounds.Width / 2 - 1, bounds.Height));
 

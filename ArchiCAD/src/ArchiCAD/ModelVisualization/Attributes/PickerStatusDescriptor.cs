@@ -77,12 +77,12 @@ namespace ArchiCAD.ModelVisualization.Attributes
 
       // The chunk is always written, even when empty, and each child is indexed by the current
       // chunk count: 0, 1, 2...
-      GH_IWriter activeFiters = writer.CreateChunk(@"ActiveFilters");
+      GH_IWriter activeFilters = writer.CreateChunk(@"ActiveFilters");
 
       foreach (Guid filter in ActiveFilters)
       {
-        activeFiters
-          .CreateChunk(@"Filter", activeFiters.ChunkCount)
+        activeFilters
+          .CreateChunk(@"Filter", activeFilters.ChunkCount)
           .SetGuid(@"Id", filter);
       }
 
