@@ -11,7 +11,7 @@ using Grasshopper.Kernel.Types;
 using System;
 using System.Drawing;
 
-using ResourceManager_Civil = ArchiCAD.Resources.Resources;
+using AC_Resources = ArchiCAD.Resources.Resources;
 using ResourceManager_Images = ArchiCAD.Resources.ImageResources;
 using GH_Param_Mesh = Grasshopper.Kernel.Parameters.Param_Mesh;
 using AC_Morph_Base = ArchiCAD.Base.AC_Morph;
@@ -58,11 +58,11 @@ namespace ArchiCAD.Components
         public AC_Morph_Mesh()
             :
             base(
-                name: ResourceManager_Civil.AC_Morph_CompSolid_Name,
-                nickName: ResourceManager_Civil.AC_Morph_CompSolid_NickName,
-                description: ResourceManager_Civil.AC_Morph_CompSolid_Description,
-                category: ResourceManager_Civil.AC_ARCHICAD,
-                subCategory: ResourceManager_Civil.AC_Design
+                name: AC_Resources.AC_Morph_CompSolid_Name,
+                nickName: AC_Resources.AC_Morph_CompSolid_NickName,
+                description: AC_Resources.AC_Morph_CompSolid_Description,
+                category: AC_Resources.AC_ARCHICAD,
+                subCategory: AC_Resources.AC_Design
             )
         {
             // Bumping this changes only what Write stores; files saved with an older number still
@@ -86,9 +86,9 @@ namespace ArchiCAD.Components
             pManager.AddParameter(
                 new GH_Param_Mesh()
                 {
-                    Name = ResourceManager_Civil.AC_Morph_Comp_IParam2_Name,
-                    NickName = ResourceManager_Civil.AC_Morph_Comp_IParam2_NickName,
-                    Description = ResourceManager_Civil.AC_Morph_Comp_IParam2_Description,
+                    Name = AC_Resources.AC_Morph_Comp_IParam2_Name,
+                    NickName = AC_Resources.AC_Morph_Comp_IParam2_NickName,
+                    Description = AC_Resources.AC_Morph_Comp_IParam2_Description,
                     Hidden = true
                 }
             );
@@ -98,9 +98,9 @@ namespace ArchiCAD.Components
             pManager.AddParameter(
                 new Morph()
                 {
-                    Name = ResourceManager_Civil.AC_Morph_Comp_IParam3_Name,
-                    NickName = ResourceManager_Civil.AC_Morph_Comp_IParam3_NickName,
-                    Description = ResourceManager_Civil.AC_Morph_Comp_IParam3_Description,
+                    Name = AC_Resources.AC_Morph_Comp_IParam3_Name,
+                    NickName = AC_Resources.AC_Morph_Comp_IParam3_NickName,
+                    Description = AC_Resources.AC_Morph_Comp_IParam3_Description,
                     Optional = true
                 }
             );
@@ -113,9 +113,9 @@ namespace ArchiCAD.Components
             pManager.AddParameter(
                 new PersistentParams.AC_Morph()
                 {
-                    Name = ResourceManager_Civil.AC_Morph_Comp_OParam1_Name,
-                    NickName = ResourceManager_Civil.AC_Morph_Comp_OParam1_NickName,
-                    Description = ResourceManager_Civil.AC_Morph_Comp_OParam1_Description
+                    Name = AC_Resources.AC_Morph_Comp_OParam1_Name,
+                    NickName = AC_Resources.AC_Morph_Comp_OParam1_NickName,
+                    Description = AC_Resources.AC_Morph_Comp_OParam1_Description
                 }
             );
         }
@@ -128,31 +128,31 @@ namespace ArchiCAD.Components
             // the nickname follows the current full-names canvas option rather than the one in
             // force when the file was saved.
             Params.Input[1].Name =
-                ResourceManager_Civil.AC_Morph_Comp_IParam2_Name;
+                AC_Resources.AC_Morph_Comp_IParam2_Name;
             Params.Input[1].NickName =
                 CentralSettings.CanvasFullNames
-                    ? ResourceManager_Civil.AC_Morph_Comp_IParam2_Name
-                    : ResourceManager_Civil.AC_Morph_Comp_IParam2_NickName;
+                    ? AC_Resources.AC_Morph_Comp_IParam2_Name
+                    : AC_Resources.AC_Morph_Comp_IParam2_NickName;
             Params.Input[1].Description =
-                ResourceManager_Civil.AC_Morph_Comp_IParam2_Description;
+                AC_Resources.AC_Morph_Comp_IParam2_Description;
 
             Params.Input[2].Name =
-                ResourceManager_Civil.AC_Morph_Comp_IParam3_Name;
+                AC_Resources.AC_Morph_Comp_IParam3_Name;
             Params.Input[2].NickName =
                 CentralSettings.CanvasFullNames
-                    ? ResourceManager_Civil.AC_Morph_Comp_IParam3_Name
-                    : ResourceManager_Civil.AC_Morph_Comp_IParam3_NickName;
+                    ? AC_Resources.AC_Morph_Comp_IParam3_Name
+                    : AC_Resources.AC_Morph_Comp_IParam3_NickName;
             Params.Input[2].Description =
-                ResourceManager_Civil.AC_Morph_Comp_IParam3_Description;
+                AC_Resources.AC_Morph_Comp_IParam3_Description;
 
             Params.Output[0].Name =
-                ResourceManager_Civil.AC_Morph_Comp_OParam1_Name;
+                AC_Resources.AC_Morph_Comp_OParam1_Name;
             Params.Output[0].NickName =
                 CentralSettings.CanvasFullNames
-                    ? ResourceManager_Civil.AC_Morph_Comp_OParam1_Name
-                    : ResourceManager_Civil.AC_Morph_Comp_OParam1_NickName;
+                    ? AC_Resources.AC_Morph_Comp_OParam1_Name
+                    : AC_Resources.AC_Morph_Comp_OParam1_NickName;
             Params.Output[0].Description =
-                ResourceManager_Civil.AC_Morph_Comp_OParam1_Description;
+                AC_Resources.AC_Morph_Comp_OParam1_Description;
 
             // Called last so the base sees the refreshed names.
             base.AddedToDocument(document);

@@ -18,7 +18,7 @@ using ArchiCAD.Model.Settings;
 
 using Morph = ArchiCAD.Model.Settings.Morph;
 
-using _settings = ArchiCAD.Resources.Resources;
+using AC_Resources = ArchiCAD.Resources.Resources;
 
 namespace ArchiCAD.Components
 {
@@ -39,10 +39,10 @@ namespace ArchiCAD.Components
 		public override Guid ComponentGuid { get { return new Guid("{9BDA298E-8F89-4604-8962-A2295A50BDC7}"); } }
 		public override GH_Exposure Exposure { get { return GH_Exposure.hidden; } }
 
-        public AC_Morph_Settings_V1() : base (_settings.AC_MorphSettings_TypeDescription_Morph_Settings,
-			_settings.AC_MorphSettingsParam_AC_MorphSettingsParam_MorphSet,
-			_settings.AC_MorphSettingsComponent_AC_MorphSettingsComponent_Define_Settings_of_ARCHICAD_Morph,
-			_settings.AC_ARCHICAD, _settings.AC_Settings)
+        public AC_Morph_Settings_V1() : base (AC_Resources.AC_MorphSettings_TypeDescription_Morph_Settings,
+			AC_Resources.AC_MorphSettingsParam_AC_MorphSettingsParam_MorphSet,
+			AC_Resources.AC_MorphSettingsComponent_AC_MorphSettingsComponent_Define_Settings_of_ARCHICAD_Morph,
+			AC_Resources.AC_ARCHICAD, AC_Resources.AC_Settings)
         {
             mVersion = new GH_Version(1, 0, 0);
         }
@@ -54,29 +54,29 @@ namespace ArchiCAD.Components
 		protected override void RegisterInputParams(GH_InputParamManager pManager)
 		{
 			pManager.AddParameter(new ArchiCAD.PersistentParameters.Attributes.BuildingMaterial ()
-			{ Name = _settings.AC_Morph_Settings_Comp_IParam1_Name, NickName = _settings.AC_Morph_Settings_Comp_IParam1_NickName,
-				Description = _settings.AC_MorphSettingsComponent_RegisterInputParams_Building_Material_of_ARCHICAD_Morph, Optional = true });
+			{ Name = AC_Resources.AC_Morph_Settings_Comp_IParam1_Name, NickName = AC_Resources.AC_Morph_Settings_Comp_IParam1_NickName,
+				Description = AC_Resources.AC_MorphSettingsComponent_RegisterInputParams_Building_Material_of_ARCHICAD_Morph, Optional = true });
 			pManager.AddParameter(new ArchiCAD.PersistentParameters.Attributes.Layer ()
-			{ Name = _settings.AC_MorphSettingsComponent_RegisterInputParams_Layer, NickName = _settings.AC_MorphSettingsComponent_RegisterInputParams_Ly,
-				Description = _settings.AC_MorphSettingsComponent_RegisterInputParams_The_resulting_ARCHICAD_Morph_will_be_generated_onto_this_Layer, Optional =true });
-			pManager.AddParameter(new Param_String { Name = _settings.AC_Settings_Comp_ID_Name, NickName = _settings.AC_Settings_Comp_ID_NickName,
-				Description = _settings.AC_Morph_Settings_Comp_ID_Description, Optional = true });
-			pManager.AddParameter(new Param_Integer { Name = _settings.AC_Settings_Comp_StructuralFunction_Name, NickName = _settings.AC_Settings_Comp_StructuralFunction_NickName,
-				Description = _settings.AC_Morph_Settings_Comp_StructuralFunction_Description, Optional = true });
-			pManager.AddParameter(new Param_Integer { Name = _settings.AC_Settings_Comp_Position_Name, NickName = _settings.AC_Settings_Comp_Position_NickName,
-				Description = _settings.AC_Morph_Settings_Comp_Position_Description, Optional = true });
-			pManager.AddParameter(new Param_Integer { Name = _settings.AC_Settings_Comp_RenovationStatus_Name, NickName = _settings.AC_Settings_Comp_RenovationStatus_NickName,
-				Description = _settings.AC_Morph_Settings_Comp_RenovationStatus_Description, Optional = true });
+			{ Name = AC_Resources.AC_MorphSettingsComponent_RegisterInputParams_Layer, NickName = AC_Resources.AC_MorphSettingsComponent_RegisterInputParams_Ly,
+				Description = AC_Resources.AC_MorphSettingsComponent_RegisterInputParams_The_resulting_ARCHICAD_Morph_will_be_generated_onto_this_Layer, Optional =true });
+			pManager.AddParameter(new Param_String { Name = AC_Resources.AC_Settings_Comp_ID_Name, NickName = AC_Resources.AC_Settings_Comp_ID_NickName,
+				Description = AC_Resources.AC_Morph_Settings_Comp_ID_Description, Optional = true });
+			pManager.AddParameter(new Param_Integer { Name = AC_Resources.AC_Settings_Comp_StructuralFunction_Name, NickName = AC_Resources.AC_Settings_Comp_StructuralFunction_NickName,
+				Description = AC_Resources.AC_Morph_Settings_Comp_StructuralFunction_Description, Optional = true });
+			pManager.AddParameter(new Param_Integer { Name = AC_Resources.AC_Settings_Comp_Position_Name, NickName = AC_Resources.AC_Settings_Comp_Position_NickName,
+				Description = AC_Resources.AC_Morph_Settings_Comp_Position_Description, Optional = true });
+			pManager.AddParameter(new Param_Integer { Name = AC_Resources.AC_Settings_Comp_RenovationStatus_Name, NickName = AC_Resources.AC_Settings_Comp_RenovationStatus_NickName,
+				Description = AC_Resources.AC_Morph_Settings_Comp_RenovationStatus_Description, Optional = true });
             pManager.AddParameter(new PersistentParams.AC_Property_Settings()
-            { Name = _settings.AC_Settings_Comp_PropertySettings_IParam_Name, NickName = _settings.AC_Settings_Comp_PropertySettings_IParam_NickName,
-            Description = _settings.AC_Settings_Comp_PropertySettings_IParam_Description, Optional = true });
+            { Name = AC_Resources.AC_Settings_Comp_PropertySettings_IParam_Name, NickName = AC_Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
+            Description = AC_Resources.AC_Settings_Comp_PropertySettings_IParam_Description, Optional = true });
         }
 
 		protected override void RegisterOutputParams(GH_OutputParamManager pManager)
 		{
 			pManager.AddParameter(new ArchiCAD.PersistentParameters.Settings.Morph ()
-			{ Name = _settings.AC_MorphSettings_TypeDescription_Morph_Settings, NickName = _settings.AC_MorphSettingsComponent_RegisterOutputParams_S,
-				Description = _settings.AC_MorphSettingsComponent_RegisterOutputParams_Resulting_ARCHICAD_Morph_Settings });
+			{ Name = AC_Resources.AC_MorphSettings_TypeDescription_Morph_Settings, NickName = AC_Resources.AC_MorphSettingsComponent_RegisterOutputParams_S,
+				Description = AC_Resources.AC_MorphSettingsComponent_RegisterOutputParams_Resulting_ARCHICAD_Morph_Settings });
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ using System.Drawing;
 
 using ArchiCAD.PersistentParameters.Settings;
 
-using ResourceManager_Civil = ArchiCAD.Resources.Resources;
+using AC_Resources = ArchiCAD.Resources.Resources;
 using ResourceManager_Images = ArchiCAD.Resources.ImageResources;
 using AC_Point_Param = Grasshopper.Kernel.Parameters.Param_Point;
 using AC_Object_Base = ArchiCAD.Base.AC_Object;
@@ -57,11 +57,11 @@ namespace ArchiCAD.Components
         public AC_Object()
             :
             base(
-                name: ResourceManager_Civil.AC_Object_Comp_Name,
-                nickName: ResourceManager_Civil.AC_Object_Comp_NickName,
-                description: ResourceManager_Civil.AC_Object_Comp_Description,
-                category: ResourceManager_Civil.AC_ARCHICAD,
-                subCategory: ResourceManager_Civil.AC_Design
+                name: AC_Resources.AC_Object_Comp_Name,
+                nickName: AC_Resources.AC_Object_Comp_NickName,
+                description: AC_Resources.AC_Object_Comp_Description,
+                category: AC_Resources.AC_ARCHICAD,
+                subCategory: AC_Resources.AC_Design
             )
         {
             // Changing this affects only newly written files; older files still load because the
@@ -85,9 +85,9 @@ namespace ArchiCAD.Components
             pManager.AddParameter(
                 new AC_Point_Param()
                 {
-                    Name = ResourceManager_Civil.AC_Object_Comp_IParam1_Name,
-                    NickName = ResourceManager_Civil.AC_Object_Comp_IParam1_NickName,
-                    Description = ResourceManager_Civil.AC_Object_Comp_IParam1_Description,
+                    Name = AC_Resources.AC_Object_Comp_IParam1_Name,
+                    NickName = AC_Resources.AC_Object_Comp_IParam1_NickName,
+                    Description = AC_Resources.AC_Object_Comp_IParam1_Description,
                     Access = GH_ParamAccess.item
                 }
             );
@@ -97,9 +97,9 @@ namespace ArchiCAD.Components
             pManager.AddParameter(
                 new PersistentParameters.Settings.Object()
                 {
-                    Name = ResourceManager_Civil.AC_Object_Comp_IParam2_Name,
-                    NickName = ResourceManager_Civil.AC_Object_Comp_IParam2_NickName,
-                    Description = ResourceManager_Civil.AC_Object_Comp_IParam2_Description,
+                    Name = AC_Resources.AC_Object_Comp_IParam2_Name,
+                    NickName = AC_Resources.AC_Object_Comp_IParam2_NickName,
+                    Description = AC_Resources.AC_Object_Comp_IParam2_Description,
                     Access = GH_ParamAccess.item,
                     Optional = true
                 }
@@ -113,9 +113,9 @@ namespace ArchiCAD.Components
             pManager.AddParameter(
                 new AC_Object_Param()
                 {
-                    Name = ResourceManager_Civil.AC_Object_Comp_OParam1_Name,
-                    NickName = ResourceManager_Civil.AC_Object_Comp_OParam1_NickName,
-                    Description = ResourceManager_Civil.AC_Object_Comp_OParam1_Description,
+                    Name = AC_Resources.AC_Object_Comp_OParam1_Name,
+                    NickName = AC_Resources.AC_Object_Comp_OParam1_NickName,
+                    Description = AC_Resources.AC_Object_Comp_OParam1_Description,
                     Access = GH_ParamAccess.item
                 }
             );
@@ -128,28 +128,28 @@ namespace ArchiCAD.Components
             // Reapplied on load so saved files pick up the current resource texts and the current
             // full-names canvas option instead of the names stored in the file.
             Params.Input[1].Name =
-                ResourceManager_Civil.AC_Object_Comp_IParam1_Name;
+                AC_Resources.AC_Object_Comp_IParam1_Name;
             Params.Input[1].NickName = CentralSettings.CanvasFullNames
-                                           ? ResourceManager_Civil.AC_Object_Comp_IParam1_Name
-                                           : ResourceManager_Civil.AC_Object_Comp_IParam1_NickName;
+                                           ? AC_Resources.AC_Object_Comp_IParam1_Name
+                                           : AC_Resources.AC_Object_Comp_IParam1_NickName;
             Params.Input[1].Description =
-                ResourceManager_Civil.AC_Object_Comp_IParam1_Description;
+                AC_Resources.AC_Object_Comp_IParam1_Description;
 
             Params.Input[2].Name =
-                ResourceManager_Civil.AC_Object_Comp_IParam2_Name;
+                AC_Resources.AC_Object_Comp_IParam2_Name;
             Params.Input[2].NickName = CentralSettings.CanvasFullNames
-                                           ? ResourceManager_Civil.AC_Object_Comp_IParam2_Name
-                                           : ResourceManager_Civil.AC_Object_Comp_IParam2_NickName;
+                                           ? AC_Resources.AC_Object_Comp_IParam2_Name
+                                           : AC_Resources.AC_Object_Comp_IParam2_NickName;
             Params.Input[2].Description =
-                ResourceManager_Civil.AC_Object_Comp_IParam2_Description;
+                AC_Resources.AC_Object_Comp_IParam2_Description;
 
             Params.Output[0].Name =
-                ResourceManager_Civil.AC_Object_Comp_OParam1_Name;
+                AC_Resources.AC_Object_Comp_OParam1_Name;
             Params.Output[0].NickName = CentralSettings.CanvasFullNames
-                                            ? ResourceManager_Civil.AC_Object_Comp_OParam1_Name
-                                            : ResourceManager_Civil.AC_Object_Comp_OParam1_NickName;
+                                            ? AC_Resources.AC_Object_Comp_OParam1_Name
+                                            : AC_Resources.AC_Object_Comp_OParam1_NickName;
             Params.Output[0].Description =
-                ResourceManager_Civil.AC_Object_Comp_OParam1_Description;
+                AC_Resources.AC_Object_Comp_OParam1_Description;
 
             // The base runs after the names are set so it works with the updated parameters.
             base.AddedToDocument(document);

@@ -25,7 +25,7 @@ using ArchiCAD.Model.Settings;
 
 using Object = ArchiCAD.Model.Settings.Object;
 
-using _settings = ArchiCAD.Resources.Resources;
+using AC_Resources = ArchiCAD.Resources.Resources;
 
 namespace ArchiCAD.Components
 {
@@ -43,8 +43,8 @@ namespace ArchiCAD.Components
 		public override GH_Exposure Exposure { get { return GH_Exposure.hidden; } }
 
         public AC_Object_Settings_V2() : 
-            base (_settings.AC_Object_Settings_Comp_Use_Name, _settings.AC_Object_Settings_Comp_Use_NickName, _settings.AC_Object_Settings_Comp_Use_Description,
-				_settings.AC_ARCHICAD, _settings.AC_Settings)
+            base (AC_Resources.AC_Object_Settings_Comp_Use_Name, AC_Resources.AC_Object_Settings_Comp_Use_NickName, AC_Resources.AC_Object_Settings_Comp_Use_Description,
+				AC_Resources.AC_ARCHICAD, AC_Resources.AC_Settings)
 		{
 			// Tells the GDL base class which element type its library part handling applies to.
 			mGDLType = AC_Elem_Type.Object;
@@ -69,9 +69,9 @@ namespace ArchiCAD.Components
 
             Param_String identifier = new Param_String
 			{
-				Name = _settings.AC_Settings_Comp_ID_Name,
-				NickName = CentralSettings.CanvasFullNames ? _settings.AC_Settings_Comp_ID_Name : _settings.AC_Settings_Comp_ID_NickName,
-				Description = _settings.AC_Object_Settings_Comp_ID_Description,
+				Name = AC_Resources.AC_Settings_Comp_ID_Name,
+				NickName = CentralSettings.CanvasFullNames ? AC_Resources.AC_Settings_Comp_ID_Name : AC_Resources.AC_Settings_Comp_ID_NickName,
+				Description = AC_Resources.AC_Object_Settings_Comp_ID_Description,
 				Optional = true
 			};
 			// Each parameter is registered at an explicit index so the final order matches
@@ -80,36 +80,36 @@ namespace ArchiCAD.Components
 
             Param_Integer structFunction = new Param_Integer
 			{
-				Name = _settings.AC_Settings_Comp_StructuralFunction_Name,
-				NickName = CentralSettings.CanvasFullNames ? _settings.AC_Settings_Comp_StructuralFunction_Name : _settings.AC_Settings_Comp_StructuralFunction_NickName,
-				Description = _settings.AC_Object_Settings_Comp_StructuralFunction_Description,
+				Name = AC_Resources.AC_Settings_Comp_StructuralFunction_Name,
+				NickName = CentralSettings.CanvasFullNames ? AC_Resources.AC_Settings_Comp_StructuralFunction_Name : AC_Resources.AC_Settings_Comp_StructuralFunction_NickName,
+				Description = AC_Resources.AC_Object_Settings_Comp_StructuralFunction_Description,
 				Optional = true
 			};
 			Params.RegisterInputParam(structFunction, 3);
 
             Param_Integer position = new Param_Integer
 			{
-				Name = _settings.AC_Settings_Comp_Position_Name,
-				NickName = CentralSettings.CanvasFullNames ? _settings.AC_Settings_Comp_Position_Name : _settings.AC_Settings_Comp_Position_NickName,
-				Description = _settings.AC_Object_Settings_Comp_Position_Description,
+				Name = AC_Resources.AC_Settings_Comp_Position_Name,
+				NickName = CentralSettings.CanvasFullNames ? AC_Resources.AC_Settings_Comp_Position_Name : AC_Resources.AC_Settings_Comp_Position_NickName,
+				Description = AC_Resources.AC_Object_Settings_Comp_Position_Description,
 				Optional = true
 			};
 			Params.RegisterInputParam(position, 4);
 
             Param_Integer renovation = new Param_Integer
 			{
-				Name = _settings.AC_Settings_Comp_RenovationStatus_Name,
-				NickName = CentralSettings.CanvasFullNames ? _settings.AC_Settings_Comp_RenovationStatus_Name : _settings.AC_Settings_Comp_RenovationStatus_NickName,
-				Description = _settings.AC_Object_Settings_Comp_RenovationStatus_Description,
+				Name = AC_Resources.AC_Settings_Comp_RenovationStatus_Name,
+				NickName = CentralSettings.CanvasFullNames ? AC_Resources.AC_Settings_Comp_RenovationStatus_Name : AC_Resources.AC_Settings_Comp_RenovationStatus_NickName,
+				Description = AC_Resources.AC_Object_Settings_Comp_RenovationStatus_Description,
 				Optional = true
 			};
 			Params.RegisterInputParam(renovation, 5);
 
             PersistentParams.AC_Property_Settings props = new PersistentParams.AC_Property_Settings
 			{
-				Name = _settings.AC_Settings_Comp_PropertySettings_IParam_Name,
-				NickName = CentralSettings.CanvasFullNames ? _settings.AC_Settings_Comp_PropertySettings_IParam_Name : _settings.AC_Settings_Comp_PropertySettings_IParam_NickName,
-				Description = _settings.AC_Settings_Comp_PropertySettings_IParam_Description,
+				Name = AC_Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
+				NickName = CentralSettings.CanvasFullNames ? AC_Resources.AC_Settings_Comp_PropertySettings_IParam_Name : AC_Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
+				Description = AC_Resources.AC_Settings_Comp_PropertySettings_IParam_Description,
 				Optional = true
 			};
 			Params.RegisterInputParam(props, 6);
@@ -129,14 +129,14 @@ namespace ArchiCAD.Components
 		{
 			base.FullNamesChanged();
 
-			Params.Input [0].NickName = CentralSettings.CanvasFullNames ? _settings.AC_Object_Settings_Comp_IParam1_Name : _settings.AC_Object_Settings_Comp_IParam1_NickName;
-			Params.Output [0].NickName = CentralSettings.CanvasFullNames ? _settings.AC_Object_Settings_Comp_OParam1_Name : _settings.AC_Object_Settings_Comp_OParam1_NickName;
-			Params.Input [1].NickName = CentralSettings.CanvasFullNames ? _settings.AC_Object_Settings_Comp_IParam2_Name : _settings.AC_Object_Settings_Comp_IParam2_NickName;
-			Params.Input [2].NickName = CentralSettings.CanvasFullNames ? _settings.AC_Settings_Comp_ID_Name : _settings.AC_Settings_Comp_ID_NickName;
-			Params.Input [3].NickName = CentralSettings.CanvasFullNames ? _settings.AC_Settings_Comp_StructuralFunction_Name : _settings.AC_Settings_Comp_StructuralFunction_NickName;
-			Params.Input [4].NickName = CentralSettings.CanvasFullNames ? _settings.AC_Settings_Comp_Position_Name : _settings.AC_Settings_Comp_Position_NickName;
-			Params.Input [5].NickName = CentralSettings.CanvasFullNames ? _settings.AC_Settings_Comp_RenovationStatus_Name : _settings.AC_Settings_Comp_RenovationStatus_NickName;
-			Params.Input [6].NickName = CentralSettings.CanvasFullNames ? _settings.AC_Settings_Comp_PropertySettings_IParam_Name : _settings.AC_Settings_Comp_PropertySettings_IParam_NickName;
+			Params.Input [0].NickName = CentralSettings.CanvasFullNames ? AC_Resources.AC_Object_Settings_Comp_IParam1_Name : AC_Resources.AC_Object_Settings_Comp_IParam1_NickName;
+			Params.Output [0].NickName = CentralSettings.CanvasFullNames ? AC_Resources.AC_Object_Settings_Comp_OParam1_Name : AC_Resources.AC_Object_Settings_Comp_OParam1_NickName;
+			Params.Input [1].NickName = CentralSettings.CanvasFullNames ? AC_Resources.AC_Object_Settings_Comp_IParam2_Name : AC_Resources.AC_Object_Settings_Comp_IParam2_NickName;
+			Params.Input [2].NickName = CentralSettings.CanvasFullNames ? AC_Resources.AC_Settings_Comp_ID_Name : AC_Resources.AC_Settings_Comp_ID_NickName;
+			Params.Input [3].NickName = CentralSettings.CanvasFullNames ? AC_Resources.AC_Settings_Comp_StructuralFunction_Name : AC_Resources.AC_Settings_Comp_StructuralFunction_NickName;
+			Params.Input [4].NickName = CentralSettings.CanvasFullNames ? AC_Resources.AC_Settings_Comp_Position_Name : AC_Resources.AC_Settings_Comp_Position_NickName;
+			Params.Input [5].NickName = CentralSettings.CanvasFullNames ? AC_Resources.AC_Settings_Comp_RenovationStatus_Name : AC_Resources.AC_Settings_Comp_RenovationStatus_NickName;
+			Params.Input [6].NickName = CentralSettings.CanvasFullNames ? AC_Resources.AC_Settings_Comp_PropertySettings_IParam_Name : AC_Resources.AC_Settings_Comp_PropertySettings_IParam_NickName;
 		}
 
         /// <summary>
@@ -147,37 +147,37 @@ namespace ArchiCAD.Components
 		{
             pManager.AddParameter(new Param_Number
 			{ 
-				Name = _settings.AC_Object_Settings_Comp_IParam1_Name, NickName = _settings.AC_Object_Settings_Comp_IParam1_NickName, Description = _settings.AC_Object_Settings_Comp_IParam1_Description,
+				Name = AC_Resources.AC_Object_Settings_Comp_IParam1_Name, NickName = AC_Resources.AC_Object_Settings_Comp_IParam1_NickName, Description = AC_Resources.AC_Object_Settings_Comp_IParam1_Description,
 				AngleParameter = true, UseDegrees = true, Optional = true
 			});
             pManager.AddParameter(new ArchiCAD.PersistentParameters.Attributes.Layer
 			{
-				Name = _settings.AC_Object_Settings_Comp_IParam2_Name, NickName = _settings.AC_Object_Settings_Comp_IParam2_NickName, Description = _settings.AC_Object_Settings_Comp_IParam2_Description,
+				Name = AC_Resources.AC_Object_Settings_Comp_IParam2_Name, NickName = AC_Resources.AC_Object_Settings_Comp_IParam2_NickName, Description = AC_Resources.AC_Object_Settings_Comp_IParam2_Description,
 				Optional = true
 			});
 			pManager.AddParameter(new Param_String
 			{
-				Name = _settings.AC_Settings_Comp_ID_Name, NickName = _settings.AC_Settings_Comp_ID_NickName, Description = _settings.AC_Object_Settings_Comp_ID_Description,
+				Name = AC_Resources.AC_Settings_Comp_ID_Name, NickName = AC_Resources.AC_Settings_Comp_ID_NickName, Description = AC_Resources.AC_Object_Settings_Comp_ID_Description,
 				Optional = true
 			});
 			pManager.AddParameter(new Param_Integer
 			{ 
-				Name = _settings.AC_Settings_Comp_StructuralFunction_Name, NickName = _settings.AC_Settings_Comp_StructuralFunction_NickName, Description = _settings.AC_Object_Settings_Comp_StructuralFunction_Description,
+				Name = AC_Resources.AC_Settings_Comp_StructuralFunction_Name, NickName = AC_Resources.AC_Settings_Comp_StructuralFunction_NickName, Description = AC_Resources.AC_Object_Settings_Comp_StructuralFunction_Description,
 				Optional = true
 			});
 			pManager.AddParameter(new Param_Integer 
 			{ 
-				Name = _settings.AC_Settings_Comp_Position_Name, NickName = _settings.AC_Settings_Comp_Position_NickName, Description = _settings.AC_Object_Settings_Comp_Position_Description,
+				Name = AC_Resources.AC_Settings_Comp_Position_Name, NickName = AC_Resources.AC_Settings_Comp_Position_NickName, Description = AC_Resources.AC_Object_Settings_Comp_Position_Description,
 				Optional = true
 			});
 			pManager.AddParameter(new Param_Integer 
 			{ 
-				Name = _settings.AC_Settings_Comp_RenovationStatus_Name, NickName = _settings.AC_Settings_Comp_RenovationStatus_NickName, Description = _settings.AC_Object_Settings_Comp_RenovationStatus_Description,
+				Name = AC_Resources.AC_Settings_Comp_RenovationStatus_Name, NickName = AC_Resources.AC_Settings_Comp_RenovationStatus_NickName, Description = AC_Resources.AC_Object_Settings_Comp_RenovationStatus_Description,
 				Optional = true
 			});
             pManager.AddParameter(new PersistentParams.AC_Property_Settings 
             { 
-				Name = _settings.AC_Settings_Comp_PropertySettings_IParam_Name, NickName = _settings.AC_Settings_Comp_PropertySettings_IParam_NickName, Description = _settings.AC_Settings_Comp_PropertySettings_IParam_Description,
+				Name = AC_Resources.AC_Settings_Comp_PropertySettings_IParam_Name, NickName = AC_Resources.AC_Settings_Comp_PropertySettings_IParam_NickName, Description = AC_Resources.AC_Settings_Comp_PropertySettings_IParam_Description,
 				Optional = true
 			});
 		}
@@ -186,7 +186,7 @@ namespace ArchiCAD.Components
 		{
             pManager.AddParameter(new ArchiCAD.PersistentParameters.Settings.Object
 			{
-				Name = _settings.AC_Object_Settings_Comp_OParam1_Name, NickName = _settings.AC_Object_Settings_Comp_OParam1_NickName, Description = _settings.AC_Object_Settings_Comp_OParam1_Description
+				Name = AC_Resources.AC_Object_Settings_Comp_OParam1_Name, NickName = AC_Resources.AC_Object_Settings_Comp_OParam1_NickName, Description = AC_Resources.AC_Object_Settings_Comp_OParam1_Description
 			});
 
 			// The base outputs are added after the Object settings output, which keeps that output

@@ -13,7 +13,7 @@ using Grasshopper.Kernel.Types;
 using System;
 using System.Drawing;
 
-using ResourceManager_Civil = ArchiCAD.Resources.Resources;
+using AC_Resources = ArchiCAD.Resources.Resources;
 using ResourceManager_Images = ArchiCAD.Resources.ImageResources;
 using GH_Param_Curve = Grasshopper.Kernel.Parameters.Param_Curve;
 using AC_Polyline_Base = ArchiCAD.Base.AC_Polyline;
@@ -61,11 +61,11 @@ namespace ArchiCAD.Components
         public AC_Polyline()
             :
             base(
-                name: ResourceManager_Civil.AC_Polyline_Comp_Name,
-                nickName: ResourceManager_Civil.AC_Polyline_Comp_NickName,
-                description: ResourceManager_Civil.AC_Polyline_Comp_Description,
-                category: ResourceManager_Civil.AC_ARCHICAD,
-                subCategory: ResourceManager_Civil.AC_Document
+                name: AC_Resources.AC_Polyline_Comp_Name,
+                nickName: AC_Resources.AC_Polyline_Comp_NickName,
+                description: AC_Resources.AC_Polyline_Comp_Description,
+                category: AC_Resources.AC_ARCHICAD,
+                subCategory: AC_Resources.AC_Document
             )
         {
             // Only new writes carry this value; a higher number does not reject older files.
@@ -83,7 +83,7 @@ namespace ArchiCAD.Components
             var formatter = new global::Grasshopper.GUI.HTML.GH_HtmlFormatter(this);
 
             formatter.AddRemark(
-                ResourceManager_Civil.AC_Polyline_Comp_Html_Remark,
+                AC_Resources.AC_Polyline_Comp_Html_Remark,
                 global::Grasshopper.GUI.HTML.GH_HtmlFormatterPalette.Surplus,
                 global::Grasshopper.GUI.HTML.GH_HtmlFormatterPalette.Pale
             );
@@ -104,9 +104,9 @@ namespace ArchiCAD.Components
             pManager.AddParameter(
                 new GH_Param_Curve()
                 {
-                    Name = ResourceManager_Civil.AC_Polyline_Comp_IParam1_Name,
-                    NickName = ResourceManager_Civil.AC_Polyline_Comp_IParam1_NickName,
-                    Description = ResourceManager_Civil.AC_Polyline_Comp_IParam1_Description,
+                    Name = AC_Resources.AC_Polyline_Comp_IParam1_Name,
+                    NickName = AC_Resources.AC_Polyline_Comp_IParam1_NickName,
+                    Description = AC_Resources.AC_Polyline_Comp_IParam1_Description,
                     Access = GH_ParamAccess.item
                 }
             );
@@ -116,9 +116,9 @@ namespace ArchiCAD.Components
             pManager.AddParameter(
                 new Viewpoint()
                 {
-                    Name = ResourceManager_Civil.AC_Polyline_Comp_IParam2_Name,
-                    NickName = ResourceManager_Civil.AC_Polyline_Comp_IParam2_NickName,
-                    Description = ResourceManager_Civil.AC_Polyline_Comp_IParam2_Description,
+                    Name = AC_Resources.AC_Polyline_Comp_IParam2_Name,
+                    NickName = AC_Resources.AC_Polyline_Comp_IParam2_NickName,
+                    Description = AC_Resources.AC_Polyline_Comp_IParam2_Description,
                     Access = GH_ParamAccess.item
                 }
             );
@@ -127,9 +127,9 @@ namespace ArchiCAD.Components
             pManager.AddParameter(
                 new Polyline()
                 {
-                    Name = ResourceManager_Civil.AC_Polyline_Comp_IParam3_Name,
-                    NickName = ResourceManager_Civil.AC_Polyline_Comp_IParam3_NickName,
-                    Description = ResourceManager_Civil.AC_Polyline_Comp_IParam3_Description,
+                    Name = AC_Resources.AC_Polyline_Comp_IParam3_Name,
+                    NickName = AC_Resources.AC_Polyline_Comp_IParam3_NickName,
+                    Description = AC_Resources.AC_Polyline_Comp_IParam3_Description,
                     Access = GH_ParamAccess.item,
                     Optional = true
                 }
@@ -143,9 +143,9 @@ namespace ArchiCAD.Components
             pManager.AddParameter(
                 new PersistentParams.AC_Polyline()
                 {
-                    Name = ResourceManager_Civil.AC_Polyline_Comp_OParam1_Name,
-                    NickName = ResourceManager_Civil.AC_Polyline_Comp_OParam1_NickName,
-                    Description = ResourceManager_Civil.AC_Polyline_Comp_OParam1_Description,
+                    Name = AC_Resources.AC_Polyline_Comp_OParam1_Name,
+                    NickName = AC_Resources.AC_Polyline_Comp_OParam1_NickName,
+                    Description = AC_Resources.AC_Polyline_Comp_OParam1_Description,
                     Access = GH_ParamAccess.item
                 }
             );
@@ -158,36 +158,36 @@ namespace ArchiCAD.Components
             // Texts are refreshed for all three inputs and the output on load, so the full-names
             // canvas option and current resources override the names stored in the file.
             Params.Input[1].Name =
-                ResourceManager_Civil.AC_Polyline_Comp_IParam1_Name;
+                AC_Resources.AC_Polyline_Comp_IParam1_Name;
             Params.Input[1].NickName = CentralSettings.CanvasFullNames
-                                           ? ResourceManager_Civil.AC_Polyline_Comp_IParam1_Name
-                                           : ResourceManager_Civil.AC_Polyline_Comp_IParam1_NickName;
+                                           ? AC_Resources.AC_Polyline_Comp_IParam1_Name
+                                           : AC_Resources.AC_Polyline_Comp_IParam1_NickName;
             Params.Input[1].Description =
-                ResourceManager_Civil.AC_Polyline_Comp_IParam1_Description;
+                AC_Resources.AC_Polyline_Comp_IParam1_Description;
 
             Params.Input[2].Name =
-                ResourceManager_Civil.AC_Polyline_Comp_IParam2_Name;
+                AC_Resources.AC_Polyline_Comp_IParam2_Name;
             Params.Input[2].NickName = CentralSettings.CanvasFullNames
-                                           ? ResourceManager_Civil.AC_Polyline_Comp_IParam2_Name
-                                           : ResourceManager_Civil.AC_Polyline_Comp_IParam2_NickName;
+                                           ? AC_Resources.AC_Polyline_Comp_IParam2_Name
+                                           : AC_Resources.AC_Polyline_Comp_IParam2_NickName;
             Params.Input[2].Description =
-                ResourceManager_Civil.AC_Polyline_Comp_IParam2_Description;
+                AC_Resources.AC_Polyline_Comp_IParam2_Description;
 
             Params.Input[3].Name =
-                ResourceManager_Civil.AC_Polyline_Comp_IParam3_Name;
+                AC_Resources.AC_Polyline_Comp_IParam3_Name;
             Params.Input[3].NickName = CentralSettings.CanvasFullNames
-                                           ? ResourceManager_Civil.AC_Polyline_Comp_IParam3_Name
-                                           : ResourceManager_Civil.AC_Polyline_Comp_IParam3_NickName;
+                                           ? AC_Resources.AC_Polyline_Comp_IParam3_Name
+                                           : AC_Resources.AC_Polyline_Comp_IParam3_NickName;
             Params.Input[3].Description =
-                ResourceManager_Civil.AC_Polyline_Comp_IParam3_Description;
+                AC_Resources.AC_Polyline_Comp_IParam3_Description;
 
             Params.Output[0].Name =
-                ResourceManager_Civil.AC_Polyline_Comp_OParam1_Name;
+                AC_Resources.AC_Polyline_Comp_OParam1_Name;
             Params.Output[0].NickName = CentralSettings.CanvasFullNames
-                                            ? ResourceManager_Civil.AC_Polyline_Comp_OParam1_Name
-                                            : ResourceManager_Civil.AC_Polyline_Comp_OParam1_NickName;
+                                            ? AC_Resources.AC_Polyline_Comp_OParam1_Name
+                                            : AC_Resources.AC_Polyline_Comp_OParam1_NickName;
             Params.Output[0].Description =
-                ResourceManager_Civil.AC_Polyline_Comp_OParam1_Description;
+                AC_Resources.AC_Polyline_Comp_OParam1_Description;
 
             // Run after the names are set so the base works with the final texts.
             base.AddedToDocument(document);

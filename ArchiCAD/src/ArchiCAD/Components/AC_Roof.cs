@@ -14,7 +14,7 @@ using System.Drawing;
 using ArchiCAD.PersistentParameters.Settings;
 using ArchiCAD.PersistentParams;
 
-using ResourceManager_Civil = ArchiCAD.Resources.Resources;
+using AC_Resources = ArchiCAD.Resources.Resources;
 using ResourceManager_Images = ArchiCAD.Resources.ImageResources;
 using GH_IGH_GeometricGoo_Param = Grasshopper.Kernel.Parameters.Param_Geometry;
 using AC_Roof_Base = ArchiCAD.Base.AC_Roof;
@@ -60,11 +60,11 @@ namespace ArchiCAD.Components
         public AC_Roof()
             :
             base(
-                name: ResourceManager_Civil.AC_Roof_Comp_Name,
-                nickName: ResourceManager_Civil.AC_Roof_Comp_NickName,
-                description: ResourceManager_Civil.AC_Roof_Comp_Description,
-                category: ResourceManager_Civil.AC_ARCHICAD,
-                subCategory: ResourceManager_Civil.AC_Design
+                name: AC_Resources.AC_Roof_Comp_Name,
+                nickName: AC_Resources.AC_Roof_Comp_NickName,
+                description: AC_Resources.AC_Roof_Comp_Description,
+                category: AC_Resources.AC_ARCHICAD,
+                subCategory: AC_Resources.AC_Design
             )
         {
             // Set to 2.0.0 here, but Read never compares versions, so files written with 1.x still
@@ -83,7 +83,7 @@ namespace ArchiCAD.Components
             var formatter = new GH_HtmlFormatter(this);
 
             formatter.AddRemark(
-                ResourceManager_Civil.AC_Roof_Comp_Html_Remark,
+                AC_Resources.AC_Roof_Comp_Html_Remark,
                 GH_HtmlFormatterPalette.Surplus,
                 GH_HtmlFormatterPalette.Pale
             );
@@ -102,9 +102,9 @@ namespace ArchiCAD.Components
             pManager.AddParameter(
                 new GH_IGH_GeometricGoo_Param()
                 {
-                    Name = ResourceManager_Civil.AC_Roof_Comp_IParam1_Name,
-                    NickName = ResourceManager_Civil.AC_Roof_Comp_IParam1_NickName,
-                    Description = ResourceManager_Civil.AC_Roof_Comp_IParam1_Description,
+                    Name = AC_Resources.AC_Roof_Comp_IParam1_Name,
+                    NickName = AC_Resources.AC_Roof_Comp_IParam1_NickName,
+                    Description = AC_Resources.AC_Roof_Comp_IParam1_Description,
                     Access = GH_ParamAccess.item
                 }
             );
@@ -113,9 +113,9 @@ namespace ArchiCAD.Components
             pManager.AddParameter(
                 new Roof()
                 {
-                    Name = ResourceManager_Civil.AC_Roof_Comp_IParam2_Name,
-                    NickName = ResourceManager_Civil.AC_Roof_Comp_IParam2_NickName,
-                    Description = ResourceManager_Civil.AC_Roof_Comp_IParam2_Description,
+                    Name = AC_Resources.AC_Roof_Comp_IParam2_Name,
+                    NickName = AC_Resources.AC_Roof_Comp_IParam2_NickName,
+                    Description = AC_Resources.AC_Roof_Comp_IParam2_Description,
                     Access = GH_ParamAccess.item,
                     Optional = true
                 }
@@ -129,9 +129,9 @@ namespace ArchiCAD.Components
             pManager.AddParameter(
                 new PersistentParams.AC_Roof()
                 {
-                    Name = ResourceManager_Civil.AC_Roof_Comp_OParam1_Name,
-                    NickName = ResourceManager_Civil.AC_Roof_Comp_OParam1_NickName,
-                    Description = ResourceManager_Civil.AC_Roof_Comp_OParam1_Description,
+                    Name = AC_Resources.AC_Roof_Comp_OParam1_Name,
+                    NickName = AC_Resources.AC_Roof_Comp_OParam1_NickName,
+                    Description = AC_Resources.AC_Roof_Comp_OParam1_Description,
                     Access = GH_ParamAccess.item
                 }
             );
@@ -144,28 +144,28 @@ namespace ArchiCAD.Components
             // Reapplied on each load so the current resource texts and full-names option win over
             // the names stored in the file.
             Params.Input[1].Name =
-                ResourceManager_Civil.AC_Roof_Comp_IParam1_Name;
+                AC_Resources.AC_Roof_Comp_IParam1_Name;
             Params.Input[1].NickName = CentralSettings.CanvasFullNames
-                                           ? ResourceManager_Civil.AC_Roof_Comp_IParam1_Name
-                                           : ResourceManager_Civil.AC_Roof_Comp_IParam1_NickName;
+                                           ? AC_Resources.AC_Roof_Comp_IParam1_Name
+                                           : AC_Resources.AC_Roof_Comp_IParam1_NickName;
             Params.Input[1].Description =
-                ResourceManager_Civil.AC_Roof_Comp_IParam1_Description;
+                AC_Resources.AC_Roof_Comp_IParam1_Description;
 
             Params.Input[2].Name =
-                ResourceManager_Civil.AC_Roof_Comp_IParam2_Name;
+                AC_Resources.AC_Roof_Comp_IParam2_Name;
             Params.Input[2].NickName = CentralSettings.CanvasFullNames
-                                           ? ResourceManager_Civil.AC_Roof_Comp_IParam2_Name
-                                           : ResourceManager_Civil.AC_Roof_Comp_IParam2_NickName;
+                                           ? AC_Resources.AC_Roof_Comp_IParam2_Name
+                                           : AC_Resources.AC_Roof_Comp_IParam2_NickName;
             Params.Input[2].Description =
-                ResourceManager_Civil.AC_Roof_Comp_IParam2_Description;
+                AC_Resources.AC_Roof_Comp_IParam2_Description;
 
             Params.Output[0].Name =
-                ResourceManager_Civil.AC_Roof_Comp_OParam1_Name;
+                AC_Resources.AC_Roof_Comp_OParam1_Name;
             Params.Output[0].NickName = CentralSettings.CanvasFullNames
-                                            ? ResourceManager_Civil.AC_Roof_Comp_OParam1_Name
-                                            : ResourceManager_Civil.AC_Roof_Comp_OParam1_NickName;
+                                            ? AC_Resources.AC_Roof_Comp_OParam1_Name
+                                            : AC_Resources.AC_Roof_Comp_OParam1_NickName;
             Params.Output[0].Description =
-                ResourceManager_Civil.AC_Roof_Comp_OParam1_Description;
+                AC_Resources.AC_Roof_Comp_OParam1_Description;
 
             // The base is called after the names are set, in the same order as the other
             // components.

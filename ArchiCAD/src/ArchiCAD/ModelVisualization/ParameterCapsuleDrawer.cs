@@ -2,12 +2,12 @@ using System.Collections.Generic;
 using System.Linq;
 using ArchiCAD.Environment;
 using ArchiCAD.Resources;
-using source = System.Drawing;
+using DG = System.Drawing;
 using Font = System.Drawing.Font;
 using Pen = System.Drawing.Pen;
-using graphics = System.Drawing.Graphics;
-using rect = System.Drawing.Rectangle;
-using sorect = System.Drawing.RectangleF;
+using Graphics = System.Drawing.Graphics;
+using Rectangle = System.Drawing.Rectangle;
+using RectangleF = System.Drawing.RectangleF;
 
 namespace ArchiCAD.ModelVisualization
 {
@@ -23,14 +23,14 @@ namespace ArchiCAD.ModelVisualization
         /// </summary>
         public const float Offset = 4;
 
-        public static source.SizeF MeasureCapsuleContent(string text)
+        public static DG.SizeF MeasureCapsuleContent(string text)
         {
-            return MeasureCapsuleContent(text, new List<source.Image>());
+            return MeasureCapsuleContent(text, new List<DG.Image>());
         }
 
-        public static source.SizeF MeasureCapsuleContent(string text, source.Image image)
+        public static DG.SizeF MeasureCapsuleContent(string text, DG.Image image)
         {
-            return MeasureCapsuleContent(text, new List<source.Image> {image});
+            return MeasureCapsuleContent(text, new List<DG.Image> {image});
         }
 
         /// <summary>
@@ -38,11 +38,11 @@ namespace ArchiCAD.ModelVisualization
         /// added. That padding is 4 pixels on each side and matches the -3 inset used when drawing
         /// the text.
         /// </summary>
-        public static source.SizeF MeasureCapsuleContent(string text, IEnumerable<source.Image> images)
+        public static DG.SizeF MeasureCapsuleContent(string text, IEnumerable<DG.Image> images)
         {
-            source.SizeF textWidth = Environment.Environment.FontProvider.MeasureString(text);
+            DG.SizeF textWidth = Environment.Environment.FontProvider.MeasureString(text);
             if (images == null || !images.Any())
-                return textWidth + new source.SizeF(8, 0);
+                return textWidth + new DG.SizeF(8, 0);
 
             // Example: two 16-pixel images and 50-pixel text give 16 + 16 + 50 + 12 = 94, where 12
             // is Offset times three.
@@ -50,20 +50,20 @@ namespace ArchiCAD.ModelVisualization
             // Height is the taller of the tallest image and the text, so a large icon grows the
             // capsule.
             float height = System.Math.Max(images.Max(image => image.Height), textWidth.Height);
-            return new source.SizeF(width, height);
+            return new DG.SizeF(width, height);
         }
 
-        public static void DrawText(string text, graphics graphics, sorect bounds)
+        public static void DrawText(string text, Graphics graphics, RectangleF bounds)
         {
             // The text is inset 3 pixels on each side and centred both ways within the bounds.
-            graphics.DrawString(text, Environment.Environment.FontProvider.StandardFont, new source.SolidBrush(source.Color.Black), source.RectangleF.Inflate(bounds, -3, 0), new source.StringFormat { LineAlignment = source.StringAlignment.Center, Alignment = source.StringAlignment.Center });
+            graphics.DrawString(text, Environment.Environment.FontProvider.StandardFont, new DG.SolidBrush(DG.Color.Black), DG.RectangleF.Inflate(bounds, -3, 0), new DG.StringFormat { LineAlignment = DG.StringAlignment.Center, Alignment = DG.StringAlignment.Center });
         }
 
         /// <summary>
         /// Images are drawn left to right from Offset with no gap between them, each centred
         /// vertically. The text is then centred in the space that remains to the right.
         /// </summary>
-        public static void DrawImagesAndText(IEnumerable<source.Image> images, string text, graphics graphics, sorect bounds)
+        public static void DrawImagesAndText(IEnumerable<DG.Image> images, string text, Graphics graphics, RectangleF bounds)
         {
             float currentX = Offset;
             foreach (var image in images)
@@ -73,31 +73,31 @@ namespace ArchiCAD.ModelVisualization
                 graphics.DrawImage(image, bounds.X + currentX, (bounds.Y + (bounds.Height - image.Height) / 2));
                 currentX += image.Width;
             }
-            graphics.DrawString(text, Environment.Environment.FontProvider.StandardFont, new source.SolidBrush(source.Color.Black), new sorect(bounds.X + currentX, bounds.Y, bounds.Width - currentX, bounds.Height), new source.StringFormat { LineAlignment = source.StringAlignment.Center, Alignment = source.StringAlignment.Center });
+            graphics.DrawString(text, Environment.Environment.FontProvider.StandardFont, new DG.SolidBrush(DG.Color.Black), new RectangleF(bounds.X + currentX, bounds.Y, bounds.Width - currentX, bounds.Height), new DG.StringFormat { LineAlignment = DG.StringAlignment.Center, Alignment = DG.StringAlignment.Center });
         }
 
-        public static void DrawImageAndText(source.Image image, string text, graphics graphics, sorect bounds)
+        public static void DrawImageAndText(DG.Image image, string text, Graphics graphics, RectangleF bounds)
         {
-            DrawImagesAndText(new List<source.Image> {image}, text, graphics, bounds);
+            DrawImagesAndText(new List<DG.Image> {image}, text, graphics, bounds);
         }
 
-        public static void DrawMissingImageAndText(graphics graphics, sorect imageRect, sorect textRect)
+        public static void DrawMissingImageAndText(Graphics graphics, RectangleF imageRect, RectangleF textRect)
         {
             // The question-mark box is inset 4 pixels horizontally and 3 vertically so it sits
             // inside the image slot.
-            DrawMissingImage(graphics, source.RectangleF.Inflate(imageRect, -4, -3));
+            DrawMissingImage(graphics, DG.RectangleF.Inflate(imageRect, -4, -3));
             DrawText(Resources.Resources.AC_Model_Visualization_Missing, graphics, textRect);
         }
 
-        public static void DrawNotConnectedImage(graphics graphics, sorect imageRect)
+        public static void DrawNotConnectedImage(Graphics graphics, RectangleF imageRect)
         {
-            DrawMissingImage(graphics, source.RectangleF.Inflate(imageRect, -4, -3));
+            DrawMissingImage(graphics, DG.RectangleF.Inflate(imageRect, -4, -3));
         }
 
-        public static void DrawMissingImage(graphics graphics, sorect bounds)
+        public static void DrawMissingImage(Graphics graphics, RectangleF bounds)
         {
-            graphics.DrawRectangle(new Pen(source.Color.Black), rect.Truncate(bounds));
-            graphics.DrawString("?", Environment.Environment.FontProvider.StandardFont, new source.SolidBrush(source.Color.Black), bounds, new source.StringFormat { Alignment = source.StringAlignment.Center, LineAlignment = source.StringAlignment.Center });
+            graphics.DrawRectangle(new Pen(DG.Color.Black), Rectangle.Truncate(bounds));
+            graphics.DrawString("?", Environment.Environment.FontProvider.StandardFont, new DG.SolidBrush(DG.Color.Black), bounds, new DG.StringFormat { Alignment = DG.StringAlignment.Center, LineAlignment = DG.StringAlignment.Center });
         }
     }
 }

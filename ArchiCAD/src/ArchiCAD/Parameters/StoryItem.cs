@@ -12,10 +12,7 @@ using GH_IO.Serialization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AC_Pargetry = ArchiCAD.Resources.Resources;
-using AC_Module = ArchiCAD.Resources.Resources;
-using AC_Description = ArchiCAD.Resources.Resources;
-using AC_HTML = ArchiCAD.Resources.Resources;
+using AC_Resources = ArchiCAD.Resources.Resources;
 
 namespace ArchiCAD.Parameters
 {
@@ -30,7 +27,7 @@ namespace ArchiCAD.Parameters
 		protected override System.Drawing.Bitmap Icon => ImageResources.Input_Param_StoryPlane;
 		public override Guid ComponentGuid => new Guid("{AED5BFDA-F371-4FF6-B384-71418606F8C7}");
 
-		public StoryItem() : base(new GH_InstanceDescription(AC_Pargetry.AC_StoryItem_Param_Name, AC_Pargetry.AC_StoryItem_Param_NickName, AC_Description.AC_StoryItem_Param_Description, AC_Module.AC_ARCHICAD, AC_Module.AC_Input))
+		public StoryItem() : base(new GH_InstanceDescription(AC_Resources.AC_StoryItem_Param_Name, AC_Resources.AC_StoryItem_Param_NickName, AC_Resources.AC_StoryItem_Param_Description, AC_Resources.AC_ARCHICAD, AC_Resources.AC_Input))
 		{
 			// Handlers are attached here and whenever the parameter joins a document or its document
 			// opens; they are detached when it leaves the document or the document closes.
@@ -140,10 +137,10 @@ namespace ArchiCAD.Parameters
 		{
 			GH_HtmlFormatter htmlFormatter = new GH_HtmlFormatter(this)
 			{
-				Title = AC_HTML.AC_StoryItem_Param_Html_Title,
-				Description = AC_HTML.AC_StoryItem_Param_Html_Description
+				Title = AC_Resources.AC_StoryItem_Param_Html_Title,
+				Description = AC_Resources.AC_StoryItem_Param_Html_Description
 			};
-			htmlFormatter.AddRemark(AC_HTML.AC_StoryItem_Param_Html_Remark1);
+			htmlFormatter.AddRemark(AC_Resources.AC_StoryItem_Param_Html_Remark1);
 
 			return htmlFormatter.HtmlFormat();
 		}

@@ -11,10 +11,7 @@ using Grasshopper.Kernel.Data;
 using GH_IO.Serialization;
 using System;
 using System.Linq;
-using AC_Pargetry = ArchiCAD.Resources.Resources;
-using AC_Module = ArchiCAD.Resources.Resources;
-using AC_Description = ArchiCAD.Resources.Resources;
-using AC_HTML = ArchiCAD.Resources.Resources;
+using AC_Resources = ArchiCAD.Resources.Resources;
 
 namespace ArchiCAD.Parameters
 {
@@ -28,7 +25,7 @@ namespace ArchiCAD.Parameters
 		protected override System.Drawing.Bitmap Icon => ImageResources.Input_Param_Viewpoint;
 		public override Guid ComponentGuid => new Guid("{167DD8C1-F683-4D89-B887-6CE1AB8F61B0}");
 
-		public Viewpoint() : base(new GH_InstanceDescription(AC_Pargetry.AC_Viewpoint_Param_Name, AC_Pargetry.AC_Viewpoint_Param_NickName, AC_Description.AC_Viewpoint_Param_Description, AC_Module.AC_ARCHICAD, AC_Module.AC_Input))
+		public Viewpoint() : base(new GH_InstanceDescription(AC_Resources.AC_Viewpoint_Param_Name, AC_Resources.AC_Viewpoint_Param_NickName, AC_Resources.AC_Viewpoint_Param_Description, AC_Resources.AC_ARCHICAD, AC_Resources.AC_Input))
 		{
 			Environment.Environment.Project.ViewpointCreated += OnViewpointCreated;
 			Environment.Environment.Project.ViewpointModified += OnViewpointModified;
@@ -127,11 +124,11 @@ namespace ArchiCAD.Parameters
 		{
 			var htmlFormatter = new GH_HtmlFormatter(this)
 			{
-				Title = AC_HTML.ViewPointParameter_HtmlHelp_Source_ARCHICAD_Viewpoint_Selector,
-				Description = AC_HTML.ViewPointParameter_HtmlHelp_Source_Viewpoint_Selector_is_a_special_interface_object_that_contains_the_list_of_planar_Viewpoints__Floor_Plan__Section__Elevation_etc____available_in_the_Project_Map_of_your_current_ARCHICAD_project__The_list_is_updated_whenever_there_is_a_change_in_the_ARCHICAD_Project_Map_
+				Title = AC_Resources.ViewPointParameter_HtmlHelp_Source_ARCHICAD_Viewpoint_Selector,
+				Description = AC_Resources.ViewPointParameter_HtmlHelp_Source_Viewpoint_Selector_is_a_special_interface_object_that_contains_the_list_of_planar_Viewpoints__Floor_Plan__Section__Elevation_etc____available_in_the_Project_Map_of_your_current_ARCHICAD_project__The_list_is_updated_whenever_there_is_a_change_in_the_ARCHICAD_Project_Map_
 			};
 			htmlFormatter.AddRemark(
-				AC_HTML.ViewPointParameter_HtmlHelp_Source_By_using_the_Viewpoint_Selector_you_reference_a_Viewpoint_in_your_current_ARCHICAD_project__As_a_result__this_Grasshopper_network_becomes_dependent_on_your_current_ARCHICAD_model_);
+				AC_Resources.ViewPointParameter_HtmlHelp_Source_By_using_the_Viewpoint_Selector_you_reference_a_Viewpoint_in_your_current_ARCHICAD_project__As_a_result__this_Grasshopper_network_becomes_dependent_on_your_current_ARCHICAD_model_);
 
 			return htmlFormatter.HtmlFormat();
 		}
