@@ -98,7 +98,7 @@ namespace ArchiCAD
 
         public static AC_Base_Color FromSystemColor(System.Drawing.Color systemColor)
         {
-            return new AC_Base_Color((int)systemColor.A, (int)systemColor.R, (int)systemColor.G, (int)systemColor.B);
+            return new AC_Base_Color(systemColor.A, systemColor.R, systemColor.G, systemColor.B);
         }
         #endregion
 

@@ -69,7 +69,7 @@ namespace ArchiCAD.Base
                     height = Math.Sin(SlantAngle.Value);
                     // Height is converted to Grasshopper units before it is added to the
                     // converted center point, like width and depth in Settings.
-                    double ghHeight = (double)AC_Utility.Geometry.ConvertToGh(Height.Value);
+                    double ghHeight = AC_Utility.Geometry.ConvertToGh(Height.Value);
                     endPoint = CenterPoint.Value + new Point3d(0, 0, ghHeight);
                     // A sine of at least 0.99999 means the column is vertical, so the top stays
                     // straight above the center point.

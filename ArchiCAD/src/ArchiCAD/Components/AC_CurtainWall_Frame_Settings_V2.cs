@@ -257,41 +257,41 @@ namespace ArchiCAD.Components
             public AC_CurtainWall_GDLNormal(Guid parentGuid, AC_LibPart libPart)
               : base(parentGuid)
             {
-                RegisterInputParam((IGH_Param)new Param_String
+                RegisterInputParam(new Param_String
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams9_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams9_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams9_Description
                 });
-                RegisterInputParam((IGH_Param)new Param_Number
+                RegisterInputParam(new Param_Number
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams1_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams1_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams1_Description,
                     Access = GH_ParamAccess.item
                 });
-                RegisterInputParam((IGH_Param)new Param_Number
+                RegisterInputParam(new Param_Number
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams2_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams2_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams2_Description,
                     Access = GH_ParamAccess.item
                 });
-                RegisterInputParam((IGH_Param)new Param_Number
+                RegisterInputParam(new Param_Number
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams3_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams3_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams3_Description,
                     Access = GH_ParamAccess.item
                 });
-                RegisterInputParam((IGH_Param)new Param_Number
+                RegisterInputParam(new Param_Number
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams4_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams4_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams4_Description,
                     Access = GH_ParamAccess.item
                 });
-                RegisterInputParam((IGH_Param)new Param_Number
+                RegisterInputParam(new Param_Number
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams5_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams5_NickName,
@@ -306,34 +306,34 @@ namespace ArchiCAD.Components
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams8_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams8_Description
                 }, new GH_Integer(AC_ConnectionPriority));
-                RegisterInputParam((IGH_Param)new Param_String
+                RegisterInputParam(new Param_String
                 {
                     Name = Resources.Resources.AC_Settings_Comp_ID_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_ID_NickName,
                     Description = Resources.Resources.AC_CWFrame_Settings_Comp_ID_Description,
                     Optional = true
                 });
-                RegisterInputParam((IGH_Param)new Param_Integer()
+                RegisterInputParam(new Param_Integer()
                 {
                     Name = Resources.Resources.AC_Settings_Comp_RenovationStatus_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_RenovationStatus_NickName,
                     Description = Resources.Resources.AC_CWFrame_Settings_Comp_RenovationStatus_Description,
                     Optional = true
                 });
-                RegisterInputParam((IGH_Param)new PersistentParams.AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
                     Description = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Description,
                     Optional = true
                 });
-                RegisterOutputParam((IGH_Param)new CurtainWall_Frame
+                RegisterOutputParam(new CurtainWall_Frame
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams1_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams1_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams1_Description
                 });
-                RegisterOutputParam((IGH_Param)new Param_String
+                RegisterOutputParam(new Param_String
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams2_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams2_NickName,
@@ -419,11 +419,11 @@ namespace ArchiCAD.Components
                         frame.PropertySettings = property.Value;
                     // Only output 0 is set. The string output registered second is never written
                     // here.
-                    dataAccess.SetData(0, (object)frame);
+                    dataAccess.SetData(0, frame);
                 }
                 catch (Exception)
                 {
-                    dataAccess.SetData(0, (object)null);
+                    dataAccess.SetData(0, null);
                 }
             }
         }
@@ -452,34 +452,34 @@ namespace ArchiCAD.Components
             public AC_CurtainWall_GDLWithoutOffset(Guid parentGuid, AC_LibPart libPart)
               : base(parentGuid)
             {
-                RegisterInputParam((IGH_Param)new Param_String
+                RegisterInputParam(new Param_String
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams9_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams9_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams9_Description
                 });
-                RegisterInputParam((IGH_Param)new Param_Number
+                RegisterInputParam(new Param_Number
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams1_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams1_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams1_Description,
                     Access = GH_ParamAccess.item
                 });
-                RegisterInputParam((IGH_Param)new Param_Number
+                RegisterInputParam(new Param_Number
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams2_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams2_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams2_Description,
                     Access = GH_ParamAccess.item
                 });
-                RegisterInputParam((IGH_Param)new Param_Number
+                RegisterInputParam(new Param_Number
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams4_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams4_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams4_Description,
                     Access = GH_ParamAccess.item
                 });
-                RegisterInputParam((IGH_Param)new Param_Number
+                RegisterInputParam(new Param_Number
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams5_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams5_NickName,
@@ -492,34 +492,34 @@ namespace ArchiCAD.Components
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams8_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams8_Description
                 }, new GH_Integer(AC_ConnectionPriority));
-                RegisterInputParam((IGH_Param)new Param_String
+                RegisterInputParam(new Param_String
                 {
                     Name = Resources.Resources.AC_Settings_Comp_ID_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_ID_NickName,
                     Description = Resources.Resources.AC_CWFrame_Settings_Comp_ID_Description,
                     Optional = true
                 });
-                RegisterInputParam((IGH_Param)new Param_Integer()
+                RegisterInputParam(new Param_Integer()
                 {
                     Name = Resources.Resources.AC_Settings_Comp_RenovationStatus_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_RenovationStatus_NickName,
                     Description = Resources.Resources.AC_CWFrame_Settings_Comp_RenovationStatus_Description,
                     Optional = true
                 });
-                RegisterInputParam((IGH_Param)new PersistentParams.AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
                     Description = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Description,
                     Optional = true
                 });
-                RegisterOutputParam((IGH_Param)new CurtainWall_Frame
+                RegisterOutputParam(new CurtainWall_Frame
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams1_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams1_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams1_Description
                 });
-                RegisterOutputParam((IGH_Param)new Param_String
+                RegisterOutputParam(new Param_String
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams2_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams2_NickName,
@@ -594,11 +594,11 @@ namespace ArchiCAD.Components
                                         AC_PropertySettings property = null;
                     if (dataAccess.GetData<AC_PropertySettings>(8, ref property))
                         frame.PropertySettings = property.Value;
-                    dataAccess.SetData(0, (object)frame);
+                    dataAccess.SetData(0, frame);
                 }
                 catch (Exception)
                 {
-                    dataAccess.SetData(0, (object)null);
+                    dataAccess.SetData(0, null);
                 }
             }
         }
@@ -627,20 +627,20 @@ namespace ArchiCAD.Components
             public AC_CurtainWall_GDLProfiled(Guid parentGuid, AC_LibPart libPart)
               : base(parentGuid)
             {
-                RegisterInputParam((IGH_Param)new Param_String
+                RegisterInputParam(new Param_String
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams9_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams9_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams9_Description
                 });
-                RegisterInputParam((IGH_Param)new Param_Number
+                RegisterInputParam(new Param_Number
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams4_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams4_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams4_Description,
                     Access = GH_ParamAccess.item
                 });
-                RegisterInputParam((IGH_Param)new Param_Number
+                RegisterInputParam(new Param_Number
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams5_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams5_NickName,
@@ -653,34 +653,34 @@ namespace ArchiCAD.Components
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams8_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_IParams8_Description
                 }, new GH_Integer(AC_ConnectionPriority));
-                RegisterInputParam((IGH_Param)new Param_String
+                RegisterInputParam(new Param_String
                 {
                     Name = Resources.Resources.AC_Settings_Comp_ID_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_ID_NickName,
                     Description = Resources.Resources.AC_CWFrame_Settings_Comp_ID_Description,
                     Optional = true
                 });
-                RegisterInputParam((IGH_Param)new Param_Integer()
+                RegisterInputParam(new Param_Integer()
                 {
                     Name = Resources.Resources.AC_Settings_Comp_RenovationStatus_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_RenovationStatus_NickName,
                     Description = Resources.Resources.AC_CWFrame_Settings_Comp_RenovationStatus_Description,
                     Optional = true
                 });
-                RegisterInputParam((IGH_Param)new PersistentParams.AC_Property_Settings
+                RegisterInputParam(new PersistentParams.AC_Property_Settings
                 {
                     Name = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Name,
                     NickName = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_NickName,
                     Description = Resources.Resources.AC_Settings_Comp_PropertySettings_IParam_Description,
                     Optional = true
                 });
-                RegisterOutputParam((IGH_Param)new CurtainWall_Frame
+                RegisterOutputParam(new CurtainWall_Frame
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams1_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams1_NickName,
                     Description = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams1_Description
                 });
-                RegisterOutputParam((IGH_Param)new Param_String
+                RegisterOutputParam(new Param_String
                 {
                     Name = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams2_Name,
                     NickName = Resources.Resources.AC_CurtainWall_Frame_Settings_Comp_OParams2_NickName,
@@ -736,11 +736,11 @@ namespace ArchiCAD.Components
                                         AC_PropertySettings property = null;
                     if (dataAccess.GetData<AC_PropertySettings>(6, ref property))
                         frame.PropertySettings = property.Value;
-                    dataAccess.SetData(0, (object)frame);
+                    dataAccess.SetData(0, frame);
                 }
                 catch (Exception)
                 {
-                    dataAccess.SetData(0, (object)null);
+                    dataAccess.SetData(0, null);
                 }
             }
         }

@@ -52,21 +52,21 @@ namespace ArchiCAD.Components
         protected override void RegisterInputParams(GH_InputParamManager pManager)
         {
             base.RegisterInputParams(pManager);
-            pManager.AddParameter((IGH_Param)new Param_Curve()
+            pManager.AddParameter(new Param_Curve()
             {
                 Name = Res.AC_CurtainWall_Polyline_Comp_IParam1_Name,
                 NickName = Res.AC_CurtainWall_Polyline_Comp_IParam1_NickName,
                 Description = Res.AC_CurtainWall_Polyline_Comp_IParam1_Description,
                 Access = GH_ParamAccess.item,
             });
-            pManager.AddParameter((IGH_Param)new Param_Interval()
+            pManager.AddParameter(new Param_Interval()
             {
                 Name = Res.AC_CurtainWall_Polyline_Comp_IParam2_Name,
                 NickName = Res.AC_CurtainWall_Polyline_Comp_IParam2_NickName,
                 Description = Res.AC_CurtainWall_Polyline_Comp_IParam2_Description,
                 Access = GH_ParamAccess.item
             });
-            pManager.AddParameter((IGH_Param)new Param_Point()
+            pManager.AddParameter(new Param_Point()
             {
                 Name = Res.AC_CurtainWall_Polyline_Comp_IParam3_Name,
                 NickName = Res.AC_CurtainWall_Polyline_Comp_IParam3_NickName,
@@ -75,7 +75,7 @@ namespace ArchiCAD.Components
             });
             // The only optional input; a missing settings value leaves the wall with whatever
             // settings its constructor gave it.
-            pManager.AddParameter((IGH_Param)new CurtainWall()
+            pManager.AddParameter(new CurtainWall()
             {
                 Name = Res.AC_CurtainWall_Polyline_Comp_IParam4_Name,
                 NickName = Res.AC_CurtainWall_Polyline_Comp_IParam4_NickName,
@@ -88,7 +88,7 @@ namespace ArchiCAD.Components
 
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
-            pManager.AddParameter((IGH_Param)
+            pManager.AddParameter(
                 new ArchiCAD.PersistentParams.AC_CurtainWall()
                 {
                     Name = Res.AC_CurtainWall_Polyline_Comp_OParam1_Name,

@@ -62,35 +62,35 @@ namespace ArchiCAD.Components
         protected override void RegisterInputParams(GH_InputParamManager pManager)
         {
             base.RegisterInputParams(pManager);
-            pManager.AddParameter((IGH_Param)new Param_Line()
+            pManager.AddParameter(new Param_Line()
             {
                 Name = Res.AC_CurtainWall_Segment_Comp_IParam1_Name,
                 NickName = Res.AC_CurtainWall_Segment_Comp_IParam1_NickName,
                 Description = Res.AC_CurtainWall_Segment_Comp_IParam1_Description,
                 Access = GH_ParamAccess.item
             });
-            pManager.AddParameter((IGH_Param)new Param_Point()
+            pManager.AddParameter(new Param_Point()
             {
                 Name = Res.AC_CurtainWall_Segment_Comp_IParam2_Name,
                 NickName = Res.AC_CurtainWall_Segment_Comp_IParam2_NickName,
                 Description = Res.AC_CurtainWall_Segment_Comp_IParam2_Description,
                 Access = GH_ParamAccess.item
             });
-            pManager.AddParameter((IGH_Param)new Param_Interval()
+            pManager.AddParameter(new Param_Interval()
             {
                 Name = Res.AC_CurtainWall_Segment_Comp_IParam3_Name,
                 NickName = Res.AC_CurtainWall_Segment_Comp_IParam3_NickName,
                 Description = Res.AC_CurtainWall_Segment_Comp_IParam3_Description,
                 Access = GH_ParamAccess.item
             });
-            pManager.AddParameter((IGH_Param)new Param_Boolean()
+            pManager.AddParameter(new Param_Boolean()
             {
                 Name = Res.AC_CurtainWall_Segment_Comp_IParam4_Name,
                 NickName = Res.AC_CurtainWall_Segment_Comp_IParam4_NickName,
                 Description = Res.AC_CurtainWall_Segment_Comp_IParam4_Description,
                 Access = GH_ParamAccess.item
             });
-            pManager.AddParameter((IGH_Param)new CurtainWall()
+            pManager.AddParameter(new CurtainWall()
             {
                 Name = Res.AC_CurtainWall_Segment_Comp_IParam5_Name,
                 NickName = Res.AC_CurtainWall_Segment_Comp_IParam5_NickName,
@@ -104,7 +104,7 @@ namespace ArchiCAD.Components
 
         protected override void RegisterOutputParams(GH_OutputParamManager pManager)
         {
-            pManager.AddParameter((IGH_Param)
+            pManager.AddParameter(
                 new ArchiCAD.PersistentParams.AC_CurtainWall()
                 {
                     Name = Res.AC_CurtainWall_Segment_Comp_OParam1_Name,

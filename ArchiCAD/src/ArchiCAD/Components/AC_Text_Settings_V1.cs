@@ -198,7 +198,7 @@ namespace ArchiCAD.Components
 
                 GH_Integer renovationStatus = null;
                 // Renovation status stays a full int, so no wrapping happens for this input.
-                if (dataAccess.GetData(9, ref renovationStatus)) { text.RenovationStatus = (int)renovationStatus.Value; }
+                if (dataAccess.GetData(9, ref renovationStatus)) { text.RenovationStatus = renovationStatus.Value; }
 
                 // The output is set only after every input has been read, so a failure part way
                 // never emits a half-filled object through this path.

@@ -389,7 +389,7 @@ namespace ArchiCAD.ModelVisualization.Attributes
         public static void DrawMissingImage(Eto.Drawing.Graphics graphics, Eto.Drawing.RectangleF bounds)
         {
             // The font height is a third of the box height, capped at 18.
-            Eto.Drawing.Font textFont = Eto.Drawing.SystemFonts.Default((float)Math.Min(bounds.Height / 3f, 18));
+            Eto.Drawing.Font textFont = Eto.Drawing.SystemFonts.Default(Math.Min(bounds.Height / 3f, 18));
             graphics.DrawRectangle(new Eto.Drawing.Pen(Eto.Drawing.SystemColors.ControlText, 1), new Eto.Drawing.RectangleF(bounds.Location, bounds.Size - 1));
             graphics.DrawText(textFont, new Eto.Drawing.SolidBrush(Eto.Drawing.SystemColors.ControlText), Eto.Drawing.RectangleF.FromCenter(bounds.Center, textFont.MeasureString("?")), "?");
         }
