@@ -89,8 +89,7 @@ namespace ArchiCAD.Base
                 }
                 catch (Exception)
                 {
-                    Point3d? Orientation = null;
-                    return Orientation;
+                    return null;
                 }
             }
         }

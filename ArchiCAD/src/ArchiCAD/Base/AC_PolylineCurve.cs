@@ -96,8 +96,7 @@ namespace ArchiCAD.Base
                 if (mSegments.Count >= 2)
                     return mSegments.Skip(1);
 
-                IEnumerable<AC_PolylineSegment> emptySegments = new List<AC_PolylineSegment>();
-                return emptySegments;
+                return new List<AC_PolylineSegment>();
             }
         }
 
