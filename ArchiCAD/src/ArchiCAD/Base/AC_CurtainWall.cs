@@ -261,8 +261,7 @@ namespace ArchiCAD.Base
             FLineXY.Transform(Transform.PlanarProjection(Plane.WorldXY));
 
             mDomain = AC_Utility.Geometry.ConvertToAc(domain);
-            // -2 equals AC_CurtainWall_Frame.AC_Boundary.
-            mBoundaryFrame = -2;
+            mBoundaryFrame = AC_CurtainWall_Frame.AC_Boundary;
             mReferenceLine = AC_Utility.Geometry.ConvertToAcPoly(FLineXY);
             mBasePlane = AC_Utility.Geometry.ConvertToAc(FBasePlane);
             // The stored flag is the inverse of the isFlipped argument.
@@ -308,7 +307,7 @@ namespace ArchiCAD.Base
             FLineXY.Transform(Transform.PlanarProjection(Plane.WorldXY));
 
             mDomain = AC_Utility.Geometry.ConvertToAc(domain);
-            mBoundaryFrame = -2;
+            mBoundaryFrame = AC_CurtainWall_Frame.AC_Boundary;
             mReferenceLine = AC_Utility.Geometry.ConvertToAcPoly(FLineXY);
             mBasePlane = AC_Utility.Geometry.ConvertToAc(FBasePlane);
             mIsFlipped = FIsFlipped;
@@ -348,7 +347,7 @@ namespace ArchiCAD.Base
             FContourXY.Transform(Transform.ChangeBasis(Plane.WorldXY, FLineBasePlane));
 
             mContour = new List<AC_PolylineCurve> { AC_Utility.Geometry.ConvertToAcPoly(FContourXY) };
-            mBoundaryFrame = -2;
+            mBoundaryFrame = AC_CurtainWall_Frame.AC_Boundary;
             mBasePlane = AC_Utility.Geometry.ConvertToAc(FBasePlane);
             mReferenceLine = AC_PolylineCurve.ConvertToAc(FLineXY);
             // The flag is true when the point is nearer the side below the outline plane than the
@@ -437,7 +436,7 @@ namespace ArchiCAD.Base
         {
             // Frame indices may run from -3 (AC_Corner) up to the class count inclusive. Panel
             // indices start at 0.
-            Func<int, bool> CheckFrameRange = fIdx => fIdx > mFrameClasses.Count || fIdx < -3;
+            Func<int, bool> CheckFrameRange = fIdx => fIdx > mFrameClasses.Count || fIdx < AC_CurtainWall_Frame.AC_Corner;
             Func<int, bool> CheckPanelRange = pIdx => pIdx > mPanelClasses.Count || pIdx < 0;
 
             // mBoundaryFrame must be set, or .Value throws. The geometry constructors set it to -2
@@ -454,7 +453,7 @@ namespace ArchiCAD.Base
             if (mFrames.Count < mCustomFrames.Count)
             {
                 mRunTimeMessages.Add(new AC_RuntimeMessage(AC_Elem_RuntimeMessage_Type.Warning, Resources.AC_CurtainWall_Base_Custom_Frame_Class_Error2));
-                mFrames.AddRange(Enumerable.Repeat(0, mCustomFrames.Count - mFrames.Count));
+                mFrames.AddRange(Enumerable.Repeat(AC_CurtainWall_Frame.AC_None, mCustomFrames.Count - mFrames.Count));
             }
             else if (mFrames.Count > mCustomFrames.Count)
             {
@@ -469,7 +468,7 @@ namespace ArchiCAD.Base
             if (mPanels.Count < mAbsolutePanelPoints.Count)
             {
                 mRunTimeMessages.Add(new AC_RuntimeMessage(AC_Elem_RuntimeMessage_Type.Warning, Resources.AC_CurtainWall_Base_Custom_Panel_Class_Error2));
-                mPanels.AddRange(Enumerable.Repeat(0, mAbsolutePanelPoints.Count - mPanels.Count));
+                mPanels.AddRange(Enumerable.Repeat(AC_CurtainWall_Panel.AC_None, mAbsolutePanelPoints.Count - mPanels.Count));
             }
             else if (mPanels.Count > mAbsolutePanelPoints.Count)
             {
