@@ -127,7 +127,7 @@ namespace ArchiCAD.Base
                     Curve curve;
                     // Angles below 1e-5 in magnitude count as straight, so nearly zero values from
                     // rounding still give a line.
-                    if( Math.Abs( ArcAngle.Value ) >= 0.00001 )
+                    if( Math.Abs( ArcAngle.Value ) >= AC_Utility.Eps )
                     {
                         curve = new ArcCurve( new Arc( startPoint, midPoint, endPoint ) );
                     } else

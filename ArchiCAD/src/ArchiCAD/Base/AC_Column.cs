@@ -75,7 +75,7 @@ namespace ArchiCAD.Base
                     // straight above the center point.
                     if (Math.Abs(height) < 0.99999)
                     {
-                        if (Height.Value > 0.00001 && height > 0.00001)
+                        if (Height.Value > AC_Utility.Eps && height > AC_Utility.Eps)
                         {
                             // Horizontal offset of the top from the base is cot(slant) * height.
                             // Example: slant PI/4, height 3 gives offset 3; slant PI/2 gives no
@@ -239,7 +239,7 @@ namespace ArchiCAD.Base
             // slant angles instead.
             Height = AC_Utility.Geometry.ConvertToAc(endPoint.Z - startPoint.Z);
             // The end point must lie above the start point; zero or negative rise is rejected.
-            if (Height <= 0.00001)
+            if (Height <= AC_Utility.Eps)
             {
                 throw new Exception(Resources.Resources.AC_Column_Base_Height_Error1);
             }
@@ -249,8 +249,8 @@ namespace ArchiCAD.Base
             // With no horizontal offset the column is vertical, so the slant is PI/2 and the
             // direction is 0; otherwise the slant is the angle between the rise and the horizontal
             // run, e.g. rise 3 and run 3 give PI/4.
-            SlantAngle = horizontalVector.Length > 0.00001 ? Math.Atan2(Height.Value, horizontalVector.Length) : Math.PI / 2;
-            SlantDirectionAngle = horizontalVector.Length > 0.00001 ? Math.Atan2(horizontalVector.Y, horizontalVector.X) - Math.PI / 2 : 0.0;
+            SlantAngle = horizontalVector.Length > AC_Utility.Eps ? Math.Atan2(Height.Value, horizontalVector.Length) : Math.PI / 2;
+            SlantDirectionAngle = horizontalVector.Length > AC_Utility.Eps ? Math.Atan2(horizontalVector.Y, horizontalVector.X) - Math.PI / 2 : 0.0;
         }
 
         #endregion Constructors

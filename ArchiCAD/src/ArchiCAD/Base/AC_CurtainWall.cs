@@ -100,7 +100,7 @@ namespace ArchiCAD.Base
                         // The contour is morphed from its own x-extent onto the segment. If the
                         // contour starts right of x = 0, the segment start is trimmed at that
                         // parameter so the morph begins in the matching place.
-                        var trimmedCurve = bBox.Min.X > 1e-5 ? FContour.Key.Trim(CurveEnd.Start, bBox.Min.X) : FContour.Key;
+                        var trimmedCurve = bBox.Min.X > AC_Utility.Eps ? FContour.Key.Trim(CurveEnd.Start, bBox.Min.X) : FContour.Key;
 
                         // The basis line spans the contour's x-range on the contour plane.
                         // FlowSpaceMorph then carries the contour from that line onto the trimmed
@@ -235,7 +235,7 @@ namespace ArchiCAD.Base
         public AC_CurtainWall(Line line, Point3d point, Interval domain, bool isFlipped)
         {
             // A zero or near-zero height range is rejected before any plane is built.
-            if (domain.Length < 1e-5)
+            if (domain.Length < AC_Utility.Eps)
                 throw new Exception(Resources.AC_CurtainWall_Base_Domain_Error1);
 
             // The plane passes through both line ends and the point, so a point on the line's own
@@ -270,7 +270,7 @@ namespace ArchiCAD.Base
 
         public AC_CurtainWall(Curve curve, Point3d point, Interval domain)
         {
-            if (domain.Length < 1e-5)
+            if (domain.Length < AC_Utility.Eps)
                 throw new Exception(Resources.AC_CurtainWall_Base_Domain_Error1);
 
             if (!curve.IsPlanar(AC_Utility.Tolerance))

@@ -100,7 +100,7 @@ namespace ArchiCAD.Base
                     Point3d endPoint = Metrics.Converter.ToGH(EndPoint);
 
                     Curve curve;
-                    if (Math.Abs(ArcAngle.Value) >= 0.00001)
+                    if (Math.Abs(ArcAngle.Value) >= AC_Utility.Eps)
                     {
                         curve = new ArcCurve(new Arc(startPoint, midPoint, endPoint));
                     }
