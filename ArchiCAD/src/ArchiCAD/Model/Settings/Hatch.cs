@@ -57,7 +57,7 @@ namespace ArchiCAD.Model.Settings
     public Ref<BuildingMaterial> BuildingMaterial
     {
       // Returned only when FillType is 1; otherwise null even if a material was stored.
-      get { return (mFillType == 1 ? mBuildingMaterial : null); }
+      get { return (mFillType == (int)HatchType.BuildingMaterialCutFill ? mBuildingMaterial : null); }
       set
       {
         // An attribute that is not available is rejected with an error and the previous value is
@@ -79,7 +79,7 @@ namespace ArchiCAD.Model.Settings
     public Ref<FillPattern> FillPattern
     {
       // Returned only when FillType is 0.
-      get { return (mFillType == 0 ? mFillPattern : null); }
+      get { return (mFillType == (int)HatchType.SingleFill ? mFillPattern : null); }
       set
       {
         if (value != null && !value.IsAvailable)
@@ -108,18 +108,18 @@ namespace ArchiCAD.Model.Settings
         if (!mFillType.HasValue)
           return null;
 
-        if (mFillType == 0)
+        if (mFillType == (int)HatchType.SingleFill)
         {
           if (!mDetermination.HasValue)
             return null;
 
           switch (mDetermination)
           {
-            case 0:
+            case (int)FillTypeDetermination.BySize:
               return Resources.Resources.AC_Decons_Hatch_Settings_Comp_Category_Drafting;
-            case 1:
+            case (int)FillTypeDetermination.BySurfaceAndInternalPathEdges:
               return Resources.Resources.AC_Decons_Hatch_Settings_Comp_Category_Cut;
-            case 2:
+            case (int)FillTypeDetermination.ByAttributes:
               return Resources.Resources.AC_Decons_Hatch_Settings_Comp_Category_Cover;
           }
 

@@ -208,8 +208,8 @@ namespace ArchiCAD.Model.Settings {
                 // null.
                 return mStructureType switch {
                     null => null,
-                    AC_Elem_Structure.AC_Basic => mWallType is null ? null : mWallType == 0 ? Resources.Resources.AC_Base_Element_StructureType_Basic_Straight : Resources.Resources.AC_Base_Element_StructureType_Basic_Trapezoid,
-                    AC_Elem_Structure.AC_Composite => mWallType is null ? null : mWallType == 0 ? Resources.Resources.AC_Base_Element_StructureType_Composite_Straight : Resources.Resources.AC_Base_Element_StructureType_Composite_Trapezoid,
+                    AC_Elem_Structure.AC_Basic => mWallType is null ? null : mWallType == (int)AC_Wall_Types.STRAIGHT ? Resources.Resources.AC_Base_Element_StructureType_Basic_Straight : Resources.Resources.AC_Base_Element_StructureType_Basic_Trapezoid,
+                    AC_Elem_Structure.AC_Composite => mWallType is null ? null : mWallType == (int)AC_Wall_Types.STRAIGHT ? Resources.Resources.AC_Base_Element_StructureType_Composite_Straight : Resources.Resources.AC_Base_Element_StructureType_Composite_Trapezoid,
                     AC_Elem_Structure.AC_Profile => Resources.Resources.AC_Base_Element_StructureType_Profile,
                     _ => string.Empty
                 };
