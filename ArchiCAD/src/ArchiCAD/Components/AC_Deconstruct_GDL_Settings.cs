@@ -334,7 +334,7 @@ namespace ArchiCAD.Components {
 		#region Persistence
 		public override bool Read (GH_IReader reader) {
 			try {
-				BinaryFormatter binaryFormatter = new BinaryFormatter (new SurrogateSelector (), new StreamingContext (StreamingContextStates.File));
+				BinaryFormatter binaryFormatter = new BinaryFormatter (new SurrogateSelector (), new StreamingContext (StreamingContextStates.File)) { Binder = IO.FileSerializer.Binder };
 				if (reader.ItemExists ("AC_GDL_LibPart")) {
 					using (MemoryStream memoryStream = new MemoryStream (reader.GetByteArray ("AC_GDL_LibPart"))) {
 						mLibPart = (AC_LibPart) binaryFormatter.Deserialize (memoryStream);

@@ -522,7 +522,7 @@ namespace ArchiCAD.Components
                 if (reader.ItemExists("AC_GDL_LibPart"))
                 {
                     BinaryFormatter bfDeserializer = new BinaryFormatter(new SurrogateSelector(),
-                                                                         new StreamingContext(StreamingContextStates.File));
+                                                                         new StreamingContext(StreamingContextStates.File)) { Binder = IO.FileSerializer.Binder };
 
                     using (MemoryStream byteStream = new MemoryStream(reader.GetByteArray("AC_GDL_LibPart")))
                     {

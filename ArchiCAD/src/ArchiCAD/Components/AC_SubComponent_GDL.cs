@@ -208,7 +208,7 @@ namespace ArchiCAD.Components
 
 			try
 			{
-				var formatter = new BinaryFormatter(new SurrogateSelector(), new StreamingContext(StreamingContextStates.File));
+				var formatter = new BinaryFormatter(new SurrogateSelector(), new StreamingContext(StreamingContextStates.File)) { Binder = IO.FileSerializer.Binder };
 				var data = reader.GetByteArray("AC_GDL_LibPart");
 
 				using (var ms = new MemoryStream(data)) {

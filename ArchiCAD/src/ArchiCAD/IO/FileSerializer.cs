@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
@@ -12,13 +13,30 @@ namespace ArchiCAD.IO
         private Dictionary<string, Type> MappedObjects { get; } = new Dictionary<string, Type>();
         private Dictionary<string, Type> MappedLists { get; } = new Dictionary<string, Type>();
 
+        // A saved document holds only the plug-in's own types and the system and host types that they keep in their
+        // fields (System.Type is written as its UnitySerializationHolder, as the older favourites hold it).
+        private static Assembly[] OwnAssemblies { get; } = { typeof(FileSerializationBinder).Assembly, typeof(Model.ObjectId).Assembly };
+        private static Assembly[] Assemblies { get; } = OwnAssemblies.Concat(new[] { typeof(object).Assembly, typeof(System.Drawing.Bitmap).Assembly, typeof(Rhino.Geometry.Vector2d).Assembly }).ToArray();
+        private static Type[] AllowedTypes { get; } = { typeof(object), typeof(string), typeof(Guid), typeof(Version), typeof(Nullable<>), typeof(List<>),
+                                                        typeof(System.Drawing.Bitmap), typeof(Rhino.Geometry.Vector2d), typeof(object).Assembly.GetType("System.UnitySerializationHolder") };
+
         public override Type BindToType(string assemblyName, string typeName)
         {
             var objectType = FindObjectType(typeName);
             if (objectType != null) return objectType;
             var listType = FindListType(typeName);
             if (listType != null) return listType;
-            return null;
+            var type = Type.GetType(typeName + ", " + assemblyName, name => Assemblies.FirstOrDefault(a => a.GetName().Name == name.Name), null, false);
+            if (type != null && IsAllowed(type)) return type;
+            throw new SerializationException("The type " + typeName + " is not one that a saved document holds.");
+        }
+
+        private static bool IsAllowed(Type type)
+        {
+            if (type.IsArray) return IsAllowed(type.GetElementType());
+            if (type.IsGenericType && !type.IsGenericTypeDefinition)
+                return IsAllowed(type.GetGenericTypeDefinition()) && type.GetGenericArguments().All(IsAllowed);
+            return type.IsPrimitive || OwnAssemblies.Contains(type.Assembly) || AllowedTypes.Contains(type);
         }
 
         public void RegisterObject(string oldName, Type newType)
@@ -50,7 +68,7 @@ namespace ArchiCAD.IO
 
     internal static class FileSerializer
     {
-        private static SerializationBinder Binder { get; } = CreateBinder();
+        internal static SerializationBinder Binder { get; } = CreateBinder();
         private static SurrogateSelector SurrogateSelector { get; } = CreateSurrogateSelector();
 
         private static FileSerializationBinder CreateBinder()
