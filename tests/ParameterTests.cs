@@ -1,8 +1,10 @@
+using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using ArchiCAD.Model.Attributes;
 using ArchiCAD.Types;
 using GH_IO.Serialization;
+using Newtonsoft.Json;
 using Grasshopper.Kernel.Types;
 using Rhino;
 using Rhino.Geometry;
@@ -45,6 +47,17 @@ namespace ArchiCAD.Tests
             {
                 RhinoDoc.ActiveDoc.ModelUnitSystem = UnitSystem.Meters;
             }
+        }
+
+        [Fact]
+        public void FavoriteOfATypeWithNoIconOfItsOwnIsMeasuredAndDrawnByItsName()
+        {
+            Host.StartUiThread();
+            var favorite = JsonConvert.DeserializeObject<Model.Common.Favorite>("{\"Name\": \"Railing 1100\", \"Type\": 51}");
+            var capsule = new ModelVisualization.FavoriteParameterCapsuleVisualizer(favorite);
+            using var bitmap = new Bitmap(300, 40);
+            using var graphics = Graphics.FromImage(bitmap);
+            capsule.RenderToCapsule(Rectangle.Ceiling(capsule.Bounds), graphics);
         }
     }
 }

@@ -60,8 +60,8 @@ namespace ArchiCAD.ModelVisualization
                         return ImageResources.Favorites_Text;
                 }
 
-                // For an unlisted type this yields null, which is wrapped into a one-item list.
-                // Both measuring and drawing then read the image's Width and Height.
+                // For an unlisted type this yields null, which measuring and drawing take as no
+                // image, so the capsule shows the name alone.
                 return null;
             }
         }

@@ -30,7 +30,7 @@ namespace ArchiCAD.ModelVisualization
 
         public static DG.SizeF MeasureCapsuleContent(string text, DG.Image image)
         {
-            return MeasureCapsuleContent(text, new List<DG.Image> {image});
+            return MeasureCapsuleContent(text, image == null ? new List<DG.Image>() : new List<DG.Image> {image});
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace ArchiCAD.ModelVisualization
 
         public static void DrawImageAndText(DG.Image image, string text, Graphics graphics, RectangleF bounds)
         {
-            DrawImagesAndText(new List<DG.Image> {image}, text, graphics, bounds);
+            DrawImagesAndText(image == null ? new List<DG.Image>() : new List<DG.Image> {image}, text, graphics, bounds);
         }
 
         public static void DrawMissingImageAndText(Graphics graphics, RectangleF imageRect, RectangleF textRect)
