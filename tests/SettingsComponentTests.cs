@@ -72,6 +72,18 @@ namespace ArchiCAD.Tests
         }
 
         [Fact]
+        public void CircularBeamLabelsItsFifthAndSixthInputsWithTheirOwnNicknames()
+        {
+            Host.StartUiThread();
+            var beam = new AC_Beam_Settings_V2();
+            var document = Host.OpenDocument(beam);
+            Host.Click(beam, "AC_Beam_Settings_Comp_ContextMenu", "AC_Beam_Settings_Comp_ContextMenu_Circular");
+
+            Assert.Equal(("AC_Beam_Settings_Comp_Circular_IParam5_NickName", "AC_Beam_Settings_Comp_Circular_IParam6_NickName"), (beam.Params.Input[4].NickName, beam.Params.Input[5].NickName));
+            Host.CloseDocumentAndDisconnect(document);
+        }
+
+        [Fact]
         public async Task HatchStatesGiveTheFillCategoryOfTheirName()
         {
             using var server = await Host.Connect();

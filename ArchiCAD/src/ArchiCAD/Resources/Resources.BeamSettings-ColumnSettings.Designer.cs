@@ -357,7 +357,7 @@ namespace ArchiCAD.Resources {
         
         internal static string AC_Beam_Settings_Comp_Circular_IParam5_NickName {
             get {
-                return ResourceManager.GetString("AC_Beam_Settings_Comp_Circular_IParam6_NickName", resourceCulture);
+                return ResourceManager.GetString("AC_Beam_Settings_Comp_Circular_IParam5_NickName", resourceCulture);
             }
         }
         
@@ -375,7 +375,7 @@ namespace ArchiCAD.Resources {
         
         internal static string AC_Beam_Settings_Comp_Circular_IParam6_NickName {
             get {
-                return ResourceManager.GetString("AC_Beam_Settings_Comp_Circular_IParam5_NickName", resourceCulture);
+                return ResourceManager.GetString("AC_Beam_Settings_Comp_Circular_IParam6_NickName", resourceCulture);
             }
         }
         
