@@ -32,13 +32,13 @@ namespace GrassHopperConnection {
 		}
 
 		/// <summary>
-		/// Copy constructor. Point, materials and profile are copied as references, so the copy
-		/// shares those objects with the source.
+		/// Copy constructor. The centre point is duplicated; materials and profile are copied as
+		/// references, so the copy shares those objects with the source.
 		/// </summary>
 		public ColumnManaged (ColumnManaged other)
 			: base (other)
 		{
-			this.mCenterPoint			= other.mCenterPoint;
+			this.mCenterPoint			= other.mCenterPoint != null ? new PointManaged (other.mCenterPoint) : null;
 			this.mHeight				= other.mHeight;
 			this.mSlantAngle			= other.mSlantAngle;
 			this.mSlantDirectionAngle	= other.mSlantDirectionAngle;

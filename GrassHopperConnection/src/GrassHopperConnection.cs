@@ -217,12 +217,12 @@ namespace GrassHopperConnection
     {
         public TransContainer(TransContainer other)
         {
-            // Only references are copied; changing a field of the copy's center or axes also
-            // changes the source frame.
-            center = other.center;
-            xAxis = other.xAxis;
-            yAxis = other.yAxis;
-            zAxis = other.zAxis;
+            // The center and axes are duplicated, so changing the copy's frame leaves the source
+            // frame unchanged.
+            center = new PointManaged(other.center);
+            xAxis = new VectorManaged(other.xAxis);
+            yAxis = new VectorManaged(other.yAxis);
+            zAxis = new VectorManaged(other.zAxis);
         }
 
         public TransContainer(PointManaged center, VectorManaged xAxis, VectorManaged yAxis, VectorManaged zAxis)

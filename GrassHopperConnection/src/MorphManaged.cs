@@ -19,15 +19,15 @@ namespace GrassHopperConnection
         }
 
 		/// <summary>
-		/// Copies list references, not contents, so the copy and the source share the same point,
-		/// edge, polygon and normal lists and a change through either shows in both.
+		/// Points and normals are copied one by one, so moving the copy leaves the source geometry
+		/// untouched. The edge and polygon lists are shared with the source.
 		/// </summary>
 		public MorphManaged(MorphManaged other) : base(other)
 		{
-			this.mPoints   = other.mPoints;
+			this.mPoints   = other.mPoints.ConvertAll(p => new PointManaged(p));
 			this.mEdges    = other.mEdges;
 			this.mPolygons = other.mPolygons;
-			this.mNormals  = other.mNormals;
+			this.mNormals  = other.mNormals.ConvertAll(n => new VectorManaged(n));
 
 			// The material attribute is shared by reference as well.
 			this.mBuildingMaterial = other.mBuildingMaterial;
@@ -165,12 +165,19 @@ namespace GrassHopperConnection
         }
 
         /// <summary>
-        /// Hands back this same instance, so a transform changes the original morph and it keeps
-        /// its index, state and guids.
+        /// Returns a detached copy. Index -1, Cloned state and empty guids keep it from being taken
+        /// for the morph it was copied from.
         /// </summary>
         public override ITransformable CloneForTransform()
         {
-            return this;
+            MorphManaged deep = new MorphManaged(this);
+
+            deep.Index         = -1;
+            deep.State         = GenericElemState.Cloned;
+            deep.ComponentGuid = String.Empty;
+            deep.ACElementGuid = String.Empty;
+
+            return deep;
         }
 
 		private BuildingMaterialAttributeManaged mBuildingMaterial;

@@ -19,14 +19,14 @@ namespace GrassHopperConnection {
 		}
 
 		/// <summary>
-		/// Copy constructor. Position and offset are shared PointManaged references, not
-		/// duplicates.
+		/// Copy constructor. Position and offset are duplicated, so moving the copy leaves the
+		/// source in place.
 		/// </summary>
 		public ObjectManaged (ObjectManaged other)
 			: base (other)
 		{
-			this.mPosition	= other.mPosition;
-			this.mOffset	= other.mOffset;
+			this.mPosition	= other.mPosition != null ? new PointManaged (other.mPosition) : null;
+			this.mOffset	= other.mOffset != null ? new PointManaged (other.mOffset) : null;
 			this.mAngle		= other.mAngle;
 		}
 
@@ -82,8 +82,8 @@ namespace GrassHopperConnection {
 		}
 
         /// <summary>
-        /// Returns an unlinked clone. Index -1, Cloned state and empty GUIDs detach it; the clone
-        /// still shares Position and Offset with the source.
+        /// Returns an unlinked clone. Index -1, Cloned state and empty GUIDs detach it; Position and
+        /// Offset are its own copies.
         /// </summary>
         public override ITransformable CloneForTransform()
         {

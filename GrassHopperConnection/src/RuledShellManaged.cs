@@ -74,11 +74,19 @@ namespace GrassHopperConnection
 		}
 
 		/// <summary>
-		/// Returns itself, so a transform changes the original shell.
+		/// Returns a detached copy. Index -1, Cloned state and empty guids keep it from being taken
+		/// for the shell it was copied from.
 		/// </summary>
 		public override ITransformable CloneForTransform()
         {
-            return this;
+            RuledShellManaged deep = new RuledShellManaged(this);
+
+            deep.Index         = -1;
+            deep.State         = GenericElemState.Cloned;
+            deep.ComponentGuid = String.Empty;
+            deep.ACElementGuid = String.Empty;
+
+            return deep;
         }
 
         //--------------------------------------------------------

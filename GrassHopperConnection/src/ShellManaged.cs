@@ -10,11 +10,12 @@ namespace GrassHopperConnection
         public ShellManaged(string componentGuid, string ACElementGuid, int index) : base(componentGuid, ACElementGuid, index) { }
 
         /// <summary>
-        /// The transformation container is shared by reference with the source.
+        /// The transformation container is duplicated, so transforming the copy leaves the source
+        /// in place.
         /// </summary>
         public ShellManaged(ShellManaged other) : base(other)
 		{
-			mBasePlane = other.mBasePlane;
+			mBasePlane = other.mBasePlane != null ? new TransContainer(other.mBasePlane) : null;
 		}
 
         public ShellManaged() {}

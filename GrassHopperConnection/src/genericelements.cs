@@ -200,12 +200,12 @@ namespace GrassHopperConnection
         {}
 
         /// <summary>
-        /// The polyline, navigator item, pen and line type are shared with the source, not
-        /// duplicated.
+        /// The polyline is duplicated; the navigator item, pen and line type are shared with the
+        /// source.
         /// </summary>
         public PolyLineInfoManaged(PolyLineInfoManaged other) : base(other)
         {
-            mPolyline = other.mPolyline;
+            mPolyline = other.mPolyline != null ? new PolyLineManaged(other.mPolyline) : null;
             mNavigatorItem = other.mNavigatorItem;
             mPen = other.mPen;
             mLineType = other.mLineType;
@@ -240,8 +240,6 @@ namespace GrassHopperConnection
         public override ITransformable CloneForTransform()
         {
             PolyLineInfoManaged polyLineClone;
-            // The geometry is still shared with this element. Changing the clone's points in place
-            // also moves the original.
             polyLineClone = new PolyLineInfoManaged(this);
             polyLineClone.Index = -1;
             polyLineClone.State = GenericElemState.Cloned;
