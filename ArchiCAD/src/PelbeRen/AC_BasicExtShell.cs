@@ -276,7 +276,7 @@ namespace PelbeRen
 			// and renovation inputs then override single fields on it. Moving this block after
 			// them would silently discard those overrides.
 			if (DA.GetData (11, ref ps)) {
-				shellSettings.PropertySettings = ps.Value;
+				shellSettings.PropertySettings = new PropertySettingsManaged(ps.Value);
 			}
 
 			// ID

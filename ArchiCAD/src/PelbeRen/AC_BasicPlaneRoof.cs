@@ -222,7 +222,7 @@ namespace PelbeRen
                 // A connected property parameter replaces the whole object first, so the ID,
                 // function, position and renovation inputs below override its fields rather than
                 // being overwritten.
-                roofSettings.PropertySettings = parameter.Value;
+                roofSettings.PropertySettings = new PropertySettingsManaged(parameter.Value);
             }
 
             GH_String id = null;

@@ -114,7 +114,7 @@ namespace PelbeRen
             PropertySettingsParamType extPropSettings = null;
             if (DA.GetData(10, ref extPropSettings))
             {
-                output.PropertySettings = extPropSettings.Value;
+                output.PropertySettings = new PropertySettingsManaged(extPropSettings.Value);
             }
 
             GH_String ID = null;

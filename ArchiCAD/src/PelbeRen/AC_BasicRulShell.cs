@@ -232,13 +232,13 @@ namespace PelbeRen
         }
       }
 
-      // A fresh object is the default; when a property settings input is connected it replaces
-      // this object, and the ID, structural function, position and renovation inputs then write
-      // into that supplied object itself.
+      // A fresh object is the default; when a property settings input is connected a copy of it
+      // replaces this object, and the ID, structural function, position and renovation inputs then
+      // write into that copy.
       destinationSettings.PropertySettings = new PropertySettingsManaged ();
       PropertySettingsParamType propSettParam = null;
       if (DA.GetData<PropertySettingsParamType> (9, ref propSettParam)) {
-        destinationSettings.PropertySettings = propSettParam.Value;
+        destinationSettings.PropertySettings = new PropertySettingsManaged(propSettParam.Value);
       }
 
       GH_String id = null;

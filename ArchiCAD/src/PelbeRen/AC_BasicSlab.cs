@@ -240,7 +240,7 @@ namespace PelbeRen
 			// or renovation value given separately overrides the matching value from the whole
 			// settings object.
 			if (DA.GetData (9, ref pSettings)) {
-				slabSettings.PropertySettings = pSettings.Value;
+				slabSettings.PropertySettings = new GrassHopperConnection.PropertySettingsManaged(pSettings.Value);
 			}
 
 			GH_String pID = null;

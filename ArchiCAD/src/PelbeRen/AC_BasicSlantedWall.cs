@@ -190,7 +190,7 @@ namespace PelbeRen
 			// inputs then overwrite its fields. Reversing this order would let the object input
 			// discard the individual values.
 			if (DA.GetData( 10, ref pSettings )) {
-				wallSettings.PropertySettings = pSettings.Value;
+				wallSettings.PropertySettings = new GrassHopperConnection.PropertySettingsManaged(pSettings.Value);
 			}
 			
 			GH_String pSettingsID = null;

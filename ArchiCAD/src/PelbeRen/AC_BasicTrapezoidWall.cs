@@ -240,7 +240,7 @@ namespace PelbeRen
 			// to 8 so those individual inputs override fields of the supplied settings rather than
 			// being overwritten by them.
 			if (DA.GetData(/*PropertySettings*/9, ref propertySettingsParam))
-				wallSettings.PropertySettings = propertySettingsParam.Value;
+				wallSettings.PropertySettings = new PropertySettingsManaged(propertySettingsParam.Value);
 
 			GH_String idParam = null;
 			// An ID input replaces whatever ID came from the PropertySettings input; when

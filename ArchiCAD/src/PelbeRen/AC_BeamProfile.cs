@@ -285,7 +285,7 @@ namespace PelbeRen
             // it.
             if(DA.GetData( 10, ref paramType ))
             {
-                settings.PropertySettings = paramType.Value;
+                settings.PropertySettings = new PropertySettingsManaged(paramType.Value);
             }
 
             {

@@ -258,7 +258,7 @@ namespace PelbeRen
             // position and renovation values are applied on top of it and win over its fields.
             // Reading it last would silently discard those values.
             if (DA.GetData(11, ref propertySettingsParam))
-                columnSettings.PropertySettings = propertySettingsParam.Value;
+                columnSettings.PropertySettings = new PropertySettingsManaged(propertySettingsParam.Value);
 
             GH_String idParam = null;
             if (DA.GetData(7, ref idParam))

@@ -275,7 +275,7 @@ namespace PelbeRen
 			// Input 10 is read before inputs 6 to 9. Reading it later would discard the individual
 			// overrides.
 			if (DA.GetData(10, ref propertySettings))
-				extSolidSetting.PropertySettings = propertySettings.Value;
+				extSolidSetting.PropertySettings = new PropertySettingsManaged(propertySettings.Value);
 
 			GH_String id = null;
 			if (DA.GetData(6, ref id))

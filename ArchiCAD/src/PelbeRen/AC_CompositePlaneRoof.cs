@@ -177,7 +177,7 @@ namespace PelbeRen
             // lost. It must stay ahead of the ID and classification inputs.
             if (DA.GetData(7, ref acPropertySettings))
             {
-                planeRoofSettings.PropertySettings = acPropertySettings.Value;
+                planeRoofSettings.PropertySettings = new GrassHopperConnection.PropertySettingsManaged(acPropertySettings.Value);
             }
 
             Grasshopper.Kernel.Types.GH_String ghID = null;

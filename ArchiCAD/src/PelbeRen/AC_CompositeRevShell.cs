@@ -120,7 +120,7 @@ namespace PelbeRen
 			// discard the individual values; the individual inputs therefore override fields of
 			// the supplied settings.
 			if (DA.GetData (9, ref propertySettings)) {
-				resultSettings.PropertySettings = propertySettings.Value;
+				resultSettings.PropertySettings = new GrassHopperConnection.PropertySettingsManaged(propertySettings.Value);
 			}
 
 			GH_String inputPropertyID = null;

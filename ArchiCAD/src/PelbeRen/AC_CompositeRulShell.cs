@@ -199,7 +199,7 @@ namespace PelbeRen
             // reading it later would undo them.
             if (DA.GetData(8,ref pSettings))
             {
-                settings.PropertySettings = pSettings.Value;
+                settings.PropertySettings = new GrassHopperConnection.PropertySettingsManaged(pSettings.Value);
             }
 
             Grasshopper.Kernel.Types.GH_String id = null;

@@ -223,7 +223,7 @@ namespace PelbeRen
 			// The whole settings object is read first so that inputs 4 to 7 can override single
 			// values in it afterwards.
 			if (DA.GetData (8, ref pSettings)) {
-				slabSettings.PropertySettings = pSettings.Value;
+				slabSettings.PropertySettings = new GrassHopperConnection.PropertySettingsManaged(pSettings.Value);
 			}
 
 			GH_String pID = null;

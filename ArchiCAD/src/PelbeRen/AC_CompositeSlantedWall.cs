@@ -256,7 +256,7 @@ namespace PelbeRen
 			// Input 9 is read before inputs 5 to 8 so the individual inputs override fields of the
 			// supplied property settings.
 			if (DA.GetData(/*PropertySettings*/9, ref propertySettingsParam))
-				wallSettings.PropertySettings = propertySettingsParam.Value;
+				wallSettings.PropertySettings = new PropertySettingsManaged(propertySettingsParam.Value);
 
 			GH_String idParam = null;
 			if (DA.GetData(/*ID*/5, ref idParam))

@@ -248,7 +248,7 @@ namespace PelbeRen
             // connected, they override the matching fields of the property settings input.
             if (DA.GetData(9, ref paramType))
             {
-                wallSettings.PropertySettings = paramType.Value;
+                wallSettings.PropertySettings = new GrassHopperConnection.PropertySettingsManaged(paramType.Value);
             }
 
             Grasshopper.Kernel.Types.GH_String gh_ID = null;

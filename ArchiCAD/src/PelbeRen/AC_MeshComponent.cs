@@ -202,7 +202,7 @@ namespace PelbeRen
                 // being replaced by it.
                 if (DA.GetData(8, ref propSettings))
                 {
-                    settings.PropertySettings = propSettings.Value;
+                    settings.PropertySettings = new PropertySettingsManaged(propSettings.Value);
                 }
                 GH_String id = null;
                 if (DA.GetData(4, ref id))

@@ -82,7 +82,7 @@ namespace PelbeRen
                 // override individual fields, so their order matters.
                 PropertySettingsParamType propertySettings = null;
                 if (DA.GetData(6, ref propertySettings))
-                    value.PropertySettings = propertySettings.Value;
+                    value.PropertySettings = new PropertySettingsManaged(propertySettings.Value);
 
                 GH_String IDParam = null;
                 if (DA.GetData(2, ref IDParam))

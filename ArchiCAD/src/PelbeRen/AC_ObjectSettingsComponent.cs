@@ -209,7 +209,7 @@ namespace PelbeRen
                 PropertySettingsParamType ACProperties = null;
                 if (DA.GetData(6, ref ACProperties))
                 {
-                    objectSettings.PropertySettings = ACProperties.Value;
+                    objectSettings.PropertySettings = new PropertySettingsManaged(ACProperties.Value);
                 }
 
                 GH_String ID = null;

@@ -254,7 +254,7 @@ namespace PelbeRen
             // fields of the connected property settings instead of being replaced by them.
             if (DA.GetData(9, ref property))
             {
-                returnValue.PropertySettings = property.Value;
+                returnValue.PropertySettings = new PropertySettingsManaged(property.Value);
             }
 
             GH_String param = null;

@@ -246,7 +246,7 @@ namespace PelbeRen
             // matching fields of the property settings input when they are connected.
             if (DA.GetData(8, ref paramType))
             {
-                wallSettings.PropertySettings = paramType.Value;
+                wallSettings.PropertySettings = new GrassHopperConnection.PropertySettingsManaged(paramType.Value);
             }
 
             Grasshopper.Kernel.Types.GH_String gh_ID = null;

@@ -245,9 +245,9 @@ namespace PelbeRen
             // would let input 9 wipe them out.
             if (DA.GetData(9, ref propertySettings))
             {
-                // The incoming object is assigned, not copied, so the writes below go into that
-                // same instance.
-                settings.PropertySettings = propertySettings.Value;
+                // The incoming object is copied, so the writes below leave the upstream instance
+                // unchanged.
+                settings.PropertySettings = new PropertySettingsManaged(propertySettings.Value);
             }
             GH_String id = null;
             if (DA.GetData(5, ref id))

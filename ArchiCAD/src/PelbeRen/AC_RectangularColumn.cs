@@ -258,7 +258,7 @@ namespace PelbeRen
 			// would discard them. When no list is connected, the fresh instance created above
 			// receives them instead.
 			if (DA.GetData(12, ref propertyList))
-				newSettings.PropertySettings = propertyList.Value;
+				newSettings.PropertySettings = new PropertySettingsManaged(propertyList.Value);
 
 			GH_String id = null;
 			if (DA.GetData(8, ref id))

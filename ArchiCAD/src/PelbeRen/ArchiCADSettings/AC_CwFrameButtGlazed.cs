@@ -204,7 +204,7 @@ namespace PelbeRen.ArchiCADSettings
 			PropertySettingsParamType psData = null;
 			if (DA.GetData(7, ref psData))
 			{
-				frameData.PropertySettings = psData.Value;
+				frameData.PropertySettings = new GrassHopperConnection.PropertySettingsManaged(psData.Value);
 			}
 
 			Grasshopper.Kernel.Types.GH_String id = null;

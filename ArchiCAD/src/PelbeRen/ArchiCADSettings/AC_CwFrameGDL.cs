@@ -236,7 +236,7 @@ namespace PelbeRen.ArchiCADSettings
 			PropertySettingsParamType psData = null;
 			if (DA.GetData(8, ref psData))
 			{
-				frameData.PropertySettings = psData.Value;
+				frameData.PropertySettings = new GrassHopperConnection.PropertySettingsManaged(psData.Value);
 			}
 
 			Grasshopper.Kernel.Types.GH_String id = null;

@@ -178,9 +178,9 @@ namespace PelbeRen.ArchiCADSettings
             // inputs override the matching values from the connected settings.
             if ( DA.GetData(8, ref settingsIn) == true)
             {
-                // This uses the incoming value object itself, so the ID and renovation assignments
-                // below apply to it.
-                properties = settingsIn.Value;
+                // This uses a copy of the incoming value object, so the ID and renovation
+                // assignments below leave the upstream object unchanged.
+                properties = new GrassHopperConnection.PropertySettingsManaged(settingsIn.Value);
             }
 
             Grasshopper.Kernel.Types.GH_String id = null;

@@ -107,7 +107,7 @@ namespace PelbeRen.ArchiCADSettings
             // connected settings.
             if (DA.GetData(4, ref settingsIn) == true)
             {
-                properties = settingsIn.Value;
+                properties = new GrassHopperConnection.PropertySettingsManaged(settingsIn.Value);
             }
 
             Grasshopper.Kernel.Types.GH_String id = null;

@@ -187,9 +187,9 @@ namespace PelbeRen.ArchiCADSettings
 				// connected property settings hold.
 				if (DA.GetData(6, ref propertySettings))
 				{
-					// This stores the incoming object itself, so the setters below act on that
-					// same object.
-					doorSettings.PropertySettings = propertySettings.Value;
+					// This stores a copy of the incoming object, so the setters below leave the
+					// upstream object unchanged.
+					doorSettings.PropertySettings = new PropertySettingsManaged(propertySettings.Value);
 				}
 
 				GH_String GHString = null;

@@ -190,7 +190,7 @@ namespace PelbeRen.ArchiCADSettings
             // to write into, even with input 6 unconnected.
             panelSettings.PropertySettings = new PropertySettingsManaged();
             PropertySettingsParamType propParam = null;
-            if(DA.GetData(6, ref propParam)) panelSettings.PropertySettings = propParam.Value;
+            if(DA.GetData(6, ref propParam)) panelSettings.PropertySettings = new PropertySettingsManaged(propParam.Value);
 
             GH_String id = null;
             // An ID given at input 4 replaces any ID carried by the incoming property settings.

@@ -146,9 +146,9 @@ namespace PelbeRen.ArchiCADSettings
 			// its fields. Reading it last would discard those overrides.
 			if (DA.GetData(6, ref I_PropertySettings))
 			{
-				// The incoming object is assigned, not copied, so the field writes below also
-				// change the object held by the upstream parameter.
-				resultParam.Value.PropertySettings = I_PropertySettings.Value;
+				// The incoming object is copied, so the field writes below leave the object held
+				// by the upstream parameter unchanged.
+				resultParam.Value.PropertySettings = new GrassHopperConnection.PropertySettingsManaged(I_PropertySettings.Value);
 			}
 
 			GH_String I_ID = null;

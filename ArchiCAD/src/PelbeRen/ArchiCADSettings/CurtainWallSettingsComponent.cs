@@ -279,7 +279,7 @@ namespace PelbeRen.ArchiCADSettings
                 // carried in this object.
                 if (DA.GetData<PropertySettingsParamType>(15, ref lPropSettingsParam))
                 {
-                    lCurtainWallSettings.PropertySettings = lPropSettingsParam.Value;
+                    lCurtainWallSettings.PropertySettings = new PropertySettingsManaged(lPropSettingsParam.Value);
                 }
                 GH_String lID = null;
                 if (DA.GetData(11, ref lID))

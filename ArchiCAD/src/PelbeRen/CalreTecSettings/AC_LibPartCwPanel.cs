@@ -167,15 +167,15 @@ namespace PelbeRen.CalreTecSettings
             // matching fields of the connected settings, not the other way round.
             if (DA.GetData(4, ref propertySettingsParam))
             {
-                cwPanel.PropertySettings = propertySettingsParam.Value;
+                cwPanel.PropertySettings = new GrassHopperConnection.PropertySettingsManaged(propertySettingsParam.Value);
             }
 
             // ID settings
             GH_String identifier = null;
             if (DA.GetData(2, ref identifier))
             {
-                // This writes into the object taken from input 4, so the upstream settings
-                // instance itself gets the new ID.
+                // This writes into the copy taken from input 4, so the upstream settings
+                // instance keeps its own ID.
                 cwPanel.PropertySettings.ID = identifier.Value;
             }
 
