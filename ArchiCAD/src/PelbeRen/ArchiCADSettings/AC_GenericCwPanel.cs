@@ -136,11 +136,9 @@ namespace PelbeRen.ArchiCADSettings
                 panelSettings.Thickness = Geometry.Convert_ToAC(Math.Abs(thickness.Value));
             }
 
-            // Index 1 is registered as the inside surface but is stored as OuterSurfaceMaterial,
-            // and index 2 the other way round. Changing one side without the other swaps the
-            // surfaces.
+            // Index 2 is the outside surface and index 1 the inside surface.
             AC_Material outerSurfaceMaterial = null;
-            if (DA.GetData(1, ref outerSurfaceMaterial))
+            if (DA.GetData(2, ref outerSurfaceMaterial))
             {
                 if (outerSurfaceMaterial.Value.IsValid)
                 {
@@ -155,7 +153,7 @@ namespace PelbeRen.ArchiCADSettings
             }
 
             AC_Material innerSurfaceMaterial = null;
-            if (DA.GetData(2, ref innerSurfaceMaterial))
+            if (DA.GetData(1, ref innerSurfaceMaterial))
             {
                 if (innerSurfaceMaterial.Value.IsValid)
                 {
