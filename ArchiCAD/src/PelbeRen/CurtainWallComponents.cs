@@ -278,7 +278,12 @@ namespace PelbeRen
 
 					// As in the segment component, the base plane may be changed by reference
 					// during conversion.
-					Utility.ConvertOpenCurve(inputCurve.Value, Vector3d.Unset, ref basePlane, out outRefLine);
+					string convertResult = Utility.ConvertOpenCurve(inputCurve.Value, Vector3d.Unset, ref basePlane, out outRefLine);
+					// Any result other than the OK resource string is the error message itself.
+					if (convertResult != Resources.Resources.Utility_ConvertCurve_OK)
+					{
+						throw new Exception(convertResult);
+					}
 
 					CurtainWallManaged cw = new CurtainWallManaged
 					{
