@@ -75,9 +75,9 @@ namespace PelbeRen
 					// Placing the previous group inside the loop repeats it on every pass.
 					script += "\t\tPLACEGROUP \"" + previousGroupName + "\"\n";
 				}
+				script += "\tnext n\n";
 				if (!Upward)
 				{
-					script += "\tnext n\n";
 					script += "ENDGROUP\n";
 					// For a hidden component, "!" turns the placement into a script comment, so
 					// the group is defined but not placed.
