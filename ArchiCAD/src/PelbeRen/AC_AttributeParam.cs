@@ -53,6 +53,13 @@ namespace PelbeRen
             base.RemovedFromDocument(document);
         }
 
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            base.DocumentContextChanged(document, context);
+            if (context == GH_DocumentContext.Close)
+                PelbeRenManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+        }
+
         private void OnConnectionChanged(object sender, ConnectionChangedEventArgs args)
         {
             mIsConnected = args.ConnectionState;
@@ -164,6 +171,18 @@ namespace PelbeRen.ArchiCADAttributes
             ArchiCADAttributeManager.Instance.AttributeDeleted -= OnACAttributeDeleted;
             ArchiCADAttributeManager.Instance.AttributeValidate -= OnAttributeValidate;
             base.RemovedFromDocument(document);
+        }
+
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            base.DocumentContextChanged(document, context);
+            if (context == GH_DocumentContext.Close)
+            {
+                ArchiCADAttributeManager.Instance.AttributeCreated -= OnACAttributeCreated;
+                ArchiCADAttributeManager.Instance.AttributeChanged -= OnACAttributeChanged;
+                ArchiCADAttributeManager.Instance.AttributeDeleted -= OnACAttributeDeleted;
+                ArchiCADAttributeManager.Instance.AttributeValidate -= OnAttributeValidate;
+            }
         }
 
         protected virtual void OnACAttributeValidate(ElementAttributeManaged attr)

@@ -54,6 +54,13 @@ namespace PelbeRen
             base.RemovedFromDocument(document);
         }
 
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            base.DocumentContextChanged(document, context);
+            if (context == GH_DocumentContext.Close)
+                PelbeRenManager.Instance.ConnectionChangedEvent -= OnConnectionChanged;
+        }
+
         private void OnConnectionChanged(object sender, ConnectionChangedEventArgs args)
         {
             mIsConnected = args.ConnectionState;

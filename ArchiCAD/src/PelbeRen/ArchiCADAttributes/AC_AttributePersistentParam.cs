@@ -242,6 +242,18 @@ namespace PelbeRen.ArchiCADAttributes
             base.RemovedFromDocument(document);
         }
 
+        public override void DocumentContextChanged(GH_Document document, GH_DocumentContext context)
+        {
+            base.DocumentContextChanged(document, context);
+            if (context == GH_DocumentContext.Close)
+            {
+                ArchiCADAttributeManager.Instance.AttributeCreated -= OnACAttributeCreated;
+                ArchiCADAttributeManager.Instance.AttributeChanged -= OnACAttributeChanged;
+                ArchiCADAttributeManager.Instance.AttributeDeleted -= OnACAttributeDeleted;
+                ArchiCADAttributeManager.Instance.AttributeValidate -= OnAttributeValidate;
+            }
+        }
+
         /// <summary>
         /// Called by the attribute manager if the requested attribute information exists or updated
         /// </summary>
