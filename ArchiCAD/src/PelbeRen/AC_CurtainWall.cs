@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GH_IO.Serialization;
 using GrassHopperConnection;
+using PelbeRen.ArchiCADAttributes;
 using Grasshopper.Kernel.Types;
 using Rhino.Geometry.Intersect;
 
@@ -357,6 +358,27 @@ namespace PelbeRen
                         
                         RefLine = Utility.IO.Read< PolyLine2DManaged>(reader.FindChunk("AC_CurtainWall_RefLine"))
                     };
+
+                    // Files saved before the settings were written lack these entries; the
+                    // NullReferenceException from a missing one is ignored below, so the geometry
+                    // read above stays.
+                    double offset = 0;
+                    double thickness = 0;
+                    Value.Offset = reader.TryGetDouble("AC_CurtainWall_Offset", ref offset) ? (double?)offset : null;
+                    Value.Thickness = reader.TryGetDouble("AC_CurtainWall_Thickness", ref thickness) ? (double?)thickness : null;
+                    Value.CWScheme = Utility.IO.Read<CWSchemeSettingsManaged>(reader.FindChunk("AC_CurtainWall_Scheme"));
+                    Value.Boundary = Utility.IO.Read<CWFrameSettingsManaged>(reader.FindChunk("AC_CurtainWall_Boundary"));
+                    Value.Mullion = Utility.IO.Read<CWFrameSettingsManaged>(reader.FindChunk("AC_CurtainWall_Mullion"));
+                    Value.Trans = Utility.IO.Read<CWFrameSettingsManaged>(reader.FindChunk("AC_CurtainWall_Trans"));
+                    Value.Main = Utility.IO.Read<CWPanelSettingsManaged>(reader.FindChunk("AC_CurtainWall_Main"));
+                    Value.Distinct = Utility.IO.Read<CWPanelSettingsManaged>(reader.FindChunk("AC_CurtainWall_Distinct"));
+
+                    AC_BuildingMaterial frameMaterial = new AC_BuildingMaterial();
+                    frameMaterial.Read(reader.FindChunk("AC_CurtainWall_FrameMaterial"));
+                    Value.FrameMaterial = frameMaterial.Value;
+                    AC_BuildingMaterial panelMaterial = new AC_BuildingMaterial();
+                    panelMaterial.Read(reader.FindChunk("AC_CurtainWall_PanelMaterial"));
+                    Value.PanelMaterial = panelMaterial.Value;
                 }
             }
             catch(Exception e)
@@ -384,6 +406,17 @@ namespace PelbeRen
                 Utility.IO.Write<PolyLine2DManaged>(writer.CreateChunk("AC_CurtainWall_RefLine"),Value.RefLine);
                 Utility.IO.Write<PolyLine2DManaged>(writer.CreateChunk("AC_CurtainWall_Contour"), Value.Contour);
                 Utility.IO.Write<TransContainer>(writer.CreateChunk("AC_CurtainWall_BasePlane"), Value.BasePlane);
+
+                if (Value.Offset != null) { writer.SetDouble("AC_CurtainWall_Offset", Value.Offset.GetValueOrDefault()); }
+                if (Value.Thickness != null) { writer.SetDouble("AC_CurtainWall_Thickness", Value.Thickness.GetValueOrDefault()); }
+                Utility.IO.Write<CWSchemeSettingsManaged>(writer.CreateChunk("AC_CurtainWall_Scheme"), Value.CWScheme);
+                Utility.IO.Write<CWFrameSettingsManaged>(writer.CreateChunk("AC_CurtainWall_Boundary"), Value.Boundary);
+                Utility.IO.Write<CWFrameSettingsManaged>(writer.CreateChunk("AC_CurtainWall_Mullion"), Value.Mullion);
+                Utility.IO.Write<CWFrameSettingsManaged>(writer.CreateChunk("AC_CurtainWall_Trans"), Value.Trans);
+                Utility.IO.Write<CWPanelSettingsManaged>(writer.CreateChunk("AC_CurtainWall_Main"), Value.Main);
+                Utility.IO.Write<CWPanelSettingsManaged>(writer.CreateChunk("AC_CurtainWall_Distinct"), Value.Distinct);
+                new AC_BuildingMaterial(Value.FrameMaterial).Write(writer.CreateChunk("AC_CurtainWall_FrameMaterial"));
+                new AC_BuildingMaterial(Value.PanelMaterial).Write(writer.CreateChunk("AC_CurtainWall_PanelMaterial"));
             }
 
             return base.Write(writer);

@@ -13,8 +13,8 @@ using VectorComponents;
 namespace PelbeRen
 {
     /// <summary>
-    /// Exports a unit vector component by reusing the Unit_V lines produced for its vector input.
-    /// No extra lines are added for this component.
+    /// Exports a unit vector component by reusing the Unit_V lines produced for its vector input,
+    /// then scaling Unit_V to length one as the component does.
     /// </summary>
     public class GSMUnitVectorComponent : GHComponent
     {
@@ -46,6 +46,12 @@ namespace PelbeRen
                 // upstream.
                 GSMVector vectorHandler = new GSMVector(ghUnitVector.Params.Input[0] as Param_Vector, GHComponents.GetItemNrOfParam(ghUnitVector.Params.Input, 0, this.Item), true);
                 script += vectorHandler.ToGSMScript(model);
+                script += "	Unit_L = SQR(Unit_V[1] * Unit_V[1] + Unit_V[2] * Unit_V[2] + Unit_V[3] * Unit_V[3])" + "\n";
+                script += "	IF Unit_L > 0 THEN" + "\n";
+                script += "		Unit_V[1] = Unit_V[1] / Unit_L" + "\n";
+                script += "		Unit_V[2] = Unit_V[2] / Unit_L" + "\n";
+                script += "		Unit_V[3] = Unit_V[3] / Unit_L" + "\n";
+                script += "	ENDIF" + "\n";
             }
 
             return script;

@@ -204,8 +204,6 @@ namespace ArchiCAD.Components
 		
 		public override void Read(GH_IReader reader)
 		{
-			base.Read(reader);
-
 			try
 			{
 				var formatter = new BinaryFormatter(new SurrogateSelector(), new StreamingContext(StreamingContextStates.File)) { Binder = IO.FileSerializer.Binder };
@@ -219,6 +217,8 @@ namespace ArchiCAD.Components
 			{
 				// nothing to read
 			}
+
+			base.Read(reader);
 		}
 
 		public override void SolveInstance(IGH_DataAccess dataAccess)
